@@ -1,0 +1,26 @@
+using Planet.Model.Craft;
+using Planet.Model.Map.Item;
+using Planet.Observable;
+
+namespace Planet.Controller
+{
+    /// <summary>
+    /// Stub brewing service whose recipe table is empty and whose source check accepts every stack.
+    /// </summary>
+    public class BrewingRecipesService : IBrewingRecipesService
+    {
+        public BrewingRecipesService()
+        {
+            InitBrewingRecipes();
+        }
+
+        public bool ItemIsSource(ItemStack itemStack)
+        {
+            return true;
+        }
+
+        protected void InitBrewingRecipes()
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Planet.Controller.Environment
+{
+  /// <summary>
+  /// Star visibility; IsVisible is separate from SetActive.
+  /// </summary>
+  public interface IStarsController
+  {
+    void SetActive(bool state);
+
+    bool IsVisible { get; set; }
+  }
+}

@@ -1,0 +1,9 @@
+namespace Planet.Enums {
+	public enum ArmorType : byte
+	{
+		Helmet,
+		ChestPlate,
+		Leggins,
+		Boots
+	}
+}

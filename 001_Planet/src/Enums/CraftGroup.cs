@@ -1,0 +1,10 @@
+namespace Planet.Enums {
+    public enum CraftGroup {
+        Block,
+        Tool,
+        Armor,
+        Food,
+        Other,
+        None
+    }
+}

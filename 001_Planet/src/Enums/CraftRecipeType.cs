@@ -1,0 +1,6 @@
+namespace Planet.Enums {
+    public enum CraftRecipeType {
+        Simple,
+        All
+    }
+}

@@ -1,0 +1,12 @@
+namespace Planet.Enums
+{
+	public enum CubeFace
+	{
+		Front,
+		Back,
+		Right,
+		Left,
+		Top,
+		Bottom
+	}
+}

@@ -1,0 +1,8 @@
+namespace Planet.Enums {
+    public enum DirtyStatus {
+        None,
+        PriorityDirty,
+        Dirty,
+        LightDirty
+    }
+}

@@ -1,0 +1,9 @@
+namespace Planet.Enums.Environment {
+    public enum EnvironmentType {
+        Air,
+        Water,
+        Lava,
+        Portal,
+        Unknown
+    }
+}

@@ -1,0 +1,8 @@
+namespace Planet.Enums.Environment {
+    public enum MoonStarsState {
+        WaitDay,
+        Appear,
+        Show,
+        Disappear,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Planet.Enums.Environment {
+    public enum SunState {
+        Sleep,
+        Rise,
+        Walk,
+        Set
+    }
+}

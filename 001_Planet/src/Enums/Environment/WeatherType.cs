@@ -1,0 +1,8 @@
+namespace Planet.Enums.Environment {
+    public enum WeatherType {
+        Rain,
+        Snow,
+        Thunder,
+        Clear,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.Enums {
+    public enum FriendshipStatus {
+        Approved,
+        Pending,
+        None
+    }
+}

@@ -1,0 +1,19 @@
+namespace Planet.Enums {
+    public enum MobType {
+        Pig,
+        Chicken,
+        Sheep,
+        Cow,
+        Zombie,
+        ZombieBaby,
+        Spider,
+        Creeper,
+        Slime,
+        Rabbit,
+        Lamb,
+        Chick,
+        Calf,
+        Piglet,
+        Skeleton
+    }
+}

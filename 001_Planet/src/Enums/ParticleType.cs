@@ -1,0 +1,10 @@
+namespace Planet.Enums {
+    public enum ParticleType {
+        Torch,
+        Furnace,
+        Lava,
+        BrewingStand,
+        Explosion,
+        Fertilizer
+    }
+}

@@ -1,0 +1,11 @@
+namespace Planet.Enums {
+    public enum PlantType {
+        Plains,
+        Desert,
+        Beach,
+        Cave,
+        Water,
+        Nether,
+        Crop
+    }
+}

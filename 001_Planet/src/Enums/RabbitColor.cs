@@ -1,0 +1,10 @@
+namespace Planet.Enums {
+    public enum RabbitColor {
+        Brown,
+        White,
+        Black,
+        BlackAndWhite,
+        Gold,
+        SaltAndPepper,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.Enums {
+    public enum SessionType {
+        None,
+        Guest,
+        Facebook
+    }
+}

@@ -1,0 +1,5 @@
+namespace Planet.Enums.Store {
+    public enum FakePurchaseType {
+        FreeCoins
+    }
+}

@@ -1,0 +1,8 @@
+namespace Planet.Enums.Store {
+    public enum StoreItemType {
+        Exchange,
+        Puchase,
+        FakePuchase,
+        Reward
+    }
+}

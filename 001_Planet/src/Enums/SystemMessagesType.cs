@@ -1,0 +1,7 @@
+namespace Planet.Enums {
+    public enum SystemMessagesType {
+        Message,
+        Warning,
+        Error
+    }
+}

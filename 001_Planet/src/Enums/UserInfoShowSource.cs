@@ -1,0 +1,6 @@
+namespace Planet.Enums {
+    public enum UserInfoShowSource {
+        Chat,
+        PlayersListWindow
+    }
+}

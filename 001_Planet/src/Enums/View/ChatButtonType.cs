@@ -1,0 +1,9 @@
+namespace Planet.Enums.View {
+    public enum ChatButtonType {
+        Show,
+        Hide,
+        Clear,
+        Filter,
+        Friendship
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.Enums.View {
+    public enum ChatMessageType {
+        Message,
+        System,
+        Death
+    }
+}

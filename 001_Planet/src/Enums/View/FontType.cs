@@ -1,0 +1,6 @@
+namespace Planet.Enums.View {
+    public enum FontType {
+        Unity,
+        NGUI
+    }
+}

@@ -1,0 +1,7 @@
+namespace Planet.Enums.View {
+    public enum FurnaceButtonType : byte {
+        Source,
+        Fuel,
+        Result
+    }
+}

@@ -1,0 +1,9 @@
+namespace Planet.Enums.View {
+    public enum RentChunkButtonType {
+        HighlightMyChunks,
+        HideHighlightingMyChunks,
+        RentChunk,
+        ChunkList,
+        AutohideMyChunks
+    }
+}

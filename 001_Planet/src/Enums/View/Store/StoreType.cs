@@ -1,0 +1,8 @@
+namespace Planet.Enums.View.Store {
+    public enum StoreType {
+        Exchange,
+        Purchase,
+        FreeCoins,
+        None
+    }
+}

@@ -1,0 +1,6 @@
+namespace Planet.Enums.View {
+    public enum StoreControllerActionType {
+        Close,
+        ShowRentChunk
+    }
+}

@@ -1,0 +1,8 @@
+namespace Planet.Enums {
+    public enum WaitingType {
+        None,
+        Connecting,
+        Teleporting,
+        Respawning
+    }
+}

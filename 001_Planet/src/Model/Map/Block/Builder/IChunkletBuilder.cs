@@ -1,0 +1,17 @@
+using System;
+using Planet.Enums;
+using Planet.Tools.Threads;
+
+namespace Planet.Model.Map.Block.Builder
+{
+	/// <summary>
+	/// Builds a chunklet mesh, in the background when possible.
+	/// </summary>
+	public interface IChunkletBuilder
+	{
+		/// <summary>
+		/// The callback receives the mesh, the chunklet and the onlyLight flag.
+		/// </summary>
+		void Build (IChunklet chunklet, Action<IMeshData, IChunklet, bool> callback, bool onlyLight = false, bool isPriority = false);
+	}
+}

@@ -1,0 +1,30 @@
+using protocol;
+using Planet.Service.Network;
+using Planet.Enums.Thread;
+
+namespace Planet.Model.Network.Protobuf.Event
+{
+	/// <summary>
+	/// Chunk title set successfully. It has no payload.
+	/// </summary>
+	public class SetChunkTitleSucceededEvent : ProtoEvent
+	{
+		public SetChunkTitleSucceededEvent(pMessage message) : base (message)
+		{
+		}
+
+		public override pMessage.Type EventType 
+		{
+			get 
+			{
+				return pMessage.Type.SetChunkTitleSucceeded_Type;
+			}
+		}
+
+		public override void ProcessEvent (IProcessEventService processEventService)
+		{
+			// Takes no arguments because nothing is read from the message.
+			processEventService.ProcessSetChunkTitleSucceededEvent ();
+		}
+	}
+}

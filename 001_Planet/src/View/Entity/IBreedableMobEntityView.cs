@@ -1,0 +1,10 @@
+namespace Planet.View.Entity
+{
+    /// <summary>
+    /// Internal marker for mobs that can have a young form.
+    /// </summary>
+    internal interface IBreedableMobEntityView
+    {
+        bool IsBaby { get; }
+    }
+}

@@ -1,0 +1,41 @@
+using Uniject;
+using UnityEngine;
+
+namespace Planet.View.Shared.DropDown.DropDownItem
+{
+    internal interface IColorDropDownItem<T> : IDropDownItem<T>
+    {
+        void SetLightBackgroundColor(bool isLight);
+    }
+
+    internal abstract class ColorDropDownItem<T> : DropDownItem<T>, IColorDropDownItem<T>
+    {
+        /// <summary>
+        /// Fixed grey, 0.4 in each channel, used as the light row background.
+        /// </summary>
+        private readonly Color _lightColor = new Color(0.4f, 0.4f, 0.4f);
+
+        protected ColorDropDownItem(TestableGameObject obj) : base(obj)
+        {
+        }
+
+        public Color DarkColor
+        {
+            get { return BackgroundColor; }
+        }
+
+        public Color LightColor
+        {
+            get { return _lightColor; }
+        }
+
+        /// <summary>
+        /// Switches the row between the light grey and the DarkColor background, so neighbouring
+        /// rows can alternate.
+        /// </summary>
+        public void SetLightBackgroundColor(bool isLight)
+        {
+            BackgroundColor = isLight ? LightColor : DarkColor;
+        }
+    }
+}

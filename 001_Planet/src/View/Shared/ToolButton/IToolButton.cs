@@ -1,0 +1,60 @@
+using System;
+using Planet.Model.Inventory;
+using Planet.Model.Map.Item;
+using Planet.View.Game.Shared;
+using Uniject;
+using Uniject.Interface;
+using UnityEngine;
+
+namespace Planet.View.Shared.ToolButton
+{
+	/// <summary>
+	/// Hotbar or inventory slot button bound to an ItemStack.
+	/// </summary>
+	public interface IToolButton : ITestableComponent, IRuntimeInstantiatedItem, IReleasable
+	{
+		event Action<IToolButton> Clicked;
+		/// <summary>
+		/// After a long press fires, call ResetLongPress before the next press can fire it again.
+		/// </summary>
+		event Action<IToolButton> LongPress;
+		/// <summary>
+		/// The float is the press duration reported while the button is held; this is only raised
+		/// when processPressedEvent is set.
+		/// </summary>
+		event Action<IToolButton, float> Pressed;
+		int Index { get; }
+		ItemStack ItemStack { get; }
+		Vector2 Scale { get; set; }
+		bool Selected { get; set; }
+		Transform BackgroundsTransform { get; }
+		UITexture[] Sprites { get; }
+
+		void Blink();
+		void Clear();
+		void DisableBackground();
+		/// <summary>
+		/// A count of 0 shows no number; uiScrollView lets dragging the button scroll the list it
+		/// sits in.
+		/// </summary>
+		void Initialize(ITransform parent, string name, InventorySlot inventorySlot, byte count = 0,
+			float alpha = 1.0f, UIScrollView uiScrollView = null, bool processPressedEvent = false);
+		/// <summary>
+		/// Rebinds the button to another stack without creating it again.
+		/// </summary>
+		void Reinitialize(ItemStack itemStack, byte count, float alpha = 1.0f);
+		void Reinitialize(ItemStack itemStack);
+		void SetCount(int value);
+		void SetCount(string value);
+		void SetIndex(int index);
+
+		/// <summary>
+		/// Updates every field in one call, in place of a full Initialize.
+		/// </summary>
+		void Update(string name, InventorySlot inventorySlot, byte count,
+			float alpha, bool processingPressedEvent);
+
+		void SetColor(Color hudColor);
+		void ResetLongPress();
+	}
+}

@@ -1,0 +1,15 @@
+namespace protocol
+{
+  /// <summary>
+  /// Carries no fields. It serializes to an empty payload and acts only as a signal.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"pLogoutAction")]
+  public class pLogoutAction : global::ProtoBuf.IExtensible
+  {
+    public pLogoutAction() {}
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

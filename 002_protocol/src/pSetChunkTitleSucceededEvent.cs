@@ -1,0 +1,23 @@
+using System;
+using global::System.Collections.Generic;
+using global::System.ComponentModel;
+using global::System.Xml.Serialization;
+
+namespace protocol
+{
+    
+    /// <summary>
+    /// This message has no fields. Its presence alone confirms the chunk title was set.
+    /// </summary>
+    [global::System.Serializable, global::ProtoBuf.ProtoContractAttribute(Name=@"pSetChunkTitleSucceededEvent")]
+    public class pSetChunkTitleSucceededEvent : global::ProtoBuf.IExtensible
+    {
+        /// <summary>
+        /// Keeps unknown tags across a round trip.
+        /// </summary>
+        private global::ProtoBuf.IExtension extensionObject;
+        global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+        { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+    }
+    
+}

@@ -1,0 +1,36 @@
+namespace protocol
+{
+  /// <summary>
+  /// Uses a block. Both the chunk position and the block index are required.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"pUseBlockAction")]
+  public class pUseBlockAction : global::ProtoBuf.IExtensible
+  {
+    public pUseBlockAction() {}
+
+    /// <summary>
+    /// A null position makes serialization throw, because field 1 is required.
+    /// </summary>
+    private pChunkPosition _chunk_position;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"chunk_position", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public pChunkPosition chunk_position
+    {
+      get { return _chunk_position; }
+      set { _chunk_position = value; }
+    }
+    private int _block_index;
+    /// <summary>
+    /// The index range is not checked here. A negative value is written as a ten-byte varint.
+    /// </summary>
+    [global::ProtoBuf.ProtoMember(2, IsRequired = true, Name=@"block_index", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public int block_index
+    {
+      get { return _block_index; }
+      set { _block_index = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

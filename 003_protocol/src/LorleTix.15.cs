@@ -1,0 +1,373 @@
+#pragma warning disable CS1591, CS0612, NA93
+using global::System;
+using global::System.Collections;
+using global::System.Collections.Generic;
+using global::System.Text;
+using global::ProtoBuf;
+using global::ProtoBuf.Meta;
+public sealed partial class LorleTix : TypeModel
+{
+    /// <summary>
+    /// Writes a map entity kind as field 1 holding a wire number from 1 to 25. These numbers are
+    /// fixed by this switch, not by the enum's own values, so reordering or renumbering cases
+    /// changes the wire format. Any value without a case, such as a cast integer, throws instead of
+    /// being written.
+    /// </summary>
+    private static void Write(global::protocol.pMapEntityType val, global::ProtoBuf.ProtoWriter dest){
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+        switch(val){
+            case global::protocol.pMapEntityType.ENTITY_TYPE_UNKNOWN:
+                ProtoWriter.WriteInt32((int)1, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_CYBER_PINK:
+                ProtoWriter.WriteInt32((int)2, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC:
+                ProtoWriter.WriteInt32((int)3, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_BLUE:
+                ProtoWriter.WriteInt32((int)4, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_GREEN:
+                ProtoWriter.WriteInt32((int)5, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_PINK:
+                ProtoWriter.WriteInt32((int)6, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_PURPLE:
+                ProtoWriter.WriteInt32((int)7, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_RED:
+                ProtoWriter.WriteInt32((int)8, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_WHITE:
+                ProtoWriter.WriteInt32((int)9, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_YELLOW:
+                ProtoWriter.WriteInt32((int)10, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_BLUE:
+                ProtoWriter.WriteInt32((int)11, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_ORANGE:
+                ProtoWriter.WriteInt32((int)12, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_PINK:
+                ProtoWriter.WriteInt32((int)13, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_MONSTER_M:
+                ProtoWriter.WriteInt32((int)14, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_REINEER_HEAD:
+                ProtoWriter.WriteInt32((int)15, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_STATIONARY_M:
+                ProtoWriter.WriteInt32((int)16, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_SUPPORTER_RED:
+                ProtoWriter.WriteInt32((int)17, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_OBJECT_DEFAULT:
+                ProtoWriter.WriteInt32((int)18, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_OBJECT_ARMCHAIR:
+                ProtoWriter.WriteInt32((int)19, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_OBJECT_BOOK:
+                ProtoWriter.WriteInt32((int)20, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_OBJECT_BOX:
+                ProtoWriter.WriteInt32((int)21, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_OBJECT_TABLE:
+                ProtoWriter.WriteInt32((int)22, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_PLATFORM_GROUND:
+                ProtoWriter.WriteInt32((int)23, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_TREE:
+                ProtoWriter.WriteInt32((int)24, dest);
+                break;
+            case global::protocol.pMapEntityType.USER_UNIVERSE_PORTAL:
+                ProtoWriter.WriteInt32((int)25, dest);
+                break;
+            default:
+                ProtoWriter.ThrowEnumException(dest, val);
+                break;
+        }
+    }
+    /// <summary>
+    /// Mirror of the writer's table. Each wire number must map back to the same member the writer
+    /// gives it, or a round trip changes the entity kind. An unlisted number, including 0, throws,
+    /// so a peer that sends a newer kind fails to decode here rather than falling back to a
+    /// default.
+    /// </summary>
+    private static global::protocol.pMapEntityType Read(global::protocol.pMapEntityType val, global::ProtoBuf.ProtoReader source){
+        int wireValue = source.ReadInt32();
+        switch(wireValue){
+            case (int)1: return global::protocol.pMapEntityType.ENTITY_TYPE_UNKNOWN;
+            case (int)2: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_CYBER_PINK;
+            case (int)3: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC;
+            case (int)4: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_BLUE;
+            case (int)5: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_GREEN;
+            case (int)6: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_PINK;
+            case (int)7: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_PURPLE;
+            case (int)8: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_RED;
+            case (int)9: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_WHITE;
+            case (int)10: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_YELLOW;
+            case (int)11: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_BLUE;
+            case (int)12: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_ORANGE;
+            case (int)13: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_PINK;
+            case (int)14: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_MONSTER_M;
+            case (int)15: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_REINEER_HEAD;
+            case (int)16: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_STATIONARY_M;
+            case (int)17: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_SUPPORTER_RED;
+            case (int)18: return global::protocol.pMapEntityType.USER_OBJECT_DEFAULT;
+            case (int)19: return global::protocol.pMapEntityType.USER_OBJECT_ARMCHAIR;
+            case (int)20: return global::protocol.pMapEntityType.USER_OBJECT_BOOK;
+            case (int)21: return global::protocol.pMapEntityType.USER_OBJECT_BOX;
+            case (int)22: return global::protocol.pMapEntityType.USER_OBJECT_TABLE;
+            case (int)23: return global::protocol.pMapEntityType.USER_PLATFORM_GROUND;
+            case (int)24: return global::protocol.pMapEntityType.USER_TREE;
+            case (int)25: return global::protocol.pMapEntityType.USER_UNIVERSE_PORTAL;
+            default: source.ThrowEnumException(typeof(global::protocol.pMapEntityType), wireValue);
+                     // Only reached if the throw above returns. It keeps the compiler satisfied.
+                     return default(global::protocol.pMapEntityType);
+        }
+    }
+    /// <summary>
+    /// Exact type check. A subclass would lose its extra fields on the wire, so it is rejected
+    /// before anything is written.
+    /// </summary>
+    private static void Write(global::protocol.pMapEntityUpdatedEvent obj, global::ProtoBuf.ProtoWriter dest){
+        if (obj.GetType() != typeof(global::protocol.pMapEntityUpdatedEvent))
+            {TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pMapEntityUpdatedEvent), obj.GetType());}
+        if (obj.entity != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(obj.entity, dest);
+            Write(obj.entity, dest);
+            ProtoWriter.EndSubItem(token, dest);
+        }
+
+        // The id is sent only when its Specified flag is set. An id of 0 with the flag set is
+        // still written, and a set id without the flag is dropped.
+        if (obj.source_entity_idSpecified)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+            ProtoWriter.WriteInt64(obj.source_entity_id, dest);
+        }
+        // Unknown fields kept from an earlier read are written after the known fields, so a
+        // message relayed through this server keeps data it does not understand.
+        ProtoWriter.AppendExtensionData(obj, dest);
+    }
+    /// <summary>
+    /// The object is created only when the first field arrives. Empty input still returns a new,
+    /// registered instance, never null.
+    /// </summary>
+    private static global::protocol.pMapEntityUpdatedEvent Read(global::protocol.pMapEntityUpdatedEvent obj, global::ProtoBuf.ProtoReader source){
+        int num;
+        while((num = source.ReadFieldHeader()) > 0){
+            switch(num){
+                case 1:
+                    // NoteObject registers the new instance with the reader before its children
+                    // are read, so reference tracking sees it first.
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapEntityUpdatedEvent(), source);}
+                    SubItemToken subtoken = ProtoReader.StartSubItem(source);
+                    // Passing the current entity merges the incoming fields into it. A repeated
+                    // field 1 therefore updates one entity instead of replacing it.
+                    global::protocol.pMapEntity tmp = Read(obj.entity, source);
+                    ProtoReader.EndSubItem(subtoken, source);
+                    if (tmp != null) {obj.entity = tmp;}
+                    break;
+                case 2:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapEntityUpdatedEvent(), source);}
+                    // Setting the flag on read makes the id survive a read-then-write round trip,
+                    // even when its value is 0.
+                    obj.source_entity_id = source.ReadInt64(); obj.source_entity_idSpecified = true;
+                    break;
+                default:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapEntityUpdatedEvent(), source);}
+                    source.AppendExtensionData(obj);
+                    break;
+            }
+        }
+        if (obj == null) ProtoReader.NoteObject(obj = new global::protocol.pMapEntityUpdatedEvent(), source);
+        return obj;
+    }
+    /// <summary>
+    /// Has no known fields. Only preserved unknown fields are written, so a fresh instance encodes
+    /// to zero bytes.
+    /// </summary>
+    private static void Write(global::protocol.pMapLeftEvent obj, global::ProtoBuf.ProtoWriter dest){
+        if (obj.GetType() != typeof(global::protocol.pMapLeftEvent))
+            {TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pMapLeftEvent), obj.GetType());}
+        ProtoWriter.AppendExtensionData(obj, dest);
+    }
+    /// <summary>
+    /// Every field is unknown here and goes to extension data. Empty input yields a new instance.
+    /// </summary>
+    private static global::protocol.pMapLeftEvent Read(global::protocol.pMapLeftEvent obj, global::ProtoBuf.ProtoReader source){
+        int num;
+        while((num = source.ReadFieldHeader()) > 0){
+            switch(num){
+                default:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapLeftEvent(), source);}
+                    source.AppendExtensionData(obj);
+                    break;
+            }
+        }
+        if (obj == null) ProtoReader.NoteObject(obj = new global::protocol.pMapLeftEvent(), source);
+        return obj;
+    }
+    private static void Write(global::protocol.pMapPosition obj, global::ProtoBuf.ProtoWriter dest){
+        if (obj.GetType() != typeof(global::protocol.pMapPosition))
+            {TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pMapPosition), obj.GetType());}
+        if (obj.chunk_position != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(obj.chunk_position, dest);
+            Write(obj.chunk_position, dest);
+            ProtoWriter.EndSubItem(token, dest);
+        }
+        // x, y and z are always written as fixed 4-byte floats, even when they are 0. Each costs 5
+        // bytes with its header.
+        ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(obj.x, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(obj.y, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
+        ProtoWriter.WriteSingle(obj.z, dest);
+        // Yaw and pitch use zigzag encoding, so small negative angles stay short. For example, -1
+        // becomes 1 and takes one byte instead of ten.
+        ProtoWriter.WriteFieldHeader(5, WireType.SignedVariant, dest);
+        ProtoWriter.WriteInt32(obj.yaw, dest);
+        ProtoWriter.WriteFieldHeader(6, WireType.SignedVariant, dest);
+        ProtoWriter.WriteInt32(obj.pitch, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
+    }
+    private static global::protocol.pMapPosition Read(global::protocol.pMapPosition obj, global::ProtoBuf.ProtoReader source){
+        int num;
+        while((num = source.ReadFieldHeader()) > 0){
+            switch(num){
+                case 1:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapPosition(), source);}
+                    SubItemToken subtoken = ProtoReader.StartSubItem(source);
+                    // Merges into any chunk position already present, as the entity read above
+                    // does.
+                    global::protocol.pChunkPosition tmp = Read(obj.chunk_position, source);
+                    ProtoReader.EndSubItem(subtoken, source);
+                    if (tmp != null) {obj.chunk_position = tmp;}
+                    break;
+                case 2:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapPosition(), source);}
+                    obj.x = source.ReadSingle();
+                    break;
+                case 3:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapPosition(), source);}
+                    obj.y = source.ReadSingle();
+                    break;
+                case 4:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapPosition(), source);}
+                    obj.z = source.ReadSingle();
+                    break;
+                case 5:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapPosition(), source);}
+                    // The hint makes ReadInt32 undo the zigzag step. Without it, a yaw of -1 would
+                    // read back as 1.
+                    source.Hint(WireType.SignedVariant);
+                    obj.yaw = source.ReadInt32();
+                    break;
+                case 6:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapPosition(), source);}
+                    source.Hint(WireType.SignedVariant);
+                    obj.pitch = source.ReadInt32();
+                    break;
+                default:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapPosition(), source);}
+                    source.AppendExtensionData(obj);
+                    break;
+            }
+        }
+        if (obj == null) ProtoReader.NoteObject(obj = new global::protocol.pMapPosition(), source);
+        return obj;
+    }
+    /// <summary>
+    /// Field 1 is not used, so numbering starts at 2.
+    /// </summary>
+    private static void Write(global::protocol.pMapRejoinedEvent obj, global::ProtoBuf.ProtoWriter dest){
+        if (obj.GetType() != typeof(global::protocol.pMapRejoinedEvent))
+            {TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pMapRejoinedEvent), obj.GetType());}
+        // Chunks are a repeated, unpacked field. Each element gets its own field 2 header and
+        // length prefix. A null or empty list writes nothing, so the reader cannot tell the two
+        // apart.
+        if (obj.subscribed_chunks != null)
+        {
+            List<protocol.pChunkPosition> fastlist1 = obj.subscribed_chunks;
+            // Elements are written in list order, and the reader appends them in the same order.
+            foreach (protocol.pChunkPosition item1 in fastlist1) {
+                ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+                SubItemToken token1 = ProtoWriter.StartSubItem(item1, dest);
+                Write(item1, dest);
+                ProtoWriter.EndSubItem(token1, dest);
+            }
+        }
+        if (obj.player_info != null)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(obj.player_info, dest);
+            Write(obj.player_info, dest);
+            ProtoWriter.EndSubItem(token, dest);
+        }
+        // The tick is always written, including 0, and uses a plain varint. A negative tick
+        // therefore takes 10 bytes.
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+        ProtoWriter.WriteInt64(obj.tick, dest);
+        ProtoWriter.AppendExtensionData(obj, dest);
+    }
+    private static global::protocol.pMapRejoinedEvent Read(global::protocol.pMapRejoinedEvent obj, global::ProtoBuf.ProtoReader source){
+        int num;
+        while((num = source.ReadFieldHeader()) > 0){
+            switch(num){
+                case 2:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapRejoinedEvent(), source);}
+                    List<global::protocol.pChunkPosition> chunks = obj.subscribed_chunks;
+                    if (chunks == null)
+                        chunks = new List<global::protocol.pChunkPosition>();
+                    // The field number is captured so the loop below can keep reading while the
+                    // next header repeats it. A run of consecutive chunk entries is consumed in
+                    // one pass, and a later run is handled by a fresh visit to this case.
+                    int field_num = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        // Each element is read into a new object rather than merged into an
+                        // existing one, so every wire entry adds one list item.
+                        global::protocol.pChunkPosition item = Read((global::protocol.pChunkPosition)null, source);
+                        ProtoReader.EndSubItem(token, source);
+                        chunks.Add(item);
+                    } while (source.TryReadFieldHeader(field_num));
+                    break;
+
+                case 3:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapRejoinedEvent(), source);}
+                    SubItemToken subtoken = ProtoReader.StartSubItem(source);
+                    global::protocol.pPlayerInfo tmp = Read(obj.player_info, source);
+                    ProtoReader.EndSubItem(subtoken, source);
+                    if (tmp != null) {obj.player_info = tmp;}
+                    break;
+                case 4:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapRejoinedEvent(), source);}
+                    // A repeated tick field keeps only its last value.
+                    obj.tick = source.ReadInt64();
+                    break;
+                default:
+                    if (obj == null) {ProtoReader.NoteObject(obj = new global::protocol.pMapRejoinedEvent(), source);}
+                    source.AppendExtensionData(obj);
+                    break;
+            }
+        }
+        if (obj == null) ProtoReader.NoteObject(obj = new global::protocol.pMapRejoinedEvent(), source);
+        return obj;
+    }
+}

@@ -1,0 +1,821 @@
+public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
+{
+    /// <summary>
+    /// Writes a teleport-failed event as a single varint field 1 holding the wire number of
+    /// error_code, followed by any unknown fields kept from an earlier read.
+    /// </summary>
+    private static void Write(protocol.pTeleportFailedEvent a, ProtoBuf.ProtoWriter b)
+    {
+        // The type must match exactly. A subclass would carry members this writer knows nothing
+        // about, so it is rejected instead of being silently cut down to the base fields.
+        if ((object) a.GetType() != (object) typeof(protocol.pTeleportFailedEvent))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.pTeleportFailedEvent), a.GetType());
+        // The value is read once into a local so the header and the number below always describe
+        // the same value.
+        protocol.ActionError actionError = a.error_code;
+        // Field 1 is written every time. Nothing checks for a default value here, so an event
+        // always carries an error code on the wire.
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+        // This table maps enum members to fixed wire numbers, and it must stay identical to the
+        // table in Read below. The numbers are not contiguous: 6, 41, 50 and 65 have no member,
+        // and no number is written for them. Renumbering an entry changes the meaning of messages
+        // already exchanged with the server.
+        switch (actionError)
+        {
+            case protocol.ActionError.CHAN_FETCH_FAILED:
+                ProtoBuf.ProtoWriter.WriteInt32(1, b);
+                break;
+            case protocol.ActionError.CHAN_FETCH_TIMED_OUT:
+                ProtoBuf.ProtoWriter.WriteInt32(2, b);
+                break;
+            case protocol.ActionError.CHAN_FETCH_NO_ENDPOINT:
+                ProtoBuf.ProtoWriter.WriteInt32(3, b);
+                break;
+            case protocol.ActionError.REQUESTERR_NOT_GATEWAY:
+                ProtoBuf.ProtoWriter.WriteInt32(4, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_AUTH:
+                ProtoBuf.ProtoWriter.WriteInt32(5, b);
+                break;
+            case protocol.ActionError.REQUESTERR_RATE_EXCEEDED:
+                ProtoBuf.ProtoWriter.WriteInt32(7, b);
+                break;
+            case protocol.ActionError.REQUESTERR_DUPLICATE_REQUEST_ID:
+                ProtoBuf.ProtoWriter.WriteInt32(8, b);
+                break;
+            case protocol.ActionError.REQUESTERR_UNKNOWN_ACTION:
+                ProtoBuf.ProtoWriter.WriteInt32(9, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_ACTION_ARGS:
+                ProtoBuf.ProtoWriter.WriteInt32(10, b);
+                break;
+            case protocol.ActionError.REQUESTERR_NOT_IMPLEMENTED:
+                ProtoBuf.ProtoWriter.WriteInt32(11, b);
+                break;
+            case protocol.ActionError.REQUESTERR_DEVICE_NEW_PUB:
+                ProtoBuf.ProtoWriter.WriteInt32(12, b);
+                break;
+            case protocol.ActionError.REQUESTERR_DEVICE_NEW_SUB:
+                ProtoBuf.ProtoWriter.WriteInt32(13, b);
+                break;
+            case protocol.ActionError.REQUESTERR_DEVICE_NEW_PUBSUB:
+                ProtoBuf.ProtoWriter.WriteInt32(14, b);
+                break;
+            case protocol.ActionError.REQUESTERR_DEVICE_NOT_IDP:
+                ProtoBuf.ProtoWriter.WriteInt32(15, b);
+                break;
+            case protocol.ActionError.REQUESTERR_USER_TIMEOUT:
+                ProtoBuf.ProtoWriter.WriteInt32(16, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_SESSION:
+                ProtoBuf.ProtoWriter.WriteInt32(17, b);
+                break;
+            case protocol.ActionError.REQUESTERR_ALREADY_LIVE:
+                ProtoBuf.ProtoWriter.WriteInt32(18, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_PRIORITY:
+                ProtoBuf.ProtoWriter.WriteInt32(19, b);
+                break;
+            case protocol.ActionError.REQUESTERR_UNKNOWN_VM_VERSION:
+                ProtoBuf.ProtoWriter.WriteInt32(20, b);
+                break;
+            case protocol.ActionError.REQUESTERR_UNKNOWN_VM_SHA:
+                ProtoBuf.ProtoWriter.WriteInt32(21, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_SYSTEM_STATE:
+                ProtoBuf.ProtoWriter.WriteInt32(22, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_PLUGIN_IDS:
+                ProtoBuf.ProtoWriter.WriteInt32(23, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_CDN_URL_PREFIX:
+                ProtoBuf.ProtoWriter.WriteInt32(24, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_BUILD_INFO:
+                ProtoBuf.ProtoWriter.WriteInt32(25, b);
+                break;
+            case protocol.ActionError.REQUESTERR_UNKNOWN_SHARD:
+                ProtoBuf.ProtoWriter.WriteInt32(26, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_CHUNKER_VERSIONS:
+                ProtoBuf.ProtoWriter.WriteInt32(27, b);
+                break;
+            case protocol.ActionError.REQUESTERR_UNKNOWN_FEATURE_SET:
+                ProtoBuf.ProtoWriter.WriteInt32(28, b);
+                break;
+            case protocol.ActionError.REQUESTERR_HELLO_HANDLER_TIMEOUT:
+                ProtoBuf.ProtoWriter.WriteInt32(29, b);
+                break;
+            case protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_PUB:
+                ProtoBuf.ProtoWriter.WriteInt32(30, b);
+                break;
+            case protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_SUB:
+                ProtoBuf.ProtoWriter.WriteInt32(31, b);
+                break;
+            case protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_PUBSUB:
+                ProtoBuf.ProtoWriter.WriteInt32(32, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_OFFICE_LOCATION:
+                ProtoBuf.ProtoWriter.WriteInt32(33, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_INACTIVITY_TIMEOUT:
+                ProtoBuf.ProtoWriter.WriteInt32(34, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_INTERNET_LOCATION:
+                ProtoBuf.ProtoWriter.WriteInt32(35, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_STARTUP_CHUNK_ORDER:
+                ProtoBuf.ProtoWriter.WriteInt32(36, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_ASSET_FETCHER_VERSIONS:
+                ProtoBuf.ProtoWriter.WriteInt32(37, b);
+                break;
+            case protocol.ActionError.REQUESTERR_UNKNOWN_SHADER_SET:
+                ProtoBuf.ProtoWriter.WriteInt32(38, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_WORLD_DATA:
+                ProtoBuf.ProtoWriter.WriteInt32(39, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_WORLD_DATA_DHV2:
+                ProtoBuf.ProtoWriter.WriteInt32(40, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_GENERIC_CONFIG:
+                ProtoBuf.ProtoWriter.WriteInt32(42, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_LOD_TILE_TABLE:
+                ProtoBuf.ProtoWriter.WriteInt32(43, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_ROUTING_TABLES:
+                ProtoBuf.ProtoWriter.WriteInt32(44, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_POI_TABLES:
+                ProtoBuf.ProtoWriter.WriteInt32(45, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_EVENT_TABLES:
+                ProtoBuf.ProtoWriter.WriteInt32(46, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_INDOOR_DATA:
+                ProtoBuf.ProtoWriter.WriteInt32(47, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_NAV_DATA:
+                ProtoBuf.ProtoWriter.WriteInt32(48, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_WORLD_PACK_DATA:
+                ProtoBuf.ProtoWriter.WriteInt32(49, b);
+                break;
+            case protocol.ActionError.FILE_MOVE_TO_NEXT:
+                ProtoBuf.ProtoWriter.WriteInt32(51, b);
+                break;
+            case protocol.ActionError.REQUESTERR_CANT_LOAD_SHADER_SET:
+                ProtoBuf.ProtoWriter.WriteInt32(52, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_TEXTURE_SET:
+                ProtoBuf.ProtoWriter.WriteInt32(53, b);
+                break;
+            case protocol.ActionError.TEXTURE_ARRAY_CREATE_FAILED:
+                ProtoBuf.ProtoWriter.WriteInt32(54, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_FEATURE_ATLAS:
+                ProtoBuf.ProtoWriter.WriteInt32(55, b);
+                break;
+            case protocol.ActionError.CONNWS_ERROR:
+                ProtoBuf.ProtoWriter.WriteInt32(56, b);
+                break;
+            case protocol.ActionError.CONNWS_TIMEOUT:
+                ProtoBuf.ProtoWriter.WriteInt32(57, b);
+                break;
+            case protocol.ActionError.CONNWS_MSG_FORMAT:
+                ProtoBuf.ProtoWriter.WriteInt32(58, b);
+                break;
+            case protocol.ActionError.DEVICE_INIT_FAILED:
+                ProtoBuf.ProtoWriter.WriteInt32(59, b);
+                break;
+            case protocol.ActionError.IDP_TIMEOUT_SHUTDOWN_SERVICE_ERROR:
+                ProtoBuf.ProtoWriter.WriteInt32(60, b);
+                break;
+            case protocol.ActionError.SERVICE_BUSY:
+                ProtoBuf.ProtoWriter.WriteInt32(61, b);
+                break;
+            case protocol.ActionError.SPAWN_LOC_INVALID:
+                ProtoBuf.ProtoWriter.WriteInt32(62, b);
+                break;
+            case protocol.ActionError.PRIORITY_NOT_RESPECTED:
+                ProtoBuf.ProtoWriter.WriteInt32(63, b);
+                break;
+            case protocol.ActionError.POLL_TIMEOUT:
+                ProtoBuf.ProtoWriter.WriteInt32(64, b);
+                break;
+            case protocol.ActionError.REMOTE_PANIC:
+                ProtoBuf.ProtoWriter.WriteInt32(66, b);
+                break;
+            case protocol.ActionError.HELLO_FROM_CHUNKER:
+                ProtoBuf.ProtoWriter.WriteInt32(67, b);
+                break;
+            case protocol.ActionError.LOGIN_UNKNOWN_FAILURE:
+                ProtoBuf.ProtoWriter.WriteInt32(68, b);
+                break;
+            case protocol.ActionError.LOGIN_NOT_PERMITTED:
+                ProtoBuf.ProtoWriter.WriteInt32(69, b);
+                break;
+            case protocol.ActionError.PRIORITY_PREEMPTED:
+                ProtoBuf.ProtoWriter.WriteInt32(70, b);
+                break;
+            case protocol.ActionError.ASSET_DECOMPRESS_FAILED:
+                ProtoBuf.ProtoWriter.WriteInt32(71, b);
+                break;
+            case protocol.ActionError.ASSET_LOAD_FAILED:
+                ProtoBuf.ProtoWriter.WriteInt32(72, b);
+                break;
+            case protocol.ActionError.JSON_PARSE_ERROR:
+                ProtoBuf.ProtoWriter.WriteInt32(73, b);
+                break;
+            case protocol.ActionError.INVALID_WORLD_CDN_PACK_INFO:
+                ProtoBuf.ProtoWriter.WriteInt32(74, b);
+                break;
+            case protocol.ActionError.INVALID_CDN_URL_WHEN_DECOMPRESSED:
+                ProtoBuf.ProtoWriter.WriteInt32(75, b);
+                break;
+            case protocol.ActionError.GATEWAY_NOT_INITIALIZED:
+                ProtoBuf.ProtoWriter.WriteInt32(76, b);
+                break;
+            case protocol.ActionError.CHUNKER_NOT_INITIALIZED:
+                ProtoBuf.ProtoWriter.WriteInt32(77, b);
+                break;
+            case protocol.ActionError.DECOMPRESSION_ERROR:
+                ProtoBuf.ProtoWriter.WriteInt32(78, b);
+                break;
+            case protocol.ActionError.HAND_SHAKE_FAILED:
+                ProtoBuf.ProtoWriter.WriteInt32(79, b);
+                break;
+            case protocol.ActionError.VM_QUEUE_QUEUE_FULL:
+                ProtoBuf.ProtoWriter.WriteInt32(80, b);
+                break;
+            case protocol.ActionError.VM_QUEUE_ACQUIRE_TIMED_OUT:
+                ProtoBuf.ProtoWriter.WriteInt32(81, b);
+                break;
+            case protocol.ActionError.PLACE_NOT_FOUND:
+                ProtoBuf.ProtoWriter.WriteInt32(82, b);
+                break;
+            case protocol.ActionError.CONTROLLER_ONLINE_TIMEOUT:
+                ProtoBuf.ProtoWriter.WriteInt32(83, b);
+                break;
+            case protocol.ActionError.CASSANDRA_NO_INFO:
+                ProtoBuf.ProtoWriter.WriteInt32(84, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INTERNAL_SHARD_LOAD:
+                ProtoBuf.ProtoWriter.WriteInt32(85, b);
+                break;
+            case protocol.ActionError.USERERR_TOO_MANY_PLAYERS:
+                ProtoBuf.ProtoWriter.WriteInt32(86, b);
+                break;
+            case protocol.ActionError.HOT_SWAP_BAD_WORLD_CONFIG_VERSION:
+                ProtoBuf.ProtoWriter.WriteInt32(87, b);
+                break;
+            case protocol.ActionError.CONTROLLER_ADMISSION_NOT_READY:
+                ProtoBuf.ProtoWriter.WriteInt32(88, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_MODELDICTIONARYURL:
+                ProtoBuf.ProtoWriter.WriteInt32(89, b);
+                break;
+            case protocol.ActionError.REQUESTERR_INVALID_ASSETBUNDLEURL:
+                ProtoBuf.ProtoWriter.WriteInt32(90, b);
+                break;
+            case protocol.ActionError.NOT_AN_ADMIN:
+                ProtoBuf.ProtoWriter.WriteInt32(91, b);
+                break;
+            case protocol.ActionError.MODEL_MESH_SIZE_CHECK_FAILED:
+                ProtoBuf.ProtoWriter.WriteInt32(92, b);
+                break;
+            case protocol.ActionError.REQUESTERR_BAD_INDEXED_PLUGIN_FILE:
+                ProtoBuf.ProtoWriter.WriteInt32(93, b);
+                break;
+            case protocol.ActionError.REQUESTERROR_BAD_REASON:
+                ProtoBuf.ProtoWriter.WriteInt32(94, b);
+                break;
+            // Any enum value not listed above, including one cast from an arbitrary integer,
+            // throws here instead of writing a number the other side could not map back. A header
+            // has already gone out at this point, so the output is only partly written when this
+            // throws.
+            default:
+                ProtoBuf.ProtoWriter.ThrowEnumException(b, (object) actionError);
+                break;
+        }
+        // Unknown fields captured during an earlier read are emitted after the known field, so
+        // data from a newer schema survives a read and write round trip.
+        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) a, b);
+    }
+
+    /// <summary>
+    /// Reads a teleport-failed event. It fills the passed instance when one is given, so existing
+    /// data is merged into, and it creates an instance only when a is null. Example: bytes 08 05
+    /// are field 1, varint 5, which gives REQUESTERR_BAD_AUTH.
+    /// </summary>
+    private static protocol.pTeleportFailedEvent Read(protocol.pTeleportFailedEvent a, ProtoBuf.ProtoReader b)
+    {
+        // Starts from the enum's default value. It is only stored into the message once field 1
+        // has actually been read and mapped.
+        protocol.ActionError actionError = new protocol.ActionError();
+        int num;
+        // ReadFieldHeader returns 0 at the end of the message or sub-message, which ends the loop.
+        // An empty payload therefore skips the loop entirely.
+        while ((num = b.ReadFieldHeader()) > 0)
+        {
+            if (num == 1)
+            {
+                // The instance is created lazily, on the first field, so that a caller-supplied
+                // instance is kept and merged into.
+                if (a == null)
+                {
+                    protocol.pTeleportFailedEvent teleportFailedEvent = new protocol.pTeleportFailedEvent();
+                    // The new instance is registered with the reader before any of its fields are
+                    // filled in. This keeps the reader's object tracking consistent for
+                    // reference-tracked graphs.
+                    ProtoBuf.ProtoReader.NoteObject((object) teleportFailedEvent, b);
+                    a = teleportFailedEvent;
+                }
+                // The same fixed wire numbers as in Write are used here. Gaps such as 6, 41, 50
+                // and 65 fall into the default case below.
+                int int32 = b.ReadInt32();
+                switch (int32)
+                {
+                    case 1:
+                        actionError = protocol.ActionError.CHAN_FETCH_FAILED;
+                        break;
+                    case 2:
+                        actionError = protocol.ActionError.CHAN_FETCH_TIMED_OUT;
+                        break;
+                    case 3:
+                        actionError = protocol.ActionError.CHAN_FETCH_NO_ENDPOINT;
+                        break;
+                    case 4:
+                        actionError = protocol.ActionError.REQUESTERR_NOT_GATEWAY;
+                        break;
+                    case 5:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_AUTH;
+                        break;
+                    case 7:
+                        actionError = protocol.ActionError.REQUESTERR_RATE_EXCEEDED;
+                        break;
+                    case 8:
+                        actionError = protocol.ActionError.REQUESTERR_DUPLICATE_REQUEST_ID;
+                        break;
+                    case 9:
+                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_ACTION;
+                        break;
+                    case 10:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_ACTION_ARGS;
+                        break;
+                    case 11:
+                        actionError = protocol.ActionError.REQUESTERR_NOT_IMPLEMENTED;
+                        break;
+                    case 12:
+                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_PUB;
+                        break;
+                    case 13:
+                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_SUB;
+                        break;
+                    case 14:
+                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_PUBSUB;
+                        break;
+                    case 15:
+                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NOT_IDP;
+                        break;
+                    case 16:
+                        actionError = protocol.ActionError.REQUESTERR_USER_TIMEOUT;
+                        break;
+                    case 17:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_SESSION;
+                        break;
+                    case 18:
+                        actionError = protocol.ActionError.REQUESTERR_ALREADY_LIVE;
+                        break;
+                    case 19:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_PRIORITY;
+                        break;
+                    case 20:
+                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_VM_VERSION;
+                        break;
+                    case 21:
+                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_VM_SHA;
+                        break;
+                    case 22:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_SYSTEM_STATE;
+                        break;
+                    case 23:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_PLUGIN_IDS;
+                        break;
+                    case 24:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_CDN_URL_PREFIX;
+                        break;
+                    case 25:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_BUILD_INFO;
+                        break;
+                    case 26:
+                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_SHARD;
+                        break;
+                    case 27:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_CHUNKER_VERSIONS;
+                        break;
+                    case 28:
+                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_FEATURE_SET;
+                        break;
+                    case 29:
+                        actionError = protocol.ActionError.REQUESTERR_HELLO_HANDLER_TIMEOUT;
+                        break;
+                    case 30:
+                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_PUB;
+                        break;
+                    case 31:
+                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_SUB;
+                        break;
+                    case 32:
+                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_PUBSUB;
+                        break;
+                    case 33:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_OFFICE_LOCATION;
+                        break;
+                    case 34:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_INACTIVITY_TIMEOUT;
+                        break;
+                    case 35:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_INTERNET_LOCATION;
+                        break;
+                    case 36:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_STARTUP_CHUNK_ORDER;
+                        break;
+                    case 37:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_ASSET_FETCHER_VERSIONS;
+                        break;
+                    case 38:
+                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_SHADER_SET;
+                        break;
+                    case 39:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_WORLD_DATA;
+                        break;
+                    case 40:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_WORLD_DATA_DHV2;
+                        break;
+                    case 42:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_GENERIC_CONFIG;
+                        break;
+                    case 43:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_LOD_TILE_TABLE;
+                        break;
+                    case 44:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_ROUTING_TABLES;
+                        break;
+                    case 45:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_POI_TABLES;
+                        break;
+                    case 46:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_EVENT_TABLES;
+                        break;
+                    case 47:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_INDOOR_DATA;
+                        break;
+                    case 48:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_NAV_DATA;
+                        break;
+                    case 49:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_WORLD_PACK_DATA;
+                        break;
+                    case 51:
+                        actionError = protocol.ActionError.FILE_MOVE_TO_NEXT;
+                        break;
+                    case 52:
+                        actionError = protocol.ActionError.REQUESTERR_CANT_LOAD_SHADER_SET;
+                        break;
+                    case 53:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_TEXTURE_SET;
+                        break;
+                    case 54:
+                        actionError = protocol.ActionError.TEXTURE_ARRAY_CREATE_FAILED;
+                        break;
+                    case 55:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_FEATURE_ATLAS;
+                        break;
+                    case 56:
+                        actionError = protocol.ActionError.CONNWS_ERROR;
+                        break;
+                    case 57:
+                        actionError = protocol.ActionError.CONNWS_TIMEOUT;
+                        break;
+                    case 58:
+                        actionError = protocol.ActionError.CONNWS_MSG_FORMAT;
+                        break;
+                    case 59:
+                        actionError = protocol.ActionError.DEVICE_INIT_FAILED;
+                        break;
+                    case 60:
+                        actionError = protocol.ActionError.IDP_TIMEOUT_SHUTDOWN_SERVICE_ERROR;
+                        break;
+                    case 61:
+                        actionError = protocol.ActionError.SERVICE_BUSY;
+                        break;
+                    case 62:
+                        actionError = protocol.ActionError.SPAWN_LOC_INVALID;
+                        break;
+                    case 63:
+                        actionError = protocol.ActionError.PRIORITY_NOT_RESPECTED;
+                        break;
+                    case 64:
+                        actionError = protocol.ActionError.POLL_TIMEOUT;
+                        break;
+                    case 66:
+                        actionError = protocol.ActionError.REMOTE_PANIC;
+                        break;
+                    case 67:
+                        actionError = protocol.ActionError.HELLO_FROM_CHUNKER;
+                        break;
+                    case 68:
+                        actionError = protocol.ActionError.LOGIN_UNKNOWN_FAILURE;
+                        break;
+                    case 69:
+                        actionError = protocol.ActionError.LOGIN_NOT_PERMITTED;
+                        break;
+                    case 70:
+                        actionError = protocol.ActionError.PRIORITY_PREEMPTED;
+                        break;
+                    case 71:
+                        actionError = protocol.ActionError.ASSET_DECOMPRESS_FAILED;
+                        break;
+                    case 72:
+                        actionError = protocol.ActionError.ASSET_LOAD_FAILED;
+                        break;
+                    case 73:
+                        actionError = protocol.ActionError.JSON_PARSE_ERROR;
+                        break;
+                    case 74:
+                        actionError = protocol.ActionError.INVALID_WORLD_CDN_PACK_INFO;
+                        break;
+                    case 75:
+                        actionError = protocol.ActionError.INVALID_CDN_URL_WHEN_DECOMPRESSED;
+                        break;
+                    case 76:
+                        actionError = protocol.ActionError.GATEWAY_NOT_INITIALIZED;
+                        break;
+                    case 77:
+                        actionError = protocol.ActionError.CHUNKER_NOT_INITIALIZED;
+                        break;
+                    case 78:
+                        actionError = protocol.ActionError.DECOMPRESSION_ERROR;
+                        break;
+                    case 79:
+                        actionError = protocol.ActionError.HAND_SHAKE_FAILED;
+                        break;
+                    case 80:
+                        actionError = protocol.ActionError.VM_QUEUE_QUEUE_FULL;
+                        break;
+                    case 81:
+                        actionError = protocol.ActionError.VM_QUEUE_ACQUIRE_TIMED_OUT;
+                        break;
+                    case 82:
+                        actionError = protocol.ActionError.PLACE_NOT_FOUND;
+                        break;
+                    case 83:
+                        actionError = protocol.ActionError.CONTROLLER_ONLINE_TIMEOUT;
+                        break;
+                    case 84:
+                        actionError = protocol.ActionError.CASSANDRA_NO_INFO;
+                        break;
+                    case 85:
+                        actionError = protocol.ActionError.REQUESTERR_INTERNAL_SHARD_LOAD;
+                        break;
+                    case 86:
+                        actionError = protocol.ActionError.USERERR_TOO_MANY_PLAYERS;
+                        break;
+                    case 87:
+                        actionError = protocol.ActionError.HOT_SWAP_BAD_WORLD_CONFIG_VERSION;
+                        break;
+                    case 88:
+                        actionError = protocol.ActionError.CONTROLLER_ADMISSION_NOT_READY;
+                        break;
+                    case 89:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_MODELDICTIONARYURL;
+                        break;
+                    case 90:
+                        actionError = protocol.ActionError.REQUESTERR_INVALID_ASSETBUNDLEURL;
+                        break;
+                    case 91:
+                        actionError = protocol.ActionError.NOT_AN_ADMIN;
+                        break;
+                    case 92:
+                        actionError = protocol.ActionError.MODEL_MESH_SIZE_CHECK_FAILED;
+                        break;
+                    case 93:
+                        actionError = protocol.ActionError.REQUESTERR_BAD_INDEXED_PLUGIN_FILE;
+                        break;
+                    case 94:
+                        actionError = protocol.ActionError.REQUESTERROR_BAD_REASON;
+                        break;
+                    // A number with no listed member throws instead of being stored as an unnamed
+                    // enum value. A newer server that sends a new code will therefore fail the
+                    // whole read until the new code is added here and in Write.
+                    default:
+                        b.ThrowEnumException(typeof (protocol.ActionError), int32);
+                        break;
+                }
+                // If field 1 appears more than once, the last occurrence wins, as usual for
+                // protobuf scalar fields.
+                a.error_code = actionError;
+            }
+            else
+            {
+                // Any field number other than 1 is kept as extension data, not dropped, so it can
+                // be written back out unchanged.
+                if (a == null)
+                {
+                    protocol.pTeleportFailedEvent teleportFailedEvent = new protocol.pTeleportFailedEvent();
+                    ProtoBuf.ProtoReader.NoteObject((object) teleportFailedEvent, b);
+                    a = teleportFailedEvent;
+                }
+                b.AppendExtensionData((ProtoBuf.IExtensible) a);
+            }
+        }
+        // A message with no fields at all still produces an instance. Callers never get null from
+        // this method.
+        if (a == null)
+        {
+            protocol.pTeleportFailedEvent teleportFailedEvent = new protocol.pTeleportFailedEvent();
+            ProtoBuf.ProtoReader.NoteObject((object) teleportFailedEvent, b);
+            a = teleportFailedEvent;
+        }
+        return a;
+    }
+
+    /// <summary>
+    /// Writes a teleport-succeeded event. player_position, when present, goes out as
+    /// length-delimited field 1.
+    /// </summary>
+    private static void Write(protocol.pTeleportSucceededEvent a, ProtoBuf.ProtoWriter b)
+    {
+        // This is the same exact-type rule as for the failed event: subclasses are rejected.
+        if ((object) a.GetType() != (object) typeof(protocol.pTeleportSucceededEvent))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.pTeleportSucceededEvent), a.GetType());
+        protocol.pMapPosition player_position = a.player_position;
+        // A null position writes nothing at all. It is not an empty sub-message, so readers see
+        // the field as absent.
+        if (player_position != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
+            // StartSubItem and EndSubItem bracket the nested write so the writer can fill in the
+            // length prefix. Every start must be matched by its end, with the same token, even
+            // when the nested message is empty.
+            ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoWriter.StartSubItem((object) player_position, b);
+            LorleTix.Write(player_position, b);
+            ProtoBuf.ProtoWriter.EndSubItem(subItemToken, b);
+        }
+        // Unknown fields from an earlier read are appended after the position.
+        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) a, b);
+    }
+
+    /// <summary>
+    /// Reads a teleport-succeeded event. It merges into a when that is given and otherwise creates
+    /// an instance on the first field.
+    /// </summary>
+    private static protocol.pTeleportSucceededEvent Read(protocol.pTeleportSucceededEvent a, ProtoBuf.ProtoReader b)
+    {
+        int num;
+        while ((num = b.ReadFieldHeader()) > 0)
+        {
+            if (num == 1)
+            {
+                if (a == null)
+                {
+                    protocol.pTeleportSucceededEvent teleportSucceededEvent = new protocol.pTeleportSucceededEvent();
+                    ProtoBuf.ProtoReader.NoteObject((object) teleportSucceededEvent, b);
+                    a = teleportSucceededEvent;
+                }
+                // The existing position is passed to the nested Read so a repeated field 1 merges
+                // into it instead of replacing it. This is the protobuf rule for embedded
+                // messages.
+                protocol.pMapPosition pMapPosition1 = a.player_position;
+                // This limits the nested read to the length prefix, so the inner loop stops at the
+                // end of the position instead of consuming the parent's fields.
+                ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(b);
+                protocol.pMapPosition pMapPosition2 = LorleTix.Read(pMapPosition1, b);
+                ProtoBuf.ProtoReader.EndSubItem(subItemToken, b);
+                protocol.pMapPosition pMapPosition3 = pMapPosition2;
+                // The position is only assigned when the nested read returned an instance. Since
+                // the nested Read creates one when given null, this keeps any existing value in
+                // place on the merge path.
+                if (pMapPosition3 != null)
+                    a.player_position = pMapPosition3;
+            }
+            else
+            {
+                // Fields other than 1 are kept as extension data for a later write.
+                if (a == null)
+                {
+                    protocol.pTeleportSucceededEvent teleportSucceededEvent = new protocol.pTeleportSucceededEvent();
+                    ProtoBuf.ProtoReader.NoteObject((object) teleportSucceededEvent, b);
+                    a = teleportSucceededEvent;
+                }
+                b.AppendExtensionData((ProtoBuf.IExtensible) a);
+            }
+        }
+        // An empty payload still returns a fresh instance, never null.
+        if (a == null)
+        {
+            protocol.pTeleportSucceededEvent teleportSucceededEvent = new protocol.pTeleportSucceededEvent();
+            ProtoBuf.ProtoReader.NoteObject((object) teleportSucceededEvent, b);
+            a = teleportSucceededEvent;
+        }
+        return a;
+    }
+
+    /// <summary>
+    /// Writes a request to stop receiving chunks. Each chunk position is written as its own field 1
+    /// sub-message, which is the unpacked repeated form that length-delimited elements require.
+    /// </summary>
+    private static void Write(protocol.pUnsubscribeChunksAction a, ProtoBuf.ProtoWriter b)
+    {
+        if ((object) a.GetType() != (object) typeof(protocol.pUnsubscribeChunksAction))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.pUnsubscribeChunksAction), a.GetType());
+        System.Collections.Generic.List<protocol.pChunkPosition> chunkPositions = a.chunk_positions;
+        // A null list and an empty list both write no field 1. A reader cannot tell the two apart.
+        if (chunkPositions != null)
+        {
+            // The list's struct enumerator is used directly, so the loop does not allocate.
+            // Changing the list while it is being written makes List<T> throw on the next
+            // MoveNext.
+            System.Collections.Generic.List<protocol.pChunkPosition>.Enumerator enumerator = chunkPositions.GetEnumerator();
+            while (enumerator.MoveNext())
+            {
+                protocol.pChunkPosition current = enumerator.Current;
+                // A header goes before every element. Readers rely on seeing field 1 once per
+                // position. Example: three positions produce three field-1 headers, each followed
+                // by its own length-prefixed body.
+                ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
+                // Each element gets its own start and end pair, so each length prefix covers
+                // exactly one position.
+                ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoWriter.StartSubItem((object) current, b);
+                LorleTix.Write(current, b);
+                ProtoBuf.ProtoWriter.EndSubItem(subItemToken, b);
+            }
+        }
+        // Unknown fields are appended after all positions.
+        ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible) a, b);
+    }
+
+    /// <summary>
+    /// Reads a request to stop receiving chunks. Positions are appended in wire order, so their
+    /// order matches the order in which they were written.
+    /// </summary>
+    private static protocol.pUnsubscribeChunksAction Read(protocol.pUnsubscribeChunksAction a, ProtoBuf.ProtoReader b)
+    {
+        int num;
+        while ((num = b.ReadFieldHeader()) > 0)
+        {
+            if (num == 1)
+            {
+                if (a == null)
+                {
+                    protocol.pUnsubscribeChunksAction unsubscribeChunksAction = new protocol.pUnsubscribeChunksAction();
+                    ProtoBuf.ProtoReader.NoteObject((object) unsubscribeChunksAction, b);
+                    a = unsubscribeChunksAction;
+                }
+                System.Collections.Generic.List<protocol.pChunkPosition> positions = a.chunk_positions;
+                if (positions == null)
+                    positions = new System.Collections.Generic.List<protocol.pChunkPosition>();
+                // The current field number is remembered so the inner loop can keep consuming
+                // consecutive field-1 elements without going back through the outer loop.
+                int fieldNumber = b.FieldNumber;
+                do
+                {
+                    System.Collections.Generic.List<protocol.pChunkPosition> pChunkPositionList = positions;
+                    ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(b);
+                    // Null is passed on purpose, so every element is a new instance. Unlike the
+                    // single position above, repeated elements are never merged into one another.
+                    protocol.pChunkPosition pChunkPosition = LorleTix.Read((protocol.pChunkPosition) null, b);
+                    // This closes the element's length-delimited window before the next header is
+                    // read.
+                    ProtoBuf.ProtoReader.EndSubItem(subItemToken, b);
+                    // Elements are appended, never replaced. A second run of field 1 later in the
+                    // message adds to the same collection.
+                    pChunkPositionList.Add(pChunkPosition);
+                }
+                while (b.TryReadFieldHeader(fieldNumber));
+            }
+            else
+            {
+                // Fields other than 1 are kept as extension data, so they survive a round trip.
+                if (a == null)
+                {
+                    protocol.pUnsubscribeChunksAction unsubscribeChunksAction = new protocol.pUnsubscribeChunksAction();
+                    ProtoBuf.ProtoReader.NoteObject((object) unsubscribeChunksAction, b);
+                    a = unsubscribeChunksAction;
+                }
+                b.AppendExtensionData((ProtoBuf.IExtensible) a);
+            }
+        }
+        // An empty payload returns a new instance, never null.
+        if (a == null)
+        {
+            protocol.pUnsubscribeChunksAction unsubscribeChunksAction = new protocol.pUnsubscribeChunksAction();
+            ProtoBuf.ProtoReader.NoteObject((object) unsubscribeChunksAction, b);
+            a = unsubscribeChunksAction;
+        }
+        return a;
+    }
+}

@@ -1,0 +1,763 @@
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System;
+
+public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
+    private static void Write(global::protocol.pUnsubscribeChunksFailedEvent instance, global::ProtoBuf.ProtoWriter dest) {
+        // Only the exact type is written; a derived instance throws, because this serializer knows
+        // no fields beyond the base message's and would silently drop them.
+        if (instance.GetType() != typeof(global::protocol.pUnsubscribeChunksFailedEvent)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pUnsubscribeChunksFailedEvent), instance.GetType());
+        // The error code is always written, even when it holds the enum's default, so a reader can
+        // always see it on the wire.
+        var val = instance.error_code;
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        // The wire numbers are set per member here rather than taken from the enum's underlying
+        // values, so this table and the one in Read must be kept in step when a code is added;
+        // gaps such as 6, 41, 50 and 65 have no member and are never written.
+        switch (val) {
+            case global::protocol.ActionError.ET_REQUIRED_FIELDS_MISSING:
+                ProtoWriter.WriteInt32((int)1, dest);
+                break;
+            case global::protocol.ActionError.ET_PERMISSION_DENIED:
+                ProtoWriter.WriteInt32((int)2, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_NOT_FOUND:
+                ProtoWriter.WriteInt32((int)3, dest);
+                break;
+            case global::protocol.ActionError.ET_ITEM_NOT_FOUND:
+                ProtoWriter.WriteInt32((int)4, dest);
+                break;
+            case global::protocol.ActionError.ET_BLOCK_NOT_FOUND:
+                ProtoWriter.WriteInt32((int)5, dest);
+                break;
+            case global::protocol.ActionError.ET_IN_COOLDOWN:
+                ProtoWriter.WriteInt32((int)7, dest);
+                break;
+            case global::protocol.ActionError.ET_ITEM_IS_NOT_A_FOOD:
+                ProtoWriter.WriteInt32((int)8, dest);
+                break;
+            case global::protocol.ActionError.ET_ITEM_IS_NOT_A_WEAPON:
+                ProtoWriter.WriteInt32((int)9, dest);
+                break;
+            case global::protocol.ActionError.ET_ITEM_IS_NOT_A_TOOL:
+                ProtoWriter.WriteInt32((int)10, dest);
+                break;
+            case global::protocol.ActionError.ET_ITEM_IS_NOT_BOMB:
+                ProtoWriter.WriteInt32((int)11, dest);
+                break;
+            case global::protocol.ActionError.ET_ITEM_IS_NOT_CONSTRUCTION_TOOL:
+                ProtoWriter.WriteInt32((int)12, dest);
+                break;
+            case global::protocol.ActionError.ET_TOOL_IS_BROKEN:
+                ProtoWriter.WriteInt32((int)13, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_EMPTY:
+                ProtoWriter.WriteInt32((int)14, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_CALLBACK_FAILED:
+                ProtoWriter.WriteInt32((int)15, dest);
+                break;
+            case global::protocol.ActionError.ET_BANNED_FROM_CHUNK:
+                ProtoWriter.WriteInt32((int)16, dest);
+                break;
+            case global::protocol.ActionError.ET_BANNING_FROM_CHUNK:
+                ProtoWriter.WriteInt32((int)17, dest);
+                break;
+            case global::protocol.ActionError.ET_UNBANNING_FROM_CHUNK:
+                ProtoWriter.WriteInt32((int)18, dest);
+                break;
+            case global::protocol.ActionError.ET_BANNED_FROM_ALL_CHUNKS:
+                ProtoWriter.WriteInt32((int)19, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_LOCKED:
+                ProtoWriter.WriteInt32((int)20, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_LOCKING:
+                ProtoWriter.WriteInt32((int)21, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_UNLOCKING:
+                ProtoWriter.WriteInt32((int)22, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_COOL_DOWN:
+                ProtoWriter.WriteInt32((int)23, dest);
+                break;
+            case global::protocol.ActionError.ET_BLOCK_TOO_FAR_AWAY:
+                ProtoWriter.WriteInt32((int)24, dest);
+                break;
+            case global::protocol.ActionError.ET_MINING_TOO_FAR_AWAY:
+                ProtoWriter.WriteInt32((int)25, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_ALREADY_SUBSCRIBED:
+                ProtoWriter.WriteInt32((int)26, dest);
+                break;
+            case global::protocol.ActionError.ET_CONCURRENT_LIMIT_REACHED:
+                ProtoWriter.WriteInt32((int)27, dest);
+                break;
+            case global::protocol.ActionError.ET_ALREADY_BANNED:
+                ProtoWriter.WriteInt32((int)28, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_IS_FULL:
+                ProtoWriter.WriteInt32((int)29, dest);
+                break;
+            case global::protocol.ActionError.ET_CRAFT_ITEM_NOT_FOUND:
+                ProtoWriter.WriteInt32((int)30, dest);
+                break;
+            case global::protocol.ActionError.ET_TOOLBELT_SLOT_CANNOT_BE_MODIFIED:
+                ProtoWriter.WriteInt32((int)31, dest);
+                break;
+            case global::protocol.ActionError.ET_DUPLICATED_ITEMS_NOT_ALLOWED:
+                ProtoWriter.WriteInt32((int)32, dest);
+                break;
+            case global::protocol.ActionError.ET_ITEM_SIZE_NOT_ZERO:
+                ProtoWriter.WriteInt32((int)33, dest);
+                break;
+            case global::protocol.ActionError.ET_MAX_CONCURRENT_CONNECTIONS_BANNED:
+                ProtoWriter.WriteInt32((int)34, dest);
+                break;
+            case global::protocol.ActionError.ET_INVENTORY_FULL:
+                ProtoWriter.WriteInt32((int)35, dest);
+                break;
+            case global::protocol.ActionError.ET_UNREADY_INTERACTION_OBJECT:
+                ProtoWriter.WriteInt32((int)36, dest);
+                break;
+            case global::protocol.ActionError.ET_EXHAUSTED_INTERACTION_OBJECT:
+                ProtoWriter.WriteInt32((int)37, dest);
+                break;
+            case global::protocol.ActionError.ET_EMPTY_INTERACTION_OBJECT:
+                ProtoWriter.WriteInt32((int)38, dest);
+                break;
+            case global::protocol.ActionError.ET_INTERACTION_OBJECT_NOT_FOUND:
+                ProtoWriter.WriteInt32((int)39, dest);
+                break;
+            case global::protocol.ActionError.ET_INTERACTION_OBJECT_NOT_REACHABLE:
+                ProtoWriter.WriteInt32((int)40, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNKS_LOCKING:
+                ProtoWriter.WriteInt32((int)42, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNKS_UNLOCKING:
+                ProtoWriter.WriteInt32((int)43, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNKS_COOL_DOWN:
+                ProtoWriter.WriteInt32((int)44, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNKS_ALREADY_SUBSCRIBED:
+                ProtoWriter.WriteInt32((int)45, dest);
+                break;
+            case global::protocol.ActionError.ET_NAME_INVALID:
+                ProtoWriter.WriteInt32((int)46, dest);
+                break;
+            case global::protocol.ActionError.ET_ENTITY_NOT_BIOMETRIC:
+                ProtoWriter.WriteInt32((int)47, dest);
+                break;
+            case global::protocol.ActionError.ET_ENTITY_NOT_DOWN:
+                ProtoWriter.WriteInt32((int)48, dest);
+                break;
+            case global::protocol.ActionError.ET_RESURRECT_NOT_READY:
+                ProtoWriter.WriteInt32((int)49, dest);
+                break;
+            case global::protocol.ActionError.ET_FIRST_CHUNK_NOT_FOUND:
+                ProtoWriter.WriteInt32((int)51, dest);
+                break;
+            case global::protocol.ActionError.ET_SECOND_CHUNK_NOT_FOUND:
+                ProtoWriter.WriteInt32((int)52, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_NOT_EMPTY:
+                ProtoWriter.WriteInt32((int)53, dest);
+                break;
+            case global::protocol.ActionError.ET_FIRST_CHUNK_EMPTY:
+                ProtoWriter.WriteInt32((int)54, dest);
+                break;
+            case global::protocol.ActionError.ET_SECOND_CHUNK_EMPTY:
+                ProtoWriter.WriteInt32((int)55, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNKS_NOT_ADJACENT:
+                ProtoWriter.WriteInt32((int)56, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_NOT_SUBSCRIBED:
+                ProtoWriter.WriteInt32((int)57, dest);
+                break;
+            case global::protocol.ActionError.ET_AI_CONFIGURATION_INVALID:
+                ProtoWriter.WriteInt32((int)58, dest);
+                break;
+            case global::protocol.ActionError.ET_OBJECTIVE_NOT_READY:
+                ProtoWriter.WriteInt32((int)59, dest);
+                break;
+            case global::protocol.ActionError.ET_ALREADY_PAID:
+                ProtoWriter.WriteInt32((int)60, dest);
+                break;
+            case global::protocol.ActionError.ET_INSUFFICIENT_FUNDS:
+                ProtoWriter.WriteInt32((int)61, dest);
+                break;
+            case global::protocol.ActionError.ET_FACTION_NOT_VALID:
+                ProtoWriter.WriteInt32((int)62, dest);
+                break;
+            case global::protocol.ActionError.ET_PLAYER_BULK_BAN_ALREADY_IN_PROGRESS:
+                ProtoWriter.WriteInt32((int)63, dest);
+                break;
+            case global::protocol.ActionError.ET_PLAYER_BANNED:
+                ProtoWriter.WriteInt32((int)64, dest);
+                break;
+            case global::protocol.ActionError.ET_ENTITY_HAS_TOO_MANY_CHILDREN:
+                ProtoWriter.WriteInt32((int)66, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_HAS_TOO_MANY_ITEMS:
+                ProtoWriter.WriteInt32((int)67, dest);
+                break;
+            case global::protocol.ActionError.ET_ENTITY_NAME_TOO_LONG:
+                ProtoWriter.WriteInt32((int)68, dest);
+                break;
+            case global::protocol.ActionError.ET_ATTACH_MENU_NO_ACTIONS:
+                ProtoWriter.WriteInt32((int)69, dest);
+                break;
+            case global::protocol.ActionError.ET_ATTACH_MENU_NOT_FOUND:
+                ProtoWriter.WriteInt32((int)70, dest);
+                break;
+            case global::protocol.ActionError.ET_ATTACH_MENU_IN_COOLDOWN:
+                ProtoWriter.WriteInt32((int)71, dest);
+                break;
+            case global::protocol.ActionError.ET_ATTACHMENT_NOT_FOUND:
+                ProtoWriter.WriteInt32((int)72, dest);
+                break;
+            case global::protocol.ActionError.ET_UNREADY_ATTACHMENT:
+                ProtoWriter.WriteInt32((int)73, dest);
+                break;
+            case global::protocol.ActionError.ET_ATTACHMENT_NOT_SERVICEABLE:
+                ProtoWriter.WriteInt32((int)74, dest);
+                break;
+            case global::protocol.ActionError.ET_EMPTY_ATTACHMENT:
+                ProtoWriter.WriteInt32((int)75, dest);
+                break;
+            case global::protocol.ActionError.ET_ENTITY_NOT_THE_SAME_TYPE:
+                ProtoWriter.WriteInt32((int)76, dest);
+                break;
+            case global::protocol.ActionError.ET_ITEM_INVALID:
+                ProtoWriter.WriteInt32((int)77, dest);
+                break;
+            case global::protocol.ActionError.ET_CHUNK_MODEL_COULD_NOT_BE_LOADED:
+                ProtoWriter.WriteInt32((int)78, dest);
+                break;
+            case global::protocol.ActionError.ET_ENTITY_IS_STATIC:
+                ProtoWriter.WriteInt32((int)79, dest);
+                break;
+            case global::protocol.ActionError.ET_ALREADY_REQUESTED:
+                ProtoWriter.WriteInt32((int)80, dest);
+                break;
+            case global::protocol.ActionError.ET_REQUEST_REFUSED:
+                ProtoWriter.WriteInt32((int)81, dest);
+                break;
+            case global::protocol.ActionError.ET_UNREADY_ENTITY:
+                ProtoWriter.WriteInt32((int)82, dest);
+                break;
+            case global::protocol.ActionError.ET_IN_SPLIT_COOLDOWN:
+                ProtoWriter.WriteInt32((int)83, dest);
+                break;
+            case global::protocol.ActionError.ET_IN_TAKE_OVER_COOLDOWN:
+                ProtoWriter.WriteInt32((int)84, dest);
+                break;
+            case global::protocol.ActionError.ET_ATTACHMENT_UNDERGROUND:
+                ProtoWriter.WriteInt32((int)85, dest);
+                break;
+            case global::protocol.ActionError.ET_UNSUPPORTED:
+                ProtoWriter.WriteInt32((int)86, dest);
+                break;
+            case global::protocol.ActionError.ET_BLUEPRINT_NOT_READY:
+                ProtoWriter.WriteInt32((int)87, dest);
+                break;
+            case global::protocol.ActionError.ET_NOT_ENOUGH_BANDWIDTH:
+                ProtoWriter.WriteInt32((int)88, dest);
+                break;
+            case global::protocol.ActionError.ET_AUTHORIZATION_REVOKED:
+                ProtoWriter.WriteInt32((int)89, dest);
+                break;
+            case global::protocol.ActionError.ET_NOT_AUTHORISED_CHUNK_NOT_UNLOCKED:
+                ProtoWriter.WriteInt32((int)90, dest);
+                break;
+            case global::protocol.ActionError.ET_LIMITED_TO_PUBLIC_INTEREST_POINTS:
+                ProtoWriter.WriteInt32((int)91, dest);
+                break;
+            case global::protocol.ActionError.ET_LIMITED_TO_ONE_TIME_INTEREST_POINTS:
+                ProtoWriter.WriteInt32((int)92, dest);
+                break;
+            case global::protocol.ActionError.ET_NO_CLAIMED_INTEREST_POINT:
+                ProtoWriter.WriteInt32((int)93, dest);
+                break;
+            case global::protocol.ActionError.ET_INTEREST_POINT_NOT_IN_A_CLAIMED_CHUNK:
+                ProtoWriter.WriteInt32((int)94, dest);
+                break;
+            // A value outside the table throws instead of writing an arbitrary integer, so an
+            // unmapped member can never reach the wire.
+            default:
+                ProtoWriter.ThrowEnumException(dest, val);
+                break;
+        }
+        // Unknown fields captured on read are written back after the known ones, so a message
+        // passes through this code without losing fields it does not understand.
+        ProtoWriter.AppendExtensionData(instance, dest);
+    }
+
+    /// <summary>
+    /// The instance is created only when a field is seen or at the end, so passing null in yields a
+    /// new object and passing an existing one merges into it.
+    /// </summary>
+    private static global::protocol.pUnsubscribeChunksFailedEvent Read(global::protocol.pUnsubscribeChunksFailedEvent instance, global::ProtoBuf.ProtoReader source) {
+        // The temporary starts at the enum default but is assigned by every accepted branch before
+        // it is stored, because an unknown number throws before reaching the assignment.
+        global::protocol.ActionError tmp = default(global::protocol.ActionError);
+        int field;
+        // A field header of zero or less marks the end of this message or sub-item and ends the
+        // loop.
+        while ((field = source.ReadFieldHeader()) > 0) switch (field) {
+            case 1:
+                // The new instance is registered with the reader before any value is stored, which
+                // keeps object tracking consistent for references to it.
+                if (instance == default(global::protocol.pUnsubscribeChunksFailedEvent)) {
+                    instance = new global::protocol.pUnsubscribeChunksFailedEvent();
+                    ProtoReader.NoteObject(instance, source);
+                }
+                // The wire value is read as a 32-bit integer; for example the number 3 maps to
+                // ET_CHUNK_NOT_FOUND and the number 6 throws.
+                int value = source.ReadInt32();
+                switch (value) {
+                    case 1:
+                        tmp = global::protocol.ActionError.ET_REQUIRED_FIELDS_MISSING;
+                        break;
+                    case 2:
+                        tmp = global::protocol.ActionError.ET_PERMISSION_DENIED;
+                        break;
+                    case 3:
+                        tmp = global::protocol.ActionError.ET_CHUNK_NOT_FOUND;
+                        break;
+                    case 4:
+                        tmp = global::protocol.ActionError.ET_ITEM_NOT_FOUND;
+                        break;
+                    case 5:
+                        tmp = global::protocol.ActionError.ET_BLOCK_NOT_FOUND;
+                        break;
+                    case 7:
+                        tmp = global::protocol.ActionError.ET_IN_COOLDOWN;
+                        break;
+                    case 8:
+                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_A_FOOD;
+                        break;
+                    case 9:
+                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_A_WEAPON;
+                        break;
+                    case 10:
+                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_A_TOOL;
+                        break;
+                    case 11:
+                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_BOMB;
+                        break;
+                    case 12:
+                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_CONSTRUCTION_TOOL;
+                        break;
+                    case 13:
+                        tmp = global::protocol.ActionError.ET_TOOL_IS_BROKEN;
+                        break;
+                    case 14:
+                        tmp = global::protocol.ActionError.ET_CHUNK_EMPTY;
+                        break;
+                    case 15:
+                        tmp = global::protocol.ActionError.ET_CHUNK_CALLBACK_FAILED;
+                        break;
+                    case 16:
+                        tmp = global::protocol.ActionError.ET_BANNED_FROM_CHUNK;
+                        break;
+                    case 17:
+                        tmp = global::protocol.ActionError.ET_BANNING_FROM_CHUNK;
+                        break;
+                    case 18:
+                        tmp = global::protocol.ActionError.ET_UNBANNING_FROM_CHUNK;
+                        break;
+                    case 19:
+                        tmp = global::protocol.ActionError.ET_BANNED_FROM_ALL_CHUNKS;
+                        break;
+                    case 20:
+                        tmp = global::protocol.ActionError.ET_CHUNK_LOCKED;
+                        break;
+                    case 21:
+                        tmp = global::protocol.ActionError.ET_CHUNK_LOCKING;
+                        break;
+                    case 22:
+                        tmp = global::protocol.ActionError.ET_CHUNK_UNLOCKING;
+                        break;
+                    case 23:
+                        tmp = global::protocol.ActionError.ET_CHUNK_COOL_DOWN;
+                        break;
+                    case 24:
+                        tmp = global::protocol.ActionError.ET_BLOCK_TOO_FAR_AWAY;
+                        break;
+                    case 25:
+                        tmp = global::protocol.ActionError.ET_MINING_TOO_FAR_AWAY;
+                        break;
+                    case 26:
+                        tmp = global::protocol.ActionError.ET_CHUNK_ALREADY_SUBSCRIBED;
+                        break;
+                    case 27:
+                        tmp = global::protocol.ActionError.ET_CONCURRENT_LIMIT_REACHED;
+                        break;
+                    case 28:
+                        tmp = global::protocol.ActionError.ET_ALREADY_BANNED;
+                        break;
+                    case 29:
+                        tmp = global::protocol.ActionError.ET_CHUNK_IS_FULL;
+                        break;
+                    case 30:
+                        tmp = global::protocol.ActionError.ET_CRAFT_ITEM_NOT_FOUND;
+                        break;
+                    case 31:
+                        tmp = global::protocol.ActionError.ET_TOOLBELT_SLOT_CANNOT_BE_MODIFIED;
+                        break;
+                    case 32:
+                        tmp = global::protocol.ActionError.ET_DUPLICATED_ITEMS_NOT_ALLOWED;
+                        break;
+                    case 33:
+                        tmp = global::protocol.ActionError.ET_ITEM_SIZE_NOT_ZERO;
+                        break;
+                    case 34:
+                        tmp = global::protocol.ActionError.ET_MAX_CONCURRENT_CONNECTIONS_BANNED;
+                        break;
+                    case 35:
+                        tmp = global::protocol.ActionError.ET_INVENTORY_FULL;
+                        break;
+                    case 36:
+                        tmp = global::protocol.ActionError.ET_UNREADY_INTERACTION_OBJECT;
+                        break;
+                    case 37:
+                        tmp = global::protocol.ActionError.ET_EXHAUSTED_INTERACTION_OBJECT;
+                        break;
+                    case 38:
+                        tmp = global::protocol.ActionError.ET_EMPTY_INTERACTION_OBJECT;
+                        break;
+                    case 39:
+                        tmp = global::protocol.ActionError.ET_INTERACTION_OBJECT_NOT_FOUND;
+                        break;
+                    case 40:
+                        tmp = global::protocol.ActionError.ET_INTERACTION_OBJECT_NOT_REACHABLE;
+                        break;
+                    case 42:
+                        tmp = global::protocol.ActionError.ET_CHUNKS_LOCKING;
+                        break;
+                    case 43:
+                        tmp = global::protocol.ActionError.ET_CHUNKS_UNLOCKING;
+                        break;
+                    case 44:
+                        tmp = global::protocol.ActionError.ET_CHUNKS_COOL_DOWN;
+                        break;
+                    case 45:
+                        tmp = global::protocol.ActionError.ET_CHUNKS_ALREADY_SUBSCRIBED;
+                        break;
+                    case 46:
+                        tmp = global::protocol.ActionError.ET_NAME_INVALID;
+                        break;
+                    case 47:
+                        tmp = global::protocol.ActionError.ET_ENTITY_NOT_BIOMETRIC;
+                        break;
+                    case 48:
+                        tmp = global::protocol.ActionError.ET_ENTITY_NOT_DOWN;
+                        break;
+                    case 49:
+                        tmp = global::protocol.ActionError.ET_RESURRECT_NOT_READY;
+                        break;
+                    case 51:
+                        tmp = global::protocol.ActionError.ET_FIRST_CHUNK_NOT_FOUND;
+                        break;
+                    case 52:
+                        tmp = global::protocol.ActionError.ET_SECOND_CHUNK_NOT_FOUND;
+                        break;
+                    case 53:
+                        tmp = global::protocol.ActionError.ET_CHUNK_NOT_EMPTY;
+                        break;
+                    case 54:
+                        tmp = global::protocol.ActionError.ET_FIRST_CHUNK_EMPTY;
+                        break;
+                    case 55:
+                        tmp = global::protocol.ActionError.ET_SECOND_CHUNK_EMPTY;
+                        break;
+                    case 56:
+                        tmp = global::protocol.ActionError.ET_CHUNKS_NOT_ADJACENT;
+                        break;
+                    case 57:
+                        tmp = global::protocol.ActionError.ET_CHUNK_NOT_SUBSCRIBED;
+                        break;
+                    case 58:
+                        tmp = global::protocol.ActionError.ET_AI_CONFIGURATION_INVALID;
+                        break;
+                    case 59:
+                        tmp = global::protocol.ActionError.ET_OBJECTIVE_NOT_READY;
+                        break;
+                    case 60:
+                        tmp = global::protocol.ActionError.ET_ALREADY_PAID;
+                        break;
+                    case 61:
+                        tmp = global::protocol.ActionError.ET_INSUFFICIENT_FUNDS;
+                        break;
+                    case 62:
+                        tmp = global::protocol.ActionError.ET_FACTION_NOT_VALID;
+                        break;
+                    case 63:
+                        tmp = global::protocol.ActionError.ET_PLAYER_BULK_BAN_ALREADY_IN_PROGRESS;
+                        break;
+                    case 64:
+                        tmp = global::protocol.ActionError.ET_PLAYER_BANNED;
+                        break;
+                    case 66:
+                        tmp = global::protocol.ActionError.ET_ENTITY_HAS_TOO_MANY_CHILDREN;
+                        break;
+                    case 67:
+                        tmp = global::protocol.ActionError.ET_CHUNK_HAS_TOO_MANY_ITEMS;
+                        break;
+                    case 68:
+                        tmp = global::protocol.ActionError.ET_ENTITY_NAME_TOO_LONG;
+                        break;
+                    case 69:
+                        tmp = global::protocol.ActionError.ET_ATTACH_MENU_NO_ACTIONS;
+                        break;
+                    case 70:
+                        tmp = global::protocol.ActionError.ET_ATTACH_MENU_NOT_FOUND;
+                        break;
+                    case 71:
+                        tmp = global::protocol.ActionError.ET_ATTACH_MENU_IN_COOLDOWN;
+                        break;
+                    case 72:
+                        tmp = global::protocol.ActionError.ET_ATTACHMENT_NOT_FOUND;
+                        break;
+                    case 73:
+                        tmp = global::protocol.ActionError.ET_UNREADY_ATTACHMENT;
+                        break;
+                    case 74:
+                        tmp = global::protocol.ActionError.ET_ATTACHMENT_NOT_SERVICEABLE;
+                        break;
+                    case 75:
+                        tmp = global::protocol.ActionError.ET_EMPTY_ATTACHMENT;
+                        break;
+                    case 76:
+                        tmp = global::protocol.ActionError.ET_ENTITY_NOT_THE_SAME_TYPE;
+                        break;
+                    case 77:
+                        tmp = global::protocol.ActionError.ET_ITEM_INVALID;
+                        break;
+                    case 78:
+                        tmp = global::protocol.ActionError.ET_CHUNK_MODEL_COULD_NOT_BE_LOADED;
+                        break;
+                    case 79:
+                        tmp = global::protocol.ActionError.ET_ENTITY_IS_STATIC;
+                        break;
+                    case 80:
+                        tmp = global::protocol.ActionError.ET_ALREADY_REQUESTED;
+                        break;
+                    case 81:
+                        tmp = global::protocol.ActionError.ET_REQUEST_REFUSED;
+                        break;
+                    case 82:
+                        tmp = global::protocol.ActionError.ET_UNREADY_ENTITY;
+                        break;
+                    case 83:
+                        tmp = global::protocol.ActionError.ET_IN_SPLIT_COOLDOWN;
+                        break;
+                    case 84:
+                        tmp = global::protocol.ActionError.ET_IN_TAKE_OVER_COOLDOWN;
+                        break;
+                    case 85:
+                        tmp = global::protocol.ActionError.ET_ATTACHMENT_UNDERGROUND;
+                        break;
+                    case 86:
+                        tmp = global::protocol.ActionError.ET_UNSUPPORTED;
+                        break;
+                    case 87:
+                        tmp = global::protocol.ActionError.ET_BLUEPRINT_NOT_READY;
+                        break;
+                    case 88:
+                        tmp = global::protocol.ActionError.ET_NOT_ENOUGH_BANDWIDTH;
+                        break;
+                    case 89:
+                        tmp = global::protocol.ActionError.ET_AUTHORIZATION_REVOKED;
+                        break;
+                    case 90:
+                        tmp = global::protocol.ActionError.ET_NOT_AUTHORISED_CHUNK_NOT_UNLOCKED;
+                        break;
+                    case 91:
+                        tmp = global::protocol.ActionError.ET_LIMITED_TO_PUBLIC_INTEREST_POINTS;
+                        break;
+                    case 92:
+                        tmp = global::protocol.ActionError.ET_LIMITED_TO_ONE_TIME_INTEREST_POINTS;
+                        break;
+                    case 93:
+                        tmp = global::protocol.ActionError.ET_NO_CLAIMED_INTEREST_POINT;
+                        break;
+                    case 94:
+                        tmp = global::protocol.ActionError.ET_INTEREST_POINT_NOT_IN_A_CLAIMED_CHUNK;
+                        break;
+                    // Numbers with no member, including the gaps in the table, throw instead of
+                    // being stored, so error_code only ever holds a mapped member after a read.
+                    default:
+                        source.ThrowEnumException(typeof(global::protocol.ActionError), value);
+                        break;
+                }
+                // The field is assigned only after a successful mapping; if the number is unknown
+                // the exception leaves the previous value in place.
+                instance.error_code = tmp;
+                break;
+            // Any field number other than 1 is kept as extension data rather than skipped, so
+            // Write can emit it again.
+            default:
+                if (instance == default(global::protocol.pUnsubscribeChunksFailedEvent)) {
+                    instance = new global::protocol.pUnsubscribeChunksFailedEvent();
+                    ProtoReader.NoteObject(instance, source);
+                }
+                source.AppendExtensionData(instance);
+                break;
+        }
+        // An empty message still yields a new instance rather than null, so callers always receive
+        // an object.
+        if (instance == default(global::protocol.pUnsubscribeChunksFailedEvent)) {
+            instance = new global::protocol.pUnsubscribeChunksFailedEvent();
+            ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+
+    /// <summary>
+    /// Writes each hotbar entry as its own field 1 varint, the unpacked form; Read accepts this and
+    /// the packed form.
+    /// </summary>
+    private static void Write(global::protocol.pUpdateHotbarAction instance, global::ProtoBuf.ProtoWriter dest) {
+        if (instance.GetType() != typeof(global::protocol.pUpdateHotbarAction)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pUpdateHotbarAction), instance.GetType());
+        global::System.Collections.Generic.List<int> val = instance.hotbar;
+        // A null list writes nothing, and an empty list also writes nothing, so both read back as
+        // no hotbar entries.
+        if (val != null) {
+            var tmp = val;
+            int i;
+            for (i = 0; i < tmp.Count; ++i) {
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                // Negative values are written as 32-bit varints that take the full ten bytes each,
+                // since no zigzag encoding is used.
+                ProtoWriter.WriteInt32((int)tmp[i], dest);
+            }
+        }
+        ProtoWriter.AppendExtensionData(instance, dest);
+    }
+
+    private static global::protocol.pUpdateHotbarAction Read(global::protocol.pUpdateHotbarAction instance, global::ProtoBuf.ProtoReader source) {
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0) switch (field) {
+            case 1:
+                if (instance == default(global::protocol.pUpdateHotbarAction)) {
+                    instance = new global::protocol.pUpdateHotbarAction();
+                    ProtoReader.NoteObject(instance, source);
+                }
+                // Values are appended to any list already present, so reading into an existing
+                // instance extends its hotbar instead of replacing it.
+                System.Collections.Generic.List<int> tmp = instance.hotbar ?? new global::System.Collections.Generic.List<int>();
+                // A packed list arrives as one length-delimited block and an unpacked list as
+                // repeated varint fields with the same number, so both layouts are accepted even
+                // though Write only emits the unpacked form.
+                if (source.WireType != global::ProtoBuf.WireType.String) {
+                    int blockKey;
+                    blockKey = source.FieldNumber;
+                    // Consecutive fields with the same number are consumed in one pass;
+                    // TryReadFieldHeader leaves the header in place when the next field differs,
+                    // so the outer loop still sees it.
+                    do {
+                        tmp.Add(source.ReadInt32());
+                    }
+                    while (source.TryReadFieldHeader(blockKey));
+                } else {
+                    // The sub-item token bounds reading to the packed block's length, and
+                    // EndSubItem must run with the same token, or the reader position for later
+                    // fields is wrong.
+                    SubItemToken token = ProtoReader.StartSubItem(source);
+                    while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) tmp.Add(source.ReadInt32());
+                    ProtoReader.EndSubItem(token, source);
+                }
+                // The list is attached only if it was not already there; here it is read from the
+                // instance first, so a list the message already held is extended in place.
+                break;
+            default:
+                if (instance == default(global::protocol.pUpdateHotbarAction)) {
+                    instance = new global::protocol.pUpdateHotbarAction();
+                    ProtoReader.NoteObject(instance, source);
+                }
+                source.AppendExtensionData(instance);
+                break;
+        }
+        if (instance == default(global::protocol.pUpdateHotbarAction)) {
+            instance = new global::protocol.pUpdateHotbarAction();
+            ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+
+    /// <summary>
+    /// The tick is always written as field 1, even when zero, so the value is never absent on the
+    /// wire.
+    /// </summary>
+    private static void Write(global::protocol.pUpdateTickEvent instance, global::ProtoBuf.ProtoWriter dest) {
+        if (instance.GetType() != typeof(global::protocol.pUpdateTickEvent)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pUpdateTickEvent), instance.GetType());
+        long val = instance.tick;
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        // A plain signed varint is used, so a negative tick costs ten bytes, while for example a
+        // tick of 300 takes two bytes.
+        ProtoWriter.WriteInt64((long)val, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
+    }
+
+    /// <summary>
+    /// A missing field 1 leaves tick at whatever the instance already held, or at zero for a new
+    /// one.
+    /// </summary>
+    private static global::protocol.pUpdateTickEvent Read(global::protocol.pUpdateTickEvent instance, global::ProtoBuf.ProtoReader source) {
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0) switch (field) {
+            case 1:
+                if (instance == default(global::protocol.pUpdateTickEvent)) {
+                    instance = new global::protocol.pUpdateTickEvent();
+                    ProtoReader.NoteObject(instance, source);
+                }
+                // When field 1 repeats, the last value read wins.
+                instance.tick = (long)source.ReadInt64();
+                break;
+            default:
+                if (instance == default(global::protocol.pUpdateTickEvent)) {
+                    instance = new global::protocol.pUpdateTickEvent();
+                    ProtoReader.NoteObject(instance, source);
+                }
+                source.AppendExtensionData(instance);
+                break;
+        }
+        if (instance == default(global::protocol.pUpdateTickEvent)) {
+            instance = new global::protocol.pUpdateTickEvent();
+            ProtoReader.NoteObject(instance, source);
+        }
+        return instance;
+    }
+
+    /// <summary>
+    /// The chunk position is written only when set, so a null position is absent on the wire,
+    /// whereas the block index is always written.
+    /// </summary>
+    private static void Write(global::protocol.pUseBlockAction instance, global::ProtoBuf.ProtoWriter dest) {
+        if (instance.GetType() != typeof(global::protocol.pUseBlockAction)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pUseBlockAction), instance.GetType());
+        global::protocol.pChunkPosition val = instance.chunk_position;
+        if (val != null) {
+            // The nested message is length-delimited, so it is started with a sub-item token that
+            // records where its length belongs.
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(val, dest);
+            // This calls the overload for the nested position type, which writes that message's
+            // own fields inside the bounds set by the token.
+            Write(val, dest);
+            // EndSubItem has to pair with the token from StartSubItem so the nested length is
+            // filled in before the next field is written.
+            ProtoWriter.EndSubItem(token, dest);
+        }
+        int val2 = instance.block_index;
+        // Block index goes out as field 2 after the position, keeping ascending field order; a
+        // reader does not depend on that order.
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteInt32((int)val2, dest);
+        ProtoWriter.AppendExtensionData(instance, dest);
+    }
+}
