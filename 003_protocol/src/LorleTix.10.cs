@@ -32,16 +32,16 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
         switch (value)
         {
           case 1:
-            direction = global::protocol.pDirection.DIRECTION_NORTH;
+            direction = global::protocol.pDirection.NORTH;
             break;
           case 2:
-            direction = global::protocol.pDirection.DIRECTION_EAST;
+            direction = global::protocol.pDirection.WEST;
             break;
           case 3:
-            direction = global::protocol.pDirection.DIRECTION_SOUTH;
+            direction = global::protocol.pDirection.SOUTH;
             break;
           case 4:
-            direction = global::protocol.pDirection.DIRECTION_WEST;
+            direction = global::protocol.pDirection.EAST;
             break;
           default:
             reader.ThrowEnumException(typeof (global::protocol.pDirection), value);
@@ -63,7 +63,7 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
   private static void Write(global::protocol.pGooglePlayPurchaseAction instance, ProtoBuf.ProtoWriter writer)
   {
     if ((object) ((object) instance).GetType() != (object) typeof (global::protocol.pGooglePlayPurchaseAction))
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pGooglePlayPurchaseAction), (object) ((object) instance).GetType());
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pGooglePlayPurchaseAction), ((object) instance).GetType());
     string receipt = instance.receipt;
     // A null receipt is left out entirely, and the reader then leaves the property untouched. An
     // empty string is still written, as a zero-length field.
@@ -113,7 +113,7 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
   private static void Write(global::protocol.pGuestLoginCredentials instance, ProtoBuf.ProtoWriter writer)
   {
     if ((object) ((object) instance).GetType() != (object) typeof (global::protocol.pGuestLoginCredentials))
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pGuestLoginCredentials), (object) ((object) instance).GetType());
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pGuestLoginCredentials), ((object) instance).GetType());
     long id = instance.id;
     // Field 1 is a varint of the 64-bit id. Negative ids take ten bytes on the wire, because int64
     // varints are not zigzag encoded.
@@ -191,7 +191,7 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
   private static void Write(global::protocol.pGuestRegisterCredentials instance, ProtoBuf.ProtoWriter writer)
   {
     if ((object) ((object) instance).GetType() != (object) typeof (global::protocol.pGuestRegisterCredentials))
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pGuestRegisterCredentials), (object) ((object) instance).GetType());
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pGuestRegisterCredentials), ((object) instance).GetType());
     string deviceId = instance.device_id;
     if (deviceId != null)
     {
@@ -255,7 +255,7 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
   private static void Write(global::protocol.pHandAction instance, ProtoBuf.ProtoWriter writer)
   {
     if ((object) ((object) instance).GetType() != (object) typeof (global::protocol.pHandAction))
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pHandAction), (object) ((object) instance).GetType());
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pHandAction), ((object) instance).GetType());
     global::protocol.HandGesture gesture = instance.gesture;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     // Each enum member is mapped to an explicit wire number, so reordering or renumbering the C#
@@ -263,34 +263,34 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
     // reader's. For example, GESTURE_OK goes out as 9 and reads back as GESTURE_OK.
     switch (gesture)
     {
-      case global::protocol.HandGesture.GESTURE_HORNS_OFF:
+      case global::protocol.HandGesture.START_DIGGING:
         global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
         break;
-      case global::protocol.HandGesture.GESTURE_GRAB_FIST:
+      case global::protocol.HandGesture.FINISH_DIGGING:
         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         break;
-      case global::protocol.HandGesture.GESTURE_POINT_ONE:
+      case global::protocol.HandGesture.ONE_TIME_SHAKE:
         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         break;
-      case global::protocol.HandGesture.GESTURE_HORNS_ON:
+      case global::protocol.HandGesture.CHANGE_ITEM:
         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
         break;
-      case global::protocol.HandGesture.GESTURE_PRESENTATION:
+      case global::protocol.HandGesture.START_AIMING:
         global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
         break;
-      case global::protocol.HandGesture.GESTURE_FIVE:
+      case global::protocol.HandGesture.STOP_AIMING:
         global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
         break;
-      case global::protocol.HandGesture.GESTURE_TWO:
+      case global::protocol.HandGesture.EAT:
         global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
         break;
-      case global::protocol.HandGesture.GESTURE_THREE:
+      case global::protocol.HandGesture.UNKNOWN_HAND_GESTURE1:
         global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
         break;
-      case global::protocol.HandGesture.GESTURE_FOUR:
+      case global::protocol.HandGesture.UNKNOWN_HAND_GESTURE2:
         global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
         break;
-      case global::protocol.HandGesture.GESTURE_OK:
+      case global::protocol.HandGesture.UNKNOWN_HAND_GESTURE3:
         global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
         break;
       default:
@@ -338,34 +338,34 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
           switch (value)
           {
             case 0:
-              handGesture = global::protocol.HandGesture.GESTURE_HORNS_OFF;
+              handGesture = global::protocol.HandGesture.START_DIGGING;
               break;
             case 1:
-              handGesture = global::protocol.HandGesture.GESTURE_GRAB_FIST;
+              handGesture = global::protocol.HandGesture.FINISH_DIGGING;
               break;
             case 2:
-              handGesture = global::protocol.HandGesture.GESTURE_POINT_ONE;
+              handGesture = global::protocol.HandGesture.ONE_TIME_SHAKE;
               break;
             case 3:
-              handGesture = global::protocol.HandGesture.GESTURE_HORNS_ON;
+              handGesture = global::protocol.HandGesture.CHANGE_ITEM;
               break;
             case 4:
-              handGesture = global::protocol.HandGesture.GESTURE_PRESENTATION;
+              handGesture = global::protocol.HandGesture.START_AIMING;
               break;
             case 5:
-              handGesture = global::protocol.HandGesture.GESTURE_FIVE;
+              handGesture = global::protocol.HandGesture.STOP_AIMING;
               break;
             case 6:
-              handGesture = global::protocol.HandGesture.GESTURE_TWO;
+              handGesture = global::protocol.HandGesture.EAT;
               break;
             case 7:
-              handGesture = global::protocol.HandGesture.GESTURE_THREE;
+              handGesture = global::protocol.HandGesture.UNKNOWN_HAND_GESTURE1;
               break;
             case 8:
-              handGesture = global::protocol.HandGesture.GESTURE_FOUR;
+              handGesture = global::protocol.HandGesture.UNKNOWN_HAND_GESTURE2;
               break;
             case 9:
-              handGesture = global::protocol.HandGesture.GESTURE_OK;
+              handGesture = global::protocol.HandGesture.UNKNOWN_HAND_GESTURE3;
               break;
             default:
               reader.ThrowEnumException(typeof (global::protocol.HandGesture), value);
@@ -413,7 +413,7 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
   private static void Write(global::protocol.pHandActionFailedEvent instance, ProtoBuf.ProtoWriter writer)
   {
     if ((object) ((object) instance).GetType() != (object) typeof (global::protocol.pHandActionFailedEvent))
-      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pHandActionFailedEvent), (object) ((object) instance).GetType());
+      global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::protocol.pHandActionFailedEvent), ((object) instance).GetType());
     global::protocol.ActionError error_code = instance.error_code;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     // Wire numbers are explicit and skip 6, 41, 50 and 65, so no member maps to those. New members
@@ -421,274 +421,274 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
     // wrong error.
     switch (error_code)
     {
-      case global::protocol.ActionError.ACTION_ERROR_ALREADY_RIDING_PORTAL:
+      case global::protocol.ActionError.USER_NOT_LOGGED_IN:
         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MUST_BE_RIDING_PORTAL:
+      case global::protocol.ActionError.ACTION_UNSUPPORTED:
         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_PORTAL_IN_TRANSIT:
+      case global::protocol.ActionError.INVALID_NICKNAME:
         global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_ITEM_SLOT:
+      case global::protocol.ActionError.INVALID_DEVICE_ID:
         global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NOT_READY_TO_TELEPORT:
+      case global::protocol.ActionError.DOUBLE_LOGIN:
         global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_ALREADY_DEPLOYING_THIS_ITEM:
+      case global::protocol.ActionError.BAD_CREDENTIALS:
         global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_ALREADY_HOLDING_ONE_OF_EVERY_ITEM:
+      case global::protocol.ActionError.MAP_NOT_JOINED:
         global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NO_PROP_SPAWN_NEARBY:
+      case global::protocol.ActionError.DOUBLE_JOIN_MAP:
         global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_DEPLOY_AGENT:
+      case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_GRAB_AGENT:
+      case global::protocol.ActionError.PLAYER_MOVE_FAILED:
         global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MUST_BE_HOLDING_ITEM:
+      case global::protocol.ActionError.NONSUBSCRIBED_CHUNK:
         global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NEED_MORE_RESOURCES:
+      case global::protocol.ActionError.PUT_BLOCK_FAILED:
         global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_DROP_AGENT_WHILE_INJURED:
+      case global::protocol.ActionError.INTERNAL_SERVER:
         global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CAMERA_ALREADY_DEPLOYED:
+      case global::protocol.ActionError.INVALID_CHAT_MESSAGE:
         global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NOT_YET_IMPLEMENTED:
+      case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
         global::ProtoBuf.ProtoWriter.WriteInt32(16, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MODEL_EDITOR_WORLD_STARTED:
+      case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
         global::ProtoBuf.ProtoWriter.WriteInt32(17, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_GRAB_THAT_NOW:
+      case global::protocol.ActionError.CANT_LOGOUT_ON_MAP:
         global::ProtoBuf.ProtoWriter.WriteInt32(18, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_DROP_ITEM_BEFORE_GRABBING:
+      case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
         global::ProtoBuf.ProtoWriter.WriteInt32(19, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_PLAYER_IS_BUSY:
+      case global::protocol.ActionError.MOVE_STEP_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteInt32(20, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NOT_ALLOWED_IN_BATTLE:
+      case global::protocol.ActionError.INVALID_MOVE_TIME:
         global::ProtoBuf.ProtoWriter.WriteInt32(21, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_TOO_MANY_ITEMS:
+      case global::protocol.ActionError.INVALID_PLAYER_POSITION:
         global::ProtoBuf.ProtoWriter.WriteInt32(22, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_POSITION:
+      case global::protocol.ActionError.MOVE_SPEED_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteInt32(23, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_USER_DATA_MISSING:
+      case global::protocol.ActionError.PURCHASE_LIMIT_REACHED:
         global::ProtoBuf.ProtoWriter.WriteInt32(24, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_USER_CANCELLED:
+      case global::protocol.ActionError.BANNED_USER:
         global::ProtoBuf.ProtoWriter.WriteInt32(25, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_DATABASE_LOCKED:
+      case global::protocol.ActionError.PERMANENTLY_BANNED_USER:
         global::ProtoBuf.ProtoWriter.WriteInt32(26, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_TOO_MANY_EXTERNAL_REQUESTS:
+      case global::protocol.ActionError.BAD_WORD:
         global::ProtoBuf.ProtoWriter.WriteInt32(27, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANCELLED:
+      case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION:
         global::ProtoBuf.ProtoWriter.WriteInt32(28, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_UPGRADE_TO_INTERACT:
+      case global::protocol.ActionError.INVALID_BLOCK_INDEX:
         global::ProtoBuf.ProtoWriter.WriteInt32(29, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_UNKNOWN_USERNAME:
+      case global::protocol.ActionError.INVALID_BLOCK_TYPE:
         global::ProtoBuf.ProtoWriter.WriteInt32(30, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NOT_VISITABLE:
+      case global::protocol.ActionError.INVALID_BLOCK_DATA:
         global::ProtoBuf.ProtoWriter.WriteInt32(31, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NONTRIVIAL_USERNAME:
+      case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteInt32(32, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_CONFIRMATION:
+      case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED:
         global::ProtoBuf.ProtoWriter.WriteInt32(33, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_BOUNDS:
+      case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION:
         global::ProtoBuf.ProtoWriter.WriteInt32(34, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NOT_ALLOWED_IN_LOCKDOWN:
+      case global::protocol.ActionError.INVALID_BASEMENT:
         global::ProtoBuf.ProtoWriter.WriteInt32(35, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_PORTAL_DIRECTION:
+      case global::protocol.ActionError.INVALID_PLACEMENT:
         global::ProtoBuf.ProtoWriter.WriteInt32(36, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_ITEM_QUANTITY_LIMIT:
+      case global::protocol.ActionError.IMMUTABLE_BLOCK:
         global::ProtoBuf.ProtoWriter.WriteInt32(37, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_TOO_MANY_TOTAL_ITEMS:
+      case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
         global::ProtoBuf.ProtoWriter.WriteInt32(38, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_TOO_MANY_ITEMS_IN_AREA:
+      case global::protocol.ActionError.INSUFFICIENT_FUNDS:
         global::ProtoBuf.ProtoWriter.WriteInt32(39, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_JUMPSUIT_COLOR:
+      case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
         global::ProtoBuf.ProtoWriter.WriteInt32(40, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NOT_ARMED_IN_SPAWN_MODE:
+      case global::protocol.ActionError.DUPLICATE_TRANSACTION:
         global::ProtoBuf.ProtoWriter.WriteInt32(42, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_STATUE_NOT_CREATED:
+      case global::protocol.ActionError.USER_NOT_FOUND:
         global::ProtoBuf.ProtoWriter.WriteInt32(43, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_DISPLAY_OCCUPIED:
+      case global::protocol.ActionError.DB_TRANSACTION_FAILED:
         global::ProtoBuf.ProtoWriter.WriteInt32(44, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_VIBE_SUGGEST_FAILED:
+      case global::protocol.ActionError.ILLEGAL_COINS_VALUE:
         global::ProtoBuf.ProtoWriter.WriteInt32(45, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_VIBE_SUGGEST_NOT_ALLOWED:
+      case global::protocol.ActionError.INVALID_TRANSACTION_ID:
         global::ProtoBuf.ProtoWriter.WriteInt32(46, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_PORTAL_IN_PROGRESS:
+      case global::protocol.ActionError.FORBIDDEN_RENT_ZONE:
         global::ProtoBuf.ProtoWriter.WriteInt32(47, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_FAILED_MONEY_TEST:
+      case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
         global::ProtoBuf.ProtoWriter.WriteInt32(48, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_MONEY_PRICE:
+      case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT:
         global::ProtoBuf.ProtoWriter.WriteInt32(49, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_TOO_MANY_ARMED_CAMERAS:
+      case global::protocol.ActionError.INVALID_REQUEST:
         global::ProtoBuf.ProtoWriter.WriteInt32(51, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_BAND_MATERIAL_NOT_FOUND:
+      case global::protocol.ActionError.CONNECTION_ERROR:
         global::ProtoBuf.ProtoWriter.WriteInt32(52, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_PROP_MAKER_TOO_LARGE:
+      case global::protocol.ActionError.UNKNOWN_USER:
         global::ProtoBuf.ProtoWriter.WriteInt32(53, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_RELATIONSHIP_INFO_MISSING:
+      case global::protocol.ActionError.UNUSABLE_BLOCK_USED:
         global::ProtoBuf.ProtoWriter.WriteInt32(54, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_PROP_MAKER_TYPE:
+      case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
         global::ProtoBuf.ProtoWriter.WriteInt32(55, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_AUTH_TOKEN_CHECK_FAILED:
+      case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
         global::ProtoBuf.ProtoWriter.WriteInt32(56, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_AUTH_TOKEN_MISSING:
+      case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
         global::ProtoBuf.ProtoWriter.WriteInt32(57, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_DEPLOY_POSITION:
+      case global::protocol.ActionError.UPDATE_REQUIRED:
         global::ProtoBuf.ProtoWriter.WriteInt32(58, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_MODEL_URL:
+      case global::protocol.ActionError.FACEBOOK_REMOTE:
         global::ProtoBuf.ProtoWriter.WriteInt32(59, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_IMAGE_URL:
+      case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
         global::ProtoBuf.ProtoWriter.WriteInt32(60, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_ITEM_MODEL_TOO_HEAVY:
+      case global::protocol.ActionError.INVALID_TELEPORT_POSITION:
         global::ProtoBuf.ProtoWriter.WriteInt32(61, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_SIGN_JSON:
+      case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
         global::ProtoBuf.ProtoWriter.WriteInt32(62, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_ITEM_BLOCKED_BY_DOWNLOAD_SANDBOX:
+      case global::protocol.ActionError.TOO_MANY_REQUESTS:
         global::ProtoBuf.ProtoWriter.WriteInt32(63, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_DELETED_MODEL_SCENE_ITEM:
+      case global::protocol.ActionError.ENTITY_NOT_FOUND:
         global::ProtoBuf.ProtoWriter.WriteInt32(64, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_WEBFEED_URL:
+      case global::protocol.ActionError.CRAFTING_FAILED:
         global::ProtoBuf.ProtoWriter.WriteInt32(66, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NOT_ALLOWED_IN_STEALTH:
+      case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
         global::ProtoBuf.ProtoWriter.WriteInt32(67, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_DEPLOY_FLOOR_AGENT:
+      case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
         global::ProtoBuf.ProtoWriter.WriteInt32(68, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_NPC_ID_CONFLICT:
+      case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
         global::ProtoBuf.ProtoWriter.WriteInt32(69, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INVALID_NPC_ID:
+      case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteInt32(70, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_ARRAY_SIZE_TOO_LARGE:
+      case global::protocol.ActionError.INVALID_VITAL_STATUS:
         global::ProtoBuf.ProtoWriter.WriteInt32(71, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_PROP_PREVENTS_OTHER_PROPS_MODIFYING:
+      case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
         global::ProtoBuf.ProtoWriter.WriteInt32(72, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_ASSET_AT_OR_ABOVE_DEPLOYMENT_CAP:
+      case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE:
         global::ProtoBuf.ProtoWriter.WriteInt32(73, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_INTERACT_WITH_WHILE_RIDING_PORTAL:
+      case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
         global::ProtoBuf.ProtoWriter.WriteInt32(74, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_INTERACT_WHILE_RIDING_PORTAL:
+      case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
         global::ProtoBuf.ProtoWriter.WriteInt32(75, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_OFFER_WITH_OTHER_PLAYERS_RIDING_PORTAL:
+      case global::protocol.ActionError.DUPLICATE_NICKNAME:
         global::ProtoBuf.ProtoWriter.WriteInt32(76, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_OFFER_WITH_PORTAL_BEING_RIDDEN:
+      case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
         global::ProtoBuf.ProtoWriter.WriteInt32(77, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_OFFER_ITEM_WITH_PORTAL_DIRECTION:
+      case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
         global::ProtoBuf.ProtoWriter.WriteInt32(78, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_HOLD_FLOOR_HITTING_ITEM:
+      case global::protocol.ActionError.OUTDATED_USER_INFO:
         global::ProtoBuf.ProtoWriter.WriteInt32(79, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_INNAPROPRIATE_IMAGE_UPLOAD:
+      case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED:
         global::ProtoBuf.ProtoWriter.WriteInt32(80, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_IMAGE_UPLOAD_FAILED:
+      case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
         global::ProtoBuf.ProtoWriter.WriteInt32(81, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_VIDEO_UPLOAD_FAILED:
+      case global::protocol.ActionError.SKIN_NOT_PURCHASED:
         global::ProtoBuf.ProtoWriter.WriteInt32(82, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MESSAGE_BOARD_INVALID_USER:
+      case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG:
         global::ProtoBuf.ProtoWriter.WriteInt32(83, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MESSAGE_BOARD_ALREADY_OPEN:
+      case global::protocol.ActionError.IS_NOT_CHUNK_RENTER:
         global::ProtoBuf.ProtoWriter.WriteInt32(84, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MESSAGE_BOARD_INVALID_TEXT:
+      case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
         global::ProtoBuf.ProtoWriter.WriteInt32(85, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MESSAGE_BOARD_FAILED_TO_OPEN:
+      case global::protocol.ActionError.DUPLICATE_TASK_REWARDING:
         global::ProtoBuf.ProtoWriter.WriteInt32(86, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MESSAGE_BOARD_UNKOWN:
+      case global::protocol.ActionError.UNKNOWN_ERROR1:
         global::ProtoBuf.ProtoWriter.WriteInt32(87, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MESSAGE_BOARD_NOT_OPEN:
+      case global::protocol.ActionError.UNKNOWN_ERROR2:
         global::ProtoBuf.ProtoWriter.WriteInt32(88, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MESSAGE_BOARD_ALREADY_CLOSED:
+      case global::protocol.ActionError.UNKNOWN_ERROR3:
         global::ProtoBuf.ProtoWriter.WriteInt32(89, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MESSAGE_BOARD_PENDING_CLOSE:
+      case global::protocol.ActionError.UNKNOWN_ERROR4:
         global::ProtoBuf.ProtoWriter.WriteInt32(90, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_MESSAGE_BOARD_FAILED_TO_CLOSE:
+      case global::protocol.ActionError.UNKNOWN_ERROR5:
         global::ProtoBuf.ProtoWriter.WriteInt32(91, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_CLONE_ACTIVE_BOARD:
+      case global::protocol.ActionError.UNKNOWN_ERROR6:
         global::ProtoBuf.ProtoWriter.WriteInt32(92, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_TOO_MANY_MESSAGE_BOARD_ASSETS:
+      case global::protocol.ActionError.UNKNOWN_ERROR7:
         global::ProtoBuf.ProtoWriter.WriteInt32(93, writer);
         break;
-      case global::protocol.ActionError.ACTION_ERROR_CANT_USE_MATERIAL:
+      case global::protocol.ActionError.UNKNOWN_ERROR8:
         global::ProtoBuf.ProtoWriter.WriteInt32(94, writer);
         break;
       default:

@@ -197,278 +197,278 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel
         // being sent.
         switch (error_code)
         {
-            case global::protocol.ActionError.ActionError_NotAuthorized:
+            case global::protocol.ActionError.USER_NOT_LOGGED_IN:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::protocol.ActionError.ActionError_IsAlreadyInMap:
+            case global::protocol.ActionError.ACTION_UNSUPPORTED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::protocol.ActionError.ActionError_TimedOut:
+            case global::protocol.ActionError.INVALID_NICKNAME:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case global::protocol.ActionError.ActionError_MapDoesNotExist:
+            case global::protocol.ActionError.INVALID_DEVICE_ID:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case global::protocol.ActionError.ActionError_RoomDoesNotExist:
+            case global::protocol.ActionError.DOUBLE_LOGIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CouldNotAddToRoom:
+            case global::protocol.ActionError.BAD_CREDENTIALS:
                 // The numbering skips from 5 to 7 here, and 6 has no mapping in either direction.
                 global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidLoginToken:
+            case global::protocol.ActionError.MAP_NOT_JOINED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                 break;
-            case global::protocol.ActionError.ActionError_ActionDoesNotExist:
+            case global::protocol.ActionError.DOUBLE_JOIN_MAP:
                 global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidMessage:
+            case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                 break;
-            case global::protocol.ActionError.ActionError_PlayerMethodCallFailed:
+            case global::protocol.ActionError.PLAYER_MOVE_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                 break;
-            case global::protocol.ActionError.ActionError_Disconnected:
+            case global::protocol.ActionError.NONSUBSCRIBED_CHUNK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidUsernameOrPassword:
+            case global::protocol.ActionError.PUT_BLOCK_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                 break;
-            case global::protocol.ActionError.ActionError_PlayerDoesNotExist:
+            case global::protocol.ActionError.INTERNAL_SERVER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(14, dest);
                 break;
-            case global::protocol.ActionError.ActionError_DivisionByZero:
+            case global::protocol.ActionError.INVALID_CHAT_MESSAGE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(15, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidApiKey:
+            case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(16, dest);
                 break;
-            case global::protocol.ActionError.ActionError_AlreadyLoggedIn:
+            case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(17, dest);
                 break;
-            case global::protocol.ActionError.ActionError_EmailAlreadyRegistered:
+            case global::protocol.ActionError.CANT_LOGOUT_ON_MAP:
                 global::ProtoBuf.ProtoWriter.WriteInt32(18, dest);
                 break;
-            case global::protocol.ActionError.ActionError_UsernameAlreadyRegistered:
+            case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(19, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CannotSetRank:
+            case global::protocol.ActionError.MOVE_STEP_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(20, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidItemId:
+            case global::protocol.ActionError.INVALID_MOVE_TIME:
                 global::ProtoBuf.ProtoWriter.WriteInt32(21, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CodeFailedRecaptcha:
+            case global::protocol.ActionError.INVALID_PLAYER_POSITION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(22, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CannotRemoveRank:
+            case global::protocol.ActionError.MOVE_SPEED_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(23, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CannotTalk:
+            case global::protocol.ActionError.PURCHASE_LIMIT_REACHED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(24, dest);
                 break;
-            case global::protocol.ActionError.ActionError_ActionTimedOut:
+            case global::protocol.ActionError.BANNED_USER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(25, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CannotVoteOnWhatYouMade:
+            case global::protocol.ActionError.PERMANENTLY_BANNED_USER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(26, dest);
                 break;
-            case global::protocol.ActionError.ActionError_ActionNotPermitted:
+            case global::protocol.ActionError.BAD_WORD:
                 global::ProtoBuf.ProtoWriter.WriteInt32(27, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidRequest:
+            case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(28, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidCode:
+            case global::protocol.ActionError.INVALID_BLOCK_INDEX:
                 global::ProtoBuf.ProtoWriter.WriteInt32(29, dest);
                 break;
-            case global::protocol.ActionError.ActionError_ReputationTooLow:
+            case global::protocol.ActionError.INVALID_BLOCK_TYPE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(30, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CannotJoin:
+            case global::protocol.ActionError.INVALID_BLOCK_DATA:
                 global::ProtoBuf.ProtoWriter.WriteInt32(31, dest);
                 break;
-            case global::protocol.ActionError.ActionError_AlreadyOwnItems:
+            case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(32, dest);
                 break;
-            case global::protocol.ActionError.ActionError_AlreadyHaveGroup:
+            case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(33, dest);
                 break;
-            case global::protocol.ActionError.ActionError_DontOwnItems:
+            case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(34, dest);
                 break;
-            case global::protocol.ActionError.ActionError_DidNotActivateGroup:
+            case global::protocol.ActionError.INVALID_BASEMENT:
                 global::ProtoBuf.ProtoWriter.WriteInt32(35, dest);
                 break;
-            case global::protocol.ActionError.ActionError_MissingRank:
+            case global::protocol.ActionError.INVALID_PLACEMENT:
                 global::ProtoBuf.ProtoWriter.WriteInt32(36, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidPermission:
+            case global::protocol.ActionError.IMMUTABLE_BLOCK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(37, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NotInGroup:
+            case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(38, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NotPermitted:
+            case global::protocol.ActionError.INSUFFICIENT_FUNDS:
                 global::ProtoBuf.ProtoWriter.WriteInt32(39, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CouldNotCreateGroup:
+            case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(40, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidColor:
+            case global::protocol.ActionError.DUPLICATE_TRANSACTION:
                 // The numbering skips 41 here.
                 global::ProtoBuf.ProtoWriter.WriteInt32(42, dest);
                 break;
-            case global::protocol.ActionError.ActionError_AlreadyClaimedUsername:
+            case global::protocol.ActionError.USER_NOT_FOUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(43, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidSessionToken:
+            case global::protocol.ActionError.DB_TRANSACTION_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(44, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidServerName:
+            case global::protocol.ActionError.ILLEGAL_COINS_VALUE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(45, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NeedLoggedIn:
+            case global::protocol.ActionError.INVALID_TRANSACTION_ID:
                 global::ProtoBuf.ProtoWriter.WriteInt32(46, dest);
                 break;
-            case global::protocol.ActionError.ActionError_TooManyItemsInStack:
+            case global::protocol.ActionError.FORBIDDEN_RENT_ZONE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(47, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidBuildRate:
+            case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(48, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidUsername:
+            case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT:
                 global::ProtoBuf.ProtoWriter.WriteInt32(49, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidClopperSession:
+            case global::protocol.ActionError.INVALID_REQUEST:
                 // The numbering skips 50 here.
                 global::ProtoBuf.ProtoWriter.WriteInt32(51, dest);
                 break;
-            case global::protocol.ActionError.ActionError_LoginError:
+            case global::protocol.ActionError.CONNECTION_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(52, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NotLoggedIn:
+            case global::protocol.ActionError.UNKNOWN_USER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(53, dest);
                 break;
-            case global::protocol.ActionError.ActionError_AccessTokenError:
+            case global::protocol.ActionError.UNUSABLE_BLOCK_USED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(54, dest);
                 break;
-            case global::protocol.ActionError.ActionError_AlreadyMember:
+            case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(55, dest);
                 break;
-            case global::protocol.ActionError.ActionError_ReadUserToken:
+            case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(56, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidLimitedRoomPermission:
+            case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
                 global::ProtoBuf.ProtoWriter.WriteInt32(57, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CouldNotLaunchRoom:
+            case global::protocol.ActionError.UPDATE_REQUIRED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(58, dest);
                 break;
-            case global::protocol.ActionError.ActionError_CannotSetUserBlocked:
+            case global::protocol.ActionError.FACEBOOK_REMOTE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(59, dest);
                 break;
-            case global::protocol.ActionError.ActionError_VoteNotFound:
+            case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
                 global::ProtoBuf.ProtoWriter.WriteInt32(60, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NotPartOfVote:
+            case global::protocol.ActionError.INVALID_TELEPORT_POSITION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(61, dest);
                 break;
-            case global::protocol.ActionError.ActionError_AlreadyDidVote:
+            case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(62, dest);
                 break;
-            case global::protocol.ActionError.ActionError_VoteOptionDoesNotExist:
+            case global::protocol.ActionError.TOO_MANY_REQUESTS:
                 global::ProtoBuf.ProtoWriter.WriteInt32(63, dest);
                 break;
-            case global::protocol.ActionError.ActionError_AccountIsBlocked:
+            case global::protocol.ActionError.ENTITY_NOT_FOUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(64, dest);
                 break;
-            case global::protocol.ActionError.ActionError_TestingBalance:
+            case global::protocol.ActionError.CRAFTING_FAILED:
                 // The numbering skips 65 here.
                 global::ProtoBuf.ProtoWriter.WriteInt32(66, dest);
                 break;
-            case global::protocol.ActionError.ActionError_VoteNotFinished:
+            case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                 global::ProtoBuf.ProtoWriter.WriteInt32(67, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidFileName:
+            case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(68, dest);
                 break;
-            case global::protocol.ActionError.ActionError_FailedToGetPermission:
+            case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(69, dest);
                 break;
-            case global::protocol.ActionError.ActionError_FileDoesNotExist:
+            case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(70, dest);
                 break;
-            case global::protocol.ActionError.ActionError_ItemStackToolarge:
+            case global::protocol.ActionError.INVALID_VITAL_STATUS:
                 global::ProtoBuf.ProtoWriter.WriteInt32(71, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NotEnoughItems:
+            case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(72, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NamePromoted:
+            case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(73, dest);
                 break;
-            case global::protocol.ActionError.ActionError_BlockItemCount:
+            case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(74, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidSongName:
+            case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(75, dest);
                 break;
-            case global::protocol.ActionError.ActionError_OnlySoloPlayer:
+            case global::protocol.ActionError.DUPLICATE_NICKNAME:
                 global::ProtoBuf.ProtoWriter.WriteInt32(76, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NotSoloPlayer:
+            case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(77, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NoResourcesAvailable:
+            case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
                 global::ProtoBuf.ProtoWriter.WriteInt32(78, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidTransaction:
+            case global::protocol.ActionError.OUTDATED_USER_INFO:
                 global::ProtoBuf.ProtoWriter.WriteInt32(79, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidTransactionHash:
+            case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(80, dest);
                 break;
-            case global::protocol.ActionError.ActionError_MapException:
+            case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
                 global::ProtoBuf.ProtoWriter.WriteInt32(81, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidRoomName:
+            case global::protocol.ActionError.SKIN_NOT_PURCHASED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(82, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidPlatform:
+            case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG:
                 global::ProtoBuf.ProtoWriter.WriteInt32(83, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidTransaction_NO:
+            case global::protocol.ActionError.IS_NOT_CHUNK_RENTER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(84, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidTransaction_OA:
+            case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(85, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InsufficientFunds_WLD:
+            case global::protocol.ActionError.DUPLICATE_TASK_REWARDING:
                 global::ProtoBuf.ProtoWriter.WriteInt32(86, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InsufficientFunds_CW:
+            case global::protocol.ActionError.UNKNOWN_ERROR1:
                 global::ProtoBuf.ProtoWriter.WriteInt32(87, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidTransaction_DO:
+            case global::protocol.ActionError.UNKNOWN_ERROR2:
                 global::ProtoBuf.ProtoWriter.WriteInt32(88, dest);
                 break;
-            case global::protocol.ActionError.ActionError_TooManyTransactions:
+            case global::protocol.ActionError.UNKNOWN_ERROR3:
                 global::ProtoBuf.ProtoWriter.WriteInt32(89, dest);
                 break;
-            case global::protocol.ActionError.ActionError_GroupTaken:
+            case global::protocol.ActionError.UNKNOWN_ERROR4:
                 global::ProtoBuf.ProtoWriter.WriteInt32(90, dest);
                 break;
-            case global::protocol.ActionError.ActionError_InvalidSpam:
+            case global::protocol.ActionError.UNKNOWN_ERROR5:
                 global::ProtoBuf.ProtoWriter.WriteInt32(91, dest);
                 break;
-            case global::protocol.ActionError.ActionError_BlockedChat:
+            case global::protocol.ActionError.UNKNOWN_ERROR6:
                 global::ProtoBuf.ProtoWriter.WriteInt32(92, dest);
                 break;
-            case global::protocol.ActionError.ActionError_MaximumGroupsReached:
+            case global::protocol.ActionError.UNKNOWN_ERROR7:
                 global::ProtoBuf.ProtoWriter.WriteInt32(93, dest);
                 break;
-            case global::protocol.ActionError.ActionError_NotOwner:
+            case global::protocol.ActionError.UNKNOWN_ERROR8:
                 global::ProtoBuf.ProtoWriter.WriteInt32(94, dest);
                 break;
             // An ActionError value with no case here, including one cast from an unlisted integer,
@@ -508,274 +508,274 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel
                     switch (value)
                     {
                         case 1:
-                            error_code = global::protocol.ActionError.ActionError_NotAuthorized;
+                            error_code = global::protocol.ActionError.USER_NOT_LOGGED_IN;
                             break;
                         case 2:
-                            error_code = global::protocol.ActionError.ActionError_IsAlreadyInMap;
+                            error_code = global::protocol.ActionError.ACTION_UNSUPPORTED;
                             break;
                         case 3:
-                            error_code = global::protocol.ActionError.ActionError_TimedOut;
+                            error_code = global::protocol.ActionError.INVALID_NICKNAME;
                             break;
                         case 4:
-                            error_code = global::protocol.ActionError.ActionError_MapDoesNotExist;
+                            error_code = global::protocol.ActionError.INVALID_DEVICE_ID;
                             break;
                         case 5:
-                            error_code = global::protocol.ActionError.ActionError_RoomDoesNotExist;
+                            error_code = global::protocol.ActionError.DOUBLE_LOGIN;
                             break;
                         case 7:
-                            error_code = global::protocol.ActionError.ActionError_CouldNotAddToRoom;
+                            error_code = global::protocol.ActionError.BAD_CREDENTIALS;
                             break;
                         case 8:
-                            error_code = global::protocol.ActionError.ActionError_InvalidLoginToken;
+                            error_code = global::protocol.ActionError.MAP_NOT_JOINED;
                             break;
                         case 9:
-                            error_code = global::protocol.ActionError.ActionError_ActionDoesNotExist;
+                            error_code = global::protocol.ActionError.DOUBLE_JOIN_MAP;
                             break;
                         case 10:
-                            error_code = global::protocol.ActionError.ActionError_InvalidMessage;
+                            error_code = global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
                             break;
                         case 11:
-                            error_code = global::protocol.ActionError.ActionError_PlayerMethodCallFailed;
+                            error_code = global::protocol.ActionError.PLAYER_MOVE_FAILED;
                             break;
                         case 12:
-                            error_code = global::protocol.ActionError.ActionError_Disconnected;
+                            error_code = global::protocol.ActionError.NONSUBSCRIBED_CHUNK;
                             break;
                         case 13:
-                            error_code = global::protocol.ActionError.ActionError_InvalidUsernameOrPassword;
+                            error_code = global::protocol.ActionError.PUT_BLOCK_FAILED;
                             break;
                         case 14:
-                            error_code = global::protocol.ActionError.ActionError_PlayerDoesNotExist;
+                            error_code = global::protocol.ActionError.INTERNAL_SERVER;
                             break;
                         case 15:
-                            error_code = global::protocol.ActionError.ActionError_DivisionByZero;
+                            error_code = global::protocol.ActionError.INVALID_CHAT_MESSAGE;
                             break;
                         case 16:
-                            error_code = global::protocol.ActionError.ActionError_InvalidApiKey;
+                            error_code = global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                             break;
                         case 17:
-                            error_code = global::protocol.ActionError.ActionError_AlreadyLoggedIn;
+                            error_code = global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
                             break;
                         case 18:
-                            error_code = global::protocol.ActionError.ActionError_EmailAlreadyRegistered;
+                            error_code = global::protocol.ActionError.CANT_LOGOUT_ON_MAP;
                             break;
                         case 19:
-                            error_code = global::protocol.ActionError.ActionError_UsernameAlreadyRegistered;
+                            error_code = global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                             break;
                         case 20:
-                            error_code = global::protocol.ActionError.ActionError_CannotSetRank;
+                            error_code = global::protocol.ActionError.MOVE_STEP_EXCEEDED;
                             break;
                         case 21:
-                            error_code = global::protocol.ActionError.ActionError_InvalidItemId;
+                            error_code = global::protocol.ActionError.INVALID_MOVE_TIME;
                             break;
                         case 22:
-                            error_code = global::protocol.ActionError.ActionError_CodeFailedRecaptcha;
+                            error_code = global::protocol.ActionError.INVALID_PLAYER_POSITION;
                             break;
                         case 23:
-                            error_code = global::protocol.ActionError.ActionError_CannotRemoveRank;
+                            error_code = global::protocol.ActionError.MOVE_SPEED_EXCEEDED;
                             break;
                         case 24:
-                            error_code = global::protocol.ActionError.ActionError_CannotTalk;
+                            error_code = global::protocol.ActionError.PURCHASE_LIMIT_REACHED;
                             break;
                         case 25:
-                            error_code = global::protocol.ActionError.ActionError_ActionTimedOut;
+                            error_code = global::protocol.ActionError.BANNED_USER;
                             break;
                         case 26:
-                            error_code = global::protocol.ActionError.ActionError_CannotVoteOnWhatYouMade;
+                            error_code = global::protocol.ActionError.PERMANENTLY_BANNED_USER;
                             break;
                         case 27:
-                            error_code = global::protocol.ActionError.ActionError_ActionNotPermitted;
+                            error_code = global::protocol.ActionError.BAD_WORD;
                             break;
                         case 28:
-                            error_code = global::protocol.ActionError.ActionError_InvalidRequest;
+                            error_code = global::protocol.ActionError.SPAWN_ZONE_RESTRICTION;
                             break;
                         case 29:
-                            error_code = global::protocol.ActionError.ActionError_InvalidCode;
+                            error_code = global::protocol.ActionError.INVALID_BLOCK_INDEX;
                             break;
                         case 30:
-                            error_code = global::protocol.ActionError.ActionError_ReputationTooLow;
+                            error_code = global::protocol.ActionError.INVALID_BLOCK_TYPE;
                             break;
                         case 31:
-                            error_code = global::protocol.ActionError.ActionError_CannotJoin;
+                            error_code = global::protocol.ActionError.INVALID_BLOCK_DATA;
                             break;
                         case 32:
-                            error_code = global::protocol.ActionError.ActionError_AlreadyOwnItems;
+                            error_code = global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
                             break;
                         case 33:
-                            error_code = global::protocol.ActionError.ActionError_AlreadyHaveGroup;
+                            error_code = global::protocol.ActionError.BASEMENT_NOT_SPECIFIED;
                             break;
                         case 34:
-                            error_code = global::protocol.ActionError.ActionError_DontOwnItems;
+                            error_code = global::protocol.ActionError.ILLEGAL_BLOCK_POSITION;
                             break;
                         case 35:
-                            error_code = global::protocol.ActionError.ActionError_DidNotActivateGroup;
+                            error_code = global::protocol.ActionError.INVALID_BASEMENT;
                             break;
                         case 36:
-                            error_code = global::protocol.ActionError.ActionError_MissingRank;
+                            error_code = global::protocol.ActionError.INVALID_PLACEMENT;
                             break;
                         case 37:
-                            error_code = global::protocol.ActionError.ActionError_InvalidPermission;
+                            error_code = global::protocol.ActionError.IMMUTABLE_BLOCK;
                             break;
                         case 38:
-                            error_code = global::protocol.ActionError.ActionError_NotInGroup;
+                            error_code = global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
                             break;
                         case 39:
-                            error_code = global::protocol.ActionError.ActionError_NotPermitted;
+                            error_code = global::protocol.ActionError.INSUFFICIENT_FUNDS;
                             break;
                         case 40:
-                            error_code = global::protocol.ActionError.ActionError_CouldNotCreateGroup;
+                            error_code = global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
                             break;
                         case 42:
-                            error_code = global::protocol.ActionError.ActionError_InvalidColor;
+                            error_code = global::protocol.ActionError.DUPLICATE_TRANSACTION;
                             break;
                         case 43:
-                            error_code = global::protocol.ActionError.ActionError_AlreadyClaimedUsername;
+                            error_code = global::protocol.ActionError.USER_NOT_FOUND;
                             break;
                         case 44:
-                            error_code = global::protocol.ActionError.ActionError_InvalidSessionToken;
+                            error_code = global::protocol.ActionError.DB_TRANSACTION_FAILED;
                             break;
                         case 45:
-                            error_code = global::protocol.ActionError.ActionError_InvalidServerName;
+                            error_code = global::protocol.ActionError.ILLEGAL_COINS_VALUE;
                             break;
                         case 46:
-                            error_code = global::protocol.ActionError.ActionError_NeedLoggedIn;
+                            error_code = global::protocol.ActionError.INVALID_TRANSACTION_ID;
                             break;
                         case 47:
-                            error_code = global::protocol.ActionError.ActionError_TooManyItemsInStack;
+                            error_code = global::protocol.ActionError.FORBIDDEN_RENT_ZONE;
                             break;
                         case 48:
-                            error_code = global::protocol.ActionError.ActionError_InvalidBuildRate;
+                            error_code = global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                             break;
                         case 49:
-                            error_code = global::protocol.ActionError.ActionError_InvalidUsername;
+                            error_code = global::protocol.ActionError.INVALID_PURCHASE_RECEIPT;
                             break;
                         case 51:
-                            error_code = global::protocol.ActionError.ActionError_InvalidClopperSession;
+                            error_code = global::protocol.ActionError.INVALID_REQUEST;
                             break;
                         case 52:
-                            error_code = global::protocol.ActionError.ActionError_LoginError;
+                            error_code = global::protocol.ActionError.CONNECTION_ERROR;
                             break;
                         case 53:
-                            error_code = global::protocol.ActionError.ActionError_NotLoggedIn;
+                            error_code = global::protocol.ActionError.UNKNOWN_USER;
                             break;
                         case 54:
-                            error_code = global::protocol.ActionError.ActionError_AccessTokenError;
+                            error_code = global::protocol.ActionError.UNUSABLE_BLOCK_USED;
                             break;
                         case 55:
-                            error_code = global::protocol.ActionError.ActionError_AlreadyMember;
+                            error_code = global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                             break;
                         case 56:
-                            error_code = global::protocol.ActionError.ActionError_ReadUserToken;
+                            error_code = global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
                             break;
                         case 57:
-                            error_code = global::protocol.ActionError.ActionError_InvalidLimitedRoomPermission;
+                            error_code = global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
                             break;
                         case 58:
-                            error_code = global::protocol.ActionError.ActionError_CouldNotLaunchRoom;
+                            error_code = global::protocol.ActionError.UPDATE_REQUIRED;
                             break;
                         case 59:
-                            error_code = global::protocol.ActionError.ActionError_CannotSetUserBlocked;
+                            error_code = global::protocol.ActionError.FACEBOOK_REMOTE;
                             break;
                         case 60:
-                            error_code = global::protocol.ActionError.ActionError_VoteNotFound;
+                            error_code = global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
                             break;
                         case 61:
-                            error_code = global::protocol.ActionError.ActionError_NotPartOfVote;
+                            error_code = global::protocol.ActionError.INVALID_TELEPORT_POSITION;
                             break;
                         case 62:
-                            error_code = global::protocol.ActionError.ActionError_AlreadyDidVote;
+                            error_code = global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
                             break;
                         case 63:
-                            error_code = global::protocol.ActionError.ActionError_VoteOptionDoesNotExist;
+                            error_code = global::protocol.ActionError.TOO_MANY_REQUESTS;
                             break;
                         case 64:
-                            error_code = global::protocol.ActionError.ActionError_AccountIsBlocked;
+                            error_code = global::protocol.ActionError.ENTITY_NOT_FOUND;
                             break;
                         case 66:
-                            error_code = global::protocol.ActionError.ActionError_TestingBalance;
+                            error_code = global::protocol.ActionError.CRAFTING_FAILED;
                             break;
                         case 67:
-                            error_code = global::protocol.ActionError.ActionError_VoteNotFinished;
+                            error_code = global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                             break;
                         case 68:
-                            error_code = global::protocol.ActionError.ActionError_InvalidFileName;
+                            error_code = global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                             break;
                         case 69:
-                            error_code = global::protocol.ActionError.ActionError_FailedToGetPermission;
+                            error_code = global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                             break;
                         case 70:
-                            error_code = global::protocol.ActionError.ActionError_FileDoesNotExist;
+                            error_code = global::protocol.ActionError.HIT_DISTANCE_EXCEEDED;
                             break;
                         case 71:
-                            error_code = global::protocol.ActionError.ActionError_ItemStackToolarge;
+                            error_code = global::protocol.ActionError.INVALID_VITAL_STATUS;
                             break;
                         case 72:
-                            error_code = global::protocol.ActionError.ActionError_NotEnoughItems;
+                            error_code = global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                             break;
                         case 73:
-                            error_code = global::protocol.ActionError.ActionError_NamePromoted;
+                            error_code = global::protocol.ActionError.PORTAL_IS_UNAVAILABLE;
                             break;
                         case 74:
-                            error_code = global::protocol.ActionError.ActionError_BlockItemCount;
+                            error_code = global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
                             break;
                         case 75:
-                            error_code = global::protocol.ActionError.ActionError_InvalidSongName;
+                            error_code = global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                             break;
                         case 76:
-                            error_code = global::protocol.ActionError.ActionError_OnlySoloPlayer;
+                            error_code = global::protocol.ActionError.DUPLICATE_NICKNAME;
                             break;
                         case 77:
-                            error_code = global::protocol.ActionError.ActionError_NotSoloPlayer;
+                            error_code = global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
                             break;
                         case 78:
-                            error_code = global::protocol.ActionError.ActionError_NoResourcesAvailable;
+                            error_code = global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                             break;
                         case 79:
-                            error_code = global::protocol.ActionError.ActionError_InvalidTransaction;
+                            error_code = global::protocol.ActionError.OUTDATED_USER_INFO;
                             break;
                         case 80:
-                            error_code = global::protocol.ActionError.ActionError_InvalidTransactionHash;
+                            error_code = global::protocol.ActionError.ACCOUNT_LIMIT_REACHED;
                             break;
                         case 81:
-                            error_code = global::protocol.ActionError.ActionError_MapException;
+                            error_code = global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
                             break;
                         case 82:
-                            error_code = global::protocol.ActionError.ActionError_InvalidRoomName;
+                            error_code = global::protocol.ActionError.SKIN_NOT_PURCHASED;
                             break;
                         case 83:
-                            error_code = global::protocol.ActionError.ActionError_InvalidPlatform;
+                            error_code = global::protocol.ActionError.CHUNK_TITLE_TOO_LONG;
                             break;
                         case 84:
-                            error_code = global::protocol.ActionError.ActionError_InvalidTransaction_NO;
+                            error_code = global::protocol.ActionError.IS_NOT_CHUNK_RENTER;
                             break;
                         case 85:
-                            error_code = global::protocol.ActionError.ActionError_InvalidTransaction_OA;
+                            error_code = global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                             break;
                         case 86:
-                            error_code = global::protocol.ActionError.ActionError_InsufficientFunds_WLD;
+                            error_code = global::protocol.ActionError.DUPLICATE_TASK_REWARDING;
                             break;
                         case 87:
-                            error_code = global::protocol.ActionError.ActionError_InsufficientFunds_CW;
+                            error_code = global::protocol.ActionError.UNKNOWN_ERROR1;
                             break;
                         case 88:
-                            error_code = global::protocol.ActionError.ActionError_InvalidTransaction_DO;
+                            error_code = global::protocol.ActionError.UNKNOWN_ERROR2;
                             break;
                         case 89:
-                            error_code = global::protocol.ActionError.ActionError_TooManyTransactions;
+                            error_code = global::protocol.ActionError.UNKNOWN_ERROR3;
                             break;
                         case 90:
-                            error_code = global::protocol.ActionError.ActionError_GroupTaken;
+                            error_code = global::protocol.ActionError.UNKNOWN_ERROR4;
                             break;
                         case 91:
-                            error_code = global::protocol.ActionError.ActionError_InvalidSpam;
+                            error_code = global::protocol.ActionError.UNKNOWN_ERROR5;
                             break;
                         case 92:
-                            error_code = global::protocol.ActionError.ActionError_BlockedChat;
+                            error_code = global::protocol.ActionError.UNKNOWN_ERROR6;
                             break;
                         case 93:
-                            error_code = global::protocol.ActionError.ActionError_MaximumGroupsReached;
+                            error_code = global::protocol.ActionError.UNKNOWN_ERROR7;
                             break;
                         case 94:
-                            error_code = global::protocol.ActionError.ActionError_NotOwner;
+                            error_code = global::protocol.ActionError.UNKNOWN_ERROR8;
                             break;
                         default:
                             // A wire number with no mapping, such as 6, 41, 50, 65 or anything

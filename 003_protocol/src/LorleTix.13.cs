@@ -34,10 +34,10 @@ public sealed partial class LorleTix : TypeModel
                     switch (value)
                     {
                         case 1:
-                            type = protocol.pCredentialsType._EXISTING_ACCOUNT;
+                            type = protocol.pCredentialsType.GUEST;
                             break;
                         case 2:
-                            type = protocol.pCredentialsType._GUEST;
+                            type = protocol.pCredentialsType.FACEBOOK;
                             break;
                         default:
                             // Any number other than 1 or 2 throws instead of being kept as a raw
@@ -107,274 +107,274 @@ public sealed partial class LorleTix : TypeModel
         // those numbers are not assigned. Read must list the same pairs.
         switch (error_code)
         {
-            case protocol.ActionError._LOGIN_ACTION_FAILED_SOCIAL_NETWORK_RETRIEVAL_FAILED:
+            case protocol.ActionError.USER_NOT_LOGGED_IN:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_EMAIL:
+            case protocol.ActionError.ACTION_UNSUPPORTED:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_PASSWORD:
+            case protocol.ActionError.INVALID_NICKNAME:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_EMAIL_NOT_FOUND:
+            case protocol.ActionError.INVALID_DEVICE_ID:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_ACCOUNT_NOT_ACTIVATED:
+            case protocol.ActionError.DOUBLE_LOGIN:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_EMAIL_ALREADY_SET:
+            case protocol.ActionError.BAD_CREDENTIALS:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_ON_SERVER:
+            case protocol.ActionError.MAP_NOT_JOINED:
                 ProtoWriter.WriteInt32(8, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_NATIVE_LOCATION_UPDATE_FAILED:
+            case protocol.ActionError.DOUBLE_JOIN_MAP:
                 ProtoWriter.WriteInt32(9, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_ISP_NAME_RETRIEVAL_FAILED:
+            case protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
                 ProtoWriter.WriteInt32(10, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_ALTUS_DEVICE_ID_RETRIEVAL_FAILED:
+            case protocol.ActionError.PLAYER_MOVE_FAILED:
                 ProtoWriter.WriteInt32(11, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_MODEL_NAME_RETRIEVAL_FAILED:
+            case protocol.ActionError.NONSUBSCRIBED_CHUNK:
                 ProtoWriter.WriteInt32(12, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_BANNED:
+            case protocol.ActionError.PUT_BLOCK_FAILED:
                 ProtoWriter.WriteInt32(13, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_FIRST_NAME:
+            case protocol.ActionError.INTERNAL_SERVER:
                 ProtoWriter.WriteInt32(14, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_LAST_NAME:
+            case protocol.ActionError.INVALID_CHAT_MESSAGE:
                 ProtoWriter.WriteInt32(15, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_COMMENTARY:
+            case protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
                 ProtoWriter.WriteInt32(16, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_BIRTH_DATE:
+            case protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
                 ProtoWriter.WriteInt32(17, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_EMAIL_NOT_SPECIFIED:
+            case protocol.ActionError.CANT_LOGOUT_ON_MAP:
                 ProtoWriter.WriteInt32(18, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_EMAIL_ALREADY_EXISTS:
+            case protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
                 ProtoWriter.WriteInt32(19, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_PASSWORD_NOT_SPECIFIED:
+            case protocol.ActionError.MOVE_STEP_EXCEEDED:
                 ProtoWriter.WriteInt32(20, writer);
                 break;
-            case protocol.ActionError._ACTION_FAILED_PASSWORD_RESET_TOKEN_EXPIRED_OR_INVALID:
+            case protocol.ActionError.INVALID_MOVE_TIME:
                 ProtoWriter.WriteInt32(21, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_UPTIME_DAYS:
+            case protocol.ActionError.INVALID_PLAYER_POSITION:
                 ProtoWriter.WriteInt32(22, writer);
                 break;
-            case protocol.ActionError._CREDENTIALS_INVALID:
+            case protocol.ActionError.MOVE_SPEED_EXCEEDED:
                 ProtoWriter.WriteInt32(23, writer);
                 break;
-            case protocol.ActionError._INVALID_AUTHORIZATION_RESPONSE:
+            case protocol.ActionError.PURCHASE_LIMIT_REACHED:
                 ProtoWriter.WriteInt32(24, writer);
                 break;
-            case protocol.ActionError._FACEBOOK_CREDENTIALS_INVALID:
+            case protocol.ActionError.BANNED_USER:
                 ProtoWriter.WriteInt32(25, writer);
                 break;
-            case protocol.ActionError._FACEBOOK_AUTHORIZATION_RESPONSE_INVALID:
+            case protocol.ActionError.PERMANENTLY_BANNED_USER:
                 ProtoWriter.WriteInt32(26, writer);
                 break;
-            case protocol.ActionError._REMOTE_API_GATEWAY_ERROR_PROCESSING_REQUEST:
+            case protocol.ActionError.BAD_WORD:
                 ProtoWriter.WriteInt32(27, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_TERMS_OF_SERVICE:
+            case protocol.ActionError.SPAWN_ZONE_RESTRICTION:
                 ProtoWriter.WriteInt32(28, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_COMMENTARY_NOT_SPECIFIED:
+            case protocol.ActionError.INVALID_BLOCK_INDEX:
                 ProtoWriter.WriteInt32(29, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_TERMS_OF_SERVICE_NOT_SPECIFIED:
+            case protocol.ActionError.INVALID_BLOCK_TYPE:
                 ProtoWriter.WriteInt32(30, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_IDENTIFIER_NOT_FOUND:
+            case protocol.ActionError.INVALID_BLOCK_DATA:
                 ProtoWriter.WriteInt32(31, writer);
                 break;
-            case protocol.ActionError._MISSING_TRACKING_ID:
+            case protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
                 ProtoWriter.WriteInt32(32, writer);
                 break;
-            case protocol.ActionError._APPLICATION_DEVICE_INFORMATION_NOT_SET:
+            case protocol.ActionError.BASEMENT_NOT_SPECIFIED:
                 ProtoWriter.WriteInt32(33, writer);
                 break;
-            case protocol.ActionError._WORLD_IN_MANY_WORLDS_MODE_NOT_SUPPORTED:
+            case protocol.ActionError.ILLEGAL_BLOCK_POSITION:
                 ProtoWriter.WriteInt32(34, writer);
                 break;
-            case protocol.ActionError._CLIENT_ROOT_ENTITY_DOES_NOT_MATCH_REGION_PACK_DESCRIPTOR:
+            case protocol.ActionError.INVALID_BASEMENT:
                 ProtoWriter.WriteInt32(35, writer);
                 break;
-            case protocol.ActionError._INTERNAL_ENTITY_ID_GENERATION_FAILED:
+            case protocol.ActionError.INVALID_PLACEMENT:
                 ProtoWriter.WriteInt32(36, writer);
                 break;
-            case protocol.ActionError._SAVE_TO_BACKUP_SOURCE_FAILED:
+            case protocol.ActionError.IMMUTABLE_BLOCK:
                 ProtoWriter.WriteInt32(37, writer);
                 break;
-            case protocol.ActionError._USER_ACCOUNT_NOT_INITIALIZED:
+            case protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
                 ProtoWriter.WriteInt32(38, writer);
                 break;
-            case protocol.ActionError._INVALID_GUEST_ID:
+            case protocol.ActionError.INSUFFICIENT_FUNDS:
                 ProtoWriter.WriteInt32(39, writer);
                 break;
-            case protocol.ActionError._AUTO_UPDATE_NOT_COMPLETELY_SUPPORTED:
+            case protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
                 ProtoWriter.WriteInt32(40, writer);
                 break;
-            case protocol.ActionError._INTERNAL_APPLICATION_ERROR:
+            case protocol.ActionError.DUPLICATE_TRANSACTION:
                 ProtoWriter.WriteInt32(42, writer);
                 break;
-            case protocol.ActionError._APPLICATION_INTERFACE_ERROR:
+            case protocol.ActionError.USER_NOT_FOUND:
                 ProtoWriter.WriteInt32(43, writer);
                 break;
-            case protocol.ActionError._INVALID_WORLD_ID:
+            case protocol.ActionError.DB_TRANSACTION_FAILED:
                 ProtoWriter.WriteInt32(44, writer);
                 break;
-            case protocol.ActionError._INVALID_WORLD_RATING:
+            case protocol.ActionError.ILLEGAL_COINS_VALUE:
                 ProtoWriter.WriteInt32(45, writer);
                 break;
-            case protocol.ActionError._INVALID_INSTANCE:
+            case protocol.ActionError.INVALID_TRANSACTION_ID:
                 ProtoWriter.WriteInt32(46, writer);
                 break;
-            case protocol.ActionError._SSL_CERTIFICATE_VERIFICATION_FAILED:
+            case protocol.ActionError.FORBIDDEN_RENT_ZONE:
                 ProtoWriter.WriteInt32(47, writer);
                 break;
-            case protocol.ActionError._DATA_SOURCE_NOT_AVAILABLE:
+            case protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
                 ProtoWriter.WriteInt32(48, writer);
                 break;
-            case protocol.ActionError._CAMERA_USER_PERMISSION_REQUIRED:
+            case protocol.ActionError.INVALID_PURCHASE_RECEIPT:
                 ProtoWriter.WriteInt32(49, writer);
                 break;
-            case protocol.ActionError._INVALID_AGE:
+            case protocol.ActionError.INVALID_REQUEST:
                 ProtoWriter.WriteInt32(51, writer);
                 break;
-            case protocol.ActionError._EMPTY_GUID:
+            case protocol.ActionError.CONNECTION_ERROR:
                 ProtoWriter.WriteInt32(52, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_MARKETING_SURVEY:
+            case protocol.ActionError.UNKNOWN_USER:
                 ProtoWriter.WriteInt32(53, writer);
                 break;
-            case protocol.ActionError._CONNECTION_FAILED_TIMEOUT:
+            case protocol.ActionError.UNUSABLE_BLOCK_USED:
                 ProtoWriter.WriteInt32(54, writer);
                 break;
-            case protocol.ActionError._CONNECTION_FAILED_DNS:
+            case protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
                 ProtoWriter.WriteInt32(55, writer);
                 break;
-            case protocol.ActionError._CONNECTION_FAILED:
+            case protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
                 ProtoWriter.WriteInt32(56, writer);
                 break;
-            case protocol.ActionError._CONNECTION_FAILED_OFFLINE:
+            case protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
                 ProtoWriter.WriteInt32(57, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_DATA_OWNERSHIP_SHARING_OPTION:
+            case protocol.ActionError.UPDATE_REQUIRED:
                 ProtoWriter.WriteInt32(58, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_ANALYTICS_SHARING_OPTION:
+            case protocol.ActionError.FACEBOOK_REMOTE:
                 ProtoWriter.WriteInt32(59, writer);
                 break;
-            case protocol.ActionError._APPLICATION_GEOGRAPHIC_ORIGINATION_DATA_INSUFFICIENT:
+            case protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
                 ProtoWriter.WriteInt32(60, writer);
                 break;
-            case protocol.ActionError._CLIENT_UUID_DOES_NOT_MATCH_EXPECTED_UUID:
+            case protocol.ActionError.INVALID_TELEPORT_POSITION:
                 ProtoWriter.WriteInt32(61, writer);
                 break;
-            case protocol.ActionError._CLIENT_UUID_NOT_SPECIFIED:
+            case protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
                 ProtoWriter.WriteInt32(62, writer);
                 break;
-            case protocol.ActionError._INVALID_WORLD_ID_SENT_AS_EXPECTED_WORLD_ID:
+            case protocol.ActionError.TOO_MANY_REQUESTS:
                 ProtoWriter.WriteInt32(63, writer);
                 break;
-            case protocol.ActionError._INVALID_BACKUP_AUTHENTICATION_TOKEN_WRITTEN:
+            case protocol.ActionError.ENTITY_NOT_FOUND:
                 ProtoWriter.WriteInt32(64, writer);
                 break;
-            case protocol.ActionError._PASSWORD_MODIFICATION_DISABLED:
+            case protocol.ActionError.CRAFTING_FAILED:
                 ProtoWriter.WriteInt32(66, writer);
                 break;
-            case protocol.ActionError._INVALID_COUNTRY_NAME:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                 ProtoWriter.WriteInt32(67, writer);
                 break;
-            case protocol.ActionError._INVALID_COUNTRY_CODE:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                 ProtoWriter.WriteInt32(68, writer);
                 break;
-            case protocol.ActionError._INVALID_ENTITY_DESCRIPTOR_RECEIVED:
+            case protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                 ProtoWriter.WriteInt32(69, writer);
                 break;
-            case protocol.ActionError._SOURCE_ENTITY_DOWNLOAD_INCOMPLETE:
+            case protocol.ActionError.HIT_DISTANCE_EXCEEDED:
                 ProtoWriter.WriteInt32(70, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_DEVICE_LANGUAGE_CODE_RETRIEVAL_FAILED:
+            case protocol.ActionError.INVALID_VITAL_STATUS:
                 ProtoWriter.WriteInt32(71, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_LOCATION_SERVICE_STATUS_DENIED:
+            case protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
                 ProtoWriter.WriteInt32(72, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_NATIVE_LOCATION_RETRIEVAL_FAILED:
+            case protocol.ActionError.PORTAL_IS_UNAVAILABLE:
                 ProtoWriter.WriteInt32(73, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_NATIVE_LOCATION_UPDATE_FAILED_VALUE:
+            case protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
                 ProtoWriter.WriteInt32(74, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_LOCATION_SERVICE_STATUS_VALUE:
+            case protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
                 ProtoWriter.WriteInt32(75, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_ISP_NAME:
+            case protocol.ActionError.DUPLICATE_NICKNAME:
                 ProtoWriter.WriteInt32(76, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_ALTUS_DEVICE_ID:
+            case protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
                 ProtoWriter.WriteInt32(77, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_MODEL_NAME:
+            case protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
                 ProtoWriter.WriteInt32(78, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_NATIVE_LOCATION_EXCEPTION:
+            case protocol.ActionError.OUTDATED_USER_INFO:
                 ProtoWriter.WriteInt32(79, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_LANGUAGE_CODE:
+            case protocol.ActionError.ACCOUNT_LIMIT_REACHED:
                 ProtoWriter.WriteInt32(80, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_ZIP_CODE:
+            case protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
                 ProtoWriter.WriteInt32(81, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_REQUIRED_MARKETING_EMAILS:
+            case protocol.ActionError.SKIN_NOT_PURCHASED:
                 ProtoWriter.WriteInt32(82, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_REQUIRED_MARKETING_EMAILS_NOT_SPECIFIED:
+            case protocol.ActionError.CHUNK_TITLE_TOO_LONG:
                 ProtoWriter.WriteInt32(83, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_OPTIONAL_MARKETING_EMAILS:
+            case protocol.ActionError.IS_NOT_CHUNK_RENTER:
                 ProtoWriter.WriteInt32(84, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_OPTIONAL_MARKETING_EMAILS_NOT_SPECIFIED:
+            case protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
                 ProtoWriter.WriteInt32(85, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_EMAIL_SUPPLIERS:
+            case protocol.ActionError.DUPLICATE_TASK_REWARDING:
                 ProtoWriter.WriteInt32(86, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_EMAIL_SUPPLIERS_NOT_SPECIFIED:
+            case protocol.ActionError.UNKNOWN_ERROR1:
                 ProtoWriter.WriteInt32(87, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_OPENGL_INTEREST:
+            case protocol.ActionError.UNKNOWN_ERROR2:
                 ProtoWriter.WriteInt32(88, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_OPENGL_INTEREST_NOT_SPECIFIED:
+            case protocol.ActionError.UNKNOWN_ERROR3:
                 ProtoWriter.WriteInt32(89, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_OPENGL_MARKETING_SURVEY:
+            case protocol.ActionError.UNKNOWN_ERROR4:
                 ProtoWriter.WriteInt32(90, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_OPENGL_MARKETING_SURVEY_NOT_SPECIFIED:
+            case protocol.ActionError.UNKNOWN_ERROR5:
                 ProtoWriter.WriteInt32(91, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_RETRIEVE_DEVICE_MODEL:
+            case protocol.ActionError.UNKNOWN_ERROR6:
                 ProtoWriter.WriteInt32(92, writer);
                 break;
-            case protocol.ActionError._LOGIN_ACTION_FAILED_RETRIEVE_DEVICE_ISP:
+            case protocol.ActionError.UNKNOWN_ERROR7:
                 ProtoWriter.WriteInt32(93, writer);
                 break;
-            case protocol.ActionError._INVALID_RUNTSA_RESULT_RESPONSE:
+            case protocol.ActionError.UNKNOWN_ERROR8:
                 ProtoWriter.WriteInt32(94, writer);
                 break;
             default:
@@ -424,274 +424,274 @@ public sealed partial class LorleTix : TypeModel
                     switch (value)
                     {
                         case 1:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_SOCIAL_NETWORK_RETRIEVAL_FAILED;
+                            error_code = protocol.ActionError.USER_NOT_LOGGED_IN;
                             break;
                         case 2:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_EMAIL;
+                            error_code = protocol.ActionError.ACTION_UNSUPPORTED;
                             break;
                         case 3:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_PASSWORD;
+                            error_code = protocol.ActionError.INVALID_NICKNAME;
                             break;
                         case 4:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_EMAIL_NOT_FOUND;
+                            error_code = protocol.ActionError.INVALID_DEVICE_ID;
                             break;
                         case 5:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_ACCOUNT_NOT_ACTIVATED;
+                            error_code = protocol.ActionError.DOUBLE_LOGIN;
                             break;
                         case 7:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_EMAIL_ALREADY_SET;
+                            error_code = protocol.ActionError.BAD_CREDENTIALS;
                             break;
                         case 8:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_ON_SERVER;
+                            error_code = protocol.ActionError.MAP_NOT_JOINED;
                             break;
                         case 9:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_NATIVE_LOCATION_UPDATE_FAILED;
+                            error_code = protocol.ActionError.DOUBLE_JOIN_MAP;
                             break;
                         case 10:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_ISP_NAME_RETRIEVAL_FAILED;
+                            error_code = protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
                             break;
                         case 11:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_ALTUS_DEVICE_ID_RETRIEVAL_FAILED;
+                            error_code = protocol.ActionError.PLAYER_MOVE_FAILED;
                             break;
                         case 12:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_MODEL_NAME_RETRIEVAL_FAILED;
+                            error_code = protocol.ActionError.NONSUBSCRIBED_CHUNK;
                             break;
                         case 13:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_BANNED;
+                            error_code = protocol.ActionError.PUT_BLOCK_FAILED;
                             break;
                         case 14:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_FIRST_NAME;
+                            error_code = protocol.ActionError.INTERNAL_SERVER;
                             break;
                         case 15:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_LAST_NAME;
+                            error_code = protocol.ActionError.INVALID_CHAT_MESSAGE;
                             break;
                         case 16:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_COMMENTARY;
+                            error_code = protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                             break;
                         case 17:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_BIRTH_DATE;
+                            error_code = protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
                             break;
                         case 18:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_EMAIL_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.CANT_LOGOUT_ON_MAP;
                             break;
                         case 19:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_EMAIL_ALREADY_EXISTS;
+                            error_code = protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                             break;
                         case 20:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_PASSWORD_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.MOVE_STEP_EXCEEDED;
                             break;
                         case 21:
-                            error_code = protocol.ActionError._ACTION_FAILED_PASSWORD_RESET_TOKEN_EXPIRED_OR_INVALID;
+                            error_code = protocol.ActionError.INVALID_MOVE_TIME;
                             break;
                         case 22:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_UPTIME_DAYS;
+                            error_code = protocol.ActionError.INVALID_PLAYER_POSITION;
                             break;
                         case 23:
-                            error_code = protocol.ActionError._CREDENTIALS_INVALID;
+                            error_code = protocol.ActionError.MOVE_SPEED_EXCEEDED;
                             break;
                         case 24:
-                            error_code = protocol.ActionError._INVALID_AUTHORIZATION_RESPONSE;
+                            error_code = protocol.ActionError.PURCHASE_LIMIT_REACHED;
                             break;
                         case 25:
-                            error_code = protocol.ActionError._FACEBOOK_CREDENTIALS_INVALID;
+                            error_code = protocol.ActionError.BANNED_USER;
                             break;
                         case 26:
-                            error_code = protocol.ActionError._FACEBOOK_AUTHORIZATION_RESPONSE_INVALID;
+                            error_code = protocol.ActionError.PERMANENTLY_BANNED_USER;
                             break;
                         case 27:
-                            error_code = protocol.ActionError._REMOTE_API_GATEWAY_ERROR_PROCESSING_REQUEST;
+                            error_code = protocol.ActionError.BAD_WORD;
                             break;
                         case 28:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_TERMS_OF_SERVICE;
+                            error_code = protocol.ActionError.SPAWN_ZONE_RESTRICTION;
                             break;
                         case 29:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_COMMENTARY_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.INVALID_BLOCK_INDEX;
                             break;
                         case 30:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_TERMS_OF_SERVICE_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.INVALID_BLOCK_TYPE;
                             break;
                         case 31:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_IDENTIFIER_NOT_FOUND;
+                            error_code = protocol.ActionError.INVALID_BLOCK_DATA;
                             break;
                         case 32:
-                            error_code = protocol.ActionError._MISSING_TRACKING_ID;
+                            error_code = protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
                             break;
                         case 33:
-                            error_code = protocol.ActionError._APPLICATION_DEVICE_INFORMATION_NOT_SET;
+                            error_code = protocol.ActionError.BASEMENT_NOT_SPECIFIED;
                             break;
                         case 34:
-                            error_code = protocol.ActionError._WORLD_IN_MANY_WORLDS_MODE_NOT_SUPPORTED;
+                            error_code = protocol.ActionError.ILLEGAL_BLOCK_POSITION;
                             break;
                         case 35:
-                            error_code = protocol.ActionError._CLIENT_ROOT_ENTITY_DOES_NOT_MATCH_REGION_PACK_DESCRIPTOR;
+                            error_code = protocol.ActionError.INVALID_BASEMENT;
                             break;
                         case 36:
-                            error_code = protocol.ActionError._INTERNAL_ENTITY_ID_GENERATION_FAILED;
+                            error_code = protocol.ActionError.INVALID_PLACEMENT;
                             break;
                         case 37:
-                            error_code = protocol.ActionError._SAVE_TO_BACKUP_SOURCE_FAILED;
+                            error_code = protocol.ActionError.IMMUTABLE_BLOCK;
                             break;
                         case 38:
-                            error_code = protocol.ActionError._USER_ACCOUNT_NOT_INITIALIZED;
+                            error_code = protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
                             break;
                         case 39:
-                            error_code = protocol.ActionError._INVALID_GUEST_ID;
+                            error_code = protocol.ActionError.INSUFFICIENT_FUNDS;
                             break;
                         case 40:
-                            error_code = protocol.ActionError._AUTO_UPDATE_NOT_COMPLETELY_SUPPORTED;
+                            error_code = protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
                             break;
                         case 42:
-                            error_code = protocol.ActionError._INTERNAL_APPLICATION_ERROR;
+                            error_code = protocol.ActionError.DUPLICATE_TRANSACTION;
                             break;
                         case 43:
-                            error_code = protocol.ActionError._APPLICATION_INTERFACE_ERROR;
+                            error_code = protocol.ActionError.USER_NOT_FOUND;
                             break;
                         case 44:
-                            error_code = protocol.ActionError._INVALID_WORLD_ID;
+                            error_code = protocol.ActionError.DB_TRANSACTION_FAILED;
                             break;
                         case 45:
-                            error_code = protocol.ActionError._INVALID_WORLD_RATING;
+                            error_code = protocol.ActionError.ILLEGAL_COINS_VALUE;
                             break;
                         case 46:
-                            error_code = protocol.ActionError._INVALID_INSTANCE;
+                            error_code = protocol.ActionError.INVALID_TRANSACTION_ID;
                             break;
                         case 47:
-                            error_code = protocol.ActionError._SSL_CERTIFICATE_VERIFICATION_FAILED;
+                            error_code = protocol.ActionError.FORBIDDEN_RENT_ZONE;
                             break;
                         case 48:
-                            error_code = protocol.ActionError._DATA_SOURCE_NOT_AVAILABLE;
+                            error_code = protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                             break;
                         case 49:
-                            error_code = protocol.ActionError._CAMERA_USER_PERMISSION_REQUIRED;
+                            error_code = protocol.ActionError.INVALID_PURCHASE_RECEIPT;
                             break;
                         case 51:
-                            error_code = protocol.ActionError._INVALID_AGE;
+                            error_code = protocol.ActionError.INVALID_REQUEST;
                             break;
                         case 52:
-                            error_code = protocol.ActionError._EMPTY_GUID;
+                            error_code = protocol.ActionError.CONNECTION_ERROR;
                             break;
                         case 53:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_MARKETING_SURVEY;
+                            error_code = protocol.ActionError.UNKNOWN_USER;
                             break;
                         case 54:
-                            error_code = protocol.ActionError._CONNECTION_FAILED_TIMEOUT;
+                            error_code = protocol.ActionError.UNUSABLE_BLOCK_USED;
                             break;
                         case 55:
-                            error_code = protocol.ActionError._CONNECTION_FAILED_DNS;
+                            error_code = protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                             break;
                         case 56:
-                            error_code = protocol.ActionError._CONNECTION_FAILED;
+                            error_code = protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
                             break;
                         case 57:
-                            error_code = protocol.ActionError._CONNECTION_FAILED_OFFLINE;
+                            error_code = protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
                             break;
                         case 58:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_DATA_OWNERSHIP_SHARING_OPTION;
+                            error_code = protocol.ActionError.UPDATE_REQUIRED;
                             break;
                         case 59:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_ANALYTICS_SHARING_OPTION;
+                            error_code = protocol.ActionError.FACEBOOK_REMOTE;
                             break;
                         case 60:
-                            error_code = protocol.ActionError._APPLICATION_GEOGRAPHIC_ORIGINATION_DATA_INSUFFICIENT;
+                            error_code = protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
                             break;
                         case 61:
-                            error_code = protocol.ActionError._CLIENT_UUID_DOES_NOT_MATCH_EXPECTED_UUID;
+                            error_code = protocol.ActionError.INVALID_TELEPORT_POSITION;
                             break;
                         case 62:
-                            error_code = protocol.ActionError._CLIENT_UUID_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
                             break;
                         case 63:
-                            error_code = protocol.ActionError._INVALID_WORLD_ID_SENT_AS_EXPECTED_WORLD_ID;
+                            error_code = protocol.ActionError.TOO_MANY_REQUESTS;
                             break;
                         case 64:
-                            error_code = protocol.ActionError._INVALID_BACKUP_AUTHENTICATION_TOKEN_WRITTEN;
+                            error_code = protocol.ActionError.ENTITY_NOT_FOUND;
                             break;
                         case 66:
-                            error_code = protocol.ActionError._PASSWORD_MODIFICATION_DISABLED;
+                            error_code = protocol.ActionError.CRAFTING_FAILED;
                             break;
                         case 67:
-                            error_code = protocol.ActionError._INVALID_COUNTRY_NAME;
+                            error_code = protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                             break;
                         case 68:
-                            error_code = protocol.ActionError._INVALID_COUNTRY_CODE;
+                            error_code = protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                             break;
                         case 69:
-                            error_code = protocol.ActionError._INVALID_ENTITY_DESCRIPTOR_RECEIVED;
+                            error_code = protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                             break;
                         case 70:
-                            error_code = protocol.ActionError._SOURCE_ENTITY_DOWNLOAD_INCOMPLETE;
+                            error_code = protocol.ActionError.HIT_DISTANCE_EXCEEDED;
                             break;
                         case 71:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_DEVICE_LANGUAGE_CODE_RETRIEVAL_FAILED;
+                            error_code = protocol.ActionError.INVALID_VITAL_STATUS;
                             break;
                         case 72:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_LOCATION_SERVICE_STATUS_DENIED;
+                            error_code = protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                             break;
                         case 73:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_NATIVE_LOCATION_RETRIEVAL_FAILED;
+                            error_code = protocol.ActionError.PORTAL_IS_UNAVAILABLE;
                             break;
                         case 74:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_NATIVE_LOCATION_UPDATE_FAILED_VALUE;
+                            error_code = protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
                             break;
                         case 75:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_LOCATION_SERVICE_STATUS_VALUE;
+                            error_code = protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                             break;
                         case 76:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_ISP_NAME;
+                            error_code = protocol.ActionError.DUPLICATE_NICKNAME;
                             break;
                         case 77:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_ALTUS_DEVICE_ID;
+                            error_code = protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
                             break;
                         case 78:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_MODEL_NAME;
+                            error_code = protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                             break;
                         case 79:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_NATIVE_LOCATION_EXCEPTION;
+                            error_code = protocol.ActionError.OUTDATED_USER_INFO;
                             break;
                         case 80:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_LANGUAGE_CODE;
+                            error_code = protocol.ActionError.ACCOUNT_LIMIT_REACHED;
                             break;
                         case 81:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_ZIP_CODE;
+                            error_code = protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
                             break;
                         case 82:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_REQUIRED_MARKETING_EMAILS;
+                            error_code = protocol.ActionError.SKIN_NOT_PURCHASED;
                             break;
                         case 83:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_REQUIRED_MARKETING_EMAILS_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.CHUNK_TITLE_TOO_LONG;
                             break;
                         case 84:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_OPTIONAL_MARKETING_EMAILS;
+                            error_code = protocol.ActionError.IS_NOT_CHUNK_RENTER;
                             break;
                         case 85:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_OPTIONAL_MARKETING_EMAILS_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                             break;
                         case 86:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_EMAIL_SUPPLIERS;
+                            error_code = protocol.ActionError.DUPLICATE_TASK_REWARDING;
                             break;
                         case 87:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_EMAIL_SUPPLIERS_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.UNKNOWN_ERROR1;
                             break;
                         case 88:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_OPENGL_INTEREST;
+                            error_code = protocol.ActionError.UNKNOWN_ERROR2;
                             break;
                         case 89:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_OPENGL_INTEREST_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.UNKNOWN_ERROR3;
                             break;
                         case 90:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_INVALID_AGREED_TO_OPENGL_MARKETING_SURVEY;
+                            error_code = protocol.ActionError.UNKNOWN_ERROR4;
                             break;
                         case 91:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_AGREED_TO_OPENGL_MARKETING_SURVEY_NOT_SPECIFIED;
+                            error_code = protocol.ActionError.UNKNOWN_ERROR5;
                             break;
                         case 92:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_RETRIEVE_DEVICE_MODEL;
+                            error_code = protocol.ActionError.UNKNOWN_ERROR6;
                             break;
                         case 93:
-                            error_code = protocol.ActionError._LOGIN_ACTION_FAILED_RETRIEVE_DEVICE_ISP;
+                            error_code = protocol.ActionError.UNKNOWN_ERROR7;
                             break;
                         case 94:
-                            error_code = protocol.ActionError._INVALID_RUNTSA_RESULT_RESPONSE;
+                            error_code = protocol.ActionError.UNKNOWN_ERROR8;
                             break;
                         default:
                             // Unlisted codes throw instead of being stored as raw integers. A

@@ -70,129 +70,129 @@ public sealed partial class LorleTix : TypeModel {
       var value = obj.type;
       ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
       // This mapping must stay the exact inverse of the switch in Read; reordering either side
-      // changes the meaning of stored or sent data. For example, ITEM is sent as 24.
+      // changes the meaning of stored or sent data. For example, UNKNOWN_MAP_ENTITY5 is sent as 24.
       switch (value) {
-      case protocol.pMapEntityType.PASSIVE_MOB: {
+      case protocol.pMapEntityType.ITEM_ENTITY: {
         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         break;
       }
 
-      case protocol.pMapEntityType.HOSTILE_MOB: {
+      case protocol.pMapEntityType.PIG: {
         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         break;
       }
 
-      case protocol.pMapEntityType.NPC: {
+      case protocol.pMapEntityType.SHEEP: {
         ProtoBuf.ProtoWriter.WriteInt32(3, writer);
         break;
       }
 
-      case protocol.pMapEntityType.MINER: {
+      case protocol.pMapEntityType.COW: {
         ProtoBuf.ProtoWriter.WriteInt32(4, writer);
         break;
       }
 
-      case protocol.pMapEntityType.SMITH: {
+      case protocol.pMapEntityType.ZOMBIE: {
         ProtoBuf.ProtoWriter.WriteInt32(5, writer);
         break;
       }
 
-      case protocol.pMapEntityType.ARTIST: {
+      case protocol.pMapEntityType.SPIDER: {
         ProtoBuf.ProtoWriter.WriteInt32(6, writer);
         break;
       }
 
-      case protocol.pMapEntityType.CHEF: {
+      case protocol.pMapEntityType.ARROW: {
         ProtoBuf.ProtoWriter.WriteInt32(7, writer);
         break;
       }
 
-      case protocol.pMapEntityType.NURSE: {
+      case protocol.pMapEntityType.CREEPER: {
         ProtoBuf.ProtoWriter.WriteInt32(8, writer);
         break;
       }
 
-      case protocol.pMapEntityType.ARCHITECT: {
+      case protocol.pMapEntityType.CHICKEN: {
         ProtoBuf.ProtoWriter.WriteInt32(9, writer);
         break;
       }
 
-      case protocol.pMapEntityType.TEACHER: {
+      case protocol.pMapEntityType.SNOWBALL: {
         ProtoBuf.ProtoWriter.WriteInt32(10, writer);
         break;
       }
 
-      case protocol.pMapEntityType.DEALER: {
+      case protocol.pMapEntityType.RABBIT: {
         ProtoBuf.ProtoWriter.WriteInt32(11, writer);
         break;
       }
 
-      case protocol.pMapEntityType.STOMPER: {
+      case protocol.pMapEntityType.SLIME: {
         ProtoBuf.ProtoWriter.WriteInt32(12, writer);
         break;
       }
 
-      case protocol.pMapEntityType.WIZARD: {
+      case protocol.pMapEntityType.PRIMED_TNT: {
         ProtoBuf.ProtoWriter.WriteInt32(13, writer);
         break;
       }
 
-      case protocol.pMapEntityType.CARPENTER: {
+      case protocol.pMapEntityType.SKELETON: {
         ProtoBuf.ProtoWriter.WriteInt32(14, writer);
         break;
       }
 
-      case protocol.pMapEntityType.OPERA_SINGER: {
+      case protocol.pMapEntityType.SPLASH_POTION: {
         ProtoBuf.ProtoWriter.WriteInt32(15, writer);
         break;
       }
 
-      case protocol.pMapEntityType.FLORA: {
+      case protocol.pMapEntityType.EGG: {
         ProtoBuf.ProtoWriter.WriteInt32(16, writer);
         break;
       }
 
-      case protocol.pMapEntityType.TECTONIST: {
+      case protocol.pMapEntityType.LIGHTNING: {
         ProtoBuf.ProtoWriter.WriteInt32(17, writer);
         break;
       }
 
-      case protocol.pMapEntityType.BUDDHA: {
+      case protocol.pMapEntityType.FALLING_BLOCK: {
         ProtoBuf.ProtoWriter.WriteInt32(18, writer);
         break;
       }
 
-      case protocol.pMapEntityType.ORGANIZER: {
+      case protocol.pMapEntityType.WITCH: {
         ProtoBuf.ProtoWriter.WriteInt32(19, writer);
         break;
       }
 
-      case protocol.pMapEntityType.FARMER: {
+      case protocol.pMapEntityType.OCELOT: {
         ProtoBuf.ProtoWriter.WriteInt32(20, writer);
         break;
       }
 
-      case protocol.pMapEntityType.PYROMANCER: {
+      case protocol.pMapEntityType.WOLF: {
         ProtoBuf.ProtoWriter.WriteInt32(21, writer);
         break;
       }
 
-      case protocol.pMapEntityType.TOTAL_MOB: {
+      case protocol.pMapEntityType.UNKNOWN_MAP_ENTITY3: {
         ProtoBuf.ProtoWriter.WriteInt32(22, writer);
         break;
       }
 
-      case protocol.pMapEntityType.PLAYER: {
+      case protocol.pMapEntityType.UNKNOWN_MAP_ENTITY4: {
         ProtoBuf.ProtoWriter.WriteInt32(23, writer);
         break;
       }
 
-      case protocol.pMapEntityType.ITEM: {
+      case protocol.pMapEntityType.UNKNOWN_MAP_ENTITY5: {
         ProtoBuf.ProtoWriter.WriteInt32(24, writer);
         break;
       }
 
-      case protocol.pMapEntityType.PROJECTILE: {
+      case protocol.pMapEntityType.UNKNOWN_MAP_ENTITY6: {
         ProtoBuf.ProtoWriter.WriteInt32(25, writer);
         break;
       }
@@ -239,67 +239,67 @@ public sealed partial class LorleTix : TypeModel {
         // Each pMobAnimation member is written as its position in the list, starting at 1. For
         // example, WALK is sent as 3.
         switch (value) {
-        case protocol.pMobAnimation.UNDEFINED: {
+        case protocol.pMobAnimation.NO_ANIMATION: {
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
         }
 
-        case protocol.pMobAnimation.READY: {
+        case protocol.pMobAnimation.RUNNING: {
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
         }
 
-        case protocol.pMobAnimation.WALK: {
+        case protocol.pMobAnimation.IDLE1: {
           ProtoBuf.ProtoWriter.WriteInt32(3, writer);
           break;
         }
 
-        case protocol.pMobAnimation.GALLOP: {
+        case protocol.pMobAnimation.IDLE2: {
           ProtoBuf.ProtoWriter.WriteInt32(4, writer);
           break;
         }
 
-        case protocol.pMobAnimation.HOP: {
+        case protocol.pMobAnimation.EATING: {
           ProtoBuf.ProtoWriter.WriteInt32(5, writer);
           break;
         }
 
-        case protocol.pMobAnimation.SIT: {
+        case protocol.pMobAnimation.JUMP: {
           ProtoBuf.ProtoWriter.WriteInt32(6, writer);
           break;
         }
 
-        case protocol.pMobAnimation.ATTACK: {
+        case protocol.pMobAnimation.AIMING: {
           ProtoBuf.ProtoWriter.WriteInt32(7, writer);
           break;
         }
 
-        case protocol.pMobAnimation.MINE: {
+        case protocol.pMobAnimation.SWELLING: {
           ProtoBuf.ProtoWriter.WriteInt32(8, writer);
           break;
         }
 
-        case protocol.pMobAnimation.CRAFT: {
+        case protocol.pMobAnimation.IN_LOVE: {
           ProtoBuf.ProtoWriter.WriteInt32(9, writer);
           break;
         }
 
-        case protocol.pMobAnimation.GRAB: {
+        case protocol.pMobAnimation.SITTING: {
           ProtoBuf.ProtoWriter.WriteInt32(10, writer);
           break;
         }
 
-        case protocol.pMobAnimation.DROP: {
+        case protocol.pMobAnimation.UNKNOWN_MOB_ANIMATION1: {
           ProtoBuf.ProtoWriter.WriteInt32(11, writer);
           break;
         }
 
-        case protocol.pMobAnimation.BUILD: {
+        case protocol.pMobAnimation.UNKNOWN_MOB_ANIMATION2: {
           ProtoBuf.ProtoWriter.WriteInt32(12, writer);
           break;
         }
 
-        case protocol.pMobAnimation.DAMAGE: {
+        case protocol.pMobAnimation.UNKNOWN_MOB_ANIMATION3: {
           ProtoBuf.ProtoWriter.WriteInt32(13, writer);
           break;
         }
@@ -441,127 +441,127 @@ public sealed partial class LorleTix : TypeModel {
         // value, including 0, throws rather than being kept as an unknown field.
         switch (raw = reader.ReadInt32()) {
         case 1: {
-          entityType = protocol.pMapEntityType.PASSIVE_MOB;
+          entityType = protocol.pMapEntityType.ITEM_ENTITY;
           break;
         }
 
         case 2: {
-          entityType = protocol.pMapEntityType.HOSTILE_MOB;
+          entityType = protocol.pMapEntityType.PIG;
           break;
         }
 
         case 3: {
-          entityType = protocol.pMapEntityType.NPC;
+          entityType = protocol.pMapEntityType.SHEEP;
           break;
         }
 
         case 4: {
-          entityType = protocol.pMapEntityType.MINER;
+          entityType = protocol.pMapEntityType.COW;
           break;
         }
 
         case 5: {
-          entityType = protocol.pMapEntityType.SMITH;
+          entityType = protocol.pMapEntityType.ZOMBIE;
           break;
         }
 
         case 6: {
-          entityType = protocol.pMapEntityType.ARTIST;
+          entityType = protocol.pMapEntityType.SPIDER;
           break;
         }
 
         case 7: {
-          entityType = protocol.pMapEntityType.CHEF;
+          entityType = protocol.pMapEntityType.ARROW;
           break;
         }
 
         case 8: {
-          entityType = protocol.pMapEntityType.NURSE;
+          entityType = protocol.pMapEntityType.CREEPER;
           break;
         }
 
         case 9: {
-          entityType = protocol.pMapEntityType.ARCHITECT;
+          entityType = protocol.pMapEntityType.CHICKEN;
           break;
         }
 
         case 10: {
-          entityType = protocol.pMapEntityType.TEACHER;
+          entityType = protocol.pMapEntityType.SNOWBALL;
           break;
         }
 
         case 11: {
-          entityType = protocol.pMapEntityType.DEALER;
+          entityType = protocol.pMapEntityType.RABBIT;
           break;
         }
 
         case 12: {
-          entityType = protocol.pMapEntityType.STOMPER;
+          entityType = protocol.pMapEntityType.SLIME;
           break;
         }
 
         case 13: {
-          entityType = protocol.pMapEntityType.WIZARD;
+          entityType = protocol.pMapEntityType.PRIMED_TNT;
           break;
         }
 
         case 14: {
-          entityType = protocol.pMapEntityType.CARPENTER;
+          entityType = protocol.pMapEntityType.SKELETON;
           break;
         }
 
         case 15: {
-          entityType = protocol.pMapEntityType.OPERA_SINGER;
+          entityType = protocol.pMapEntityType.SPLASH_POTION;
           break;
         }
 
         case 16: {
-          entityType = protocol.pMapEntityType.FLORA;
+          entityType = protocol.pMapEntityType.EGG;
           break;
         }
 
         case 17: {
-          entityType = protocol.pMapEntityType.TECTONIST;
+          entityType = protocol.pMapEntityType.LIGHTNING;
           break;
         }
 
         case 18: {
-          entityType = protocol.pMapEntityType.BUDDHA;
+          entityType = protocol.pMapEntityType.FALLING_BLOCK;
           break;
         }
 
         case 19: {
-          entityType = protocol.pMapEntityType.ORGANIZER;
+          entityType = protocol.pMapEntityType.WITCH;
           break;
         }
 
         case 20: {
-          entityType = protocol.pMapEntityType.FARMER;
+          entityType = protocol.pMapEntityType.OCELOT;
           break;
         }
 
         case 21: {
-          entityType = protocol.pMapEntityType.PYROMANCER;
+          entityType = protocol.pMapEntityType.WOLF;
           break;
         }
 
         case 22: {
-          entityType = protocol.pMapEntityType.TOTAL_MOB;
+          entityType = protocol.pMapEntityType.UNKNOWN_MAP_ENTITY3;
           break;
         }
 
         case 23: {
-          entityType = protocol.pMapEntityType.PLAYER;
+          entityType = protocol.pMapEntityType.UNKNOWN_MAP_ENTITY4;
           break;
         }
 
         case 24: {
-          entityType = protocol.pMapEntityType.ITEM;
+          entityType = protocol.pMapEntityType.UNKNOWN_MAP_ENTITY5;
           break;
         }
 
         case 25: {
-          entityType = protocol.pMapEntityType.PROJECTILE;
+          entityType = protocol.pMapEntityType.UNKNOWN_MAP_ENTITY6;
           break;
         }
 
@@ -641,67 +641,67 @@ public sealed partial class LorleTix : TypeModel {
         // animations cannot be read by this code.
         switch (raw = reader.ReadInt32()) {
         case 1: {
-          animation = protocol.pMobAnimation.UNDEFINED;
+          animation = protocol.pMobAnimation.NO_ANIMATION;
           break;
         }
 
         case 2: {
-          animation = protocol.pMobAnimation.READY;
+          animation = protocol.pMobAnimation.RUNNING;
           break;
         }
 
         case 3: {
-          animation = protocol.pMobAnimation.WALK;
+          animation = protocol.pMobAnimation.IDLE1;
           break;
         }
 
         case 4: {
-          animation = protocol.pMobAnimation.GALLOP;
+          animation = protocol.pMobAnimation.IDLE2;
           break;
         }
 
         case 5: {
-          animation = protocol.pMobAnimation.HOP;
+          animation = protocol.pMobAnimation.EATING;
           break;
         }
 
         case 6: {
-          animation = protocol.pMobAnimation.SIT;
+          animation = protocol.pMobAnimation.JUMP;
           break;
         }
 
         case 7: {
-          animation = protocol.pMobAnimation.ATTACK;
+          animation = protocol.pMobAnimation.AIMING;
           break;
         }
 
         case 8: {
-          animation = protocol.pMobAnimation.MINE;
+          animation = protocol.pMobAnimation.SWELLING;
           break;
         }
 
         case 9: {
-          animation = protocol.pMobAnimation.CRAFT;
+          animation = protocol.pMobAnimation.IN_LOVE;
           break;
         }
 
         case 10: {
-          animation = protocol.pMobAnimation.GRAB;
+          animation = protocol.pMobAnimation.SITTING;
           break;
         }
 
         case 11: {
-          animation = protocol.pMobAnimation.DROP;
+          animation = protocol.pMobAnimation.UNKNOWN_MOB_ANIMATION1;
           break;
         }
 
         case 12: {
-          animation = protocol.pMobAnimation.BUILD;
+          animation = protocol.pMobAnimation.UNKNOWN_MOB_ANIMATION2;
           break;
         }
 
         case 13: {
-          animation = protocol.pMobAnimation.DAMAGE;
+          animation = protocol.pMobAnimation.UNKNOWN_MOB_ANIMATION3;
           break;
         }
 

@@ -16,79 +16,79 @@ public sealed partial class LorleTix : TypeModel
     private static void Write(global::protocol.pMapEntityType val, global::ProtoBuf.ProtoWriter dest){
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch(val){
-            case global::protocol.pMapEntityType.ENTITY_TYPE_UNKNOWN:
+            case global::protocol.pMapEntityType.ITEM_ENTITY:
                 ProtoWriter.WriteInt32((int)1, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_CYBER_PINK:
+            case global::protocol.pMapEntityType.PIG:
                 ProtoWriter.WriteInt32((int)2, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC:
+            case global::protocol.pMapEntityType.SHEEP:
                 ProtoWriter.WriteInt32((int)3, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_BLUE:
+            case global::protocol.pMapEntityType.COW:
                 ProtoWriter.WriteInt32((int)4, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_GREEN:
+            case global::protocol.pMapEntityType.ZOMBIE:
                 ProtoWriter.WriteInt32((int)5, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_PINK:
+            case global::protocol.pMapEntityType.SPIDER:
                 ProtoWriter.WriteInt32((int)6, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_PURPLE:
+            case global::protocol.pMapEntityType.ARROW:
                 ProtoWriter.WriteInt32((int)7, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_RED:
+            case global::protocol.pMapEntityType.CREEPER:
                 ProtoWriter.WriteInt32((int)8, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_WHITE:
+            case global::protocol.pMapEntityType.CHICKEN:
                 ProtoWriter.WriteInt32((int)9, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_YELLOW:
+            case global::protocol.pMapEntityType.SNOWBALL:
                 ProtoWriter.WriteInt32((int)10, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_BLUE:
+            case global::protocol.pMapEntityType.RABBIT:
                 ProtoWriter.WriteInt32((int)11, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_ORANGE:
+            case global::protocol.pMapEntityType.SLIME:
                 ProtoWriter.WriteInt32((int)12, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_PINK:
+            case global::protocol.pMapEntityType.PRIMED_TNT:
                 ProtoWriter.WriteInt32((int)13, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_MONSTER_M:
+            case global::protocol.pMapEntityType.SKELETON:
                 ProtoWriter.WriteInt32((int)14, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_REINEER_HEAD:
+            case global::protocol.pMapEntityType.SPLASH_POTION:
                 ProtoWriter.WriteInt32((int)15, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_STATIONARY_M:
+            case global::protocol.pMapEntityType.EGG:
                 ProtoWriter.WriteInt32((int)16, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_CHARACTER_SKIN_SUPPORTER_RED:
+            case global::protocol.pMapEntityType.LIGHTNING:
                 ProtoWriter.WriteInt32((int)17, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_OBJECT_DEFAULT:
+            case global::protocol.pMapEntityType.FALLING_BLOCK:
                 ProtoWriter.WriteInt32((int)18, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_OBJECT_ARMCHAIR:
+            case global::protocol.pMapEntityType.WITCH:
                 ProtoWriter.WriteInt32((int)19, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_OBJECT_BOOK:
+            case global::protocol.pMapEntityType.OCELOT:
                 ProtoWriter.WriteInt32((int)20, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_OBJECT_BOX:
+            case global::protocol.pMapEntityType.WOLF:
                 ProtoWriter.WriteInt32((int)21, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_OBJECT_TABLE:
+            case global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY3:
                 ProtoWriter.WriteInt32((int)22, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_PLATFORM_GROUND:
+            case global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY4:
                 ProtoWriter.WriteInt32((int)23, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_TREE:
+            case global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY5:
                 ProtoWriter.WriteInt32((int)24, dest);
                 break;
-            case global::protocol.pMapEntityType.USER_UNIVERSE_PORTAL:
+            case global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY6:
                 ProtoWriter.WriteInt32((int)25, dest);
                 break;
             default:
@@ -105,31 +105,31 @@ public sealed partial class LorleTix : TypeModel
     private static global::protocol.pMapEntityType Read(global::protocol.pMapEntityType val, global::ProtoBuf.ProtoReader source){
         int wireValue = source.ReadInt32();
         switch(wireValue){
-            case (int)1: return global::protocol.pMapEntityType.ENTITY_TYPE_UNKNOWN;
-            case (int)2: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_CYBER_PINK;
-            case (int)3: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC;
-            case (int)4: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_BLUE;
-            case (int)5: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_GREEN;
-            case (int)6: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_PINK;
-            case (int)7: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_PURPLE;
-            case (int)8: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_RED;
-            case (int)9: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_WHITE;
-            case (int)10: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_GENERIC_YELLOW;
-            case (int)11: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_BLUE;
-            case (int)12: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_ORANGE;
-            case (int)13: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_GUY_UNDERWEAR_PINK;
-            case (int)14: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_MONSTER_M;
-            case (int)15: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_REINEER_HEAD;
-            case (int)16: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_STATIONARY_M;
-            case (int)17: return global::protocol.pMapEntityType.USER_CHARACTER_SKIN_SUPPORTER_RED;
-            case (int)18: return global::protocol.pMapEntityType.USER_OBJECT_DEFAULT;
-            case (int)19: return global::protocol.pMapEntityType.USER_OBJECT_ARMCHAIR;
-            case (int)20: return global::protocol.pMapEntityType.USER_OBJECT_BOOK;
-            case (int)21: return global::protocol.pMapEntityType.USER_OBJECT_BOX;
-            case (int)22: return global::protocol.pMapEntityType.USER_OBJECT_TABLE;
-            case (int)23: return global::protocol.pMapEntityType.USER_PLATFORM_GROUND;
-            case (int)24: return global::protocol.pMapEntityType.USER_TREE;
-            case (int)25: return global::protocol.pMapEntityType.USER_UNIVERSE_PORTAL;
+            case (int)1: return global::protocol.pMapEntityType.ITEM_ENTITY;
+            case (int)2: return global::protocol.pMapEntityType.PIG;
+            case (int)3: return global::protocol.pMapEntityType.SHEEP;
+            case (int)4: return global::protocol.pMapEntityType.COW;
+            case (int)5: return global::protocol.pMapEntityType.ZOMBIE;
+            case (int)6: return global::protocol.pMapEntityType.SPIDER;
+            case (int)7: return global::protocol.pMapEntityType.ARROW;
+            case (int)8: return global::protocol.pMapEntityType.CREEPER;
+            case (int)9: return global::protocol.pMapEntityType.CHICKEN;
+            case (int)10: return global::protocol.pMapEntityType.SNOWBALL;
+            case (int)11: return global::protocol.pMapEntityType.RABBIT;
+            case (int)12: return global::protocol.pMapEntityType.SLIME;
+            case (int)13: return global::protocol.pMapEntityType.PRIMED_TNT;
+            case (int)14: return global::protocol.pMapEntityType.SKELETON;
+            case (int)15: return global::protocol.pMapEntityType.SPLASH_POTION;
+            case (int)16: return global::protocol.pMapEntityType.EGG;
+            case (int)17: return global::protocol.pMapEntityType.LIGHTNING;
+            case (int)18: return global::protocol.pMapEntityType.FALLING_BLOCK;
+            case (int)19: return global::protocol.pMapEntityType.WITCH;
+            case (int)20: return global::protocol.pMapEntityType.OCELOT;
+            case (int)21: return global::protocol.pMapEntityType.WOLF;
+            case (int)22: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY3;
+            case (int)23: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY4;
+            case (int)24: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY5;
+            case (int)25: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY6;
             default: source.ThrowEnumException(typeof(global::protocol.pMapEntityType), wireValue);
                      // Only reached if the throw above returns. It keeps the compiler satisfied.
                      return default(global::protocol.pMapEntityType);

@@ -27,7 +27,7 @@ public sealed partial class LorleTix : TypeModel
     {
         // The field header goes out before the range check. An out-of-range animation therefore
         // throws after the header is already in the stream, leaving that output incomplete.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         int value = (int)x;
         // Only animation codes 1 to 13 go on the wire. For example, 14 throws instead of being
         // written.
@@ -73,19 +73,19 @@ public sealed partial class LorleTix : TypeModel
         int block_index = pMoveInventoryItemAction.block_index;
         // Fields 2 through 6 are always written, even when zero or false, so the reader never has
         // to fall back on a default for them.
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(block_index, writer);
         int source_slot = pMoveInventoryItemAction.source_slot;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(source_slot, writer);
         int item_type = pMoveInventoryItemAction.item_type;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(item_type, writer);
         int count = pMoveInventoryItemAction.count;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteInt32(count, writer);
         bool to_player_inventory = pMoveInventoryItemAction.to_player_inventory;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteBoolean(to_player_inventory, writer);
         // Field 7 is written only when target_slotSpecified is set. The reader sets that flag when
         // field 7 arrives, so an absent target slot stays distinct from slot 0 across a round
@@ -93,7 +93,7 @@ public sealed partial class LorleTix : TypeModel
         if (pMoveInventoryItemAction.target_slotSpecified)
         {
             int target_slot = pMoveInventoryItemAction.target_slot;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(target_slot, writer);
         }
         // Unknown fields kept by the reader are written back last, so fields added by a newer peer

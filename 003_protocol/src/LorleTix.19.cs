@@ -197,7 +197,7 @@ public sealed partial class LorleTix : TypeModel
 		// block_index is always written, even when 0, unlike the optional fields elsewhere. A
 		// negative value encodes as a 10-byte varint because it goes through WriteInt32.
 		int val2 = (int)obj.block_index;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
 		// Extension data is written after block_index. Because of the order-independent read loop,
 		// this placement does not affect decoding.
@@ -250,7 +250,7 @@ public sealed partial class LorleTix : TypeModel
 		if (obj.GetType() != typeof(global::protocol.pOpenBlockEntityFailedEvent)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pOpenBlockEntityFailedEvent), obj.GetType());
 		// The header goes out before the switch, so a rejected error_code leaves a dangling
 		// field-1 header in dest. Callers should treat dest as unusable after an exception here.
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 		// Only the listed codes reach the wire. The gaps at 6, 41, 50 and 65, plus 0, anything
 		// above 94 and negatives, all fall to the default and throw, with the field header for 1
 		// already written to dest.

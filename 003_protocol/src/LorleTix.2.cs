@@ -142,37 +142,37 @@ public sealed partial class LorleTix : TypeModel {
             // SMELT_ITEM is always written as 10, and the reader maps 10 back to it. Renumbering a
             // case breaks data already written.
             switch(val) {
-                case global::protocol.pPayableTaskType.BREAK_ORE:
+                case global::protocol.pPayableTaskType.SPONSORED_VIDEO:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                     break;
-                case global::protocol.pPayableTaskType.BREAK_WOOD:
+                case global::protocol.pPayableTaskType.TWITTER_POST:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                     break;
-                case global::protocol.pPayableTaskType.BREAK_ROCK:
+                case global::protocol.pPayableTaskType.TWITTER_FOLLOW:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                     break;
-                case global::protocol.pPayableTaskType.BREAK_DIRT:
+                case global::protocol.pPayableTaskType.FACEBOOK_POST:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                     break;
-                case global::protocol.pPayableTaskType.BREAK_SAND:
+                case global::protocol.pPayableTaskType.FACEBOOK_LIKE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                     break;
-                case global::protocol.pPayableTaskType.BREAK_CROP:
+                case global::protocol.pPayableTaskType.YOUTUBE:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                     break;
-                case global::protocol.pPayableTaskType.KILL_MOB:
+                case global::protocol.pPayableTaskType.COMMUNITY:
                     global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                     break;
-                case global::protocol.pPayableTaskType.KILL_HOSTILE:
+                case global::protocol.pPayableTaskType.GOOGLE_PLUS:
                     global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                     break;
-                case global::protocol.pPayableTaskType.CRAFT_ITEM:
+                case global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK1:
                     global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                     break;
-                case global::protocol.pPayableTaskType.SMELT_ITEM:
+                case global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK2:
                     global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                     break;
-                case global::protocol.pPayableTaskType.COLLECT_ITEM:
+                case global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK3:
                     global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                     break;
                 default:
@@ -207,37 +207,37 @@ public sealed partial class LorleTix : TypeModel {
                 // leaving type at some default.
                 switch(value) {
                     case 1:
-                        instance.type = global::protocol.pPayableTaskType.BREAK_ORE;
+                        instance.type = global::protocol.pPayableTaskType.SPONSORED_VIDEO;
                         break;
                     case 2:
-                        instance.type = global::protocol.pPayableTaskType.BREAK_WOOD;
+                        instance.type = global::protocol.pPayableTaskType.TWITTER_POST;
                         break;
                     case 3:
-                        instance.type = global::protocol.pPayableTaskType.BREAK_ROCK;
+                        instance.type = global::protocol.pPayableTaskType.TWITTER_FOLLOW;
                         break;
                     case 4:
-                        instance.type = global::protocol.pPayableTaskType.BREAK_DIRT;
+                        instance.type = global::protocol.pPayableTaskType.FACEBOOK_POST;
                         break;
                     case 5:
-                        instance.type = global::protocol.pPayableTaskType.BREAK_SAND;
+                        instance.type = global::protocol.pPayableTaskType.FACEBOOK_LIKE;
                         break;
                     case 6:
-                        instance.type = global::protocol.pPayableTaskType.BREAK_CROP;
+                        instance.type = global::protocol.pPayableTaskType.YOUTUBE;
                         break;
                     case 7:
-                        instance.type = global::protocol.pPayableTaskType.KILL_MOB;
+                        instance.type = global::protocol.pPayableTaskType.COMMUNITY;
                         break;
                     case 8:
-                        instance.type = global::protocol.pPayableTaskType.KILL_HOSTILE;
+                        instance.type = global::protocol.pPayableTaskType.GOOGLE_PLUS;
                         break;
                     case 9:
-                        instance.type = global::protocol.pPayableTaskType.CRAFT_ITEM;
+                        instance.type = global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK1;
                         break;
                     case 10:
-                        instance.type = global::protocol.pPayableTaskType.SMELT_ITEM;
+                        instance.type = global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK2;
                         break;
                     case 11:
-                        instance.type = global::protocol.pPayableTaskType.COLLECT_ITEM;
+                        instance.type = global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK3;
                         break;
                     default:
                         source.ThrowEnumException(typeof(global::protocol.pPayableTaskType), value);
@@ -328,28 +328,28 @@ public sealed partial class LorleTix : TypeModel {
         // ExchangeType numbering starts at 1 on the wire. There is no wire value 0, and an
         // unlisted enum member throws.
         switch(value) {
-            case global::protocol.ExchangeType.INBOUND:
+            case global::protocol.ExchangeType.REMOVE_ADS:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::protocol.ExchangeType.OUTBOUND:
+            case global::protocol.ExchangeType.SKIN_PACK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::protocol.ExchangeType.CONNECT:
+            case global::protocol.ExchangeType.SKIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case global::protocol.ExchangeType.DISCONNECT:
+            case global::protocol.ExchangeType.ITEM:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case global::protocol.ExchangeType.HUNGER_SATURATION:
+            case global::protocol.ExchangeType.ITEM_PACK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case global::protocol.ExchangeType.HEALTH:
+            case global::protocol.ExchangeType.UNKNOWN_EXCHANGE1:
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                 break;
-            case global::protocol.ExchangeType.ABSORPTION:
+            case global::protocol.ExchangeType.UNKNOWN_EXCHANGE2:
                 global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                 break;
-            case global::protocol.ExchangeType.BURNING:
+            case global::protocol.ExchangeType.UNKNOWN_EXCHANGE3:
                 global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                 break;
             default:
@@ -364,21 +364,21 @@ public sealed partial class LorleTix : TypeModel {
         // Wire values 1 to 8 map one-to-one to the cases in Write. Any other number throws.
         switch(num) {
             case 1:
-                return global::protocol.ExchangeType.INBOUND;
+                return global::protocol.ExchangeType.REMOVE_ADS;
             case 2:
-                return global::protocol.ExchangeType.OUTBOUND;
+                return global::protocol.ExchangeType.SKIN_PACK;
             case 3:
-                return global::protocol.ExchangeType.CONNECT;
+                return global::protocol.ExchangeType.SKIN;
             case 4:
-                return global::protocol.ExchangeType.DISCONNECT;
+                return global::protocol.ExchangeType.ITEM;
             case 5:
-                return global::protocol.ExchangeType.HUNGER_SATURATION;
+                return global::protocol.ExchangeType.ITEM_PACK;
             case 6:
-                return global::protocol.ExchangeType.HEALTH;
+                return global::protocol.ExchangeType.UNKNOWN_EXCHANGE1;
             case 7:
-                return global::protocol.ExchangeType.ABSORPTION;
+                return global::protocol.ExchangeType.UNKNOWN_EXCHANGE2;
             case 8:
-                return global::protocol.ExchangeType.BURNING;
+                return global::protocol.ExchangeType.UNKNOWN_EXCHANGE3;
             default:
                 source.ThrowEnumException(typeof(global::protocol.ExchangeType), num);
                 break;
@@ -395,34 +395,34 @@ public sealed partial class LorleTix : TypeModel {
         // Unlike ExchangeType, HandGesture numbering starts at 0 with NEUTRAL. Keep these numbers
         // in step with the Read switch below.
         switch(value) {
-            case global::protocol.HandGesture.NEUTRAL:
+            case global::protocol.HandGesture.START_DIGGING:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case global::protocol.HandGesture.ATTACK:
+            case global::protocol.HandGesture.FINISH_DIGGING:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::protocol.HandGesture.USE_START:
+            case global::protocol.HandGesture.ONE_TIME_SHAKE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::protocol.HandGesture.USE_END:
+            case global::protocol.HandGesture.CHANGE_ITEM:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case global::protocol.HandGesture.CREATIVE:
+            case global::protocol.HandGesture.START_AIMING:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case global::protocol.HandGesture.CACHE:
+            case global::protocol.HandGesture.STOP_AIMING:
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case global::protocol.HandGesture.ROTATE:
+            case global::protocol.HandGesture.EAT:
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                 break;
-            case global::protocol.HandGesture.WAVE:
+            case global::protocol.HandGesture.UNKNOWN_HAND_GESTURE1:
                 global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                 break;
-            case global::protocol.HandGesture.HI5:
+            case global::protocol.HandGesture.UNKNOWN_HAND_GESTURE2:
                 global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                 break;
-            case global::protocol.HandGesture.TRASH:
+            case global::protocol.HandGesture.UNKNOWN_HAND_GESTURE3:
                 global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                 break;
             default:
@@ -436,25 +436,25 @@ public sealed partial class LorleTix : TypeModel {
         // Wire values 0 to 9 are accepted. Anything else, such as 10 or a negative number, throws.
         switch(num) {
             case 0:
-                return global::protocol.HandGesture.NEUTRAL;
+                return global::protocol.HandGesture.START_DIGGING;
             case 1:
-                return global::protocol.HandGesture.ATTACK;
+                return global::protocol.HandGesture.FINISH_DIGGING;
             case 2:
-                return global::protocol.HandGesture.USE_START;
+                return global::protocol.HandGesture.ONE_TIME_SHAKE;
             case 3:
-                return global::protocol.HandGesture.USE_END;
+                return global::protocol.HandGesture.CHANGE_ITEM;
             case 4:
-                return global::protocol.HandGesture.CREATIVE;
+                return global::protocol.HandGesture.START_AIMING;
             case 5:
-                return global::protocol.HandGesture.CACHE;
+                return global::protocol.HandGesture.STOP_AIMING;
             case 6:
-                return global::protocol.HandGesture.ROTATE;
+                return global::protocol.HandGesture.EAT;
             case 7:
-                return global::protocol.HandGesture.WAVE;
+                return global::protocol.HandGesture.UNKNOWN_HAND_GESTURE1;
             case 8:
-                return global::protocol.HandGesture.HI5;
+                return global::protocol.HandGesture.UNKNOWN_HAND_GESTURE2;
             case 9:
-                return global::protocol.HandGesture.TRASH;
+                return global::protocol.HandGesture.UNKNOWN_HAND_GESTURE3;
             default:
                 source.ThrowEnumException(typeof(global::protocol.HandGesture), num);
                 break;

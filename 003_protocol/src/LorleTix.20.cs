@@ -47,274 +47,274 @@ public sealed partial class LorleTix : TypeModel
                 source.ThrowEnumException(typeof (ActionError), num);
                 break;
               case 1:
-                local1 = ActionError.INVALID_ACTION;
+                local1 = ActionError.USER_NOT_LOGGED_IN;
                 break;
               case 2:
-                local1 = ActionError.ENTITY_NOT_FOUND;
+                local1 = ActionError.ACTION_UNSUPPORTED;
                 break;
               case 3:
-                local1 = ActionError.NOT_OWNER;
+                local1 = ActionError.INVALID_NICKNAME;
                 break;
               case 4:
-                local1 = ActionError.NOT_FARM_ACTION;
+                local1 = ActionError.INVALID_DEVICE_ID;
                 break;
               case 5:
-                local1 = ActionError.ACTION_RATE_LIMIT_REACHED;
+                local1 = ActionError.DOUBLE_LOGIN;
                 break;
               case 7:
-                local1 = ActionError.NOT_ENOUGH_COINS;
+                local1 = ActionError.BAD_CREDENTIALS;
                 break;
               case 8:
-                local1 = ActionError.NOT_ENOUGH_ITEMS;
+                local1 = ActionError.MAP_NOT_JOINED;
                 break;
               case 9:
-                local1 = ActionError.INVALID_LAND_TIER;
+                local1 = ActionError.DOUBLE_JOIN_MAP;
                 break;
               case 10:
-                local1 = ActionError.LAND_SPOTS_EXHAUSTED;
+                local1 = ActionError.PLAYER_LIMIT_EXCEEDED;
                 break;
               case 11:
-                local1 = ActionError.INVALID_LAND_POSITION;
+                local1 = ActionError.PLAYER_MOVE_FAILED;
                 break;
               case 12:
-                local1 = ActionError.INVALID_LAND_SPOT;
+                local1 = ActionError.NONSUBSCRIBED_CHUNK;
                 break;
               case 13:
-                local1 = ActionError.INVALID_CHUNK;
+                local1 = ActionError.PUT_BLOCK_FAILED;
                 break;
               case 14:
-                local1 = ActionError.LAND_WRONG_ZONE;
+                local1 = ActionError.INTERNAL_SERVER;
                 break;
               case 15:
-                local1 = ActionError.LAND_ALREADY_OWNED;
+                local1 = ActionError.INVALID_CHAT_MESSAGE;
                 break;
               case 16:
-                local1 = ActionError.NOT_ENOUGH_LAND_PLOTS;
+                local1 = ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                 break;
               case 17:
-                local1 = ActionError.NOT_FOUND;
+                local1 = ActionError.INVALID_HAND_ITEM_CHANGE;
                 break;
               case 18:
-                local1 = ActionError.NO_PERMISSION;
+                local1 = ActionError.CANT_LOGOUT_ON_MAP;
                 break;
               case 19:
-                local1 = ActionError.INVALID_JOB_TYPE;
+                local1 = ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                 break;
               case 20:
-                local1 = ActionError.FARMER_ALREADY;
+                local1 = ActionError.MOVE_STEP_EXCEEDED;
                 break;
               case 21:
-                local1 = ActionError.CITIZEN_ALREADY;
+                local1 = ActionError.INVALID_MOVE_TIME;
                 break;
               case 22:
-                local1 = ActionError.COOLDOWN;
+                local1 = ActionError.INVALID_PLAYER_POSITION;
                 break;
               case 23:
-                local1 = ActionError.ACTION_CONFLICT;
+                local1 = ActionError.MOVE_SPEED_EXCEEDED;
                 break;
               case 24:
-                local1 = ActionError.BOUGHT;
+                local1 = ActionError.PURCHASE_LIMIT_REACHED;
                 break;
               case 25:
-                local1 = ActionError.TIER_CAP_REACHED;
+                local1 = ActionError.BANNED_USER;
                 break;
               case 26:
-                local1 = ActionError.NO_ZONE_FOUND;
+                local1 = ActionError.PERMANENTLY_BANNED_USER;
                 break;
               case 27:
-                local1 = ActionError.TOKEN_NOT_FOUND;
+                local1 = ActionError.BAD_WORD;
                 break;
               case 28:
-                local1 = ActionError.NOT_BOUGHT;
+                local1 = ActionError.SPAWN_ZONE_RESTRICTION;
                 break;
               case 29:
-                local1 = ActionError.SCHEMATIC_NOT_FOUND;
+                local1 = ActionError.INVALID_BLOCK_INDEX;
                 break;
               case 30:
-                local1 = ActionError.ALREADY_CONSTRUCTING;
-                break;
-              case 31:
-                local1 = ActionError.ALREADY_COMPLETED;
-                break;
-              case 32:
-                local1 = ActionError.INSTANCE_NOT_FOUND;
-                break;
-              case 33:
-                local1 = ActionError.BAD_REQUEST;
-                break;
-              case 34:
                 local1 = ActionError.INVALID_BLOCK_TYPE;
                 break;
+              case 31:
+                local1 = ActionError.INVALID_BLOCK_DATA;
+                break;
+              case 32:
+                local1 = ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
+                break;
+              case 33:
+                local1 = ActionError.BASEMENT_NOT_SPECIFIED;
+                break;
+              case 34:
+                local1 = ActionError.ILLEGAL_BLOCK_POSITION;
+                break;
               case 35:
-                local1 = ActionError.REPAIR_CONSTRUCTION_FAILED;
+                local1 = ActionError.INVALID_BASEMENT;
                 break;
               case 36:
-                local1 = ActionError.INVALID_CHUNK_FOR_ZONE;
+                local1 = ActionError.INVALID_PLACEMENT;
                 break;
               case 37:
-                local1 = ActionError.BUILD_ZONE_DEPREACTED;
+                local1 = ActionError.IMMUTABLE_BLOCK;
                 break;
               case 38:
-                local1 = ActionError.TOO_SHORT_COMMAND;
+                local1 = ActionError.IMMUTABLE_BLOCK_POSITION;
                 break;
               case 39:
-                local1 = ActionError.INVALID_MONUMENT;
+                local1 = ActionError.INSUFFICIENT_FUNDS;
                 break;
               case 40:
-                local1 = ActionError.INVALID_SCHEMATIC_UPLOAD_TYPE;
+                local1 = ActionError.PRIVATE_CHUNK_RESTRICTION;
                 break;
               case 42:
-                local1 = ActionError.SCHEMATIC_NAME_TOO_LONG;
+                local1 = ActionError.DUPLICATE_TRANSACTION;
                 break;
               case 43:
-                local1 = ActionError.SCHEMATIC_NAME_EMPTY;
+                local1 = ActionError.USER_NOT_FOUND;
                 break;
               case 44:
-                local1 = ActionError.SCHEMATIC_DATA_EMPTY;
+                local1 = ActionError.DB_TRANSACTION_FAILED;
                 break;
               case 45:
-                local1 = ActionError.ENTITY_NOT_WIRED;
+                local1 = ActionError.ILLEGAL_COINS_VALUE;
                 break;
               case 46:
-                local1 = ActionError.INVALID_METRIC_TYPE;
+                local1 = ActionError.INVALID_TRANSACTION_ID;
                 break;
               case 47:
-                local1 = ActionError.INVALID_GAME_COMMAND;
+                local1 = ActionError.FORBIDDEN_RENT_ZONE;
                 break;
               case 48:
-                local1 = ActionError.GAME_COMMAND_REQUIRES_PERMISSION;
+                local1 = ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                 break;
               case 49:
-                local1 = ActionError.UNKNOWN_GAME_COMMAND;
+                local1 = ActionError.INVALID_PURCHASE_RECEIPT;
                 break;
               case 51:
-                local1 = ActionError.NOT_ENOUGH_COINS_OR_ITEMS;
+                local1 = ActionError.INVALID_REQUEST;
                 break;
               case 52:
-                local1 = ActionError.INVALID_THEME;
+                local1 = ActionError.CONNECTION_ERROR;
                 break;
               case 53:
-                local1 = ActionError.TICKS_LIMIT_EXCEEDED;
+                local1 = ActionError.UNKNOWN_USER;
                 break;
               case 54:
-                local1 = ActionError.ITEM_MOVE_LIMIT_EXCEEDED;
+                local1 = ActionError.UNUSABLE_BLOCK_USED;
                 break;
               case 55:
-                local1 = ActionError.INVALID_BLOCK_EMIT_AMOUNT;
+                local1 = ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                 break;
               case 56:
-                local1 = ActionError.CANT_PICKUP_BLOCK;
+                local1 = ActionError.PROTOCOL_SETUP_REQUIRED;
                 break;
               case 57:
-                local1 = ActionError.INVALID_CHUNKS_EXECUTION;
+                local1 = ActionError.DOUBLE_PROTOCOL_SETUP;
                 break;
               case 58:
-                local1 = ActionError.BLOCK_EMITS_LIMIT_EXCEEDED;
+                local1 = ActionError.UPDATE_REQUIRED;
                 break;
               case 59:
-                local1 = ActionError.INVALID_TEMPLATE_ID;
+                local1 = ActionError.FACEBOOK_REMOTE;
                 break;
               case 60:
-                local1 = ActionError.INVALID_ZONE_PARTICLE;
+                local1 = ActionError.NEIGHBOUR_NOT_ON_MAP;
                 break;
               case 61:
-                local1 = ActionError.ALREADY_IS_OWNER;
+                local1 = ActionError.INVALID_TELEPORT_POSITION;
                 break;
               case 62:
-                local1 = ActionError.CANNOT_BAN_OWNER;
+                local1 = ActionError.REMOTE_SERVICE_UNAVAILABLE;
                 break;
               case 63:
-                local1 = ActionError.UNBOUGHT_ASSET;
+                local1 = ActionError.TOO_MANY_REQUESTS;
                 break;
               case 64:
-                local1 = ActionError.ENTITY_NOT_ITEM;
+                local1 = ActionError.ENTITY_NOT_FOUND;
                 break;
               case 66:
-                local1 = ActionError.INVENTORY_NOT_OPENED;
+                local1 = ActionError.CRAFTING_FAILED;
                 break;
               case 67:
-                local1 = ActionError.INVALID_SAVE_CONSTRUCTION_NAME;
+                local1 = ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                 break;
               case 68:
-                local1 = ActionError.BLOCK_ENTITY_ATTRIBUTE_NOT_FOUND;
+                local1 = ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                 break;
               case 69:
-                local1 = ActionError.NOT_SUPPORTED;
+                local1 = ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                 break;
               case 70:
-                local1 = ActionError.INVALID_ZONE_BG_ANIM;
+                local1 = ActionError.HIT_DISTANCE_EXCEEDED;
                 break;
               case 71:
-                local1 = ActionError.INVALID_FEATURE_FLAG;
+                local1 = ActionError.INVALID_VITAL_STATUS;
                 break;
               case 72:
-                local1 = ActionError.CLOSE_CONSTRUCTION_RADIUS;
+                local1 = ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                 break;
               case 73:
-                local1 = ActionError.FARMLAND_MAX_CAPACITY_REACHED;
+                local1 = ActionError.PORTAL_IS_UNAVAILABLE;
                 break;
               case 74:
-                local1 = ActionError.INVALID_SPELL_ID;
+                local1 = ActionError.FIGHTING_IS_NOT_ALLOWED;
                 break;
               case 75:
-                local1 = ActionError.INVALID_MAXPLAYERS;
+                local1 = ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                 break;
               case 76:
-                local1 = ActionError.INVALID_ASSET_TYPE;
+                local1 = ActionError.DUPLICATE_NICKNAME;
                 break;
               case 77:
-                local1 = ActionError.SPELL_NOT_BOUGHT;
+                local1 = ActionError.ITEM_STACK_VALIDATION_FAILED;
                 break;
               case 78:
-                local1 = ActionError.INVALID_PAY_TO_EARN_ID;
+                local1 = ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                 break;
               case 79:
-                local1 = ActionError.INCOMING_WARP_PENDING_AAV2;
+                local1 = ActionError.OUTDATED_USER_INFO;
                 break;
               case 80:
-                local1 = ActionError.INCOMING_WARP_PENDING_AAV3;
+                local1 = ActionError.ACCOUNT_LIMIT_REACHED;
                 break;
               case 81:
-                local1 = ActionError.NOT_ON_COOLDOWN;
+                local1 = ActionError.UNKNOWN_STANDARD_SKIN_ID;
                 break;
               case 82:
-                local1 = ActionError.COMPANION_CRAFT_PENDING;
+                local1 = ActionError.SKIN_NOT_PURCHASED;
                 break;
               case 83:
-                local1 = ActionError.PAYABLE_TASK_WAIT;
+                local1 = ActionError.CHUNK_TITLE_TOO_LONG;
                 break;
               case 84:
-                local1 = ActionError.PAYABLE_TASK_LIMIT_REACHED;
+                local1 = ActionError.IS_NOT_CHUNK_RENTER;
                 break;
               case 85:
-                local1 = ActionError.NU_PETS_NO_SOCKETS;
+                local1 = ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                 break;
               case 86:
-                local1 = ActionError.NU_PETS_ALREADY_GENERATED;
+                local1 = ActionError.DUPLICATE_TASK_REWARDING;
                 break;
               case 87:
-                local1 = ActionError.NU_PETS_BAD_INDEX;
+                local1 = ActionError.UNKNOWN_ERROR1;
                 break;
               case 88:
-                local1 = ActionError.PLAYER_TOTEM_COINS_LIMIT_REACHED;
+                local1 = ActionError.UNKNOWN_ERROR2;
                 break;
               case 89:
-                local1 = ActionError.INVALID_NUMBER_FORMAT;
+                local1 = ActionError.UNKNOWN_ERROR3;
                 break;
               case 90:
-                local1 = ActionError.WRONG_STORY_STEP;
+                local1 = ActionError.UNKNOWN_ERROR4;
                 break;
               case 91:
-                local1 = ActionError.INVALID_POSITION_RADIUS;
+                local1 = ActionError.UNKNOWN_ERROR5;
                 break;
               case 92:
-                local1 = ActionError.CUSTOMIZABLE_NFT_ALREADY_OWNED;
+                local1 = ActionError.UNKNOWN_ERROR6;
                 break;
               case 93:
-                local1 = ActionError.CUSTOMIZABLE_NFT_SLOT_OCCUPIED;
+                local1 = ActionError.UNKNOWN_ERROR7;
                 break;
               case 94:
-                local1 = ActionError.BAD_PAYLOAD;
+                local1 = ActionError.UNKNOWN_ERROR8;
                 break;
             }
             value.error_code = local1;
@@ -342,42 +342,42 @@ public sealed partial class LorleTix : TypeModel
       pPayableTaskType type = value.type;
       // The header is written before the switch. An unmapped type value therefore throws after the
       // header bytes are already in the output.
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, source);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
       // This mapping must match the one in Read(pPayableTask) and in the pPayableTaskType helpers,
       // or values will not round-trip.
       switch (type)
       {
-        case pPayableTaskType.WALK_EMOTE:
+        case pPayableTaskType.SPONSORED_VIDEO:
           ProtoWriter.WriteInt32(1, source);
           break;
-        case pPayableTaskType.WATCH_EMOTE:
+        case pPayableTaskType.TWITTER_POST:
           ProtoWriter.WriteInt32(2, source);
           break;
-        case pPayableTaskType.EAT_EMOTE:
+        case pPayableTaskType.TWITTER_FOLLOW:
           ProtoWriter.WriteInt32(3, source);
           break;
-        case pPayableTaskType.RAISE_ARMS_EMOTE:
+        case pPayableTaskType.FACEBOOK_POST:
           ProtoWriter.WriteInt32(4, source);
           break;
-        case pPayableTaskType.WAVING_EMOTE:
+        case pPayableTaskType.FACEBOOK_LIKE:
           ProtoWriter.WriteInt32(5, source);
           break;
-        case pPayableTaskType.FARM_EMOTE:
+        case pPayableTaskType.YOUTUBE:
           ProtoWriter.WriteInt32(6, source);
           break;
-        case pPayableTaskType.BOW_EMOTE:
+        case pPayableTaskType.COMMUNITY:
           ProtoWriter.WriteInt32(7, source);
           break;
-        case pPayableTaskType.SING_EMOTE:
+        case pPayableTaskType.GOOGLE_PLUS:
           ProtoWriter.WriteInt32(8, source);
           break;
-        case pPayableTaskType.OPEN_WORLDS_DAILY_QUEST:
+        case pPayableTaskType.UNKNOWN_PAYABLE_TASK1:
           ProtoWriter.WriteInt32(9, source);
           break;
-        case pPayableTaskType.SOCIAL_MEDIA_TWITTER_LIKE:
+        case pPayableTaskType.UNKNOWN_PAYABLE_TASK2:
           ProtoWriter.WriteInt32(10, source);
           break;
-        case pPayableTaskType.SOCIAL_MEDIA_YT_LIKE:
+        case pPayableTaskType.UNKNOWN_PAYABLE_TASK3:
           ProtoWriter.WriteInt32(11, source);
           break;
         default:
@@ -388,7 +388,7 @@ public sealed partial class LorleTix : TypeModel
       // example, 150 is written as header 0x10 (field 2 << 3 | varint 0) and then the varint bytes
       // 0x96 0x01.
       long rewardCoins = value.reward_coins;
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, source);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, source);
       ProtoWriter.WriteInt64(rewardCoins, source);
       // Both the flag and a non-null string are required. A flagged null url writes nothing, and
       // an empty string that is flagged is still written as a zero-length field with header 0x1A.
@@ -453,37 +453,37 @@ public sealed partial class LorleTix : TypeModel
                 source.ThrowEnumException(typeof (pPayableTaskType), num1);
                 break;
               case 1:
-                value.type = pPayableTaskType.WALK_EMOTE;
+                value.type = pPayableTaskType.SPONSORED_VIDEO;
                 break;
               case 2:
-                value.type = pPayableTaskType.WATCH_EMOTE;
+                value.type = pPayableTaskType.TWITTER_POST;
                 break;
               case 3:
-                value.type = pPayableTaskType.EAT_EMOTE;
+                value.type = pPayableTaskType.TWITTER_FOLLOW;
                 break;
               case 4:
-                value.type = pPayableTaskType.RAISE_ARMS_EMOTE;
+                value.type = pPayableTaskType.FACEBOOK_POST;
                 break;
               case 5:
-                value.type = pPayableTaskType.WAVING_EMOTE;
+                value.type = pPayableTaskType.FACEBOOK_LIKE;
                 break;
               case 6:
-                value.type = pPayableTaskType.FARM_EMOTE;
+                value.type = pPayableTaskType.YOUTUBE;
                 break;
               case 7:
-                value.type = pPayableTaskType.BOW_EMOTE;
+                value.type = pPayableTaskType.COMMUNITY;
                 break;
               case 8:
-                value.type = pPayableTaskType.SING_EMOTE;
+                value.type = pPayableTaskType.GOOGLE_PLUS;
                 break;
               case 9:
-                value.type = pPayableTaskType.OPEN_WORLDS_DAILY_QUEST;
+                value.type = pPayableTaskType.UNKNOWN_PAYABLE_TASK1;
                 break;
               case 10:
-                value.type = pPayableTaskType.SOCIAL_MEDIA_TWITTER_LIKE;
+                value.type = pPayableTaskType.UNKNOWN_PAYABLE_TASK2;
                 break;
               case 11:
-                value.type = pPayableTaskType.SOCIAL_MEDIA_YT_LIKE;
+                value.type = pPayableTaskType.UNKNOWN_PAYABLE_TASK3;
                 break;
             }
             continue;
@@ -542,40 +542,40 @@ public sealed partial class LorleTix : TypeModel
     /// </summary>
     private static void Write(pPayableTaskType value, ProtoWriter source) 
     {
-      ProtoWriter.WriteFieldHeader(1, WireType.Varint, source);
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
       switch (value)
       {
-        case pPayableTaskType.WALK_EMOTE:
+        case pPayableTaskType.SPONSORED_VIDEO:
           ProtoWriter.WriteInt32(1, source);
           break;
-        case pPayableTaskType.WATCH_EMOTE:
+        case pPayableTaskType.TWITTER_POST:
           ProtoWriter.WriteInt32(2, source);
           break;
-        case pPayableTaskType.EAT_EMOTE:
+        case pPayableTaskType.TWITTER_FOLLOW:
           ProtoWriter.WriteInt32(3, source);
           break;
-        case pPayableTaskType.RAISE_ARMS_EMOTE:
+        case pPayableTaskType.FACEBOOK_POST:
           ProtoWriter.WriteInt32(4, source);
           break;
-        case pPayableTaskType.WAVING_EMOTE:
+        case pPayableTaskType.FACEBOOK_LIKE:
           ProtoWriter.WriteInt32(5, source);
           break;
-        case pPayableTaskType.FARM_EMOTE:
+        case pPayableTaskType.YOUTUBE:
           ProtoWriter.WriteInt32(6, source);
           break;
-        case pPayableTaskType.BOW_EMOTE:
+        case pPayableTaskType.COMMUNITY:
           ProtoWriter.WriteInt32(7, source);
           break;
-        case pPayableTaskType.SING_EMOTE:
+        case pPayableTaskType.GOOGLE_PLUS:
           ProtoWriter.WriteInt32(8, source);
           break;
-        case pPayableTaskType.OPEN_WORLDS_DAILY_QUEST:
+        case pPayableTaskType.UNKNOWN_PAYABLE_TASK1:
           ProtoWriter.WriteInt32(9, source);
           break;
-        case pPayableTaskType.SOCIAL_MEDIA_TWITTER_LIKE:
+        case pPayableTaskType.UNKNOWN_PAYABLE_TASK2:
           ProtoWriter.WriteInt32(10, source);
           break;
-        case pPayableTaskType.SOCIAL_MEDIA_YT_LIKE:
+        case pPayableTaskType.UNKNOWN_PAYABLE_TASK3:
           ProtoWriter.WriteInt32(11, source);
           break;
         default:
@@ -602,37 +602,37 @@ public sealed partial class LorleTix : TypeModel
           source.ThrowEnumException(typeof (pPayableTaskType), num);
           break;
         case 1:
-          local = pPayableTaskType.WALK_EMOTE;
+          local = pPayableTaskType.SPONSORED_VIDEO;
           break;
         case 2:
-          local = pPayableTaskType.WATCH_EMOTE;
+          local = pPayableTaskType.TWITTER_POST;
           break;
         case 3:
-          local = pPayableTaskType.EAT_EMOTE;
+          local = pPayableTaskType.TWITTER_FOLLOW;
           break;
         case 4:
-          local = pPayableTaskType.RAISE_ARMS_EMOTE;
+          local = pPayableTaskType.FACEBOOK_POST;
           break;
         case 5:
-          local = pPayableTaskType.WAVING_EMOTE;
+          local = pPayableTaskType.FACEBOOK_LIKE;
           break;
         case 6:
-          local = pPayableTaskType.FARM_EMOTE;
+          local = pPayableTaskType.YOUTUBE;
           break;
         case 7:
-          local = pPayableTaskType.BOW_EMOTE;
+          local = pPayableTaskType.COMMUNITY;
           break;
         case 8:
-          local = pPayableTaskType.SING_EMOTE;
+          local = pPayableTaskType.GOOGLE_PLUS;
           break;
         case 9:
-          local = pPayableTaskType.OPEN_WORLDS_DAILY_QUEST;
+          local = pPayableTaskType.UNKNOWN_PAYABLE_TASK1;
           break;
         case 10:
-          local = pPayableTaskType.SOCIAL_MEDIA_TWITTER_LIKE;
+          local = pPayableTaskType.UNKNOWN_PAYABLE_TASK2;
           break;
         case 11:
-          local = pPayableTaskType.SOCIAL_MEDIA_YT_LIKE;
+          local = pPayableTaskType.UNKNOWN_PAYABLE_TASK3;
           break;
       }
       return local;
@@ -647,7 +647,7 @@ public sealed partial class LorleTix : TypeModel
           TypeModel.ThrowUnexpectedSubtype(typeof (pPickItemAction), ((object) value).GetType());
         // entity_id is always written, including zero, because it has no presence flag.
         long entityId = value.entity_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, source);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, source);
         ProtoWriter.WriteInt64(entityId, source);
         pChunkPosition chunkPosition = value.chunk_position;
         // A null chunk_position is left out entirely, and Read then leaves the property as it was.

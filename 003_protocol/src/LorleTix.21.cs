@@ -28,363 +28,363 @@ public sealed partial class LorleTix : TypeModel
             // The wire numbers run from 1 to 94 with gaps at 6, 41, 50 and 65. No member is ever
             // written under those numbers, and Read throws on them. Keep a gap free rather than
             // filling it with an unrelated member.
-            case protocol.ActionError.INVALID_ITEM_PICK_MISSING_TARGET:
+            case protocol.ActionError.USER_NOT_LOGGED_IN:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ITEM_PICK_OUT_OF_RANGE:
+            case protocol.ActionError.ACTION_UNSUPPORTED:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ITEM_PICK_NOT_PICKABLE:
+            case protocol.ActionError.INVALID_NICKNAME:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ITEM_PICK_INVENTORY_FULL:
+            case protocol.ActionError.INVALID_DEVICE_ID:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ITEM_DROP_MISSING_TARGET:
+            case protocol.ActionError.DOUBLE_LOGIN:
                 ProtoWriter.WriteInt32(5, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ITEM_DROP_OUT_OF_RANGE:
+            case protocol.ActionError.BAD_CREDENTIALS:
                 ProtoWriter.WriteInt32(7, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ITEM_DROP_NOT_DROPPABLE:
+            case protocol.ActionError.MAP_NOT_JOINED:
                 ProtoWriter.WriteInt32(8, writer);
                 break;
 
-            case protocol.ActionError.INVALID_QUICKSLOT_DRAG_TO_MISSING_SLOT:
+            case protocol.ActionError.DOUBLE_JOIN_MAP:
                 ProtoWriter.WriteInt32(9, writer);
                 break;
 
-            case protocol.ActionError.INVALID_QUICKSLOT_DRAG_TO_SELF:
+            case protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
                 ProtoWriter.WriteInt32(10, writer);
                 break;
 
-            case protocol.ActionError.INVALID_QUICKSLOT_DRAG_EMPTY_DRAG_TARGET:
+            case protocol.ActionError.PLAYER_MOVE_FAILED:
                 ProtoWriter.WriteInt32(11, writer);
                 break;
 
-            case protocol.ActionError.INVALID_QUICKSLOT_DRAG_NOT_QUICKSLOT_ABLE:
+            case protocol.ActionError.NONSUBSCRIBED_CHUNK:
                 ProtoWriter.WriteInt32(12, writer);
                 break;
 
-            case protocol.ActionError.INVALID_QUICKSLOT_DRAG_MISSING_SOURCE:
+            case protocol.ActionError.PUT_BLOCK_FAILED:
                 ProtoWriter.WriteInt32(13, writer);
                 break;
 
-            case protocol.ActionError.INVALID_INVENTORY_MOVE_TO_MISSING_SLOT:
+            case protocol.ActionError.INTERNAL_SERVER:
                 ProtoWriter.WriteInt32(14, writer);
                 break;
 
-            case protocol.ActionError.INVALID_INVENTORY_MOVE_TO_SELF:
+            case protocol.ActionError.INVALID_CHAT_MESSAGE:
                 ProtoWriter.WriteInt32(15, writer);
                 break;
 
-            case protocol.ActionError.INVALID_INVENTORY_MOVE_EMPTY_DRAG_TARGET:
+            case protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
                 ProtoWriter.WriteInt32(16, writer);
                 break;
 
-            case protocol.ActionError.INVALID_INVENTORY_MOVE_MISSING_SOURCE:
+            case protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
                 ProtoWriter.WriteInt32(17, writer);
                 break;
 
-            case protocol.ActionError.ENTITY_NOT_FOUND:
+            case protocol.ActionError.CANT_LOGOUT_ON_MAP:
                 ProtoWriter.WriteInt32(18, writer);
                 break;
 
-            case protocol.ActionError.INVALID_INVENTORY_ENABLE_SLOT_NO_KEYS:
+            case protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
                 ProtoWriter.WriteInt32(19, writer);
                 break;
 
-            case protocol.ActionError.INVALID_INVENTORY_SLOT_COUNT_VALUE:
+            case protocol.ActionError.MOVE_STEP_EXCEEDED:
                 ProtoWriter.WriteInt32(20, writer);
                 break;
 
-            case protocol.ActionError.INVALID_INVENTORY_SLOT_COUNT_ENTITY:
+            case protocol.ActionError.INVALID_MOVE_TIME:
                 ProtoWriter.WriteInt32(21, writer);
                 break;
 
-            case protocol.ActionError.RAID_FAILED_REQUIRES_OWNER:
+            case protocol.ActionError.INVALID_PLAYER_POSITION:
                 ProtoWriter.WriteInt32(22, writer);
                 break;
 
-            case protocol.ActionError.RAID_FAILED_UNIT_MISSING:
+            case protocol.ActionError.MOVE_SPEED_EXCEEDED:
                 ProtoWriter.WriteInt32(23, writer);
                 break;
 
-            case protocol.ActionError.RAID_FAILED_NOT_ENOUGH_MATERIALS:
+            case protocol.ActionError.PURCHASE_LIMIT_REACHED:
                 ProtoWriter.WriteInt32(24, writer);
                 break;
 
-            case protocol.ActionError.RAID_FAILED_NOT_ENOUGH_KEYS:
+            case protocol.ActionError.BANNED_USER:
                 ProtoWriter.WriteInt32(25, writer);
                 break;
 
-            case protocol.ActionError.RAID_FAILED_NOT_ENOUGH_FUEL:
+            case protocol.ActionError.PERMANENTLY_BANNED_USER:
                 ProtoWriter.WriteInt32(26, writer);
                 break;
 
-            case protocol.ActionError.INVALID_UPDATE_SMELTER_MISSING_TARGET:
+            case protocol.ActionError.BAD_WORD:
                 ProtoWriter.WriteInt32(27, writer);
                 break;
 
-            case protocol.ActionError.INVALID_UPDATE_SMELTER_INSUFFICIENT_AMOUNT_AVAILABLE_FUEL:
+            case protocol.ActionError.SPAWN_ZONE_RESTRICTION:
                 ProtoWriter.WriteInt32(28, writer);
                 break;
 
-            case protocol.ActionError.INVALID_UPDATE_SMELTER_OUT_OF_RANGE:
+            case protocol.ActionError.INVALID_BLOCK_INDEX:
                 ProtoWriter.WriteInt32(29, writer);
                 break;
 
-            case protocol.ActionError.INVALID_UPDATE_SMELTER_NOT_SMELTER:
+            case protocol.ActionError.INVALID_BLOCK_TYPE:
                 ProtoWriter.WriteInt32(30, writer);
                 break;
 
-            case protocol.ActionError.INVALID_UPDATE_QUICKSLOT_BIND_TARGET_NOT_FOUND:
+            case protocol.ActionError.INVALID_BLOCK_DATA:
                 ProtoWriter.WriteInt32(31, writer);
                 break;
 
-            case protocol.ActionError.INVALID_UPDATE_QUICKSLOT_BIND_INVALID_SLOT_INDEX:
+            case protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
                 ProtoWriter.WriteInt32(32, writer);
                 break;
 
-            case protocol.ActionError.INVALID_UPDATE_QUICKSLOT_BIND_INVALID_ENTITY_TYPE:
+            case protocol.ActionError.BASEMENT_NOT_SPECIFIED:
                 ProtoWriter.WriteInt32(33, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_MISSING_TARGET:
+            case protocol.ActionError.ILLEGAL_BLOCK_POSITION:
                 ProtoWriter.WriteInt32(34, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_OUT_OF_RANGE:
+            case protocol.ActionError.INVALID_BASEMENT:
                 ProtoWriter.WriteInt32(35, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_NOT_CRAFTER:
+            case protocol.ActionError.INVALID_PLACEMENT:
                 ProtoWriter.WriteInt32(36, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_ALREADY_IN_PROC:
+            case protocol.ActionError.IMMUTABLE_BLOCK:
                 ProtoWriter.WriteInt32(37, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_INSUFFICIENT_MATERIALS:
+            case protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
                 ProtoWriter.WriteInt32(38, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_INVENTORY_FULL:
+            case protocol.ActionError.INSUFFICIENT_FUNDS:
                 ProtoWriter.WriteInt32(39, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_RECIPE_UNLOCKED:
+            case protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
                 ProtoWriter.WriteInt32(40, writer);
                 break;
 
-            case protocol.ActionError.INVALID_HEAL_INSUFFICIENT_AMOUNT_AVAILABLE_FOOD:
+            case protocol.ActionError.DUPLICATE_TRANSACTION:
                 ProtoWriter.WriteInt32(42, writer);
                 break;
 
-            case protocol.ActionError.INVALID_HEAL_DAMAGE_NOT_TAKEN:
+            case protocol.ActionError.USER_NOT_FOUND:
                 ProtoWriter.WriteInt32(43, writer);
                 break;
 
-            case protocol.ActionError.INVALID_EQUIP_MISSING_TARGET:
+            case protocol.ActionError.DB_TRANSACTION_FAILED:
                 ProtoWriter.WriteInt32(44, writer);
                 break;
 
-            case protocol.ActionError.INVALID_EQUIP_OUT_OF_RANGE:
+            case protocol.ActionError.ILLEGAL_COINS_VALUE:
                 ProtoWriter.WriteInt32(45, writer);
                 break;
 
-            case protocol.ActionError.INVALID_EQUIP_NOT_EQUIPPABLE:
+            case protocol.ActionError.INVALID_TRANSACTION_ID:
                 ProtoWriter.WriteInt32(46, writer);
                 break;
 
-            case protocol.ActionError.INVALID_EQUIP_ALREADY_EQUIPPED:
+            case protocol.ActionError.FORBIDDEN_RENT_ZONE:
                 ProtoWriter.WriteInt32(47, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ATTACK_NOT_PLAYER:
+            case protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
                 ProtoWriter.WriteInt32(48, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ATTACK_MISSING_WEAPON:
+            case protocol.ActionError.INVALID_PURCHASE_RECEIPT:
                 ProtoWriter.WriteInt32(49, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ATTACK_SUDDEN_DEATH:
+            case protocol.ActionError.INVALID_REQUEST:
                 ProtoWriter.WriteInt32(51, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CHANGE_CLOTHING_CAPTION:
+            case protocol.ActionError.CONNECTION_ERROR:
                 ProtoWriter.WriteInt32(52, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CHANGE_CLOTHING_PRIVILEGED_ONLY:
+            case protocol.ActionError.UNKNOWN_USER:
                 ProtoWriter.WriteInt32(53, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CHANGE_CLOTHING_NO_CLOTHING_INVENTORY:
+            case protocol.ActionError.UNUSABLE_BLOCK_USED:
                 ProtoWriter.WriteInt32(54, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CHANGE_CLOTHING_ITEM_NOT_EQUIPPABLE:
+            case protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
                 ProtoWriter.WriteInt32(55, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CHANGE_CLOTHING_ITEM_OUT_OF_RANGE:
+            case protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
                 ProtoWriter.WriteInt32(56, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CHANGE_CLOTHING_ITEM_MISSING:
+            case protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
                 ProtoWriter.WriteInt32(57, writer);
                 break;
 
-            case protocol.ActionError.INVALID_LOCK_BUY_INSUFFICIENT_AMOUNT_AVAILABLE_MONEY:
+            case protocol.ActionError.UPDATE_REQUIRED:
                 ProtoWriter.WriteInt32(58, writer);
                 break;
 
-            case protocol.ActionError.INVALID_LOCK_BUY_INVALID_TYPE:
+            case protocol.ActionError.FACEBOOK_REMOTE:
                 ProtoWriter.WriteInt32(59, writer);
                 break;
 
-            case protocol.ActionError.INVALID_LOCK_BUY_ALREADY_BOUGHT:
+            case protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
                 ProtoWriter.WriteInt32(60, writer);
                 break;
 
-            case protocol.ActionError.INVALID_AUTH_BUY_INSUFFICIENT_AMOUNT_AVAILABLE_MONEY:
+            case protocol.ActionError.INVALID_TELEPORT_POSITION:
                 ProtoWriter.WriteInt32(61, writer);
                 break;
 
-            case protocol.ActionError.INVALID_AUTH_BUY_MISSING_TARGET:
+            case protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
                 ProtoWriter.WriteInt32(62, writer);
                 break;
 
-            case protocol.ActionError.INVALID_AUTH_BUY_OUT_OF_RANGE:
+            case protocol.ActionError.TOO_MANY_REQUESTS:
                 ProtoWriter.WriteInt32(63, writer);
                 break;
 
-            case protocol.ActionError.INVALID_AUTH_BUY_NON_POWER_TOOL:
+            case protocol.ActionError.ENTITY_NOT_FOUND:
                 ProtoWriter.WriteInt32(64, writer);
                 break;
 
-            case protocol.ActionError.INVALID_GIFT_REQUEST_INSUFFICIENT_AMOUNT_AVAILABLE_SPIRIT:
+            case protocol.ActionError.CRAFTING_FAILED:
                 ProtoWriter.WriteInt32(66, writer);
                 break;
 
-            case protocol.ActionError.INVALID_GIFT_REQUEST_INVALID_TYPE:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                 ProtoWriter.WriteInt32(67, writer);
                 break;
 
-            case protocol.ActionError.INVALID_GIFT_REQUEST_ALREADY_REQUESTED:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                 ProtoWriter.WriteInt32(68, writer);
                 break;
 
-            case protocol.ActionError.GIFT_REQUEST_FAILED_TRADER_MISSING:
+            case protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                 ProtoWriter.WriteInt32(69, writer);
                 break;
 
-            case protocol.ActionError.GIFT_REQUEST_FAILED_ALREADY_RECEIVED_ITEM:
+            case protocol.ActionError.HIT_DISTANCE_EXCEEDED:
                 ProtoWriter.WriteInt32(70, writer);
                 break;
 
-            case protocol.ActionError.GIFT_REQUEST_FAILED_ITEM_NOT_IN_WHITE_LIST:
+            case protocol.ActionError.INVALID_VITAL_STATUS:
                 ProtoWriter.WriteInt32(71, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SERVER_BUY_TOO_POOR:
+            case protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
                 ProtoWriter.WriteInt32(72, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SERVER_BUY_ITEM_ALREADY_BOUGHT:
+            case protocol.ActionError.PORTAL_IS_UNAVAILABLE:
                 ProtoWriter.WriteInt32(73, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SERVER_BUY_ITEM_NO_TOWN:
+            case protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
                 ProtoWriter.WriteInt32(74, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SERVER_BUY_ITEM_NOT_FOR_SALE:
+            case protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
                 ProtoWriter.WriteInt32(75, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SERVER_BUY_ITEM_NO_MERCHANT:
+            case protocol.ActionError.DUPLICATE_NICKNAME:
                 ProtoWriter.WriteInt32(76, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CLIENT_BUY_TOO_POOR:
+            case protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
                 ProtoWriter.WriteInt32(77, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CLIENT_BUY_ITEM_ALREADY_BOUGHT:
+            case protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
                 ProtoWriter.WriteInt32(78, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SERVER_BUY_INVALID_TYPE:
+            case protocol.ActionError.OUTDATED_USER_INFO:
                 ProtoWriter.WriteInt32(79, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_MISSING_ICON_ITEM_TYPE:
+            case protocol.ActionError.ACCOUNT_LIMIT_REACHED:
                 ProtoWriter.WriteInt32(80, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_CRAFT_QUANTITY:
+            case protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
                 ProtoWriter.WriteInt32(81, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_INCORRECT_CRAFTABLE_ENTITY:
+            case protocol.ActionError.SKIN_NOT_PURCHASED:
                 ProtoWriter.WriteInt32(82, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_INVALID_ORDER_NUMBER:
+            case protocol.ActionError.CHUNK_TITLE_TOO_LONG:
                 ProtoWriter.WriteInt32(83, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_ORDER_NOT_ACTIVE:
+            case protocol.ActionError.IS_NOT_CHUNK_RENTER:
                 ProtoWriter.WriteInt32(84, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_ORDER_CONTENIDO_COUNT:
+            case protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
                 ProtoWriter.WriteInt32(85, writer);
                 break;
 
-            case protocol.ActionError.INVALID_CRAFT_ORDER_ENTITY_TYPE:
+            case protocol.ActionError.DUPLICATE_TASK_REWARDING:
                 ProtoWriter.WriteInt32(86, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_MISSING_STORE:
+            case protocol.ActionError.UNKNOWN_ERROR1:
                 ProtoWriter.WriteInt32(87, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_OUTSIDE:
+            case protocol.ActionError.UNKNOWN_ERROR2:
                 ProtoWriter.WriteInt32(88, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_TOO_POOR:
+            case protocol.ActionError.UNKNOWN_ERROR3:
                 ProtoWriter.WriteInt32(89, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_ITEM_ALREADY_BOUGHT:
+            case protocol.ActionError.UNKNOWN_ERROR4:
                 ProtoWriter.WriteInt32(90, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_ITEM_NO_TOWN:
+            case protocol.ActionError.UNKNOWN_ERROR5:
                 ProtoWriter.WriteInt32(91, writer);
                 break;
 
-            case protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_ITEM_NOT_FOR_SALE:
+            case protocol.ActionError.UNKNOWN_ERROR6:
                 ProtoWriter.WriteInt32(92, writer);
                 break;
 
-            case protocol.ActionError.INVALID_ASSET_PURCHASE_NOT_AVAILABLE:
+            case protocol.ActionError.UNKNOWN_ERROR7:
                 ProtoWriter.WriteInt32(93, writer);
                 break;
 
-            case protocol.ActionError.CONTRIBUTIONS_CLOSED:
+            case protocol.ActionError.UNKNOWN_ERROR8:
                 ProtoWriter.WriteInt32(94, writer);
                 break;
 
@@ -441,363 +441,363 @@ public sealed partial class LorleTix : TypeModel
                     switch (rawErrorCode)
                     {
                         case 1:
-                            errorCode = protocol.ActionError.INVALID_ITEM_PICK_MISSING_TARGET;
+                            errorCode = protocol.ActionError.USER_NOT_LOGGED_IN;
                             break;
 
                         case 2:
-                            errorCode = protocol.ActionError.INVALID_ITEM_PICK_OUT_OF_RANGE;
+                            errorCode = protocol.ActionError.ACTION_UNSUPPORTED;
                             break;
 
                         case 3:
-                            errorCode = protocol.ActionError.INVALID_ITEM_PICK_NOT_PICKABLE;
+                            errorCode = protocol.ActionError.INVALID_NICKNAME;
                             break;
 
                         case 4:
-                            errorCode = protocol.ActionError.INVALID_ITEM_PICK_INVENTORY_FULL;
+                            errorCode = protocol.ActionError.INVALID_DEVICE_ID;
                             break;
 
                         case 5:
-                            errorCode = protocol.ActionError.INVALID_ITEM_DROP_MISSING_TARGET;
+                            errorCode = protocol.ActionError.DOUBLE_LOGIN;
                             break;
 
                         case 7:
-                            errorCode = protocol.ActionError.INVALID_ITEM_DROP_OUT_OF_RANGE;
+                            errorCode = protocol.ActionError.BAD_CREDENTIALS;
                             break;
 
                         case 8:
-                            errorCode = protocol.ActionError.INVALID_ITEM_DROP_NOT_DROPPABLE;
+                            errorCode = protocol.ActionError.MAP_NOT_JOINED;
                             break;
 
                         case 9:
-                            errorCode = protocol.ActionError.INVALID_QUICKSLOT_DRAG_TO_MISSING_SLOT;
+                            errorCode = protocol.ActionError.DOUBLE_JOIN_MAP;
                             break;
 
                         case 10:
-                            errorCode = protocol.ActionError.INVALID_QUICKSLOT_DRAG_TO_SELF;
+                            errorCode = protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
                             break;
 
                         case 11:
-                            errorCode = protocol.ActionError.INVALID_QUICKSLOT_DRAG_EMPTY_DRAG_TARGET;
+                            errorCode = protocol.ActionError.PLAYER_MOVE_FAILED;
                             break;
 
                         case 12:
-                            errorCode = protocol.ActionError.INVALID_QUICKSLOT_DRAG_NOT_QUICKSLOT_ABLE;
+                            errorCode = protocol.ActionError.NONSUBSCRIBED_CHUNK;
                             break;
 
                         case 13:
-                            errorCode = protocol.ActionError.INVALID_QUICKSLOT_DRAG_MISSING_SOURCE;
+                            errorCode = protocol.ActionError.PUT_BLOCK_FAILED;
                             break;
 
                         case 14:
-                            errorCode = protocol.ActionError.INVALID_INVENTORY_MOVE_TO_MISSING_SLOT;
+                            errorCode = protocol.ActionError.INTERNAL_SERVER;
                             break;
 
                         case 15:
-                            errorCode = protocol.ActionError.INVALID_INVENTORY_MOVE_TO_SELF;
+                            errorCode = protocol.ActionError.INVALID_CHAT_MESSAGE;
                             break;
 
                         case 16:
-                            errorCode = protocol.ActionError.INVALID_INVENTORY_MOVE_EMPTY_DRAG_TARGET;
+                            errorCode = protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                             break;
 
                         case 17:
-                            errorCode = protocol.ActionError.INVALID_INVENTORY_MOVE_MISSING_SOURCE;
+                            errorCode = protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
                             break;
 
                         case 18:
-                            errorCode = protocol.ActionError.ENTITY_NOT_FOUND;
+                            errorCode = protocol.ActionError.CANT_LOGOUT_ON_MAP;
                             break;
 
                         case 19:
-                            errorCode = protocol.ActionError.INVALID_INVENTORY_ENABLE_SLOT_NO_KEYS;
+                            errorCode = protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                             break;
 
                         case 20:
-                            errorCode = protocol.ActionError.INVALID_INVENTORY_SLOT_COUNT_VALUE;
+                            errorCode = protocol.ActionError.MOVE_STEP_EXCEEDED;
                             break;
 
                         case 21:
-                            errorCode = protocol.ActionError.INVALID_INVENTORY_SLOT_COUNT_ENTITY;
+                            errorCode = protocol.ActionError.INVALID_MOVE_TIME;
                             break;
 
                         case 22:
-                            errorCode = protocol.ActionError.RAID_FAILED_REQUIRES_OWNER;
+                            errorCode = protocol.ActionError.INVALID_PLAYER_POSITION;
                             break;
 
                         case 23:
-                            errorCode = protocol.ActionError.RAID_FAILED_UNIT_MISSING;
+                            errorCode = protocol.ActionError.MOVE_SPEED_EXCEEDED;
                             break;
 
                         case 24:
-                            errorCode = protocol.ActionError.RAID_FAILED_NOT_ENOUGH_MATERIALS;
+                            errorCode = protocol.ActionError.PURCHASE_LIMIT_REACHED;
                             break;
 
                         case 25:
-                            errorCode = protocol.ActionError.RAID_FAILED_NOT_ENOUGH_KEYS;
+                            errorCode = protocol.ActionError.BANNED_USER;
                             break;
 
                         case 26:
-                            errorCode = protocol.ActionError.RAID_FAILED_NOT_ENOUGH_FUEL;
+                            errorCode = protocol.ActionError.PERMANENTLY_BANNED_USER;
                             break;
 
                         case 27:
-                            errorCode = protocol.ActionError.INVALID_UPDATE_SMELTER_MISSING_TARGET;
+                            errorCode = protocol.ActionError.BAD_WORD;
                             break;
 
                         case 28:
-                            errorCode = protocol.ActionError.INVALID_UPDATE_SMELTER_INSUFFICIENT_AMOUNT_AVAILABLE_FUEL;
+                            errorCode = protocol.ActionError.SPAWN_ZONE_RESTRICTION;
                             break;
 
                         case 29:
-                            errorCode = protocol.ActionError.INVALID_UPDATE_SMELTER_OUT_OF_RANGE;
+                            errorCode = protocol.ActionError.INVALID_BLOCK_INDEX;
                             break;
 
                         case 30:
-                            errorCode = protocol.ActionError.INVALID_UPDATE_SMELTER_NOT_SMELTER;
+                            errorCode = protocol.ActionError.INVALID_BLOCK_TYPE;
                             break;
 
                         case 31:
-                            errorCode = protocol.ActionError.INVALID_UPDATE_QUICKSLOT_BIND_TARGET_NOT_FOUND;
+                            errorCode = protocol.ActionError.INVALID_BLOCK_DATA;
                             break;
 
                         case 32:
-                            errorCode = protocol.ActionError.INVALID_UPDATE_QUICKSLOT_BIND_INVALID_SLOT_INDEX;
+                            errorCode = protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
                             break;
 
                         case 33:
-                            errorCode = protocol.ActionError.INVALID_UPDATE_QUICKSLOT_BIND_INVALID_ENTITY_TYPE;
+                            errorCode = protocol.ActionError.BASEMENT_NOT_SPECIFIED;
                             break;
 
                         case 34:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_MISSING_TARGET;
+                            errorCode = protocol.ActionError.ILLEGAL_BLOCK_POSITION;
                             break;
 
                         case 35:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_OUT_OF_RANGE;
+                            errorCode = protocol.ActionError.INVALID_BASEMENT;
                             break;
 
                         case 36:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_NOT_CRAFTER;
+                            errorCode = protocol.ActionError.INVALID_PLACEMENT;
                             break;
 
                         case 37:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_ALREADY_IN_PROC;
+                            errorCode = protocol.ActionError.IMMUTABLE_BLOCK;
                             break;
 
                         case 38:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_INSUFFICIENT_MATERIALS;
+                            errorCode = protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
                             break;
 
                         case 39:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_INVENTORY_FULL;
+                            errorCode = protocol.ActionError.INSUFFICIENT_FUNDS;
                             break;
 
                         case 40:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_RECIPE_UNLOCKED;
+                            errorCode = protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
                             break;
 
                         case 42:
-                            errorCode = protocol.ActionError.INVALID_HEAL_INSUFFICIENT_AMOUNT_AVAILABLE_FOOD;
+                            errorCode = protocol.ActionError.DUPLICATE_TRANSACTION;
                             break;
 
                         case 43:
-                            errorCode = protocol.ActionError.INVALID_HEAL_DAMAGE_NOT_TAKEN;
+                            errorCode = protocol.ActionError.USER_NOT_FOUND;
                             break;
 
                         case 44:
-                            errorCode = protocol.ActionError.INVALID_EQUIP_MISSING_TARGET;
+                            errorCode = protocol.ActionError.DB_TRANSACTION_FAILED;
                             break;
 
                         case 45:
-                            errorCode = protocol.ActionError.INVALID_EQUIP_OUT_OF_RANGE;
+                            errorCode = protocol.ActionError.ILLEGAL_COINS_VALUE;
                             break;
 
                         case 46:
-                            errorCode = protocol.ActionError.INVALID_EQUIP_NOT_EQUIPPABLE;
+                            errorCode = protocol.ActionError.INVALID_TRANSACTION_ID;
                             break;
 
                         case 47:
-                            errorCode = protocol.ActionError.INVALID_EQUIP_ALREADY_EQUIPPED;
+                            errorCode = protocol.ActionError.FORBIDDEN_RENT_ZONE;
                             break;
 
                         case 48:
-                            errorCode = protocol.ActionError.INVALID_ATTACK_NOT_PLAYER;
+                            errorCode = protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                             break;
 
                         case 49:
-                            errorCode = protocol.ActionError.INVALID_ATTACK_MISSING_WEAPON;
+                            errorCode = protocol.ActionError.INVALID_PURCHASE_RECEIPT;
                             break;
 
                         case 51:
-                            errorCode = protocol.ActionError.INVALID_ATTACK_SUDDEN_DEATH;
+                            errorCode = protocol.ActionError.INVALID_REQUEST;
                             break;
 
                         case 52:
-                            errorCode = protocol.ActionError.INVALID_CHANGE_CLOTHING_CAPTION;
+                            errorCode = protocol.ActionError.CONNECTION_ERROR;
                             break;
 
                         case 53:
-                            errorCode = protocol.ActionError.INVALID_CHANGE_CLOTHING_PRIVILEGED_ONLY;
+                            errorCode = protocol.ActionError.UNKNOWN_USER;
                             break;
 
                         case 54:
-                            errorCode = protocol.ActionError.INVALID_CHANGE_CLOTHING_NO_CLOTHING_INVENTORY;
+                            errorCode = protocol.ActionError.UNUSABLE_BLOCK_USED;
                             break;
 
                         case 55:
-                            errorCode = protocol.ActionError.INVALID_CHANGE_CLOTHING_ITEM_NOT_EQUIPPABLE;
+                            errorCode = protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                             break;
 
                         case 56:
-                            errorCode = protocol.ActionError.INVALID_CHANGE_CLOTHING_ITEM_OUT_OF_RANGE;
+                            errorCode = protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
                             break;
 
                         case 57:
-                            errorCode = protocol.ActionError.INVALID_CHANGE_CLOTHING_ITEM_MISSING;
+                            errorCode = protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
                             break;
 
                         case 58:
-                            errorCode = protocol.ActionError.INVALID_LOCK_BUY_INSUFFICIENT_AMOUNT_AVAILABLE_MONEY;
+                            errorCode = protocol.ActionError.UPDATE_REQUIRED;
                             break;
 
                         case 59:
-                            errorCode = protocol.ActionError.INVALID_LOCK_BUY_INVALID_TYPE;
+                            errorCode = protocol.ActionError.FACEBOOK_REMOTE;
                             break;
 
                         case 60:
-                            errorCode = protocol.ActionError.INVALID_LOCK_BUY_ALREADY_BOUGHT;
+                            errorCode = protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
                             break;
 
                         case 61:
-                            errorCode = protocol.ActionError.INVALID_AUTH_BUY_INSUFFICIENT_AMOUNT_AVAILABLE_MONEY;
+                            errorCode = protocol.ActionError.INVALID_TELEPORT_POSITION;
                             break;
 
                         case 62:
-                            errorCode = protocol.ActionError.INVALID_AUTH_BUY_MISSING_TARGET;
+                            errorCode = protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
                             break;
 
                         case 63:
-                            errorCode = protocol.ActionError.INVALID_AUTH_BUY_OUT_OF_RANGE;
+                            errorCode = protocol.ActionError.TOO_MANY_REQUESTS;
                             break;
 
                         case 64:
-                            errorCode = protocol.ActionError.INVALID_AUTH_BUY_NON_POWER_TOOL;
+                            errorCode = protocol.ActionError.ENTITY_NOT_FOUND;
                             break;
 
                         case 66:
-                            errorCode = protocol.ActionError.INVALID_GIFT_REQUEST_INSUFFICIENT_AMOUNT_AVAILABLE_SPIRIT;
+                            errorCode = protocol.ActionError.CRAFTING_FAILED;
                             break;
 
                         case 67:
-                            errorCode = protocol.ActionError.INVALID_GIFT_REQUEST_INVALID_TYPE;
+                            errorCode = protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                             break;
 
                         case 68:
-                            errorCode = protocol.ActionError.INVALID_GIFT_REQUEST_ALREADY_REQUESTED;
+                            errorCode = protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                             break;
 
                         case 69:
-                            errorCode = protocol.ActionError.GIFT_REQUEST_FAILED_TRADER_MISSING;
+                            errorCode = protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                             break;
 
                         case 70:
-                            errorCode = protocol.ActionError.GIFT_REQUEST_FAILED_ALREADY_RECEIVED_ITEM;
+                            errorCode = protocol.ActionError.HIT_DISTANCE_EXCEEDED;
                             break;
 
                         case 71:
-                            errorCode = protocol.ActionError.GIFT_REQUEST_FAILED_ITEM_NOT_IN_WHITE_LIST;
+                            errorCode = protocol.ActionError.INVALID_VITAL_STATUS;
                             break;
 
                         case 72:
-                            errorCode = protocol.ActionError.INVALID_SERVER_BUY_TOO_POOR;
+                            errorCode = protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                             break;
 
                         case 73:
-                            errorCode = protocol.ActionError.INVALID_SERVER_BUY_ITEM_ALREADY_BOUGHT;
+                            errorCode = protocol.ActionError.PORTAL_IS_UNAVAILABLE;
                             break;
 
                         case 74:
-                            errorCode = protocol.ActionError.INVALID_SERVER_BUY_ITEM_NO_TOWN;
+                            errorCode = protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
                             break;
 
                         case 75:
-                            errorCode = protocol.ActionError.INVALID_SERVER_BUY_ITEM_NOT_FOR_SALE;
+                            errorCode = protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                             break;
 
                         case 76:
-                            errorCode = protocol.ActionError.INVALID_SERVER_BUY_ITEM_NO_MERCHANT;
+                            errorCode = protocol.ActionError.DUPLICATE_NICKNAME;
                             break;
 
                         case 77:
-                            errorCode = protocol.ActionError.INVALID_CLIENT_BUY_TOO_POOR;
+                            errorCode = protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
                             break;
 
                         case 78:
-                            errorCode = protocol.ActionError.INVALID_CLIENT_BUY_ITEM_ALREADY_BOUGHT;
+                            errorCode = protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                             break;
 
                         case 79:
-                            errorCode = protocol.ActionError.INVALID_SERVER_BUY_INVALID_TYPE;
+                            errorCode = protocol.ActionError.OUTDATED_USER_INFO;
                             break;
 
                         case 80:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_MISSING_ICON_ITEM_TYPE;
+                            errorCode = protocol.ActionError.ACCOUNT_LIMIT_REACHED;
                             break;
 
                         case 81:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_CRAFT_QUANTITY;
+                            errorCode = protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
                             break;
 
                         case 82:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_INCORRECT_CRAFTABLE_ENTITY;
+                            errorCode = protocol.ActionError.SKIN_NOT_PURCHASED;
                             break;
 
                         case 83:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_INVALID_ORDER_NUMBER;
+                            errorCode = protocol.ActionError.CHUNK_TITLE_TOO_LONG;
                             break;
 
                         case 84:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_ORDER_NOT_ACTIVE;
+                            errorCode = protocol.ActionError.IS_NOT_CHUNK_RENTER;
                             break;
 
                         case 85:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_ORDER_CONTENIDO_COUNT;
+                            errorCode = protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                             break;
 
                         case 86:
-                            errorCode = protocol.ActionError.INVALID_CRAFT_ORDER_ENTITY_TYPE;
+                            errorCode = protocol.ActionError.DUPLICATE_TASK_REWARDING;
                             break;
 
                         case 87:
-                            errorCode = protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_MISSING_STORE;
+                            errorCode = protocol.ActionError.UNKNOWN_ERROR1;
                             break;
 
                         case 88:
-                            errorCode = protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_OUTSIDE;
+                            errorCode = protocol.ActionError.UNKNOWN_ERROR2;
                             break;
 
                         case 89:
-                            errorCode = protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_TOO_POOR;
+                            errorCode = protocol.ActionError.UNKNOWN_ERROR3;
                             break;
 
                         case 90:
-                            errorCode = protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_ITEM_ALREADY_BOUGHT;
+                            errorCode = protocol.ActionError.UNKNOWN_ERROR4;
                             break;
 
                         case 91:
-                            errorCode = protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_ITEM_NO_TOWN;
+                            errorCode = protocol.ActionError.UNKNOWN_ERROR5;
                             break;
 
                         case 92:
-                            errorCode = protocol.ActionError.INVALID_SPECIALTY_STORE_BUY_ITEM_NOT_FOR_SALE;
+                            errorCode = protocol.ActionError.UNKNOWN_ERROR6;
                             break;
 
                         case 93:
-                            errorCode = protocol.ActionError.INVALID_ASSET_PURCHASE_NOT_AVAILABLE;
+                            errorCode = protocol.ActionError.UNKNOWN_ERROR7;
                             break;
 
                         case 94:
-                            errorCode = protocol.ActionError.CONTRIBUTIONS_CLOSED;
+                            errorCode = protocol.ActionError.UNKNOWN_ERROR8;
                             break;
 
                         // Numbers outside the table, including the gaps 6, 41, 50 and 65 and

@@ -12,365 +12,365 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
     // wire number is therefore tied to the ActionError declaration, and renumbering a member
     // changes the bytes on the wire.
     switch (obj.error_code) {
-      case protocol.ActionError.ACTION_PASS_WALLS_NOT_ALLOWED:
+      case protocol.ActionError.USER_NOT_LOGGED_IN:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_PASS_WALLS_NOT_ALLOWED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.USER_NOT_LOGGED_IN, writer);
         break;
-      case protocol.ActionError.ACTION_PASS_OBJECTS_NOT_ALLOWED:
+      case protocol.ActionError.ACTION_UNSUPPORTED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_PASS_OBJECTS_NOT_ALLOWED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_UNSUPPORTED, writer);
         break;
-      case protocol.ActionError.ACTION_PASS_WRONG_STATE:
+      case protocol.ActionError.INVALID_NICKNAME:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_PASS_WRONG_STATE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_NICKNAME, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_SPAWN_RADIUS:
+      case protocol.ActionError.INVALID_DEVICE_ID:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_SPAWN_RADIUS, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_DEVICE_ID, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_REMOVE_RADIUS:
+      case protocol.ActionError.DOUBLE_LOGIN:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_REMOVE_RADIUS, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.DOUBLE_LOGIN, writer);
         break;
-      case protocol.ActionError.ACTION_POSITION_INVALID:
+      case protocol.ActionError.BAD_CREDENTIALS:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_POSITION_INVALID, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.BAD_CREDENTIALS, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_MAP_POSITION:
+      case protocol.ActionError.MAP_NOT_JOINED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_MAP_POSITION, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.MAP_NOT_JOINED, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_CHUNK_POSITION:
+      case protocol.ActionError.DOUBLE_JOIN_MAP:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_CHUNK_POSITION, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.DOUBLE_JOIN_MAP, writer);
         break;
-      case protocol.ActionError.ACTION_UNAVAILABLE_CHUNK_POSITION:
+      case protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_UNAVAILABLE_CHUNK_POSITION, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PLAYER_LIMIT_EXCEEDED, writer);
         break;
-      case protocol.ActionError.ACTION_HERD_NOT_FOUND:
+      case protocol.ActionError.PLAYER_MOVE_FAILED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_HERD_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PLAYER_MOVE_FAILED, writer);
         break;
-      case protocol.ActionError.ACTION_CREATURE_NOT_FOUND:
+      case protocol.ActionError.NONSUBSCRIBED_CHUNK:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_CREATURE_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.NONSUBSCRIBED_CHUNK, writer);
         break;
-      case protocol.ActionError.ACTION_ENTITY_NOT_FOUND:
+      case protocol.ActionError.PUT_BLOCK_FAILED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_ENTITY_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PUT_BLOCK_FAILED, writer);
         break;
-      case protocol.ActionError.ACTION_PROJECTILE_NOT_FOUND:
+      case protocol.ActionError.INTERNAL_SERVER:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_PROJECTILE_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INTERNAL_SERVER, writer);
         break;
-      case protocol.ActionError.ACTION_MAP_OBJECT_NOT_FOUND:
+      case protocol.ActionError.INVALID_CHAT_MESSAGE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MAP_OBJECT_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_CHAT_MESSAGE, writer);
         break;
-      case protocol.ActionError.ACTION_INSUFFICIENT_PAYLOAD:
+      case protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INSUFFICIENT_PAYLOAD, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED, writer);
         break;
-      case protocol.ActionError.ACTION_INSUFFICIENT_MATERIALS:
+      case protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INSUFFICIENT_MATERIALS, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_HAND_ITEM_CHANGE, writer);
         break;
-      case protocol.ActionError.ACTION_UNKNOWN_CRAFT_ITEM:
+      case protocol.ActionError.CANT_LOGOUT_ON_MAP:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_UNKNOWN_CRAFT_ITEM, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.CANT_LOGOUT_ON_MAP, writer);
         break;
-      case protocol.ActionError.ACTION_EARLY:
+      case protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_EARLY, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK, writer);
         break;
-      case protocol.ActionError.ACTION_LATE:
+      case protocol.ActionError.MOVE_STEP_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_LATE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.MOVE_STEP_EXCEEDED, writer);
         break;
-      case protocol.ActionError.ACTION_UNKNOWN_USER:
+      case protocol.ActionError.INVALID_MOVE_TIME:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_UNKNOWN_USER, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_MOVE_TIME, writer);
         break;
-      case protocol.ActionError.ACTION_USER_NOT_FOUND:
+      case protocol.ActionError.INVALID_PLAYER_POSITION:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_USER_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_PLAYER_POSITION, writer);
         break;
-      case protocol.ActionError.ACTION_OBJECTIVE_ALREADY_STARTED:
+      case protocol.ActionError.MOVE_SPEED_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_OBJECTIVE_ALREADY_STARTED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.MOVE_SPEED_EXCEEDED, writer);
         break;
-      case protocol.ActionError.ACTION_OBJECTIVE_ALREADY_COMPLETED:
+      case protocol.ActionError.PURCHASE_LIMIT_REACHED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_OBJECTIVE_ALREADY_COMPLETED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PURCHASE_LIMIT_REACHED, writer);
         break;
-      case protocol.ActionError.ACTION_CONSUME_IN_PROGRESS:
+      case protocol.ActionError.BANNED_USER:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_CONSUME_IN_PROGRESS, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.BANNED_USER, writer);
         break;
-      case protocol.ActionError.ACTION_MINING_IN_PROGRESS:
+      case protocol.ActionError.PERMANENTLY_BANNED_USER:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MINING_IN_PROGRESS, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PERMANENTLY_BANNED_USER, writer);
         break;
-      case protocol.ActionError.ACTION_INSUFFICIENT_STAMINA:
+      case protocol.ActionError.BAD_WORD:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INSUFFICIENT_STAMINA, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.BAD_WORD, writer);
         break;
-      case protocol.ActionError.ACTION_INSUFFICIENT_SATIETY:
+      case protocol.ActionError.SPAWN_ZONE_RESTRICTION:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INSUFFICIENT_SATIETY, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.SPAWN_ZONE_RESTRICTION, writer);
         break;
-      case protocol.ActionError.ACTION_INSUFFICIENT_ENERGY:
+      case protocol.ActionError.INVALID_BLOCK_INDEX:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INSUFFICIENT_ENERGY, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_BLOCK_INDEX, writer);
         break;
-      case protocol.ActionError.ACTION_INSUFFICIENT_BULK:
+      case protocol.ActionError.INVALID_BLOCK_TYPE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INSUFFICIENT_BULK, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_BLOCK_TYPE, writer);
         break;
-      case protocol.ActionError.ACTION_NO_CARRYING_CAPACITY:
+      case protocol.ActionError.INVALID_BLOCK_DATA:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_NO_CARRYING_CAPACITY, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_BLOCK_DATA, writer);
         break;
-      case protocol.ActionError.ACTION_CURRENTLY_CARRYING_TOO_MUCH:
+      case protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_CURRENTLY_CARRYING_TOO_MUCH, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED, writer);
         break;
-      case protocol.ActionError.ACTION_EQUIPPED_ITEM_TOO_HEAVY:
+      case protocol.ActionError.BASEMENT_NOT_SPECIFIED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_EQUIPPED_ITEM_TOO_HEAVY, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.BASEMENT_NOT_SPECIFIED, writer);
         break;
-      case protocol.ActionError.ACTION_INVENTORY_ITEM_REGEN_TOO_EARLY:
+      case protocol.ActionError.ILLEGAL_BLOCK_POSITION:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVENTORY_ITEM_REGEN_TOO_EARLY, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ILLEGAL_BLOCK_POSITION, writer);
         break;
-      case protocol.ActionError.ACTION_EQUIPPABLE_ITEM_HP_TOO_LOW:
+      case protocol.ActionError.INVALID_BASEMENT:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_EQUIPPABLE_ITEM_HP_TOO_LOW, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_BASEMENT, writer);
         break;
-      case protocol.ActionError.ACTION_MEDICAL_TOOL_DOESNT_HAVE_USES_LEFT:
+      case protocol.ActionError.INVALID_PLACEMENT:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MEDICAL_TOOL_DOESNT_HAVE_USES_LEFT, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_PLACEMENT, writer);
         break;
-      case protocol.ActionError.ACTION_EQUIPMENT_SLOT_NOT_FOUND:
+      case protocol.ActionError.IMMUTABLE_BLOCK:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_EQUIPMENT_SLOT_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.IMMUTABLE_BLOCK, writer);
         break;
-      case protocol.ActionError.ACTION_EQUIPMENT_ITEM_NOT_FOUND:
+      case protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_EQUIPMENT_ITEM_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.IMMUTABLE_BLOCK_POSITION, writer);
         break;
-      case protocol.ActionError.ACTION_EQUIPMENT_ITEM_TYPE_INVALID:
+      case protocol.ActionError.INSUFFICIENT_FUNDS:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_EQUIPMENT_ITEM_TYPE_INVALID, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INSUFFICIENT_FUNDS, writer);
         break;
-      case protocol.ActionError.ACTION_INVENTORY_SLOT_NOT_FOUND:
+      case protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVENTORY_SLOT_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PRIVATE_CHUNK_RESTRICTION, writer);
         break;
-      case protocol.ActionError.ACTION_INVENTORY_ITEM_NOT_FOUND:
+      case protocol.ActionError.DUPLICATE_TRANSACTION:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVENTORY_ITEM_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.DUPLICATE_TRANSACTION, writer);
         break;
-      case protocol.ActionError.ACTION_MOVE_SLOT_NOT_FOUND:
+      case protocol.ActionError.USER_NOT_FOUND:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MOVE_SLOT_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.USER_NOT_FOUND, writer);
         break;
-      case protocol.ActionError.ACTION_MOVE_ITEM_IN_TRANSIT:
+      case protocol.ActionError.DB_TRANSACTION_FAILED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MOVE_ITEM_IN_TRANSIT, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.DB_TRANSACTION_FAILED, writer);
         break;
-      case protocol.ActionError.ACTION_MOVE_ITEM_NOT_FOUND:
+      case protocol.ActionError.ILLEGAL_COINS_VALUE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MOVE_ITEM_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ILLEGAL_COINS_VALUE, writer);
         break;
-      case protocol.ActionError.ACTION_MOVE_ITEM_ON_COOLDOWN:
+      case protocol.ActionError.INVALID_TRANSACTION_ID:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MOVE_ITEM_ON_COOLDOWN, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_TRANSACTION_ID, writer);
         break;
-      case protocol.ActionError.ACTION_DELETE_SLOT_NOT_FOUND:
+      case protocol.ActionError.FORBIDDEN_RENT_ZONE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_DELETE_SLOT_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.FORBIDDEN_RENT_ZONE, writer);
         break;
-      case protocol.ActionError.ACTION_DELETE_ITEM_NOT_FOUND:
+      case protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_DELETE_ITEM_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE, writer);
         break;
-      case protocol.ActionError.ACTION_DELETE_ITEM_ON_COOLDOWN:
+      case protocol.ActionError.INVALID_PURCHASE_RECEIPT:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_DELETE_ITEM_ON_COOLDOWN, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_PURCHASE_RECEIPT, writer);
         break;
-      case protocol.ActionError.ACTION_DROP_SLOT_NOT_FOUND:
+      case protocol.ActionError.INVALID_REQUEST:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_DROP_SLOT_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_REQUEST, writer);
         break;
-      case protocol.ActionError.ACTION_DROP_ITEM_NOT_FOUND:
+      case protocol.ActionError.CONNECTION_ERROR:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_DROP_ITEM_NOT_FOUND, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.CONNECTION_ERROR, writer);
         break;
-      case protocol.ActionError.ACTION_DROP_ITEM_ON_COOLDOWN:
+      case protocol.ActionError.UNKNOWN_USER:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_DROP_ITEM_ON_COOLDOWN, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_USER, writer);
         break;
-      case protocol.ActionError.ACTION_DROP_INSUFFICIENT_STAMINA:
+      case protocol.ActionError.UNUSABLE_BLOCK_USED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_DROP_INSUFFICIENT_STAMINA, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNUSABLE_BLOCK_USED, writer);
         break;
-      case protocol.ActionError.ACTION_INVENTORY_IS_FULL:
+      case protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVENTORY_IS_FULL, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED, writer);
         break;
-      case protocol.ActionError.ACTION_CRAFT_NO_ITEM:
+      case protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_CRAFT_NO_ITEM, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PROTOCOL_SETUP_REQUIRED, writer);
         break;
-      case protocol.ActionError.ACTION_CRAFT_NO_RECIPE:
+      case protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_CRAFT_NO_RECIPE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.DOUBLE_PROTOCOL_SETUP, writer);
         break;
-      case protocol.ActionError.ACTION_RECIPE_MISSING_INPUT_ITEM:
+      case protocol.ActionError.UPDATE_REQUIRED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_RECIPE_MISSING_INPUT_ITEM, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UPDATE_REQUIRED, writer);
         break;
-      case protocol.ActionError.ACTION_RECIPE_MISSING_OUTPUT_ITEM:
+      case protocol.ActionError.FACEBOOK_REMOTE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_RECIPE_MISSING_OUTPUT_ITEM, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.FACEBOOK_REMOTE, writer);
         break;
-      case protocol.ActionError.ACTION_NO_ITEM_HERE:
+      case protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_NO_ITEM_HERE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.NEIGHBOUR_NOT_ON_MAP, writer);
         break;
-      case protocol.ActionError.ACTION_PUBLISH_EFFECT_FAIL:
+      case protocol.ActionError.INVALID_TELEPORT_POSITION:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_PUBLISH_EFFECT_FAIL, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_TELEPORT_POSITION, writer);
         break;
-      case protocol.ActionError.ACTION_UNKNOWN_MOVEMENT_TYPE:
+      case protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_UNKNOWN_MOVEMENT_TYPE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE, writer);
         break;
-      case protocol.ActionError.ACTION_MOVE_BLOCKED:
+      case protocol.ActionError.TOO_MANY_REQUESTS:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MOVE_BLOCKED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.TOO_MANY_REQUESTS, writer);
         break;
-      case protocol.ActionError.ACTION_SPEED_TOO_HIGH:
+      case protocol.ActionError.ENTITY_NOT_FOUND:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_SPEED_TOO_HIGH, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ENTITY_NOT_FOUND, writer);
         break;
-      case protocol.ActionError.ACTION_SPEED_TOO_LOW:
+      case protocol.ActionError.CRAFTING_FAILED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_SPEED_TOO_LOW, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.CRAFTING_FAILED, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_WANDER_DISTANCE:
+      case protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_WANDER_DISTANCE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_WANDER_SPEED:
+      case protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_WANDER_SPEED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_AGGRO_RANGE:
+      case protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_AGGRO_RANGE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_ATTACK_SPEED:
+      case protocol.ActionError.HIT_DISTANCE_EXCEEDED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_ATTACK_SPEED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.HIT_DISTANCE_EXCEEDED, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_ATTACK_DMG:
+      case protocol.ActionError.INVALID_VITAL_STATUS:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_ATTACK_DMG, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.INVALID_VITAL_STATUS, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_ATTACK_CHANCE:
+      case protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_ATTACK_CHANCE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_ATTACK_DAMAGERATE:
+      case protocol.ActionError.PORTAL_IS_UNAVAILABLE:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_ATTACK_DAMAGERATE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PORTAL_IS_UNAVAILABLE, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_PROJECTILE_SPEED:
+      case protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_PROJECTILE_SPEED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.FIGHTING_IS_NOT_ALLOWED, writer);
         break;
-      case protocol.ActionError.ACTION_COWARDLY:
+      case protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_COWARDLY, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND, writer);
         break;
-      case protocol.ActionError.ACTION_AI_STATE_UPDATE_TOO_RECENT:
+      case protocol.ActionError.DUPLICATE_NICKNAME:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_AI_STATE_UPDATE_TOO_RECENT, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.DUPLICATE_NICKNAME, writer);
         break;
-      case protocol.ActionError.ACTION_ENTITY_BLINDED:
+      case protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_ENTITY_BLINDED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ITEM_STACK_VALIDATION_FAILED, writer);
         break;
-      case protocol.ActionError.ACTION_TOO_TIRED:
+      case protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_TOO_TIRED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS, writer);
         break;
-      case protocol.ActionError.ACTION_KEEP_DISTANCE:
+      case protocol.ActionError.OUTDATED_USER_INFO:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_KEEP_DISTANCE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.OUTDATED_USER_INFO, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_FLEE_DISTANCE:
+      case protocol.ActionError.ACCOUNT_LIMIT_REACHED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_FLEE_DISTANCE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACCOUNT_LIMIT_REACHED, writer);
         break;
-      case protocol.ActionError.ACTION_MINE_NO_TOOL:
+      case protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MINE_NO_TOOL, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID, writer);
         break;
-      case protocol.ActionError.ACTION_MINE_NO_VALUED_TARGET:
+      case protocol.ActionError.SKIN_NOT_PURCHASED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MINE_NO_VALUED_TARGET, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.SKIN_NOT_PURCHASED, writer);
         break;
-      case protocol.ActionError.ACTION_MINING_NOT_ALLOWED_ON_TARGET:
+      case protocol.ActionError.CHUNK_TITLE_TOO_LONG:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MINING_NOT_ALLOWED_ON_TARGET, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.CHUNK_TITLE_TOO_LONG, writer);
         break;
-      case protocol.ActionError.ACTION_MINING_NOT_ALLOWED_WITH_TOOL:
+      case protocol.ActionError.IS_NOT_CHUNK_RENTER:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MINING_NOT_ALLOWED_WITH_TOOL, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.IS_NOT_CHUNK_RENTER, writer);
         break;
-      case protocol.ActionError.ACTION_NO_RESOURCE_HERE:
+      case protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_NO_RESOURCE_HERE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED, writer);
         break;
-      case protocol.ActionError.ACTION_MINE_TOOL_HAS_NO_POWER:
+      case protocol.ActionError.DUPLICATE_TASK_REWARDING:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_MINE_TOOL_HAS_NO_POWER, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.DUPLICATE_TASK_REWARDING, writer);
         break;
-      case protocol.ActionError.ACTION_TOOL_TOO_WEAK:
+      case protocol.ActionError.UNKNOWN_ERROR1:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_TOOL_TOO_WEAK, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_ERROR1, writer);
         break;
-      case protocol.ActionError.ACTION_NO_VALID_TARGET:
+      case protocol.ActionError.UNKNOWN_ERROR2:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_NO_VALID_TARGET, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_ERROR2, writer);
         break;
-      case protocol.ActionError.ACTION_TARGET_NOT_IN_RANGE:
+      case protocol.ActionError.UNKNOWN_ERROR3:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_TARGET_NOT_IN_RANGE, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_ERROR3, writer);
         break;
-      case protocol.ActionError.ACTION_INVALID_CHUNK_RELOAD:
+      case protocol.ActionError.UNKNOWN_ERROR4:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_INVALID_CHUNK_RELOAD, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_ERROR4, writer);
         break;
-      case protocol.ActionError.ACTION_BLOCKING_ENTITY_OBJECT:
+      case protocol.ActionError.UNKNOWN_ERROR5:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_BLOCKING_ENTITY_OBJECT, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_ERROR5, writer);
         break;
-      case protocol.ActionError.ACTION_BLOCKING_MAP_OBJECT:
+      case protocol.ActionError.UNKNOWN_ERROR6:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_BLOCKING_MAP_OBJECT, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_ERROR6, writer);
         break;
-      case protocol.ActionError.ACTION_SPAWN_CHUNK_FULL:
+      case protocol.ActionError.UNKNOWN_ERROR7:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_SPAWN_CHUNK_FULL, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_ERROR7, writer);
         break;
-      case protocol.ActionError.ACTION_SPAWN_ITEM_FAILED:
+      case protocol.ActionError.UNKNOWN_ERROR8:
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.ACTION_SPAWN_ITEM_FAILED, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32((int)protocol.ActionError.UNKNOWN_ERROR8, writer);
         break;
       // A value outside the named members, such as an integer cast to ActionError, reaches this
       // branch. The field header has already gone to the writer when the exception is thrown, so
@@ -426,274 +426,274 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
           // or round trips fail.
           switch (_error_code) {
             case 1:
-              obj.error_code = protocol.ActionError.ACTION_PASS_WALLS_NOT_ALLOWED;
+              obj.error_code = protocol.ActionError.USER_NOT_LOGGED_IN;
               break;
             case 2:
-              obj.error_code = protocol.ActionError.ACTION_PASS_OBJECTS_NOT_ALLOWED;
+              obj.error_code = protocol.ActionError.ACTION_UNSUPPORTED;
               break;
             case 3:
-              obj.error_code = protocol.ActionError.ACTION_PASS_WRONG_STATE;
+              obj.error_code = protocol.ActionError.INVALID_NICKNAME;
               break;
             case 4:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_SPAWN_RADIUS;
+              obj.error_code = protocol.ActionError.INVALID_DEVICE_ID;
               break;
             case 5:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_REMOVE_RADIUS;
+              obj.error_code = protocol.ActionError.DOUBLE_LOGIN;
               break;
             case 7:
-              obj.error_code = protocol.ActionError.ACTION_POSITION_INVALID;
+              obj.error_code = protocol.ActionError.BAD_CREDENTIALS;
               break;
             case 8:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_MAP_POSITION;
+              obj.error_code = protocol.ActionError.MAP_NOT_JOINED;
               break;
             case 9:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_CHUNK_POSITION;
+              obj.error_code = protocol.ActionError.DOUBLE_JOIN_MAP;
               break;
             case 10:
-              obj.error_code = protocol.ActionError.ACTION_UNAVAILABLE_CHUNK_POSITION;
+              obj.error_code = protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
               break;
             case 11:
-              obj.error_code = protocol.ActionError.ACTION_HERD_NOT_FOUND;
+              obj.error_code = protocol.ActionError.PLAYER_MOVE_FAILED;
               break;
             case 12:
-              obj.error_code = protocol.ActionError.ACTION_CREATURE_NOT_FOUND;
+              obj.error_code = protocol.ActionError.NONSUBSCRIBED_CHUNK;
               break;
             case 13:
-              obj.error_code = protocol.ActionError.ACTION_ENTITY_NOT_FOUND;
+              obj.error_code = protocol.ActionError.PUT_BLOCK_FAILED;
               break;
             case 14:
-              obj.error_code = protocol.ActionError.ACTION_PROJECTILE_NOT_FOUND;
+              obj.error_code = protocol.ActionError.INTERNAL_SERVER;
               break;
             case 15:
-              obj.error_code = protocol.ActionError.ACTION_MAP_OBJECT_NOT_FOUND;
+              obj.error_code = protocol.ActionError.INVALID_CHAT_MESSAGE;
               break;
             case 16:
-              obj.error_code = protocol.ActionError.ACTION_INSUFFICIENT_PAYLOAD;
+              obj.error_code = protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
               break;
             case 17:
-              obj.error_code = protocol.ActionError.ACTION_INSUFFICIENT_MATERIALS;
+              obj.error_code = protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
               break;
             case 18:
-              obj.error_code = protocol.ActionError.ACTION_UNKNOWN_CRAFT_ITEM;
+              obj.error_code = protocol.ActionError.CANT_LOGOUT_ON_MAP;
               break;
             case 19:
-              obj.error_code = protocol.ActionError.ACTION_EARLY;
+              obj.error_code = protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
               break;
             case 20:
-              obj.error_code = protocol.ActionError.ACTION_LATE;
+              obj.error_code = protocol.ActionError.MOVE_STEP_EXCEEDED;
               break;
             case 21:
-              obj.error_code = protocol.ActionError.ACTION_UNKNOWN_USER;
+              obj.error_code = protocol.ActionError.INVALID_MOVE_TIME;
               break;
             case 22:
-              obj.error_code = protocol.ActionError.ACTION_USER_NOT_FOUND;
+              obj.error_code = protocol.ActionError.INVALID_PLAYER_POSITION;
               break;
             case 23:
-              obj.error_code = protocol.ActionError.ACTION_OBJECTIVE_ALREADY_STARTED;
+              obj.error_code = protocol.ActionError.MOVE_SPEED_EXCEEDED;
               break;
             case 24:
-              obj.error_code = protocol.ActionError.ACTION_OBJECTIVE_ALREADY_COMPLETED;
+              obj.error_code = protocol.ActionError.PURCHASE_LIMIT_REACHED;
               break;
             case 25:
-              obj.error_code = protocol.ActionError.ACTION_CONSUME_IN_PROGRESS;
+              obj.error_code = protocol.ActionError.BANNED_USER;
               break;
             case 26:
-              obj.error_code = protocol.ActionError.ACTION_MINING_IN_PROGRESS;
+              obj.error_code = protocol.ActionError.PERMANENTLY_BANNED_USER;
               break;
             case 27:
-              obj.error_code = protocol.ActionError.ACTION_INSUFFICIENT_STAMINA;
+              obj.error_code = protocol.ActionError.BAD_WORD;
               break;
             case 28:
-              obj.error_code = protocol.ActionError.ACTION_INSUFFICIENT_SATIETY;
+              obj.error_code = protocol.ActionError.SPAWN_ZONE_RESTRICTION;
               break;
             case 29:
-              obj.error_code = protocol.ActionError.ACTION_INSUFFICIENT_ENERGY;
+              obj.error_code = protocol.ActionError.INVALID_BLOCK_INDEX;
               break;
             case 30:
-              obj.error_code = protocol.ActionError.ACTION_INSUFFICIENT_BULK;
+              obj.error_code = protocol.ActionError.INVALID_BLOCK_TYPE;
               break;
             case 31:
-              obj.error_code = protocol.ActionError.ACTION_NO_CARRYING_CAPACITY;
+              obj.error_code = protocol.ActionError.INVALID_BLOCK_DATA;
               break;
             case 32:
-              obj.error_code = protocol.ActionError.ACTION_CURRENTLY_CARRYING_TOO_MUCH;
+              obj.error_code = protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
               break;
             case 33:
-              obj.error_code = protocol.ActionError.ACTION_EQUIPPED_ITEM_TOO_HEAVY;
+              obj.error_code = protocol.ActionError.BASEMENT_NOT_SPECIFIED;
               break;
             case 34:
-              obj.error_code = protocol.ActionError.ACTION_INVENTORY_ITEM_REGEN_TOO_EARLY;
+              obj.error_code = protocol.ActionError.ILLEGAL_BLOCK_POSITION;
               break;
             case 35:
-              obj.error_code = protocol.ActionError.ACTION_EQUIPPABLE_ITEM_HP_TOO_LOW;
+              obj.error_code = protocol.ActionError.INVALID_BASEMENT;
               break;
             case 36:
-              obj.error_code = protocol.ActionError.ACTION_MEDICAL_TOOL_DOESNT_HAVE_USES_LEFT;
+              obj.error_code = protocol.ActionError.INVALID_PLACEMENT;
               break;
             case 37:
-              obj.error_code = protocol.ActionError.ACTION_EQUIPMENT_SLOT_NOT_FOUND;
+              obj.error_code = protocol.ActionError.IMMUTABLE_BLOCK;
               break;
             case 38:
-              obj.error_code = protocol.ActionError.ACTION_EQUIPMENT_ITEM_NOT_FOUND;
+              obj.error_code = protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
               break;
             case 39:
-              obj.error_code = protocol.ActionError.ACTION_EQUIPMENT_ITEM_TYPE_INVALID;
+              obj.error_code = protocol.ActionError.INSUFFICIENT_FUNDS;
               break;
             case 40:
-              obj.error_code = protocol.ActionError.ACTION_INVENTORY_SLOT_NOT_FOUND;
+              obj.error_code = protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
               break;
             case 42:
-              obj.error_code = protocol.ActionError.ACTION_INVENTORY_ITEM_NOT_FOUND;
+              obj.error_code = protocol.ActionError.DUPLICATE_TRANSACTION;
               break;
             case 43:
-              obj.error_code = protocol.ActionError.ACTION_MOVE_SLOT_NOT_FOUND;
+              obj.error_code = protocol.ActionError.USER_NOT_FOUND;
               break;
             case 44:
-              obj.error_code = protocol.ActionError.ACTION_MOVE_ITEM_IN_TRANSIT;
+              obj.error_code = protocol.ActionError.DB_TRANSACTION_FAILED;
               break;
             case 45:
-              obj.error_code = protocol.ActionError.ACTION_MOVE_ITEM_NOT_FOUND;
+              obj.error_code = protocol.ActionError.ILLEGAL_COINS_VALUE;
               break;
             case 46:
-              obj.error_code = protocol.ActionError.ACTION_MOVE_ITEM_ON_COOLDOWN;
+              obj.error_code = protocol.ActionError.INVALID_TRANSACTION_ID;
               break;
             case 47:
-              obj.error_code = protocol.ActionError.ACTION_DELETE_SLOT_NOT_FOUND;
+              obj.error_code = protocol.ActionError.FORBIDDEN_RENT_ZONE;
               break;
             case 48:
-              obj.error_code = protocol.ActionError.ACTION_DELETE_ITEM_NOT_FOUND;
+              obj.error_code = protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
               break;
             case 49:
-              obj.error_code = protocol.ActionError.ACTION_DELETE_ITEM_ON_COOLDOWN;
+              obj.error_code = protocol.ActionError.INVALID_PURCHASE_RECEIPT;
               break;
             case 51:
-              obj.error_code = protocol.ActionError.ACTION_DROP_SLOT_NOT_FOUND;
+              obj.error_code = protocol.ActionError.INVALID_REQUEST;
               break;
             case 52:
-              obj.error_code = protocol.ActionError.ACTION_DROP_ITEM_NOT_FOUND;
+              obj.error_code = protocol.ActionError.CONNECTION_ERROR;
               break;
             case 53:
-              obj.error_code = protocol.ActionError.ACTION_DROP_ITEM_ON_COOLDOWN;
+              obj.error_code = protocol.ActionError.UNKNOWN_USER;
               break;
             case 54:
-              obj.error_code = protocol.ActionError.ACTION_DROP_INSUFFICIENT_STAMINA;
+              obj.error_code = protocol.ActionError.UNUSABLE_BLOCK_USED;
               break;
             case 55:
-              obj.error_code = protocol.ActionError.ACTION_INVENTORY_IS_FULL;
+              obj.error_code = protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
               break;
             case 56:
-              obj.error_code = protocol.ActionError.ACTION_CRAFT_NO_ITEM;
+              obj.error_code = protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
               break;
             case 57:
-              obj.error_code = protocol.ActionError.ACTION_CRAFT_NO_RECIPE;
+              obj.error_code = protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
               break;
             case 58:
-              obj.error_code = protocol.ActionError.ACTION_RECIPE_MISSING_INPUT_ITEM;
+              obj.error_code = protocol.ActionError.UPDATE_REQUIRED;
               break;
             case 59:
-              obj.error_code = protocol.ActionError.ACTION_RECIPE_MISSING_OUTPUT_ITEM;
+              obj.error_code = protocol.ActionError.FACEBOOK_REMOTE;
               break;
             case 60:
-              obj.error_code = protocol.ActionError.ACTION_NO_ITEM_HERE;
+              obj.error_code = protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
               break;
             case 61:
-              obj.error_code = protocol.ActionError.ACTION_PUBLISH_EFFECT_FAIL;
+              obj.error_code = protocol.ActionError.INVALID_TELEPORT_POSITION;
               break;
             case 62:
-              obj.error_code = protocol.ActionError.ACTION_UNKNOWN_MOVEMENT_TYPE;
+              obj.error_code = protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
               break;
             case 63:
-              obj.error_code = protocol.ActionError.ACTION_MOVE_BLOCKED;
+              obj.error_code = protocol.ActionError.TOO_MANY_REQUESTS;
               break;
             case 64:
-              obj.error_code = protocol.ActionError.ACTION_SPEED_TOO_HIGH;
+              obj.error_code = protocol.ActionError.ENTITY_NOT_FOUND;
               break;
             case 66:
-              obj.error_code = protocol.ActionError.ACTION_SPEED_TOO_LOW;
+              obj.error_code = protocol.ActionError.CRAFTING_FAILED;
               break;
             case 67:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_WANDER_DISTANCE;
+              obj.error_code = protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
               break;
             case 68:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_WANDER_SPEED;
+              obj.error_code = protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
               break;
             case 69:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_AGGRO_RANGE;
+              obj.error_code = protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
               break;
             case 70:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_ATTACK_SPEED;
+              obj.error_code = protocol.ActionError.HIT_DISTANCE_EXCEEDED;
               break;
             case 71:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_ATTACK_DMG;
+              obj.error_code = protocol.ActionError.INVALID_VITAL_STATUS;
               break;
             case 72:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_ATTACK_CHANCE;
+              obj.error_code = protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
               break;
             case 73:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_ATTACK_DAMAGERATE;
+              obj.error_code = protocol.ActionError.PORTAL_IS_UNAVAILABLE;
               break;
             case 74:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_PROJECTILE_SPEED;
+              obj.error_code = protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
               break;
             case 75:
-              obj.error_code = protocol.ActionError.ACTION_COWARDLY;
+              obj.error_code = protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
               break;
             case 76:
-              obj.error_code = protocol.ActionError.ACTION_AI_STATE_UPDATE_TOO_RECENT;
+              obj.error_code = protocol.ActionError.DUPLICATE_NICKNAME;
               break;
             case 77:
-              obj.error_code = protocol.ActionError.ACTION_ENTITY_BLINDED;
+              obj.error_code = protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
               break;
             case 78:
-              obj.error_code = protocol.ActionError.ACTION_TOO_TIRED;
+              obj.error_code = protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
               break;
             case 79:
-              obj.error_code = protocol.ActionError.ACTION_KEEP_DISTANCE;
+              obj.error_code = protocol.ActionError.OUTDATED_USER_INFO;
               break;
             case 80:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_FLEE_DISTANCE;
+              obj.error_code = protocol.ActionError.ACCOUNT_LIMIT_REACHED;
               break;
             case 81:
-              obj.error_code = protocol.ActionError.ACTION_MINE_NO_TOOL;
+              obj.error_code = protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
               break;
             case 82:
-              obj.error_code = protocol.ActionError.ACTION_MINE_NO_VALUED_TARGET;
+              obj.error_code = protocol.ActionError.SKIN_NOT_PURCHASED;
               break;
             case 83:
-              obj.error_code = protocol.ActionError.ACTION_MINING_NOT_ALLOWED_ON_TARGET;
+              obj.error_code = protocol.ActionError.CHUNK_TITLE_TOO_LONG;
               break;
             case 84:
-              obj.error_code = protocol.ActionError.ACTION_MINING_NOT_ALLOWED_WITH_TOOL;
+              obj.error_code = protocol.ActionError.IS_NOT_CHUNK_RENTER;
               break;
             case 85:
-              obj.error_code = protocol.ActionError.ACTION_NO_RESOURCE_HERE;
+              obj.error_code = protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
               break;
             case 86:
-              obj.error_code = protocol.ActionError.ACTION_MINE_TOOL_HAS_NO_POWER;
+              obj.error_code = protocol.ActionError.DUPLICATE_TASK_REWARDING;
               break;
             case 87:
-              obj.error_code = protocol.ActionError.ACTION_TOOL_TOO_WEAK;
+              obj.error_code = protocol.ActionError.UNKNOWN_ERROR1;
               break;
             case 88:
-              obj.error_code = protocol.ActionError.ACTION_NO_VALID_TARGET;
+              obj.error_code = protocol.ActionError.UNKNOWN_ERROR2;
               break;
             case 89:
-              obj.error_code = protocol.ActionError.ACTION_TARGET_NOT_IN_RANGE;
+              obj.error_code = protocol.ActionError.UNKNOWN_ERROR3;
               break;
             case 90:
-              obj.error_code = protocol.ActionError.ACTION_INVALID_CHUNK_RELOAD;
+              obj.error_code = protocol.ActionError.UNKNOWN_ERROR4;
               break;
             case 91:
-              obj.error_code = protocol.ActionError.ACTION_BLOCKING_ENTITY_OBJECT;
+              obj.error_code = protocol.ActionError.UNKNOWN_ERROR5;
               break;
             case 92:
-              obj.error_code = protocol.ActionError.ACTION_BLOCKING_MAP_OBJECT;
+              obj.error_code = protocol.ActionError.UNKNOWN_ERROR6;
               break;
             case 93:
-              obj.error_code = protocol.ActionError.ACTION_SPAWN_CHUNK_FULL;
+              obj.error_code = protocol.ActionError.UNKNOWN_ERROR7;
               break;
             case 94:
-              obj.error_code = protocol.ActionError.ACTION_SPAWN_ITEM_FAILED;
+              obj.error_code = protocol.ActionError.UNKNOWN_ERROR8;
               break;
             default:
               reader.ThrowEnumException(typeof(protocol.ActionError), _error_code);

@@ -74,7 +74,7 @@ public sealed partial class LorleTix : TypeModel
         long num = obj.user_id;
         // user_id is a plain varint, not zigzag. A value of 300 takes two bytes, but any negative
         // id takes ten.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt64(num, writer);
         protocol.pMapPosition pMapPosition = obj.player_position;
         if ((object)pMapPosition != null)
@@ -102,7 +102,7 @@ public sealed partial class LorleTix : TypeModel
             int num2 = obj.player_skin;
             // There is no field 4 here. If an incoming field 4 arrives, Read stores it as
             // extension data and it is written back from there.
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt32(num2, writer);
         }
         protocol.pArmor pArmor = obj.armor;
@@ -116,13 +116,13 @@ public sealed partial class LorleTix : TypeModel
         if (obj.is_aliveSpecified)
         {
             bool flag = obj.is_alive;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(flag, writer);
         }
         if (obj.is_burningSpecified)
         {
             bool flag2 = obj.is_burning;
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(flag2, writer);
         }
         protocol.pItem pItem = obj.player_hand_item;
@@ -136,7 +136,7 @@ public sealed partial class LorleTix : TypeModel
         if (obj.is_newSpecified)
         {
             bool flag3 = obj.is_new;
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(flag3, writer);
         }
         protocol.pStatusEffects pStatusEffects = obj.status_effects;
@@ -353,7 +353,7 @@ public sealed partial class LorleTix : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(protocol.pPortalStatusEvent), obj.GetType());
         }
         bool flag = obj.is_available;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(flag, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -467,7 +467,7 @@ public sealed partial class LorleTix : TypeModel
         // slot is always written, so slot 0 reaches the receiver as an explicit value. A null
         // item_stack is simply left out. Write gives no separate signal for a cleared slot.
         int num = obj.slot;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         protocol.pItemStack pItemStack = obj.item_stack;
         if ((object)pItemStack != null)
@@ -546,18 +546,18 @@ public sealed partial class LorleTix : TypeModel
         // is_active is always sent. start_time and end_time are sent only when their Specified
         // flags are set, and Read sets those flags back, so their presence survives a round trip.
         bool flag = obj.is_active;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(flag, writer);
         if (obj.start_timeSpecified)
         {
             long num = obj.start_time;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt64(num, writer);
         }
         if (obj.end_timeSpecified)
         {
             long num2 = obj.end_time;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt64(num2, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -636,7 +636,7 @@ public sealed partial class LorleTix : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(protocol.pProduct), obj.GetType());
         }
         int num = obj.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(num, writer);
         string text = obj.sku;
         if (text != null)
@@ -658,13 +658,13 @@ public sealed partial class LorleTix : TypeModel
         if (obj.revenue_amountSpecified)
         {
             long num3 = obj.revenue_amount;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt64(num3, writer);
         }
         if (obj.is_visibleSpecified)
         {
             bool flag = obj.is_visible;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(flag, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -883,15 +883,15 @@ public sealed partial class LorleTix : TypeModel
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed64, writer);
         ProtoWriter.WriteDouble(num, writer);
         bool flag = obj.is_stuck;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(flag, writer);
         long num2 = obj.shooter_id;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteInt64(num2, writer);
         if (obj.is_fastSpecified)
         {
             bool flag2 = obj.is_fast;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(flag2, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);

@@ -247,281 +247,281 @@ private static void Write(global::protocol.pPutBlockFailedEvent instance, global
             break;
         // NONE is sent as 1, not 0, so every error code including NONE takes a non-zero varint on
         // the wire.
-        case global::protocol.ActionError.NONE:
+        case global::protocol.ActionError.USER_NOT_LOGGED_IN:
             ProtoBuf.ProtoWriter.WriteInt32(1, dest);
             break;
-        case global::protocol.ActionError.UNKNOWN_ERROR:
+        case global::protocol.ActionError.ACTION_UNSUPPORTED:
             ProtoBuf.ProtoWriter.WriteInt32(2, dest);
             break;
-        case global::protocol.ActionError.INVALID_TEMPLATE:
+        case global::protocol.ActionError.INVALID_NICKNAME:
             ProtoBuf.ProtoWriter.WriteInt32(3, dest);
             break;
-        case global::protocol.ActionError.INVALID_CHUNK:
+        case global::protocol.ActionError.INVALID_DEVICE_ID:
             ProtoBuf.ProtoWriter.WriteInt32(4, dest);
             break;
-        case global::protocol.ActionError.INVALID_BLOCK:
+        case global::protocol.ActionError.DOUBLE_LOGIN:
             ProtoBuf.ProtoWriter.WriteInt32(5, dest);
             break;
         // The wire number jumps from 5 to 7. No member maps to 6, and the reader throws if it
         // receives 6.
-        case global::protocol.ActionError.NOT_SUBSCRIBED:
+        case global::protocol.ActionError.BAD_CREDENTIALS:
             ProtoBuf.ProtoWriter.WriteInt32(7, dest);
             break;
-        case global::protocol.ActionError.CHUNK_UNKNOWN:
+        case global::protocol.ActionError.MAP_NOT_JOINED:
             ProtoBuf.ProtoWriter.WriteInt32(8, dest);
             break;
-        case global::protocol.ActionError.CHUNK_UNAVAILABLE:
+        case global::protocol.ActionError.DOUBLE_JOIN_MAP:
             ProtoBuf.ProtoWriter.WriteInt32(9, dest);
             break;
-        case global::protocol.ActionError.WORLD_BANNED:
+        case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
             ProtoBuf.ProtoWriter.WriteInt32(10, dest);
             break;
-        case global::protocol.ActionError.CHUNK_BANNED:
+        case global::protocol.ActionError.PLAYER_MOVE_FAILED:
             ProtoBuf.ProtoWriter.WriteInt32(11, dest);
             break;
-        case global::protocol.ActionError.USER_BANNED:
+        case global::protocol.ActionError.NONSUBSCRIBED_CHUNK:
             ProtoBuf.ProtoWriter.WriteInt32(12, dest);
             break;
-        case global::protocol.ActionError.USER_BLOCK_BANNED:
+        case global::protocol.ActionError.PUT_BLOCK_FAILED:
             ProtoBuf.ProtoWriter.WriteInt32(13, dest);
             break;
-        case global::protocol.ActionError.BLOCK_TIME_RESTRICTED:
+        case global::protocol.ActionError.INTERNAL_SERVER:
             ProtoBuf.ProtoWriter.WriteInt32(14, dest);
             break;
-        case global::protocol.ActionError.BLOCK_TYPE_LIMIT:
+        case global::protocol.ActionError.INVALID_CHAT_MESSAGE:
             ProtoBuf.ProtoWriter.WriteInt32(15, dest);
             break;
-        case global::protocol.ActionError.NOT_ENOUGH_RESOURCE:
+        case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
             ProtoBuf.ProtoWriter.WriteInt32(16, dest);
             break;
-        case global::protocol.ActionError.INVALID_MUTATE_FORMAT:
+        case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
             ProtoBuf.ProtoWriter.WriteInt32(17, dest);
             break;
-        case global::protocol.ActionError.RESOURCE_UPGRADE_LIMIT:
+        case global::protocol.ActionError.CANT_LOGOUT_ON_MAP:
             ProtoBuf.ProtoWriter.WriteInt32(18, dest);
             break;
-        case global::protocol.ActionError.TEMPLATE_UNMATCHED:
+        case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
             ProtoBuf.ProtoWriter.WriteInt32(19, dest);
             break;
-        case global::protocol.ActionError.BLOCK_ALREADY_REMOVED:
+        case global::protocol.ActionError.MOVE_STEP_EXCEEDED:
             ProtoBuf.ProtoWriter.WriteInt32(20, dest);
             break;
-        case global::protocol.ActionError.NOT_ENOUGH_MINERAL:
+        case global::protocol.ActionError.INVALID_MOVE_TIME:
             ProtoBuf.ProtoWriter.WriteInt32(21, dest);
             break;
-        case global::protocol.ActionError.BUILD_SOFT_LIMIT:
+        case global::protocol.ActionError.INVALID_PLAYER_POSITION:
             ProtoBuf.ProtoWriter.WriteInt32(22, dest);
             break;
-        case global::protocol.ActionError.BUILD_HARD_LIMIT:
+        case global::protocol.ActionError.MOVE_SPEED_EXCEEDED:
             ProtoBuf.ProtoWriter.WriteInt32(23, dest);
             break;
-        case global::protocol.ActionError.HAVE_NO_MONEY:
+        case global::protocol.ActionError.PURCHASE_LIMIT_REACHED:
             ProtoBuf.ProtoWriter.WriteInt32(24, dest);
             break;
-        case global::protocol.ActionError.BATTLE_LIMIT:
+        case global::protocol.ActionError.BANNED_USER:
             ProtoBuf.ProtoWriter.WriteInt32(25, dest);
             break;
-        case global::protocol.ActionError.INVALID_RIDE_ID:
+        case global::protocol.ActionError.PERMANENTLY_BANNED_USER:
             ProtoBuf.ProtoWriter.WriteInt32(26, dest);
             break;
-        case global::protocol.ActionError.OPERATION_NOT_ALLOWED:
+        case global::protocol.ActionError.BAD_WORD:
             ProtoBuf.ProtoWriter.WriteInt32(27, dest);
             break;
-        case global::protocol.ActionError.NOT_EXIST_TEMPLATE:
+        case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION:
             ProtoBuf.ProtoWriter.WriteInt32(28, dest);
             break;
-        case global::protocol.ActionError.NOT_POSSIBLE_CONTROL_SPAWN:
+        case global::protocol.ActionError.INVALID_BLOCK_INDEX:
             ProtoBuf.ProtoWriter.WriteInt32(29, dest);
             break;
-        case global::protocol.ActionError.NOT_POSSIBLE_TERRAFORM_SPAWN:
+        case global::protocol.ActionError.INVALID_BLOCK_TYPE:
             ProtoBuf.ProtoWriter.WriteInt32(30, dest);
             break;
-        case global::protocol.ActionError.NOT_POSSIBLE_USER_CHARACTER_SPAWN:
+        case global::protocol.ActionError.INVALID_BLOCK_DATA:
             ProtoBuf.ProtoWriter.WriteInt32(31, dest);
             break;
-        case global::protocol.ActionError.ALREADY_EXIST_PORTALBLOCK:
+        case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
             ProtoBuf.ProtoWriter.WriteInt32(32, dest);
             break;
-        case global::protocol.ActionError.IS_NOT_SYSTEM_BLOCK_MINERAL:
+        case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED:
             ProtoBuf.ProtoWriter.WriteInt32(33, dest);
             break;
-        case global::protocol.ActionError.NOT_ENOUGH_PROMOTION_COST:
+        case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION:
             ProtoBuf.ProtoWriter.WriteInt32(34, dest);
             break;
-        case global::protocol.ActionError.MAX_PROMOTION_LEVEL:
+        case global::protocol.ActionError.INVALID_BASEMENT:
             ProtoBuf.ProtoWriter.WriteInt32(35, dest);
             break;
-        case global::protocol.ActionError.PORTALBLOCK_DIRECTION_NOT_UNIQUE:
+        case global::protocol.ActionError.INVALID_PLACEMENT:
             ProtoBuf.ProtoWriter.WriteInt32(36, dest);
             break;
-        case global::protocol.ActionError.NOT_EXIST_USER:
+        case global::protocol.ActionError.IMMUTABLE_BLOCK:
             ProtoBuf.ProtoWriter.WriteInt32(37, dest);
             break;
-        case global::protocol.ActionError.SELL_PRICE_OUT_OF_RANGE:
+        case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
             ProtoBuf.ProtoWriter.WriteInt32(38, dest);
             break;
-        case global::protocol.ActionError.USER_TEMPLATE_ALREADY_USED:
+        case global::protocol.ActionError.INSUFFICIENT_FUNDS:
             ProtoBuf.ProtoWriter.WriteInt32(39, dest);
             break;
-        case global::protocol.ActionError.TEMPLATE_NOT_ALLOWED:
+        case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
             ProtoBuf.ProtoWriter.WriteInt32(40, dest);
             break;
         // The wire number skips 41. No member writes it, and the reader rejects it.
-        case global::protocol.ActionError.NOT_ENOUGH_RANK_POINT:
+        case global::protocol.ActionError.DUPLICATE_TRANSACTION:
             ProtoBuf.ProtoWriter.WriteInt32(42, dest);
             break;
-        case global::protocol.ActionError.DISABLED_TEMPLATE_PERIOD:
+        case global::protocol.ActionError.USER_NOT_FOUND:
             ProtoBuf.ProtoWriter.WriteInt32(43, dest);
             break;
-        case global::protocol.ActionError.DISABLED_TEMPLATE_RACE:
+        case global::protocol.ActionError.DB_TRANSACTION_FAILED:
             ProtoBuf.ProtoWriter.WriteInt32(44, dest);
             break;
-        case global::protocol.ActionError.TOO_SMALL_PAYMENT:
+        case global::protocol.ActionError.ILLEGAL_COINS_VALUE:
             ProtoBuf.ProtoWriter.WriteInt32(45, dest);
             break;
-        case global::protocol.ActionError.NOT_ENOUGH_LOVELY_MINERAL:
+        case global::protocol.ActionError.INVALID_TRANSACTION_ID:
             ProtoBuf.ProtoWriter.WriteInt32(46, dest);
             break;
-        case global::protocol.ActionError.NOT_ENOUGH_MANNER_POINT:
+        case global::protocol.ActionError.FORBIDDEN_RENT_ZONE:
             ProtoBuf.ProtoWriter.WriteInt32(47, dest);
             break;
-        case global::protocol.ActionError.INVALID_SPAWN_ID:
+        case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
             ProtoBuf.ProtoWriter.WriteInt32(48, dest);
             break;
-        case global::protocol.ActionError.NOT_EXIST_MOVING_WORLD_POSITION:
+        case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT:
             ProtoBuf.ProtoWriter.WriteInt32(49, dest);
             break;
         // The wire number skips 50, which has no mapping in either direction.
-        case global::protocol.ActionError.INVALID_CHUNK_POSITION:
+        case global::protocol.ActionError.INVALID_REQUEST:
             ProtoBuf.ProtoWriter.WriteInt32(51, dest);
             break;
-        case global::protocol.ActionError.RECIPE_RESOURCE_NOT_MATCH:
+        case global::protocol.ActionError.CONNECTION_ERROR:
             ProtoBuf.ProtoWriter.WriteInt32(52, dest);
             break;
-        case global::protocol.ActionError.RECIPE_RESOURCE_AMOUNT_MISSING:
+        case global::protocol.ActionError.UNKNOWN_USER:
             ProtoBuf.ProtoWriter.WriteInt32(53, dest);
             break;
-        case global::protocol.ActionError.TRANSCEND_OWNERSHIP_SPAWN_NUMBER:
+        case global::protocol.ActionError.UNUSABLE_BLOCK_USED:
             ProtoBuf.ProtoWriter.WriteInt32(54, dest);
             break;
-        case global::protocol.ActionError.BLOCK_RULE_BREAK:
+        case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
             ProtoBuf.ProtoWriter.WriteInt32(55, dest);
             break;
-        case global::protocol.ActionError.BUILD_USER_COUNT_REACH_LIMIT:
+        case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
             ProtoBuf.ProtoWriter.WriteInt32(56, dest);
             break;
-        case global::protocol.ActionError.BUILD_BLOCKINDEX_COUNT_REACH_LIMIT:
+        case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
             ProtoBuf.ProtoWriter.WriteInt32(57, dest);
             break;
-        case global::protocol.ActionError.BUILD_WORLD_BLOCK_COUNT_OVERFLOW:
+        case global::protocol.ActionError.UPDATE_REQUIRED:
             ProtoBuf.ProtoWriter.WriteInt32(58, dest);
             break;
-        case global::protocol.ActionError.NOT_ENOUGH_BUILDER_RESOURCE:
+        case global::protocol.ActionError.FACEBOOK_REMOTE:
             ProtoBuf.ProtoWriter.WriteInt32(59, dest);
             break;
-        case global::protocol.ActionError.TOO_SMALL_BUILD_INVESTMENT:
+        case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
             ProtoBuf.ProtoWriter.WriteInt32(60, dest);
             break;
-        case global::protocol.ActionError.INVALID_BUILDER_ID:
+        case global::protocol.ActionError.INVALID_TELEPORT_POSITION:
             ProtoBuf.ProtoWriter.WriteInt32(61, dest);
             break;
-        case global::protocol.ActionError.INVALID_RESOURCE_ID:
+        case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
             ProtoBuf.ProtoWriter.WriteInt32(62, dest);
             break;
-        case global::protocol.ActionError.CAN_NOT_CREATE_RESOURCE:
+        case global::protocol.ActionError.TOO_MANY_REQUESTS:
             ProtoBuf.ProtoWriter.WriteInt32(63, dest);
             break;
-        case global::protocol.ActionError.ALREADY_CAPTURED_CHARACTER:
+        case global::protocol.ActionError.ENTITY_NOT_FOUND:
             ProtoBuf.ProtoWriter.WriteInt32(64, dest);
             break;
         // The wire number skips 65, which has no mapping in either direction.
-        case global::protocol.ActionError.CAPTURE_BUILDER_RESOURCE_FAILED:
+        case global::protocol.ActionError.CRAFTING_FAILED:
             ProtoBuf.ProtoWriter.WriteInt32(66, dest);
             break;
-        case global::protocol.ActionError.MAX_LEVEL:
+        case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
             ProtoBuf.ProtoWriter.WriteInt32(67, dest);
             break;
-        case global::protocol.ActionError.LIMIT_LEVEL:
+        case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
             ProtoBuf.ProtoWriter.WriteInt32(68, dest);
             break;
-        case global::protocol.ActionError.CAN_NOT_LEVEL_UP_RESOURCE:
+        case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
             ProtoBuf.ProtoWriter.WriteInt32(69, dest);
             break;
-        case global::protocol.ActionError.INVALID_CHUNK_NOT_GENERATED:
+        case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED:
             ProtoBuf.ProtoWriter.WriteInt32(70, dest);
             break;
-        case global::protocol.ActionError.NOT_ENOUGH_VALUABLE_RESOURCE:
+        case global::protocol.ActionError.INVALID_VITAL_STATUS:
             ProtoBuf.ProtoWriter.WriteInt32(71, dest);
             break;
-        case global::protocol.ActionError.BUILDER_ID_ALREADY_EXIST_IN_GROUP:
+        case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
             ProtoBuf.ProtoWriter.WriteInt32(72, dest);
             break;
-        case global::protocol.ActionError.OVER_RESOURCE_MANAGE_COUNT_LIMIT:
+        case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE:
             ProtoBuf.ProtoWriter.WriteInt32(73, dest);
             break;
-        case global::protocol.ActionError.BUILDER_UNDER_MOUNT_LIMIT:
+        case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
             ProtoBuf.ProtoWriter.WriteInt32(74, dest);
             break;
-        case global::protocol.ActionError.CHAIN_BUILDER_ID_ALREADY_EXIST:
+        case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
             ProtoBuf.ProtoWriter.WriteInt32(75, dest);
             break;
-        case global::protocol.ActionError.CHAIN_INFO_MAX_OVER:
+        case global::protocol.ActionError.DUPLICATE_NICKNAME:
             ProtoBuf.ProtoWriter.WriteInt32(76, dest);
             break;
-        case global::protocol.ActionError.CHAIN_INFO_NOT_FOUND:
+        case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
             ProtoBuf.ProtoWriter.WriteInt32(77, dest);
             break;
-        case global::protocol.ActionError.CAN_NOT_TOGGLE_BUILDER_CHAIN_OPTION:
+        case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
             ProtoBuf.ProtoWriter.WriteInt32(78, dest);
             break;
-        case global::protocol.ActionError.NOT_EXIST_TARGET_CHARACTER_ID_IN_CHAIN:
+        case global::protocol.ActionError.OUTDATED_USER_INFO:
             ProtoBuf.ProtoWriter.WriteInt32(79, dest);
             break;
-        case global::protocol.ActionError.CAN_NOT_DELETE_BUILDER_BY_DIE_CANT_BE_DELETED:
+        case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED:
             ProtoBuf.ProtoWriter.WriteInt32(80, dest);
             break;
-        case global::protocol.ActionError.NOT_EXIST_BUILDER_ID:
+        case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
             ProtoBuf.ProtoWriter.WriteInt32(81, dest);
             break;
-        case global::protocol.ActionError.REMOVE_CHARACTER_FAILED:
+        case global::protocol.ActionError.SKIN_NOT_PURCHASED:
             ProtoBuf.ProtoWriter.WriteInt32(82, dest);
             break;
-        case global::protocol.ActionError.EXCEED_SPAWNING_OBJECT_COUNT_LIMIT:
+        case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG:
             ProtoBuf.ProtoWriter.WriteInt32(83, dest);
             break;
-        case global::protocol.ActionError.CANNOT_PUT_BLOCK:
+        case global::protocol.ActionError.IS_NOT_CHUNK_RENTER:
             ProtoBuf.ProtoWriter.WriteInt32(84, dest);
             break;
-        case global::protocol.ActionError.BID_BOARD_BLOCK_INDEX_ERROR:
+        case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
             ProtoBuf.ProtoWriter.WriteInt32(85, dest);
             break;
-        case global::protocol.ActionError.NOT_ENOUGH_BID_AMOUNT:
+        case global::protocol.ActionError.DUPLICATE_TASK_REWARDING:
             ProtoBuf.ProtoWriter.WriteInt32(86, dest);
             break;
-        case global::protocol.ActionError.ALREADY_BIDDED:
+        case global::protocol.ActionError.UNKNOWN_ERROR1:
             ProtoBuf.ProtoWriter.WriteInt32(87, dest);
             break;
-        case global::protocol.ActionError.CANNOT_BID_TO_SELF:
+        case global::protocol.ActionError.UNKNOWN_ERROR2:
             ProtoBuf.ProtoWriter.WriteInt32(88, dest);
             break;
-        case global::protocol.ActionError.TEMPLATE_ALREADY_SELLING:
+        case global::protocol.ActionError.UNKNOWN_ERROR3:
             ProtoBuf.ProtoWriter.WriteInt32(89, dest);
             break;
-        case global::protocol.ActionError.BIDDING_DOES_NOT_EXIST:
+        case global::protocol.ActionError.UNKNOWN_ERROR4:
             ProtoBuf.ProtoWriter.WriteInt32(90, dest);
             break;
-        case global::protocol.ActionError.CANNOT_CANCEL_NOT_YOURS:
+        case global::protocol.ActionError.UNKNOWN_ERROR5:
             ProtoBuf.ProtoWriter.WriteInt32(91, dest);
             break;
-        case global::protocol.ActionError.RIDE_REQUESTER_IS_NOT_IN_GUARDREASON_STATE:
+        case global::protocol.ActionError.UNKNOWN_ERROR6:
             ProtoBuf.ProtoWriter.WriteInt32(92, dest);
             break;
-        case global::protocol.ActionError.RIDE_REQUESTER_EXIT_CONDITION_IS_FALSE:
+        case global::protocol.ActionError.UNKNOWN_ERROR7:
             ProtoBuf.ProtoWriter.WriteInt32(93, dest);
             break;
         // RECIPE_RESOURCE_MISSING at 94 is the highest wire number mapped. A new code needs a
         // matching case in both this switch and the one in Read, or one side throws.
-        case global::protocol.ActionError.RECIPE_RESOURCE_MISSING:
+        case global::protocol.ActionError.UNKNOWN_ERROR8:
             ProtoBuf.ProtoWriter.WriteInt32(94, dest);
             break;
     }
@@ -575,274 +575,274 @@ private static global::protocol.pPutBlockFailedEvent Read(global::protocol.pPutB
                     // Wire 1 decodes to NONE, mirroring the writer. A received 0 is not treated as
                     // NONE.
                     case 1:
-                        error_code_53 = global::protocol.ActionError.NONE;
+                        error_code_53 = global::protocol.ActionError.USER_NOT_LOGGED_IN;
                         break;
                     case 2:
-                        error_code_53 = global::protocol.ActionError.UNKNOWN_ERROR;
+                        error_code_53 = global::protocol.ActionError.ACTION_UNSUPPORTED;
                         break;
                     case 3:
-                        error_code_53 = global::protocol.ActionError.INVALID_TEMPLATE;
+                        error_code_53 = global::protocol.ActionError.INVALID_NICKNAME;
                         break;
                     case 4:
-                        error_code_53 = global::protocol.ActionError.INVALID_CHUNK;
+                        error_code_53 = global::protocol.ActionError.INVALID_DEVICE_ID;
                         break;
                     case 5:
-                        error_code_53 = global::protocol.ActionError.INVALID_BLOCK;
+                        error_code_53 = global::protocol.ActionError.DOUBLE_LOGIN;
                         break;
                     case 7:
-                        error_code_53 = global::protocol.ActionError.NOT_SUBSCRIBED;
+                        error_code_53 = global::protocol.ActionError.BAD_CREDENTIALS;
                         break;
                     case 8:
-                        error_code_53 = global::protocol.ActionError.CHUNK_UNKNOWN;
+                        error_code_53 = global::protocol.ActionError.MAP_NOT_JOINED;
                         break;
                     case 9:
-                        error_code_53 = global::protocol.ActionError.CHUNK_UNAVAILABLE;
+                        error_code_53 = global::protocol.ActionError.DOUBLE_JOIN_MAP;
                         break;
                     case 10:
-                        error_code_53 = global::protocol.ActionError.WORLD_BANNED;
+                        error_code_53 = global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
                         break;
                     case 11:
-                        error_code_53 = global::protocol.ActionError.CHUNK_BANNED;
+                        error_code_53 = global::protocol.ActionError.PLAYER_MOVE_FAILED;
                         break;
                     case 12:
-                        error_code_53 = global::protocol.ActionError.USER_BANNED;
+                        error_code_53 = global::protocol.ActionError.NONSUBSCRIBED_CHUNK;
                         break;
                     case 13:
-                        error_code_53 = global::protocol.ActionError.USER_BLOCK_BANNED;
+                        error_code_53 = global::protocol.ActionError.PUT_BLOCK_FAILED;
                         break;
                     case 14:
-                        error_code_53 = global::protocol.ActionError.BLOCK_TIME_RESTRICTED;
+                        error_code_53 = global::protocol.ActionError.INTERNAL_SERVER;
                         break;
                     case 15:
-                        error_code_53 = global::protocol.ActionError.BLOCK_TYPE_LIMIT;
+                        error_code_53 = global::protocol.ActionError.INVALID_CHAT_MESSAGE;
                         break;
                     case 16:
-                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_RESOURCE;
+                        error_code_53 = global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                         break;
                     case 17:
-                        error_code_53 = global::protocol.ActionError.INVALID_MUTATE_FORMAT;
+                        error_code_53 = global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
                         break;
                     case 18:
-                        error_code_53 = global::protocol.ActionError.RESOURCE_UPGRADE_LIMIT;
+                        error_code_53 = global::protocol.ActionError.CANT_LOGOUT_ON_MAP;
                         break;
                     case 19:
-                        error_code_53 = global::protocol.ActionError.TEMPLATE_UNMATCHED;
+                        error_code_53 = global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                         break;
                     case 20:
-                        error_code_53 = global::protocol.ActionError.BLOCK_ALREADY_REMOVED;
+                        error_code_53 = global::protocol.ActionError.MOVE_STEP_EXCEEDED;
                         break;
                     case 21:
-                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_MINERAL;
+                        error_code_53 = global::protocol.ActionError.INVALID_MOVE_TIME;
                         break;
                     case 22:
-                        error_code_53 = global::protocol.ActionError.BUILD_SOFT_LIMIT;
+                        error_code_53 = global::protocol.ActionError.INVALID_PLAYER_POSITION;
                         break;
                     case 23:
-                        error_code_53 = global::protocol.ActionError.BUILD_HARD_LIMIT;
+                        error_code_53 = global::protocol.ActionError.MOVE_SPEED_EXCEEDED;
                         break;
                     case 24:
-                        error_code_53 = global::protocol.ActionError.HAVE_NO_MONEY;
+                        error_code_53 = global::protocol.ActionError.PURCHASE_LIMIT_REACHED;
                         break;
                     case 25:
-                        error_code_53 = global::protocol.ActionError.BATTLE_LIMIT;
+                        error_code_53 = global::protocol.ActionError.BANNED_USER;
                         break;
                     case 26:
-                        error_code_53 = global::protocol.ActionError.INVALID_RIDE_ID;
+                        error_code_53 = global::protocol.ActionError.PERMANENTLY_BANNED_USER;
                         break;
                     case 27:
-                        error_code_53 = global::protocol.ActionError.OPERATION_NOT_ALLOWED;
+                        error_code_53 = global::protocol.ActionError.BAD_WORD;
                         break;
                     case 28:
-                        error_code_53 = global::protocol.ActionError.NOT_EXIST_TEMPLATE;
+                        error_code_53 = global::protocol.ActionError.SPAWN_ZONE_RESTRICTION;
                         break;
                     case 29:
-                        error_code_53 = global::protocol.ActionError.NOT_POSSIBLE_CONTROL_SPAWN;
+                        error_code_53 = global::protocol.ActionError.INVALID_BLOCK_INDEX;
                         break;
                     case 30:
-                        error_code_53 = global::protocol.ActionError.NOT_POSSIBLE_TERRAFORM_SPAWN;
+                        error_code_53 = global::protocol.ActionError.INVALID_BLOCK_TYPE;
                         break;
                     case 31:
-                        error_code_53 = global::protocol.ActionError.NOT_POSSIBLE_USER_CHARACTER_SPAWN;
+                        error_code_53 = global::protocol.ActionError.INVALID_BLOCK_DATA;
                         break;
                     case 32:
-                        error_code_53 = global::protocol.ActionError.ALREADY_EXIST_PORTALBLOCK;
+                        error_code_53 = global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
                         break;
                     case 33:
-                        error_code_53 = global::protocol.ActionError.IS_NOT_SYSTEM_BLOCK_MINERAL;
+                        error_code_53 = global::protocol.ActionError.BASEMENT_NOT_SPECIFIED;
                         break;
                     case 34:
-                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_PROMOTION_COST;
+                        error_code_53 = global::protocol.ActionError.ILLEGAL_BLOCK_POSITION;
                         break;
                     case 35:
-                        error_code_53 = global::protocol.ActionError.MAX_PROMOTION_LEVEL;
+                        error_code_53 = global::protocol.ActionError.INVALID_BASEMENT;
                         break;
                     case 36:
-                        error_code_53 = global::protocol.ActionError.PORTALBLOCK_DIRECTION_NOT_UNIQUE;
+                        error_code_53 = global::protocol.ActionError.INVALID_PLACEMENT;
                         break;
                     case 37:
-                        error_code_53 = global::protocol.ActionError.NOT_EXIST_USER;
+                        error_code_53 = global::protocol.ActionError.IMMUTABLE_BLOCK;
                         break;
                     case 38:
-                        error_code_53 = global::protocol.ActionError.SELL_PRICE_OUT_OF_RANGE;
+                        error_code_53 = global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
                         break;
                     case 39:
-                        error_code_53 = global::protocol.ActionError.USER_TEMPLATE_ALREADY_USED;
+                        error_code_53 = global::protocol.ActionError.INSUFFICIENT_FUNDS;
                         break;
                     case 40:
-                        error_code_53 = global::protocol.ActionError.TEMPLATE_NOT_ALLOWED;
+                        error_code_53 = global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
                         break;
                     case 42:
-                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_RANK_POINT;
+                        error_code_53 = global::protocol.ActionError.DUPLICATE_TRANSACTION;
                         break;
                     case 43:
-                        error_code_53 = global::protocol.ActionError.DISABLED_TEMPLATE_PERIOD;
+                        error_code_53 = global::protocol.ActionError.USER_NOT_FOUND;
                         break;
                     case 44:
-                        error_code_53 = global::protocol.ActionError.DISABLED_TEMPLATE_RACE;
+                        error_code_53 = global::protocol.ActionError.DB_TRANSACTION_FAILED;
                         break;
                     case 45:
-                        error_code_53 = global::protocol.ActionError.TOO_SMALL_PAYMENT;
+                        error_code_53 = global::protocol.ActionError.ILLEGAL_COINS_VALUE;
                         break;
                     case 46:
-                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_LOVELY_MINERAL;
+                        error_code_53 = global::protocol.ActionError.INVALID_TRANSACTION_ID;
                         break;
                     case 47:
-                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_MANNER_POINT;
+                        error_code_53 = global::protocol.ActionError.FORBIDDEN_RENT_ZONE;
                         break;
                     case 48:
-                        error_code_53 = global::protocol.ActionError.INVALID_SPAWN_ID;
+                        error_code_53 = global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                         break;
                     case 49:
-                        error_code_53 = global::protocol.ActionError.NOT_EXIST_MOVING_WORLD_POSITION;
+                        error_code_53 = global::protocol.ActionError.INVALID_PURCHASE_RECEIPT;
                         break;
                     case 51:
-                        error_code_53 = global::protocol.ActionError.INVALID_CHUNK_POSITION;
+                        error_code_53 = global::protocol.ActionError.INVALID_REQUEST;
                         break;
                     case 52:
-                        error_code_53 = global::protocol.ActionError.RECIPE_RESOURCE_NOT_MATCH;
+                        error_code_53 = global::protocol.ActionError.CONNECTION_ERROR;
                         break;
                     case 53:
-                        error_code_53 = global::protocol.ActionError.RECIPE_RESOURCE_AMOUNT_MISSING;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_USER;
                         break;
                     case 54:
-                        error_code_53 = global::protocol.ActionError.TRANSCEND_OWNERSHIP_SPAWN_NUMBER;
+                        error_code_53 = global::protocol.ActionError.UNUSABLE_BLOCK_USED;
                         break;
                     case 55:
-                        error_code_53 = global::protocol.ActionError.BLOCK_RULE_BREAK;
+                        error_code_53 = global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                         break;
                     case 56:
-                        error_code_53 = global::protocol.ActionError.BUILD_USER_COUNT_REACH_LIMIT;
+                        error_code_53 = global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
                         break;
                     case 57:
-                        error_code_53 = global::protocol.ActionError.BUILD_BLOCKINDEX_COUNT_REACH_LIMIT;
+                        error_code_53 = global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
                         break;
                     case 58:
-                        error_code_53 = global::protocol.ActionError.BUILD_WORLD_BLOCK_COUNT_OVERFLOW;
+                        error_code_53 = global::protocol.ActionError.UPDATE_REQUIRED;
                         break;
                     case 59:
-                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_BUILDER_RESOURCE;
+                        error_code_53 = global::protocol.ActionError.FACEBOOK_REMOTE;
                         break;
                     case 60:
-                        error_code_53 = global::protocol.ActionError.TOO_SMALL_BUILD_INVESTMENT;
+                        error_code_53 = global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
                         break;
                     case 61:
-                        error_code_53 = global::protocol.ActionError.INVALID_BUILDER_ID;
+                        error_code_53 = global::protocol.ActionError.INVALID_TELEPORT_POSITION;
                         break;
                     case 62:
-                        error_code_53 = global::protocol.ActionError.INVALID_RESOURCE_ID;
+                        error_code_53 = global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
                         break;
                     case 63:
-                        error_code_53 = global::protocol.ActionError.CAN_NOT_CREATE_RESOURCE;
+                        error_code_53 = global::protocol.ActionError.TOO_MANY_REQUESTS;
                         break;
                     case 64:
-                        error_code_53 = global::protocol.ActionError.ALREADY_CAPTURED_CHARACTER;
+                        error_code_53 = global::protocol.ActionError.ENTITY_NOT_FOUND;
                         break;
                     case 66:
-                        error_code_53 = global::protocol.ActionError.CAPTURE_BUILDER_RESOURCE_FAILED;
+                        error_code_53 = global::protocol.ActionError.CRAFTING_FAILED;
                         break;
                     case 67:
-                        error_code_53 = global::protocol.ActionError.MAX_LEVEL;
+                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                         break;
                     case 68:
-                        error_code_53 = global::protocol.ActionError.LIMIT_LEVEL;
+                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                         break;
                     case 69:
-                        error_code_53 = global::protocol.ActionError.CAN_NOT_LEVEL_UP_RESOURCE;
+                        error_code_53 = global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                         break;
                     case 70:
-                        error_code_53 = global::protocol.ActionError.INVALID_CHUNK_NOT_GENERATED;
+                        error_code_53 = global::protocol.ActionError.HIT_DISTANCE_EXCEEDED;
                         break;
                     case 71:
-                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_VALUABLE_RESOURCE;
+                        error_code_53 = global::protocol.ActionError.INVALID_VITAL_STATUS;
                         break;
                     case 72:
-                        error_code_53 = global::protocol.ActionError.BUILDER_ID_ALREADY_EXIST_IN_GROUP;
+                        error_code_53 = global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                         break;
                     case 73:
-                        error_code_53 = global::protocol.ActionError.OVER_RESOURCE_MANAGE_COUNT_LIMIT;
+                        error_code_53 = global::protocol.ActionError.PORTAL_IS_UNAVAILABLE;
                         break;
                     case 74:
-                        error_code_53 = global::protocol.ActionError.BUILDER_UNDER_MOUNT_LIMIT;
+                        error_code_53 = global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
                         break;
                     case 75:
-                        error_code_53 = global::protocol.ActionError.CHAIN_BUILDER_ID_ALREADY_EXIST;
+                        error_code_53 = global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                         break;
                     case 76:
-                        error_code_53 = global::protocol.ActionError.CHAIN_INFO_MAX_OVER;
+                        error_code_53 = global::protocol.ActionError.DUPLICATE_NICKNAME;
                         break;
                     case 77:
-                        error_code_53 = global::protocol.ActionError.CHAIN_INFO_NOT_FOUND;
+                        error_code_53 = global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
                         break;
                     case 78:
-                        error_code_53 = global::protocol.ActionError.CAN_NOT_TOGGLE_BUILDER_CHAIN_OPTION;
+                        error_code_53 = global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                         break;
                     case 79:
-                        error_code_53 = global::protocol.ActionError.NOT_EXIST_TARGET_CHARACTER_ID_IN_CHAIN;
+                        error_code_53 = global::protocol.ActionError.OUTDATED_USER_INFO;
                         break;
                     case 80:
-                        error_code_53 = global::protocol.ActionError.CAN_NOT_DELETE_BUILDER_BY_DIE_CANT_BE_DELETED;
+                        error_code_53 = global::protocol.ActionError.ACCOUNT_LIMIT_REACHED;
                         break;
                     case 81:
-                        error_code_53 = global::protocol.ActionError.NOT_EXIST_BUILDER_ID;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
                         break;
                     case 82:
-                        error_code_53 = global::protocol.ActionError.REMOVE_CHARACTER_FAILED;
+                        error_code_53 = global::protocol.ActionError.SKIN_NOT_PURCHASED;
                         break;
                     case 83:
-                        error_code_53 = global::protocol.ActionError.EXCEED_SPAWNING_OBJECT_COUNT_LIMIT;
+                        error_code_53 = global::protocol.ActionError.CHUNK_TITLE_TOO_LONG;
                         break;
                     case 84:
-                        error_code_53 = global::protocol.ActionError.CANNOT_PUT_BLOCK;
+                        error_code_53 = global::protocol.ActionError.IS_NOT_CHUNK_RENTER;
                         break;
                     case 85:
-                        error_code_53 = global::protocol.ActionError.BID_BOARD_BLOCK_INDEX_ERROR;
+                        error_code_53 = global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                         break;
                     case 86:
-                        error_code_53 = global::protocol.ActionError.NOT_ENOUGH_BID_AMOUNT;
+                        error_code_53 = global::protocol.ActionError.DUPLICATE_TASK_REWARDING;
                         break;
                     case 87:
-                        error_code_53 = global::protocol.ActionError.ALREADY_BIDDED;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_ERROR1;
                         break;
                     case 88:
-                        error_code_53 = global::protocol.ActionError.CANNOT_BID_TO_SELF;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_ERROR2;
                         break;
                     case 89:
-                        error_code_53 = global::protocol.ActionError.TEMPLATE_ALREADY_SELLING;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_ERROR3;
                         break;
                     case 90:
-                        error_code_53 = global::protocol.ActionError.BIDDING_DOES_NOT_EXIST;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_ERROR4;
                         break;
                     case 91:
-                        error_code_53 = global::protocol.ActionError.CANNOT_CANCEL_NOT_YOURS;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_ERROR5;
                         break;
                     case 92:
-                        error_code_53 = global::protocol.ActionError.RIDE_REQUESTER_IS_NOT_IN_GUARDREASON_STATE;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_ERROR6;
                         break;
                     case 93:
-                        error_code_53 = global::protocol.ActionError.RIDE_REQUESTER_EXIT_CONDITION_IS_FALSE;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_ERROR7;
                         break;
                     case 94:
-                        error_code_53 = global::protocol.ActionError.RECIPE_RESOURCE_MISSING;
+                        error_code_53 = global::protocol.ActionError.UNKNOWN_ERROR8;
                         break;
                 }
                 // The assignment happens only after a successful mapping. If field 1 repeats, the

@@ -19,274 +19,274 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel
         // and 65 have no member here, so they are never written.
         switch (c193)
         {
-            case global::protocol.ActionError.ActionSucceeded:
+            case global::protocol.ActionError.USER_NOT_LOGGED_IN:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)1, b);
                 break;
-            case global::protocol.ActionError.ActionFailed:
+            case global::protocol.ActionError.ACTION_UNSUPPORTED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)2, b);
                 break;
-            case global::protocol.ActionError.PublisherSitePurchaseLimitReached:
+            case global::protocol.ActionError.INVALID_NICKNAME:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)3, b);
                 break;
-            case global::protocol.ActionError.VirtualCurrencyDepositLimitReached:
+            case global::protocol.ActionError.INVALID_DEVICE_ID:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)4, b);
                 break;
-            case global::protocol.ActionError.AccountModified:
+            case global::protocol.ActionError.DOUBLE_LOGIN:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)5, b);
                 break;
-            case global::protocol.ActionError.InsufficientBalance:
+            case global::protocol.ActionError.BAD_CREDENTIALS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)7, b);
                 break;
-            case global::protocol.ActionError.OperationNotAllowed:
+            case global::protocol.ActionError.MAP_NOT_JOINED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)8, b);
                 break;
-            case global::protocol.ActionError.LocationBanned:
+            case global::protocol.ActionError.DOUBLE_JOIN_MAP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)9, b);
                 break;
-            case global::protocol.ActionError.InternalServerError:
+            case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)10, b);
                 break;
-            case global::protocol.ActionError.UnknownError:
+            case global::protocol.ActionError.PLAYER_MOVE_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)11, b);
                 break;
-            case global::protocol.ActionError.UserDoesNotExist:
+            case global::protocol.ActionError.NONSUBSCRIBED_CHUNK:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)12, b);
                 break;
-            case global::protocol.ActionError.AccessTokenInvalid:
+            case global::protocol.ActionError.PUT_BLOCK_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)13, b);
                 break;
-            case global::protocol.ActionError.InvalidParameters:
+            case global::protocol.ActionError.INTERNAL_SERVER:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)14, b);
                 break;
-            case global::protocol.ActionError.UserBanned:
+            case global::protocol.ActionError.INVALID_CHAT_MESSAGE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)15, b);
                 break;
-            case global::protocol.ActionError.UserDeleted:
+            case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)16, b);
                 break;
-            case global::protocol.ActionError.UserPrivilegesInsufficient:
+            case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)17, b);
                 break;
-            case global::protocol.ActionError.RateLimitReached:
+            case global::protocol.ActionError.CANT_LOGOUT_ON_MAP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)18, b);
                 break;
-            case global::protocol.ActionError.ApplicationVersionRestricted:
+            case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)19, b);
                 break;
-            case global::protocol.ActionError.RateLimitResetToken:
+            case global::protocol.ActionError.MOVE_STEP_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)20, b);
                 break;
-            case global::protocol.ActionError.AuthorizationTokenInvalid:
+            case global::protocol.ActionError.INVALID_MOVE_TIME:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)21, b);
                 break;
-            case global::protocol.ActionError.TransactionVerificationTokenInvalid:
+            case global::protocol.ActionError.INVALID_PLAYER_POSITION:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)22, b);
                 break;
-            case global::protocol.ActionError.MapAlreadyPublished:
+            case global::protocol.ActionError.MOVE_SPEED_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)23, b);
                 break;
-            case global::protocol.ActionError.UploadInvaild:
+            case global::protocol.ActionError.PURCHASE_LIMIT_REACHED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)24, b);
                 break;
-            case global::protocol.ActionError.MapIsPublished:
+            case global::protocol.ActionError.BANNED_USER:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)25, b);
                 break;
-            case global::protocol.ActionError.MapStageInvalid:
+            case global::protocol.ActionError.PERMANENTLY_BANNED_USER:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)26, b);
                 break;
-            case global::protocol.ActionError.MapSubmissionBanned:
+            case global::protocol.ActionError.BAD_WORD:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)27, b);
                 break;
-            case global::protocol.ActionError.MapSubmissionAssetMissing:
+            case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)28, b);
                 break;
-            case global::protocol.ActionError.MapSubmissionValidationFailed:
+            case global::protocol.ActionError.INVALID_BLOCK_INDEX:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)29, b);
                 break;
-            case global::protocol.ActionError.MapProtectedByAsset:
+            case global::protocol.ActionError.INVALID_BLOCK_TYPE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)30, b);
                 break;
-            case global::protocol.ActionError.UserIsModeratedOrHellbanned:
+            case global::protocol.ActionError.INVALID_BLOCK_DATA:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)31, b);
                 break;
-            case global::protocol.ActionError.ModerationReasonInvalid:
+            case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)32, b);
                 break;
-            case global::protocol.ActionError.UserIsModerated:
+            case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)33, b);
                 break;
-            case global::protocol.ActionError.UserCannotReceiveKarma:
+            case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)34, b);
                 break;
-            case global::protocol.ActionError.UploadInProgress:
+            case global::protocol.ActionError.INVALID_BASEMENT:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)35, b);
                 break;
-            case global::protocol.ActionError.ModerationPurchaseTypeInvalid:
+            case global::protocol.ActionError.INVALID_PLACEMENT:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)36, b);
                 break;
-            case global::protocol.ActionError.ModerationPurchaseExists:
+            case global::protocol.ActionError.IMMUTABLE_BLOCK:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)37, b);
                 break;
-            case global::protocol.ActionError.ModerationHasNoLiftDate:
+            case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)38, b);
                 break;
-            case global::protocol.ActionError.ModerationInvalidAmount:
+            case global::protocol.ActionError.INSUFFICIENT_FUNDS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)39, b);
                 break;
-            case global::protocol.ActionError.UrlNotLive:
+            case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)40, b);
                 break;
-            case global::protocol.ActionError.AlreadyDone:
+            case global::protocol.ActionError.DUPLICATE_TRANSACTION:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)42, b);
                 break;
-            case global::protocol.ActionError.UnresolvedFilters:
+            case global::protocol.ActionError.USER_NOT_FOUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)43, b);
                 break;
-            case global::protocol.ActionError.SmtpMailError:
+            case global::protocol.ActionError.DB_TRANSACTION_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)44, b);
                 break;
-            case global::protocol.ActionError.AccessSmtpError:
+            case global::protocol.ActionError.ILLEGAL_COINS_VALUE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)45, b);
                 break;
-            case global::protocol.ActionError.UnassignedNetworkError:
+            case global::protocol.ActionError.INVALID_TRANSACTION_ID:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)46, b);
                 break;
-            case global::protocol.ActionError.NodesNotConnected:
+            case global::protocol.ActionError.FORBIDDEN_RENT_ZONE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)47, b);
                 break;
-            case global::protocol.ActionError.InvalidLobYelModifier:
+            case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)48, b);
                 break;
-            case global::protocol.ActionError.TargetServerMapListFull:
+            case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)49, b);
                 break;
-            case global::protocol.ActionError.MultiServiceError:
+            case global::protocol.ActionError.INVALID_REQUEST:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)51, b);
                 break;
-            case global::protocol.ActionError.FacebookLinkedAccountRequired:
+            case global::protocol.ActionError.CONNECTION_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)52, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrAccessTokenInvalid:
+            case global::protocol.ActionError.UNKNOWN_USER:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)53, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrEvacuate:
+            case global::protocol.ActionError.UNUSABLE_BLOCK_USED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)54, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrServerForbiddedHomeInstance:
+            case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)55, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrServerForbiddenInstance:
+            case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)56, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrServerEvacuating:
+            case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)57, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrUnexpectedServer:
+            case global::protocol.ActionError.UPDATE_REQUIRED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)58, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrVerifyPrivileges:
+            case global::protocol.ActionError.FACEBOOK_REMOTE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)59, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrSiteBanned:
+            case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)60, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrSiteMax:
+            case global::protocol.ActionError.INVALID_TELEPORT_POSITION:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)61, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrSiteMaxUser:
+            case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)62, b);
                 break;
-            case global::protocol.ActionError.SetLocationErrServerFull:
+            case global::protocol.ActionError.TOO_MANY_REQUESTS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)63, b);
                 break;
-            case global::protocol.ActionError.SetLocationUpdateFailed:
+            case global::protocol.ActionError.ENTITY_NOT_FOUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)64, b);
                 break;
-            case global::protocol.ActionError.DeleteLocationUserServerMismatch:
+            case global::protocol.ActionError.CRAFTING_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)66, b);
                 break;
-            case global::protocol.ActionError.RestoreFailedBadSecret:
+            case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)67, b);
                 break;
-            case global::protocol.ActionError.RestoreFailedMissingSecret:
+            case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)68, b);
                 break;
-            case global::protocol.ActionError.SyncMalformed:
+            case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)69, b);
                 break;
-            case global::protocol.ActionError.SyncInvalidRequest:
+            case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)70, b);
                 break;
-            case global::protocol.ActionError.SyncSourceServerError:
+            case global::protocol.ActionError.INVALID_VITAL_STATUS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)71, b);
                 break;
-            case global::protocol.ActionError.SyncTargetServerError:
+            case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)72, b);
                 break;
-            case global::protocol.ActionError.SyncBadRequest:
+            case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)73, b);
                 break;
-            case global::protocol.ActionError.SyncConnFail:
+            case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)74, b);
                 break;
-            case global::protocol.ActionError.SyncFwdFail:
+            case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)75, b);
                 break;
-            case global::protocol.ActionError.SyncNoPlayers:
+            case global::protocol.ActionError.DUPLICATE_NICKNAME:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)76, b);
                 break;
-            case global::protocol.ActionError.EvacuationSetFail:
+            case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)77, b);
                 break;
-            case global::protocol.ActionError.EvacuationTokenMismatch:
+            case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)78, b);
                 break;
-            case global::protocol.ActionError.EvacuationAlreadyRequested:
+            case global::protocol.ActionError.OUTDATED_USER_INFO:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)79, b);
                 break;
-            case global::protocol.ActionError.EvacuationClearFail:
+            case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)80, b);
                 break;
-            case global::protocol.ActionError.ParamShutdownSecondsMissing:
+            case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)81, b);
                 break;
-            case global::protocol.ActionError.ParamRestartDelayMissing:
+            case global::protocol.ActionError.SKIN_NOT_PURCHASED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)82, b);
                 break;
-            case global::protocol.ActionError.SetUserRestrictionsNullRestrictionType:
+            case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)83, b);
                 break;
-            case global::protocol.ActionError.SetUserRestrictionsInvalidLiftDate:
+            case global::protocol.ActionError.IS_NOT_CHUNK_RENTER:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)84, b);
                 break;
-            case global::protocol.ActionError.CkFailed:
+            case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)85, b);
                 break;
-            case global::protocol.ActionError.KEvtFailed:
+            case global::protocol.ActionError.DUPLICATE_TASK_REWARDING:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)86, b);
                 break;
-            case global::protocol.ActionError.SetRoleNull:
+            case global::protocol.ActionError.UNKNOWN_ERROR1:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)87, b);
                 break;
-            case global::protocol.ActionError.SetRoleInvalid:
+            case global::protocol.ActionError.UNKNOWN_ERROR2:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)88, b);
                 break;
-            case global::protocol.ActionError.SetPasswordLoginError:
+            case global::protocol.ActionError.UNKNOWN_ERROR3:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)89, b);
                 break;
-            case global::protocol.ActionError.SetPasswordAlreadySet:
+            case global::protocol.ActionError.UNKNOWN_ERROR4:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)90, b);
                 break;
-            case global::protocol.ActionError.GetAccountDetailsTokenRequired:
+            case global::protocol.ActionError.UNKNOWN_ERROR5:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)91, b);
                 break;
-            case global::protocol.ActionError.GetAccountDetailsAlreadyShared:
+            case global::protocol.ActionError.UNKNOWN_ERROR6:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)92, b);
                 break;
-            case global::protocol.ActionError.GetAccountDetailsSecurityError:
+            case global::protocol.ActionError.UNKNOWN_ERROR7:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)93, b);
                 break;
-            case global::protocol.ActionError.GetAccountDetailsMalformedRequest:
+            case global::protocol.ActionError.UNKNOWN_ERROR8:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)94, b);
                 break;
             // Any enum value without a case, such as a value cast from an unmapped integer, throws
@@ -329,274 +329,274 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel
                         switch ((int)c193)
                         {
                             case 1:
-                                pending = global::protocol.ActionError.ActionSucceeded;
+                                pending = global::protocol.ActionError.USER_NOT_LOGGED_IN;
                                 break;
                             case 2:
-                                pending = global::protocol.ActionError.ActionFailed;
+                                pending = global::protocol.ActionError.ACTION_UNSUPPORTED;
                                 break;
                             case 3:
-                                pending = global::protocol.ActionError.PublisherSitePurchaseLimitReached;
+                                pending = global::protocol.ActionError.INVALID_NICKNAME;
                                 break;
                             case 4:
-                                pending = global::protocol.ActionError.VirtualCurrencyDepositLimitReached;
+                                pending = global::protocol.ActionError.INVALID_DEVICE_ID;
                                 break;
                             case 5:
-                                pending = global::protocol.ActionError.AccountModified;
+                                pending = global::protocol.ActionError.DOUBLE_LOGIN;
                                 break;
                             case 7:
-                                pending = global::protocol.ActionError.InsufficientBalance;
+                                pending = global::protocol.ActionError.BAD_CREDENTIALS;
                                 break;
                             case 8:
-                                pending = global::protocol.ActionError.OperationNotAllowed;
+                                pending = global::protocol.ActionError.MAP_NOT_JOINED;
                                 break;
                             case 9:
-                                pending = global::protocol.ActionError.LocationBanned;
+                                pending = global::protocol.ActionError.DOUBLE_JOIN_MAP;
                                 break;
                             case 10:
-                                pending = global::protocol.ActionError.InternalServerError;
+                                pending = global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
                                 break;
                             case 11:
-                                pending = global::protocol.ActionError.UnknownError;
+                                pending = global::protocol.ActionError.PLAYER_MOVE_FAILED;
                                 break;
                             case 12:
-                                pending = global::protocol.ActionError.UserDoesNotExist;
+                                pending = global::protocol.ActionError.NONSUBSCRIBED_CHUNK;
                                 break;
                             case 13:
-                                pending = global::protocol.ActionError.AccessTokenInvalid;
+                                pending = global::protocol.ActionError.PUT_BLOCK_FAILED;
                                 break;
                             case 14:
-                                pending = global::protocol.ActionError.InvalidParameters;
+                                pending = global::protocol.ActionError.INTERNAL_SERVER;
                                 break;
                             case 15:
-                                pending = global::protocol.ActionError.UserBanned;
+                                pending = global::protocol.ActionError.INVALID_CHAT_MESSAGE;
                                 break;
                             case 16:
-                                pending = global::protocol.ActionError.UserDeleted;
+                                pending = global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                                 break;
                             case 17:
-                                pending = global::protocol.ActionError.UserPrivilegesInsufficient;
+                                pending = global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
                                 break;
                             case 18:
-                                pending = global::protocol.ActionError.RateLimitReached;
+                                pending = global::protocol.ActionError.CANT_LOGOUT_ON_MAP;
                                 break;
                             case 19:
-                                pending = global::protocol.ActionError.ApplicationVersionRestricted;
+                                pending = global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                                 break;
                             case 20:
-                                pending = global::protocol.ActionError.RateLimitResetToken;
+                                pending = global::protocol.ActionError.MOVE_STEP_EXCEEDED;
                                 break;
                             case 21:
-                                pending = global::protocol.ActionError.AuthorizationTokenInvalid;
+                                pending = global::protocol.ActionError.INVALID_MOVE_TIME;
                                 break;
                             case 22:
-                                pending = global::protocol.ActionError.TransactionVerificationTokenInvalid;
+                                pending = global::protocol.ActionError.INVALID_PLAYER_POSITION;
                                 break;
                             case 23:
-                                pending = global::protocol.ActionError.MapAlreadyPublished;
+                                pending = global::protocol.ActionError.MOVE_SPEED_EXCEEDED;
                                 break;
                             case 24:
-                                pending = global::protocol.ActionError.UploadInvaild;
+                                pending = global::protocol.ActionError.PURCHASE_LIMIT_REACHED;
                                 break;
                             case 25:
-                                pending = global::protocol.ActionError.MapIsPublished;
+                                pending = global::protocol.ActionError.BANNED_USER;
                                 break;
                             case 26:
-                                pending = global::protocol.ActionError.MapStageInvalid;
+                                pending = global::protocol.ActionError.PERMANENTLY_BANNED_USER;
                                 break;
                             case 27:
-                                pending = global::protocol.ActionError.MapSubmissionBanned;
+                                pending = global::protocol.ActionError.BAD_WORD;
                                 break;
                             case 28:
-                                pending = global::protocol.ActionError.MapSubmissionAssetMissing;
+                                pending = global::protocol.ActionError.SPAWN_ZONE_RESTRICTION;
                                 break;
                             case 29:
-                                pending = global::protocol.ActionError.MapSubmissionValidationFailed;
+                                pending = global::protocol.ActionError.INVALID_BLOCK_INDEX;
                                 break;
                             case 30:
-                                pending = global::protocol.ActionError.MapProtectedByAsset;
+                                pending = global::protocol.ActionError.INVALID_BLOCK_TYPE;
                                 break;
                             case 31:
-                                pending = global::protocol.ActionError.UserIsModeratedOrHellbanned;
+                                pending = global::protocol.ActionError.INVALID_BLOCK_DATA;
                                 break;
                             case 32:
-                                pending = global::protocol.ActionError.ModerationReasonInvalid;
+                                pending = global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
                                 break;
                             case 33:
-                                pending = global::protocol.ActionError.UserIsModerated;
+                                pending = global::protocol.ActionError.BASEMENT_NOT_SPECIFIED;
                                 break;
                             case 34:
-                                pending = global::protocol.ActionError.UserCannotReceiveKarma;
+                                pending = global::protocol.ActionError.ILLEGAL_BLOCK_POSITION;
                                 break;
                             case 35:
-                                pending = global::protocol.ActionError.UploadInProgress;
+                                pending = global::protocol.ActionError.INVALID_BASEMENT;
                                 break;
                             case 36:
-                                pending = global::protocol.ActionError.ModerationPurchaseTypeInvalid;
+                                pending = global::protocol.ActionError.INVALID_PLACEMENT;
                                 break;
                             case 37:
-                                pending = global::protocol.ActionError.ModerationPurchaseExists;
+                                pending = global::protocol.ActionError.IMMUTABLE_BLOCK;
                                 break;
                             case 38:
-                                pending = global::protocol.ActionError.ModerationHasNoLiftDate;
+                                pending = global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
                                 break;
                             case 39:
-                                pending = global::protocol.ActionError.ModerationInvalidAmount;
+                                pending = global::protocol.ActionError.INSUFFICIENT_FUNDS;
                                 break;
                             case 40:
-                                pending = global::protocol.ActionError.UrlNotLive;
+                                pending = global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
                                 break;
                             case 42:
-                                pending = global::protocol.ActionError.AlreadyDone;
+                                pending = global::protocol.ActionError.DUPLICATE_TRANSACTION;
                                 break;
                             case 43:
-                                pending = global::protocol.ActionError.UnresolvedFilters;
+                                pending = global::protocol.ActionError.USER_NOT_FOUND;
                                 break;
                             case 44:
-                                pending = global::protocol.ActionError.SmtpMailError;
+                                pending = global::protocol.ActionError.DB_TRANSACTION_FAILED;
                                 break;
                             case 45:
-                                pending = global::protocol.ActionError.AccessSmtpError;
+                                pending = global::protocol.ActionError.ILLEGAL_COINS_VALUE;
                                 break;
                             case 46:
-                                pending = global::protocol.ActionError.UnassignedNetworkError;
+                                pending = global::protocol.ActionError.INVALID_TRANSACTION_ID;
                                 break;
                             case 47:
-                                pending = global::protocol.ActionError.NodesNotConnected;
+                                pending = global::protocol.ActionError.FORBIDDEN_RENT_ZONE;
                                 break;
                             case 48:
-                                pending = global::protocol.ActionError.InvalidLobYelModifier;
+                                pending = global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                                 break;
                             case 49:
-                                pending = global::protocol.ActionError.TargetServerMapListFull;
+                                pending = global::protocol.ActionError.INVALID_PURCHASE_RECEIPT;
                                 break;
                             case 51:
-                                pending = global::protocol.ActionError.MultiServiceError;
+                                pending = global::protocol.ActionError.INVALID_REQUEST;
                                 break;
                             case 52:
-                                pending = global::protocol.ActionError.FacebookLinkedAccountRequired;
+                                pending = global::protocol.ActionError.CONNECTION_ERROR;
                                 break;
                             case 53:
-                                pending = global::protocol.ActionError.SetLocationErrAccessTokenInvalid;
+                                pending = global::protocol.ActionError.UNKNOWN_USER;
                                 break;
                             case 54:
-                                pending = global::protocol.ActionError.SetLocationErrEvacuate;
+                                pending = global::protocol.ActionError.UNUSABLE_BLOCK_USED;
                                 break;
                             case 55:
-                                pending = global::protocol.ActionError.SetLocationErrServerForbiddedHomeInstance;
+                                pending = global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                                 break;
                             case 56:
-                                pending = global::protocol.ActionError.SetLocationErrServerForbiddenInstance;
+                                pending = global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
                                 break;
                             case 57:
-                                pending = global::protocol.ActionError.SetLocationErrServerEvacuating;
+                                pending = global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
                                 break;
                             case 58:
-                                pending = global::protocol.ActionError.SetLocationErrUnexpectedServer;
+                                pending = global::protocol.ActionError.UPDATE_REQUIRED;
                                 break;
                             case 59:
-                                pending = global::protocol.ActionError.SetLocationErrVerifyPrivileges;
+                                pending = global::protocol.ActionError.FACEBOOK_REMOTE;
                                 break;
                             case 60:
-                                pending = global::protocol.ActionError.SetLocationErrSiteBanned;
+                                pending = global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
                                 break;
                             case 61:
-                                pending = global::protocol.ActionError.SetLocationErrSiteMax;
+                                pending = global::protocol.ActionError.INVALID_TELEPORT_POSITION;
                                 break;
                             case 62:
-                                pending = global::protocol.ActionError.SetLocationErrSiteMaxUser;
+                                pending = global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
                                 break;
                             case 63:
-                                pending = global::protocol.ActionError.SetLocationErrServerFull;
+                                pending = global::protocol.ActionError.TOO_MANY_REQUESTS;
                                 break;
                             case 64:
-                                pending = global::protocol.ActionError.SetLocationUpdateFailed;
+                                pending = global::protocol.ActionError.ENTITY_NOT_FOUND;
                                 break;
                             case 66:
-                                pending = global::protocol.ActionError.DeleteLocationUserServerMismatch;
+                                pending = global::protocol.ActionError.CRAFTING_FAILED;
                                 break;
                             case 67:
-                                pending = global::protocol.ActionError.RestoreFailedBadSecret;
+                                pending = global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                                 break;
                             case 68:
-                                pending = global::protocol.ActionError.RestoreFailedMissingSecret;
+                                pending = global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                                 break;
                             case 69:
-                                pending = global::protocol.ActionError.SyncMalformed;
+                                pending = global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                                 break;
                             case 70:
-                                pending = global::protocol.ActionError.SyncInvalidRequest;
+                                pending = global::protocol.ActionError.HIT_DISTANCE_EXCEEDED;
                                 break;
                             case 71:
-                                pending = global::protocol.ActionError.SyncSourceServerError;
+                                pending = global::protocol.ActionError.INVALID_VITAL_STATUS;
                                 break;
                             case 72:
-                                pending = global::protocol.ActionError.SyncTargetServerError;
+                                pending = global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                                 break;
                             case 73:
-                                pending = global::protocol.ActionError.SyncBadRequest;
+                                pending = global::protocol.ActionError.PORTAL_IS_UNAVAILABLE;
                                 break;
                             case 74:
-                                pending = global::protocol.ActionError.SyncConnFail;
+                                pending = global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
                                 break;
                             case 75:
-                                pending = global::protocol.ActionError.SyncFwdFail;
+                                pending = global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                                 break;
                             case 76:
-                                pending = global::protocol.ActionError.SyncNoPlayers;
+                                pending = global::protocol.ActionError.DUPLICATE_NICKNAME;
                                 break;
                             case 77:
-                                pending = global::protocol.ActionError.EvacuationSetFail;
+                                pending = global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
                                 break;
                             case 78:
-                                pending = global::protocol.ActionError.EvacuationTokenMismatch;
+                                pending = global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                                 break;
                             case 79:
-                                pending = global::protocol.ActionError.EvacuationAlreadyRequested;
+                                pending = global::protocol.ActionError.OUTDATED_USER_INFO;
                                 break;
                             case 80:
-                                pending = global::protocol.ActionError.EvacuationClearFail;
+                                pending = global::protocol.ActionError.ACCOUNT_LIMIT_REACHED;
                                 break;
                             case 81:
-                                pending = global::protocol.ActionError.ParamShutdownSecondsMissing;
+                                pending = global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
                                 break;
                             case 82:
-                                pending = global::protocol.ActionError.ParamRestartDelayMissing;
+                                pending = global::protocol.ActionError.SKIN_NOT_PURCHASED;
                                 break;
                             case 83:
-                                pending = global::protocol.ActionError.SetUserRestrictionsNullRestrictionType;
+                                pending = global::protocol.ActionError.CHUNK_TITLE_TOO_LONG;
                                 break;
                             case 84:
-                                pending = global::protocol.ActionError.SetUserRestrictionsInvalidLiftDate;
+                                pending = global::protocol.ActionError.IS_NOT_CHUNK_RENTER;
                                 break;
                             case 85:
-                                pending = global::protocol.ActionError.CkFailed;
+                                pending = global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                                 break;
                             case 86:
-                                pending = global::protocol.ActionError.KEvtFailed;
+                                pending = global::protocol.ActionError.DUPLICATE_TASK_REWARDING;
                                 break;
                             case 87:
-                                pending = global::protocol.ActionError.SetRoleNull;
+                                pending = global::protocol.ActionError.UNKNOWN_ERROR1;
                                 break;
                             case 88:
-                                pending = global::protocol.ActionError.SetRoleInvalid;
+                                pending = global::protocol.ActionError.UNKNOWN_ERROR2;
                                 break;
                             case 89:
-                                pending = global::protocol.ActionError.SetPasswordLoginError;
+                                pending = global::protocol.ActionError.UNKNOWN_ERROR3;
                                 break;
                             case 90:
-                                pending = global::protocol.ActionError.SetPasswordAlreadySet;
+                                pending = global::protocol.ActionError.UNKNOWN_ERROR4;
                                 break;
                             case 91:
-                                pending = global::protocol.ActionError.GetAccountDetailsTokenRequired;
+                                pending = global::protocol.ActionError.UNKNOWN_ERROR5;
                                 break;
                             case 92:
-                                pending = global::protocol.ActionError.GetAccountDetailsAlreadyShared;
+                                pending = global::protocol.ActionError.UNKNOWN_ERROR6;
                                 break;
                             case 93:
-                                pending = global::protocol.ActionError.GetAccountDetailsSecurityError;
+                                pending = global::protocol.ActionError.UNKNOWN_ERROR7;
                                 break;
                             case 94:
-                                pending = global::protocol.ActionError.GetAccountDetailsMalformedRequest;
+                                pending = global::protocol.ActionError.UNKNOWN_ERROR8;
                                 break;
                             // An unmapped wire number throws, so the message fails to read instead
                             // of carrying an undefined enum value.
@@ -726,37 +726,37 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel
         // and wire value 0 is never produced.
         switch (c195)
         {
-            case global::protocol.pPayableTaskType.TASK_INVALID:
+            case global::protocol.pPayableTaskType.SPONSORED_VIDEO:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)1, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_WORLD_TAG:
+            case global::protocol.pPayableTaskType.TWITTER_POST:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)2, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_WORLD_HOST:
+            case global::protocol.pPayableTaskType.TWITTER_FOLLOW:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)3, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_AVATAR_ALPHA:
+            case global::protocol.pPayableTaskType.FACEBOOK_POST:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)4, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_AVATAR_BETA:
+            case global::protocol.pPayableTaskType.FACEBOOK_LIKE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)5, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_AVATAR_CHANGER:
+            case global::protocol.pPayableTaskType.YOUTUBE:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)6, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_PHOTO_FROM_MAP:
+            case global::protocol.pPayableTaskType.COMMUNITY:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)7, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_PLAY_MAP:
+            case global::protocol.pPayableTaskType.GOOGLE_PLUS:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)8, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_PUBLISH_MAP:
+            case global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK1:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)9, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_REMIX_MAP:
+            case global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK2:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)10, b);
                 break;
-            case global::protocol.pPayableTaskType.TASK_SUBSCRIBE:
+            case global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK3:
                 global::ProtoBuf.ProtoWriter.WriteInt32((Int32)11, b);
                 break;
             // An enum value outside the eleven mapped members throws here instead of sending an

@@ -18,274 +18,274 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
         // table only either throws on write or throws on read.
         switch (actionError)
         {
-            case protocol.ActionError.ACTION_INVALID:
+            case protocol.ActionError.USER_NOT_LOGGED_IN:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case protocol.ActionError.ENTITY_ALREADY_EXISTS:
+            case protocol.ActionError.ACTION_UNSUPPORTED:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
-            case protocol.ActionError.ENTITY_NOT_FOUND:
+            case protocol.ActionError.INVALID_NICKNAME:
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
-            case protocol.ActionError.ENTITY_INSTANCED:
+            case protocol.ActionError.INVALID_DEVICE_ID:
                 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                 break;
-            case protocol.ActionError.ENTITY_NOT_INSTANCED:
+            case protocol.ActionError.DOUBLE_LOGIN:
                 ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                 break;
-            case protocol.ActionError.SERVER_ERROR:
+            case protocol.ActionError.BAD_CREDENTIALS:
                 ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                 break;
-            case protocol.ActionError.PLAYER_INSIDE_SHAPE:
+            case protocol.ActionError.MAP_NOT_JOINED:
                 ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                 break;
-            case protocol.ActionError.DUPE_ERROR:
+            case protocol.ActionError.DOUBLE_JOIN_MAP:
                 ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                 break;
-            case protocol.ActionError.NOT_ENOUGH_BLOCKS:
+            case protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                 break;
-            case protocol.ActionError.NOT_ENOUGH_COINS:
+            case protocol.ActionError.PLAYER_MOVE_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                 break;
-            case protocol.ActionError.UPGRADE_LEVEL_OUT_OF_RANGE:
+            case protocol.ActionError.NONSUBSCRIBED_CHUNK:
                 ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                 break;
-            case protocol.ActionError.SHAPE_TOO_MANY_CORNERS:
+            case protocol.ActionError.PUT_BLOCK_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                 break;
-            case protocol.ActionError.RENAME_PERMISSION_FAILURE:
+            case protocol.ActionError.INTERNAL_SERVER:
                 ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                 break;
-            case protocol.ActionError.SELECTED_PLAYER_NOT_IN_GROUP:
+            case protocol.ActionError.INVALID_CHAT_MESSAGE:
                 ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                 break;
-            case protocol.ActionError.DELETE_PERMISSION_FAILURE:
+            case protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
                 ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                 break;
-            case protocol.ActionError.SHAPE_DOES_NOT_FOLLOW_PATH:
+            case protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
                 ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                 break;
-            case protocol.ActionError.GATE_NOT_CLOSED_WHEN_SET_INTERACTING:
+            case protocol.ActionError.CANT_LOGOUT_ON_MAP:
                 ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                 break;
-            case protocol.ActionError.SHAPE_TOO_CLOSE:
+            case protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
                 ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                 break;
-            case protocol.ActionError.LAST_ACTION_FAILED:
+            case protocol.ActionError.MOVE_STEP_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                 break;
-            case protocol.ActionError.INVENTORY_AT_MAX_BLOCK_COUNT:
+            case protocol.ActionError.INVALID_MOVE_TIME:
                 ProtoBuf.ProtoWriter.WriteInt32(21, writer);
                 break;
-            case protocol.ActionError.MAXED_BUDDY_METERS:
+            case protocol.ActionError.INVALID_PLAYER_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(22, writer);
                 break;
-            case protocol.ActionError.NOT_ENOUGH_CRYSTALS:
+            case protocol.ActionError.MOVE_SPEED_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(23, writer);
                 break;
-            case protocol.ActionError.BUDDY_NOT_INSTANCED:
+            case protocol.ActionError.PURCHASE_LIMIT_REACHED:
                 ProtoBuf.ProtoWriter.WriteInt32(24, writer);
                 break;
-            case protocol.ActionError.BUDDY_NOT_APPLIED:
+            case protocol.ActionError.BANNED_USER:
                 ProtoBuf.ProtoWriter.WriteInt32(25, writer);
                 break;
-            case protocol.ActionError.CANT_MOVE_STATIONARY_BUDDY:
+            case protocol.ActionError.PERMANENTLY_BANNED_USER:
                 ProtoBuf.ProtoWriter.WriteInt32(26, writer);
                 break;
-            case protocol.ActionError.WRITE_FAIL:
+            case protocol.ActionError.BAD_WORD:
                 ProtoBuf.ProtoWriter.WriteInt32(27, writer);
                 break;
-            case protocol.ActionError.BUDDY_NOT_IDLE:
+            case protocol.ActionError.SPAWN_ZONE_RESTRICTION:
                 ProtoBuf.ProtoWriter.WriteInt32(28, writer);
                 break;
-            case protocol.ActionError.BUDDY_BUSY:
+            case protocol.ActionError.INVALID_BLOCK_INDEX:
                 ProtoBuf.ProtoWriter.WriteInt32(29, writer);
                 break;
-            case protocol.ActionError.RESTORE_FAIL:
+            case protocol.ActionError.INVALID_BLOCK_TYPE:
                 ProtoBuf.ProtoWriter.WriteInt32(30, writer);
                 break;
-            case protocol.ActionError.CUSTOM_BLOCK_INVALID:
+            case protocol.ActionError.INVALID_BLOCK_DATA:
                 ProtoBuf.ProtoWriter.WriteInt32(31, writer);
                 break;
-            case protocol.ActionError.NOT_ENOUGH_COMPLETED_MISSIONS:
+            case protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(32, writer);
                 break;
-            case protocol.ActionError.MISSION_NOT_UNLOCKED:
+            case protocol.ActionError.BASEMENT_NOT_SPECIFIED:
                 ProtoBuf.ProtoWriter.WriteInt32(33, writer);
                 break;
-            case protocol.ActionError.USERNAME_INVALID:
+            case protocol.ActionError.ILLEGAL_BLOCK_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(34, writer);
                 break;
-            case protocol.ActionError.CANT_LINK_FACEBOOK:
+            case protocol.ActionError.INVALID_BASEMENT:
                 ProtoBuf.ProtoWriter.WriteInt32(35, writer);
                 break;
-            case protocol.ActionError.GROUP_NO_LONGER_VALID:
+            case protocol.ActionError.INVALID_PLACEMENT:
                 ProtoBuf.ProtoWriter.WriteInt32(36, writer);
                 break;
-            case protocol.ActionError.NOT_IN_GROUP:
+            case protocol.ActionError.IMMUTABLE_BLOCK:
                 ProtoBuf.ProtoWriter.WriteInt32(37, writer);
                 break;
-            case protocol.ActionError.GROUP_INVITE_INVALID:
+            case protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(38, writer);
                 break;
-            case protocol.ActionError.GROUP_NOT_MEMBER:
+            case protocol.ActionError.INSUFFICIENT_FUNDS:
                 ProtoBuf.ProtoWriter.WriteInt32(39, writer);
                 break;
-            case protocol.ActionError.GROUP_ALREADY_MEMBER:
+            case protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
                 ProtoBuf.ProtoWriter.WriteInt32(40, writer);
                 break;
-            case protocol.ActionError.GROUP_MEMBER_LIMIT_REACHED:
+            case protocol.ActionError.DUPLICATE_TRANSACTION:
                 ProtoBuf.ProtoWriter.WriteInt32(42, writer);
                 break;
-            case protocol.ActionError.GROUP_NOT_FOUND:
+            case protocol.ActionError.USER_NOT_FOUND:
                 ProtoBuf.ProtoWriter.WriteInt32(43, writer);
                 break;
-            case protocol.ActionError.GROUP_DUPLICATE:
+            case protocol.ActionError.DB_TRANSACTION_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(44, writer);
                 break;
-            case protocol.ActionError.BUDDY_IN_COOLDOWN:
+            case protocol.ActionError.ILLEGAL_COINS_VALUE:
                 ProtoBuf.ProtoWriter.WriteInt32(45, writer);
                 break;
-            case protocol.ActionError.VERIFICATION_CODE_INVALID:
+            case protocol.ActionError.INVALID_TRANSACTION_ID:
                 ProtoBuf.ProtoWriter.WriteInt32(46, writer);
                 break;
-            case protocol.ActionError.VERIFICATION_CODE_UNDERSPAM:
+            case protocol.ActionError.FORBIDDEN_RENT_ZONE:
                 ProtoBuf.ProtoWriter.WriteInt32(47, writer);
                 break;
-            case protocol.ActionError.VERIFICATION_CODE_OVERSPAM:
+            case protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
                 ProtoBuf.ProtoWriter.WriteInt32(48, writer);
                 break;
-            case protocol.ActionError.VERIFICATION_GENERAL_ERROR:
+            case protocol.ActionError.INVALID_PURCHASE_RECEIPT:
                 ProtoBuf.ProtoWriter.WriteInt32(49, writer);
                 break;
-            case protocol.ActionError.DEFERRAL_REQUESTED:
+            case protocol.ActionError.INVALID_REQUEST:
                 ProtoBuf.ProtoWriter.WriteInt32(51, writer);
                 break;
-            case protocol.ActionError.TEST:
+            case protocol.ActionError.CONNECTION_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(52, writer);
                 break;
-            case protocol.ActionError.SHAPE_OVERLAPPING:
+            case protocol.ActionError.UNKNOWN_USER:
                 ProtoBuf.ProtoWriter.WriteInt32(53, writer);
                 break;
-            case protocol.ActionError.SHAPE_MIN_MAX_SIZE_VIOLATION:
+            case protocol.ActionError.UNUSABLE_BLOCK_USED:
                 ProtoBuf.ProtoWriter.WriteInt32(54, writer);
                 break;
-            case protocol.ActionError.SHAPE_NO_LONGER_BUILDABLE:
+            case protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
                 ProtoBuf.ProtoWriter.WriteInt32(55, writer);
                 break;
-            case protocol.ActionError.SHAPE_ALRADY_BUILT:
+            case protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
                 ProtoBuf.ProtoWriter.WriteInt32(56, writer);
                 break;
-            case protocol.ActionError.SHAPE_PARENT_NOT_BUILT_YET:
+            case protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
                 ProtoBuf.ProtoWriter.WriteInt32(57, writer);
                 break;
-            case protocol.ActionError.SHAPE_INVALID_PARENT_RESOURCE:
+            case protocol.ActionError.UPDATE_REQUIRED:
                 ProtoBuf.ProtoWriter.WriteInt32(58, writer);
                 break;
-            case protocol.ActionError.SHAPE_INVALID_RESOURCE:
+            case protocol.ActionError.FACEBOOK_REMOTE:
                 ProtoBuf.ProtoWriter.WriteInt32(59, writer);
                 break;
-            case protocol.ActionError.SHAPE_AREA_LOCKED:
+            case protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
                 ProtoBuf.ProtoWriter.WriteInt32(60, writer);
                 break;
-            case protocol.ActionError.SHAPE_AREA_LOCKED_BY_ANOTHER_PLAYER:
+            case protocol.ActionError.INVALID_TELEPORT_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(61, writer);
                 break;
-            case protocol.ActionError.SHAPE_CAN_ONLY_BE_SHARED_ONCE_BUILT:
+            case protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
                 ProtoBuf.ProtoWriter.WriteInt32(62, writer);
                 break;
-            case protocol.ActionError.SHAPE_CANNOT_BE_SHARED_TO_GROUP:
+            case protocol.ActionError.TOO_MANY_REQUESTS:
                 ProtoBuf.ProtoWriter.WriteInt32(63, writer);
                 break;
-            case protocol.ActionError.SHAPE_DEPLOYERS_ONLY_SHAREABLE_TO_SELF:
+            case protocol.ActionError.ENTITY_NOT_FOUND:
                 ProtoBuf.ProtoWriter.WriteInt32(64, writer);
                 break;
-            case protocol.ActionError.SHAPE_TOO_SMALL_FOR_DEPLOYER:
+            case protocol.ActionError.CRAFTING_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(66, writer);
                 break;
-            case protocol.ActionError.SHAPE_TOO_LARGE_FOR_DEPLOYER:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                 ProtoBuf.ProtoWriter.WriteInt32(67, writer);
                 break;
-            case protocol.ActionError.SHAPE_SCALE_NEEDS_TO_BE_UNITY:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                 ProtoBuf.ProtoWriter.WriteInt32(68, writer);
                 break;
-            case protocol.ActionError.SHAPE_CANNOT_ROTATE:
+            case protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                 ProtoBuf.ProtoWriter.WriteInt32(69, writer);
                 break;
-            case protocol.ActionError.SHAPE_SNAPSHOTS_EXCEEDED:
+            case protocol.ActionError.HIT_DISTANCE_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(70, writer);
                 break;
-            case protocol.ActionError.TARGET_IS_ALREADY_APPLIED_TO:
+            case protocol.ActionError.INVALID_VITAL_STATUS:
                 ProtoBuf.ProtoWriter.WriteInt32(71, writer);
                 break;
-            case protocol.ActionError.CANNOT_APPLY_ITEM_TO_SELF:
+            case protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
                 ProtoBuf.ProtoWriter.WriteInt32(72, writer);
                 break;
-            case protocol.ActionError.BLUEPRINT_DOES_NOT_EXIST:
+            case protocol.ActionError.PORTAL_IS_UNAVAILABLE:
                 ProtoBuf.ProtoWriter.WriteInt32(73, writer);
                 break;
-            case protocol.ActionError.BLUEPRINT_IS_ALREADY_SAVING:
+            case protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
                 ProtoBuf.ProtoWriter.WriteInt32(74, writer);
                 break;
-            case protocol.ActionError.NOT_ALLOWED_TO_PLAY_RECORDINGS:
+            case protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
                 ProtoBuf.ProtoWriter.WriteInt32(75, writer);
                 break;
-            case protocol.ActionError.RECORDINGS_DISABLED_FOR_MAP:
+            case protocol.ActionError.DUPLICATE_NICKNAME:
                 ProtoBuf.ProtoWriter.WriteInt32(76, writer);
                 break;
-            case protocol.ActionError.UPLOAD_FAILURE:
+            case protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(77, writer);
                 break;
-            case protocol.ActionError.DOMAIN_VERIFICATION_FAILURE:
+            case protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
                 ProtoBuf.ProtoWriter.WriteInt32(78, writer);
                 break;
-            case protocol.ActionError.BLUEPRINT_APPLY_FAILED:
+            case protocol.ActionError.OUTDATED_USER_INFO:
                 ProtoBuf.ProtoWriter.WriteInt32(79, writer);
                 break;
-            case protocol.ActionError.BLUEPRINT_READ_FAILED:
+            case protocol.ActionError.ACCOUNT_LIMIT_REACHED:
                 ProtoBuf.ProtoWriter.WriteInt32(80, writer);
                 break;
-            case protocol.ActionError.CAPACITY_EXCEEDED:
+            case protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
                 ProtoBuf.ProtoWriter.WriteInt32(81, writer);
                 break;
-            case protocol.ActionError.CANT_DELETE_IN_USE:
+            case protocol.ActionError.SKIN_NOT_PURCHASED:
                 ProtoBuf.ProtoWriter.WriteInt32(82, writer);
                 break;
-            case protocol.ActionError.PASTEPOOL_ON_COOLDOWN:
+            case protocol.ActionError.CHUNK_TITLE_TOO_LONG:
                 ProtoBuf.ProtoWriter.WriteInt32(83, writer);
                 break;
-            case protocol.ActionError.UNREGULATED_CHARACTERS:
+            case protocol.ActionError.IS_NOT_CHUNK_RENTER:
                 ProtoBuf.ProtoWriter.WriteInt32(84, writer);
                 break;
-            case protocol.ActionError.SERVER_NOT_FOUND:
+            case protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(85, writer);
                 break;
-            case protocol.ActionError.SERVER_CONNECTION_FAILED:
+            case protocol.ActionError.DUPLICATE_TASK_REWARDING:
                 ProtoBuf.ProtoWriter.WriteInt32(86, writer);
                 break;
-            case protocol.ActionError.SERVER_AUTH_FAILED:
+            case protocol.ActionError.UNKNOWN_ERROR1:
                 ProtoBuf.ProtoWriter.WriteInt32(87, writer);
                 break;
-            case protocol.ActionError.WORLD_PORTAL_NOT_FOUND:
+            case protocol.ActionError.UNKNOWN_ERROR2:
                 ProtoBuf.ProtoWriter.WriteInt32(88, writer);
                 break;
-            case protocol.ActionError.WORLD_PORTAL_NOT_IN_WORLD:
+            case protocol.ActionError.UNKNOWN_ERROR3:
                 ProtoBuf.ProtoWriter.WriteInt32(89, writer);
                 break;
-            case protocol.ActionError.WORLD_PORTAL_DISABLED:
+            case protocol.ActionError.UNKNOWN_ERROR4:
                 ProtoBuf.ProtoWriter.WriteInt32(90, writer);
                 break;
-            case protocol.ActionError.WORLD_PORTAL_UNKNOWN_ERROR:
+            case protocol.ActionError.UNKNOWN_ERROR5:
                 ProtoBuf.ProtoWriter.WriteInt32(91, writer);
                 break;
-            case protocol.ActionError.WORLD_PORTAL_NO_KEYS:
+            case protocol.ActionError.UNKNOWN_ERROR6:
                 ProtoBuf.ProtoWriter.WriteInt32(92, writer);
                 break;
-            case protocol.ActionError.WORLD_PORTAL_RESTRICTED:
+            case protocol.ActionError.UNKNOWN_ERROR7:
                 ProtoBuf.ProtoWriter.WriteInt32(93, writer);
                 break;
-            case protocol.ActionError.REWARD_PORTAL_NOT_FOUND:
+            case protocol.ActionError.UNKNOWN_ERROR8:
                 ProtoBuf.ProtoWriter.WriteInt32(94, writer);
                 break;
             default:
@@ -337,274 +337,274 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
                     switch (errorValue)
                     {
                         case 1:
-                            actionError = protocol.ActionError.ACTION_INVALID;
+                            actionError = protocol.ActionError.USER_NOT_LOGGED_IN;
                             break;
                         case 2:
-                            actionError = protocol.ActionError.ENTITY_ALREADY_EXISTS;
+                            actionError = protocol.ActionError.ACTION_UNSUPPORTED;
                             break;
                         case 3:
-                            actionError = protocol.ActionError.ENTITY_NOT_FOUND;
+                            actionError = protocol.ActionError.INVALID_NICKNAME;
                             break;
                         case 4:
-                            actionError = protocol.ActionError.ENTITY_INSTANCED;
+                            actionError = protocol.ActionError.INVALID_DEVICE_ID;
                             break;
                         case 5:
-                            actionError = protocol.ActionError.ENTITY_NOT_INSTANCED;
+                            actionError = protocol.ActionError.DOUBLE_LOGIN;
                             break;
                         case 7:
-                            actionError = protocol.ActionError.SERVER_ERROR;
+                            actionError = protocol.ActionError.BAD_CREDENTIALS;
                             break;
                         case 8:
-                            actionError = protocol.ActionError.PLAYER_INSIDE_SHAPE;
+                            actionError = protocol.ActionError.MAP_NOT_JOINED;
                             break;
                         case 9:
-                            actionError = protocol.ActionError.DUPE_ERROR;
+                            actionError = protocol.ActionError.DOUBLE_JOIN_MAP;
                             break;
                         case 10:
-                            actionError = protocol.ActionError.NOT_ENOUGH_BLOCKS;
+                            actionError = protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
                             break;
                         case 11:
-                            actionError = protocol.ActionError.NOT_ENOUGH_COINS;
+                            actionError = protocol.ActionError.PLAYER_MOVE_FAILED;
                             break;
                         case 12:
-                            actionError = protocol.ActionError.UPGRADE_LEVEL_OUT_OF_RANGE;
+                            actionError = protocol.ActionError.NONSUBSCRIBED_CHUNK;
                             break;
                         case 13:
-                            actionError = protocol.ActionError.SHAPE_TOO_MANY_CORNERS;
+                            actionError = protocol.ActionError.PUT_BLOCK_FAILED;
                             break;
                         case 14:
-                            actionError = protocol.ActionError.RENAME_PERMISSION_FAILURE;
+                            actionError = protocol.ActionError.INTERNAL_SERVER;
                             break;
                         case 15:
-                            actionError = protocol.ActionError.SELECTED_PLAYER_NOT_IN_GROUP;
+                            actionError = protocol.ActionError.INVALID_CHAT_MESSAGE;
                             break;
                         case 16:
-                            actionError = protocol.ActionError.DELETE_PERMISSION_FAILURE;
+                            actionError = protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                             break;
                         case 17:
-                            actionError = protocol.ActionError.SHAPE_DOES_NOT_FOLLOW_PATH;
+                            actionError = protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
                             break;
                         case 18:
-                            actionError = protocol.ActionError.GATE_NOT_CLOSED_WHEN_SET_INTERACTING;
+                            actionError = protocol.ActionError.CANT_LOGOUT_ON_MAP;
                             break;
                         case 19:
-                            actionError = protocol.ActionError.SHAPE_TOO_CLOSE;
+                            actionError = protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                             break;
                         case 20:
-                            actionError = protocol.ActionError.LAST_ACTION_FAILED;
+                            actionError = protocol.ActionError.MOVE_STEP_EXCEEDED;
                             break;
                         case 21:
-                            actionError = protocol.ActionError.INVENTORY_AT_MAX_BLOCK_COUNT;
+                            actionError = protocol.ActionError.INVALID_MOVE_TIME;
                             break;
                         case 22:
-                            actionError = protocol.ActionError.MAXED_BUDDY_METERS;
+                            actionError = protocol.ActionError.INVALID_PLAYER_POSITION;
                             break;
                         case 23:
-                            actionError = protocol.ActionError.NOT_ENOUGH_CRYSTALS;
+                            actionError = protocol.ActionError.MOVE_SPEED_EXCEEDED;
                             break;
                         case 24:
-                            actionError = protocol.ActionError.BUDDY_NOT_INSTANCED;
+                            actionError = protocol.ActionError.PURCHASE_LIMIT_REACHED;
                             break;
                         case 25:
-                            actionError = protocol.ActionError.BUDDY_NOT_APPLIED;
+                            actionError = protocol.ActionError.BANNED_USER;
                             break;
                         case 26:
-                            actionError = protocol.ActionError.CANT_MOVE_STATIONARY_BUDDY;
+                            actionError = protocol.ActionError.PERMANENTLY_BANNED_USER;
                             break;
                         case 27:
-                            actionError = protocol.ActionError.WRITE_FAIL;
+                            actionError = protocol.ActionError.BAD_WORD;
                             break;
                         case 28:
-                            actionError = protocol.ActionError.BUDDY_NOT_IDLE;
+                            actionError = protocol.ActionError.SPAWN_ZONE_RESTRICTION;
                             break;
                         case 29:
-                            actionError = protocol.ActionError.BUDDY_BUSY;
+                            actionError = protocol.ActionError.INVALID_BLOCK_INDEX;
                             break;
                         case 30:
-                            actionError = protocol.ActionError.RESTORE_FAIL;
+                            actionError = protocol.ActionError.INVALID_BLOCK_TYPE;
                             break;
                         case 31:
-                            actionError = protocol.ActionError.CUSTOM_BLOCK_INVALID;
+                            actionError = protocol.ActionError.INVALID_BLOCK_DATA;
                             break;
                         case 32:
-                            actionError = protocol.ActionError.NOT_ENOUGH_COMPLETED_MISSIONS;
+                            actionError = protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
                             break;
                         case 33:
-                            actionError = protocol.ActionError.MISSION_NOT_UNLOCKED;
+                            actionError = protocol.ActionError.BASEMENT_NOT_SPECIFIED;
                             break;
                         case 34:
-                            actionError = protocol.ActionError.USERNAME_INVALID;
+                            actionError = protocol.ActionError.ILLEGAL_BLOCK_POSITION;
                             break;
                         case 35:
-                            actionError = protocol.ActionError.CANT_LINK_FACEBOOK;
+                            actionError = protocol.ActionError.INVALID_BASEMENT;
                             break;
                         case 36:
-                            actionError = protocol.ActionError.GROUP_NO_LONGER_VALID;
+                            actionError = protocol.ActionError.INVALID_PLACEMENT;
                             break;
                         case 37:
-                            actionError = protocol.ActionError.NOT_IN_GROUP;
+                            actionError = protocol.ActionError.IMMUTABLE_BLOCK;
                             break;
                         case 38:
-                            actionError = protocol.ActionError.GROUP_INVITE_INVALID;
+                            actionError = protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
                             break;
                         case 39:
-                            actionError = protocol.ActionError.GROUP_NOT_MEMBER;
+                            actionError = protocol.ActionError.INSUFFICIENT_FUNDS;
                             break;
                         case 40:
-                            actionError = protocol.ActionError.GROUP_ALREADY_MEMBER;
+                            actionError = protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
                             break;
                         case 42:
-                            actionError = protocol.ActionError.GROUP_MEMBER_LIMIT_REACHED;
+                            actionError = protocol.ActionError.DUPLICATE_TRANSACTION;
                             break;
                         case 43:
-                            actionError = protocol.ActionError.GROUP_NOT_FOUND;
+                            actionError = protocol.ActionError.USER_NOT_FOUND;
                             break;
                         case 44:
-                            actionError = protocol.ActionError.GROUP_DUPLICATE;
+                            actionError = protocol.ActionError.DB_TRANSACTION_FAILED;
                             break;
                         case 45:
-                            actionError = protocol.ActionError.BUDDY_IN_COOLDOWN;
+                            actionError = protocol.ActionError.ILLEGAL_COINS_VALUE;
                             break;
                         case 46:
-                            actionError = protocol.ActionError.VERIFICATION_CODE_INVALID;
+                            actionError = protocol.ActionError.INVALID_TRANSACTION_ID;
                             break;
                         case 47:
-                            actionError = protocol.ActionError.VERIFICATION_CODE_UNDERSPAM;
+                            actionError = protocol.ActionError.FORBIDDEN_RENT_ZONE;
                             break;
                         case 48:
-                            actionError = protocol.ActionError.VERIFICATION_CODE_OVERSPAM;
+                            actionError = protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                             break;
                         case 49:
-                            actionError = protocol.ActionError.VERIFICATION_GENERAL_ERROR;
+                            actionError = protocol.ActionError.INVALID_PURCHASE_RECEIPT;
                             break;
                         case 51:
-                            actionError = protocol.ActionError.DEFERRAL_REQUESTED;
+                            actionError = protocol.ActionError.INVALID_REQUEST;
                             break;
                         case 52:
-                            actionError = protocol.ActionError.TEST;
+                            actionError = protocol.ActionError.CONNECTION_ERROR;
                             break;
                         case 53:
-                            actionError = protocol.ActionError.SHAPE_OVERLAPPING;
+                            actionError = protocol.ActionError.UNKNOWN_USER;
                             break;
                         case 54:
-                            actionError = protocol.ActionError.SHAPE_MIN_MAX_SIZE_VIOLATION;
+                            actionError = protocol.ActionError.UNUSABLE_BLOCK_USED;
                             break;
                         case 55:
-                            actionError = protocol.ActionError.SHAPE_NO_LONGER_BUILDABLE;
+                            actionError = protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                             break;
                         case 56:
-                            actionError = protocol.ActionError.SHAPE_ALRADY_BUILT;
+                            actionError = protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
                             break;
                         case 57:
-                            actionError = protocol.ActionError.SHAPE_PARENT_NOT_BUILT_YET;
+                            actionError = protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
                             break;
                         case 58:
-                            actionError = protocol.ActionError.SHAPE_INVALID_PARENT_RESOURCE;
+                            actionError = protocol.ActionError.UPDATE_REQUIRED;
                             break;
                         case 59:
-                            actionError = protocol.ActionError.SHAPE_INVALID_RESOURCE;
+                            actionError = protocol.ActionError.FACEBOOK_REMOTE;
                             break;
                         case 60:
-                            actionError = protocol.ActionError.SHAPE_AREA_LOCKED;
+                            actionError = protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
                             break;
                         case 61:
-                            actionError = protocol.ActionError.SHAPE_AREA_LOCKED_BY_ANOTHER_PLAYER;
+                            actionError = protocol.ActionError.INVALID_TELEPORT_POSITION;
                             break;
                         case 62:
-                            actionError = protocol.ActionError.SHAPE_CAN_ONLY_BE_SHARED_ONCE_BUILT;
+                            actionError = protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
                             break;
                         case 63:
-                            actionError = protocol.ActionError.SHAPE_CANNOT_BE_SHARED_TO_GROUP;
+                            actionError = protocol.ActionError.TOO_MANY_REQUESTS;
                             break;
                         case 64:
-                            actionError = protocol.ActionError.SHAPE_DEPLOYERS_ONLY_SHAREABLE_TO_SELF;
+                            actionError = protocol.ActionError.ENTITY_NOT_FOUND;
                             break;
                         case 66:
-                            actionError = protocol.ActionError.SHAPE_TOO_SMALL_FOR_DEPLOYER;
+                            actionError = protocol.ActionError.CRAFTING_FAILED;
                             break;
                         case 67:
-                            actionError = protocol.ActionError.SHAPE_TOO_LARGE_FOR_DEPLOYER;
+                            actionError = protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                             break;
                         case 68:
-                            actionError = protocol.ActionError.SHAPE_SCALE_NEEDS_TO_BE_UNITY;
+                            actionError = protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                             break;
                         case 69:
-                            actionError = protocol.ActionError.SHAPE_CANNOT_ROTATE;
+                            actionError = protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                             break;
                         case 70:
-                            actionError = protocol.ActionError.SHAPE_SNAPSHOTS_EXCEEDED;
+                            actionError = protocol.ActionError.HIT_DISTANCE_EXCEEDED;
                             break;
                         case 71:
-                            actionError = protocol.ActionError.TARGET_IS_ALREADY_APPLIED_TO;
+                            actionError = protocol.ActionError.INVALID_VITAL_STATUS;
                             break;
                         case 72:
-                            actionError = protocol.ActionError.CANNOT_APPLY_ITEM_TO_SELF;
+                            actionError = protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                             break;
                         case 73:
-                            actionError = protocol.ActionError.BLUEPRINT_DOES_NOT_EXIST;
+                            actionError = protocol.ActionError.PORTAL_IS_UNAVAILABLE;
                             break;
                         case 74:
-                            actionError = protocol.ActionError.BLUEPRINT_IS_ALREADY_SAVING;
+                            actionError = protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
                             break;
                         case 75:
-                            actionError = protocol.ActionError.NOT_ALLOWED_TO_PLAY_RECORDINGS;
+                            actionError = protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                             break;
                         case 76:
-                            actionError = protocol.ActionError.RECORDINGS_DISABLED_FOR_MAP;
+                            actionError = protocol.ActionError.DUPLICATE_NICKNAME;
                             break;
                         case 77:
-                            actionError = protocol.ActionError.UPLOAD_FAILURE;
+                            actionError = protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
                             break;
                         case 78:
-                            actionError = protocol.ActionError.DOMAIN_VERIFICATION_FAILURE;
+                            actionError = protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                             break;
                         case 79:
-                            actionError = protocol.ActionError.BLUEPRINT_APPLY_FAILED;
+                            actionError = protocol.ActionError.OUTDATED_USER_INFO;
                             break;
                         case 80:
-                            actionError = protocol.ActionError.BLUEPRINT_READ_FAILED;
+                            actionError = protocol.ActionError.ACCOUNT_LIMIT_REACHED;
                             break;
                         case 81:
-                            actionError = protocol.ActionError.CAPACITY_EXCEEDED;
+                            actionError = protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
                             break;
                         case 82:
-                            actionError = protocol.ActionError.CANT_DELETE_IN_USE;
+                            actionError = protocol.ActionError.SKIN_NOT_PURCHASED;
                             break;
                         case 83:
-                            actionError = protocol.ActionError.PASTEPOOL_ON_COOLDOWN;
+                            actionError = protocol.ActionError.CHUNK_TITLE_TOO_LONG;
                             break;
                         case 84:
-                            actionError = protocol.ActionError.UNREGULATED_CHARACTERS;
+                            actionError = protocol.ActionError.IS_NOT_CHUNK_RENTER;
                             break;
                         case 85:
-                            actionError = protocol.ActionError.SERVER_NOT_FOUND;
+                            actionError = protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                             break;
                         case 86:
-                            actionError = protocol.ActionError.SERVER_CONNECTION_FAILED;
+                            actionError = protocol.ActionError.DUPLICATE_TASK_REWARDING;
                             break;
                         case 87:
-                            actionError = protocol.ActionError.SERVER_AUTH_FAILED;
+                            actionError = protocol.ActionError.UNKNOWN_ERROR1;
                             break;
                         case 88:
-                            actionError = protocol.ActionError.WORLD_PORTAL_NOT_FOUND;
+                            actionError = protocol.ActionError.UNKNOWN_ERROR2;
                             break;
                         case 89:
-                            actionError = protocol.ActionError.WORLD_PORTAL_NOT_IN_WORLD;
+                            actionError = protocol.ActionError.UNKNOWN_ERROR3;
                             break;
                         case 90:
-                            actionError = protocol.ActionError.WORLD_PORTAL_DISABLED;
+                            actionError = protocol.ActionError.UNKNOWN_ERROR4;
                             break;
                         case 91:
-                            actionError = protocol.ActionError.WORLD_PORTAL_UNKNOWN_ERROR;
+                            actionError = protocol.ActionError.UNKNOWN_ERROR5;
                             break;
                         case 92:
-                            actionError = protocol.ActionError.WORLD_PORTAL_NO_KEYS;
+                            actionError = protocol.ActionError.UNKNOWN_ERROR6;
                             break;
                         case 93:
-                            actionError = protocol.ActionError.WORLD_PORTAL_RESTRICTED;
+                            actionError = protocol.ActionError.UNKNOWN_ERROR7;
                             break;
                         case 94:
-                            actionError = protocol.ActionError.REWARD_PORTAL_NOT_FOUND;
+                            actionError = protocol.ActionError.UNKNOWN_ERROR8;
                             break;
                         default:
                             // An unknown error number throws instead of being stored. Peers must

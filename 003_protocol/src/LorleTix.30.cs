@@ -42,37 +42,37 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel {
                         int rawValue = reader.ReadInt32();
                         switch (rawValue) {
                             case 1:
-                                taskType = protocol.pPayableTaskType.COMPLETE_COUNTDOWN;
+                                taskType = protocol.pPayableTaskType.SPONSORED_VIDEO;
                                 break;
                             case 2:
-                                taskType = protocol.pPayableTaskType.FIND_SCAVENGER_HUNT_LIST;
+                                taskType = protocol.pPayableTaskType.TWITTER_POST;
                                 break;
                             case 3:
-                                taskType = protocol.pPayableTaskType.FIND_SCAVENGER_HUNT_LIST_QR;
+                                taskType = protocol.pPayableTaskType.TWITTER_FOLLOW;
                                 break;
                             case 4:
-                                taskType = protocol.pPayableTaskType.FIND_SCAVENGER_HUNT_LIST_AREA;
+                                taskType = protocol.pPayableTaskType.FACEBOOK_POST;
                                 break;
                             case 5:
-                                taskType = protocol.pPayableTaskType.FIND_SCAVENGER_HUNT_LIST_CODE;
+                                taskType = protocol.pPayableTaskType.FACEBOOK_LIKE;
                                 break;
                             case 6:
-                                taskType = protocol.pPayableTaskType.DEV_CONSOLE;
+                                taskType = protocol.pPayableTaskType.YOUTUBE;
                                 break;
                             case 7:
-                                taskType = protocol.pPayableTaskType.TAP_ORANGE_BUTTON;
+                                taskType = protocol.pPayableTaskType.COMMUNITY;
                                 break;
                             case 8:
-                                taskType = protocol.pPayableTaskType.COMPLETE_TUTORIAL_SERVER_HALF;
+                                taskType = protocol.pPayableTaskType.GOOGLE_PLUS;
                                 break;
                             case 9:
-                                taskType = protocol.pPayableTaskType.YOU_CANT_TOUCH_THIS;
+                                taskType = protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK1;
                                 break;
                             case 10:
-                                taskType = protocol.pPayableTaskType.FIND_SCAVENGER_HUNT_LOCATION_CHANTHA;
+                                taskType = protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK2;
                                 break;
                             case 11:
-                                taskType = protocol.pPayableTaskType.SPELL_MORSECODE;
+                                taskType = protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK3;
                                 break;
                             // Zero, negative numbers and anything above 11 throw instead of being
                             // stored, so a peer that sends a task type added later makes the whole
@@ -105,7 +105,7 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel {
         long rewardCoins = obj.reward_coins;
         // reward_coins is written every time, even when it is zero, so the peer always sees field
         // 1. It is a 64-bit varint; a negative value takes the full ten bytes on the wire.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteInt64(rewardCoins, writer);
         // Any unknown fields captured while reading are written back after the known ones, so a
         // round trip through this code keeps them.
@@ -235,280 +235,280 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel {
     private static void Write(protocol.pSetChunkTitleFailedEvent obj, ProtoBuf.ProtoWriter writer) {
         if (obj.GetType() != typeof(protocol.pSetChunkTitleFailedEvent)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(protocol.pSetChunkTitleFailedEvent), obj.GetType());
         protocol.ActionError errorCode = obj.error_code;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         // Each member maps to a fixed wire number. The numbers are not consecutive: 6, 41, 50 and
         // 65 are never produced. Any value not listed, including zero and undefined casts, reaches
         // the default branch and throws, so no partial varint follows the field header already
         // written.
         switch (errorCode) {
-            case protocol.ActionError.UNKNOWN:
+            case protocol.ActionError.USER_NOT_LOGGED_IN:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case protocol.ActionError.CHALLENGE_INCOMPLETE:
+            case protocol.ActionError.ACTION_UNSUPPORTED:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
-            case protocol.ActionError.REDEEM_INVALID_CODE:
+            case protocol.ActionError.INVALID_NICKNAME:
                 ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                 break;
-            case protocol.ActionError.CHALLENGE_NOT_RUNNING:
+            case protocol.ActionError.INVALID_DEVICE_ID:
                 ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                 break;
-            case protocol.ActionError.REDEEM_ALREADY_REDEEMED:
+            case protocol.ActionError.DOUBLE_LOGIN:
                 ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                 break;
-            case protocol.ActionError.WORLD_CREATE_INVALID_COST:
+            case protocol.ActionError.BAD_CREDENTIALS:
                 ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                 break;
-            case protocol.ActionError.WORLD_CREATE_INVALID_VISIBILITY:
+            case protocol.ActionError.MAP_NOT_JOINED:
                 ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                 break;
-            case protocol.ActionError.WORLD_CREATE_INVALID_DISPLAY_NAME:
+            case protocol.ActionError.DOUBLE_JOIN_MAP:
                 ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                 break;
-            case protocol.ActionError.TUTORIAL_ALREADY_COMPLETE:
+            case protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                 break;
-            case protocol.ActionError.WORLD_CREATE_FAILED_TRADEMARK:
+            case protocol.ActionError.PLAYER_MOVE_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                 break;
-            case protocol.ActionError.WORLD_CREATE_FAILED_PROFANITY:
+            case protocol.ActionError.NONSUBSCRIBED_CHUNK:
                 ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                 break;
-            case protocol.ActionError.HOME_RANK_DIRTY:
+            case protocol.ActionError.PUT_BLOCK_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                 break;
-            case protocol.ActionError.INVALID_SCAVENGER_HUNT_REWARDED:
+            case protocol.ActionError.INTERNAL_SERVER:
                 ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                 break;
-            case protocol.ActionError.INVALID_SCAVENGER_HUNT_LOCATION:
+            case protocol.ActionError.INVALID_CHAT_MESSAGE:
                 ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                 break;
-            case protocol.ActionError.UPLOAD_INVALID:
+            case protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
                 ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                 break;
-            case protocol.ActionError.UPLOAD_FAILED_NO_INTERNET:
+            case protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
                 ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                 break;
-            case protocol.ActionError.TUTORIALS_DONE_AD_SOURCE_INVALID:
+            case protocol.ActionError.CANT_LOGOUT_ON_MAP:
                 ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                 break;
-            case protocol.ActionError.TUTORIALS_DONE_AD_INTERRUPTED:
+            case protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
                 ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                 break;
-            case protocol.ActionError.USER_NOT_SMS_VERIFIED:
+            case protocol.ActionError.MOVE_STEP_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                 break;
-            case protocol.ActionError.SMS_COMMAND_NOTVALID:
+            case protocol.ActionError.INVALID_MOVE_TIME:
                 ProtoBuf.ProtoWriter.WriteInt32(21, writer);
                 break;
-            case protocol.ActionError.SMS_VERIFY_ALREADY_SENT:
+            case protocol.ActionError.INVALID_PLAYER_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(22, writer);
                 break;
-            case protocol.ActionError.VOUCHER_NOTVALID:
+            case protocol.ActionError.MOVE_SPEED_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(23, writer);
                 break;
-            case protocol.ActionError.SMS_VERIFY_IP_OVERLOADED:
+            case protocol.ActionError.PURCHASE_LIMIT_REACHED:
                 ProtoBuf.ProtoWriter.WriteInt32(24, writer);
                 break;
-            case protocol.ActionError.SMS_VERIFY_CARD_OVERLOADED:
+            case protocol.ActionError.BANNED_USER:
                 ProtoBuf.ProtoWriter.WriteInt32(25, writer);
                 break;
-            case protocol.ActionError.TWITTER_LINK_FAILED:
+            case protocol.ActionError.PERMANENTLY_BANNED_USER:
                 ProtoBuf.ProtoWriter.WriteInt32(26, writer);
                 break;
-            case protocol.ActionError.TWITTER_ALREADY_CLAIMED:
+            case protocol.ActionError.BAD_WORD:
                 ProtoBuf.ProtoWriter.WriteInt32(27, writer);
                 break;
-            case protocol.ActionError.TWITTER_ALREADY_FOLLOWED:
+            case protocol.ActionError.SPAWN_ZONE_RESTRICTION:
                 ProtoBuf.ProtoWriter.WriteInt32(28, writer);
                 break;
-            case protocol.ActionError.USER_NOT_EMAIL_VERIFIED:
+            case protocol.ActionError.INVALID_BLOCK_INDEX:
                 ProtoBuf.ProtoWriter.WriteInt32(29, writer);
                 break;
-            case protocol.ActionError.LOGIN_USER_PASS_INVALID:
+            case protocol.ActionError.INVALID_BLOCK_TYPE:
                 ProtoBuf.ProtoWriter.WriteInt32(30, writer);
                 break;
-            case protocol.ActionError.ADMIN_FOUNDER_EXISTS:
+            case protocol.ActionError.INVALID_BLOCK_DATA:
                 ProtoBuf.ProtoWriter.WriteInt32(31, writer);
                 break;
-            case protocol.ActionError.ADMIN_ALREADY_ADMIN:
+            case protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(32, writer);
                 break;
-            case protocol.ActionError.ADMIN_MAX_ADMINS:
+            case protocol.ActionError.BASEMENT_NOT_SPECIFIED:
                 ProtoBuf.ProtoWriter.WriteInt32(33, writer);
                 break;
-            case protocol.ActionError.ADMIN_INVALID_TARGET_USERID:
+            case protocol.ActionError.ILLEGAL_BLOCK_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(34, writer);
                 break;
-            case protocol.ActionError.NOT_ADMIN:
+            case protocol.ActionError.INVALID_BASEMENT:
                 ProtoBuf.ProtoWriter.WriteInt32(35, writer);
                 break;
-            case protocol.ActionError.EMAIL_ALREADY_VERIFY_SENT:
+            case protocol.ActionError.INVALID_PLACEMENT:
                 ProtoBuf.ProtoWriter.WriteInt32(36, writer);
                 break;
-            case protocol.ActionError.EVENT_NOT_ACTIVE:
+            case protocol.ActionError.IMMUTABLE_BLOCK:
                 ProtoBuf.ProtoWriter.WriteInt32(37, writer);
                 break;
-            case protocol.ActionError.INFOBAR_INVALID_MESSAGE:
+            case protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(38, writer);
                 break;
-            case protocol.ActionError.ADMIN_INVALID_TARGET_USERNAME:
+            case protocol.ActionError.INSUFFICIENT_FUNDS:
                 ProtoBuf.ProtoWriter.WriteInt32(39, writer);
                 break;
-            case protocol.ActionError.SMS_CODE_ALREADY_USED:
+            case protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
                 ProtoBuf.ProtoWriter.WriteInt32(40, writer);
                 break;
-            case protocol.ActionError.WORLD_CREATE_FAILED_INVALIDTAG:
+            case protocol.ActionError.DUPLICATE_TRANSACTION:
                 ProtoBuf.ProtoWriter.WriteInt32(42, writer);
                 break;
-            case protocol.ActionError.USERNAME_TAKEN:
+            case protocol.ActionError.USER_NOT_FOUND:
                 ProtoBuf.ProtoWriter.WriteInt32(43, writer);
                 break;
-            case protocol.ActionError.INVALID_ITEM_QUANITY:
+            case protocol.ActionError.DB_TRANSACTION_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(44, writer);
                 break;
-            case protocol.ActionError.INVALID_ITEM_DROP_RANGE:
+            case protocol.ActionError.ILLEGAL_COINS_VALUE:
                 ProtoBuf.ProtoWriter.WriteInt32(45, writer);
                 break;
-            case protocol.ActionError.INVALID_ITEM_PRICE:
+            case protocol.ActionError.INVALID_TRANSACTION_ID:
                 ProtoBuf.ProtoWriter.WriteInt32(46, writer);
                 break;
-            case protocol.ActionError.INVALID_ITEM_LEVEL:
+            case protocol.ActionError.FORBIDDEN_RENT_ZONE:
                 ProtoBuf.ProtoWriter.WriteInt32(47, writer);
                 break;
-            case protocol.ActionError.INVALID_MORSE_CODE:
+            case protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
                 ProtoBuf.ProtoWriter.WriteInt32(48, writer);
                 break;
-            case protocol.ActionError.INVALID_ITEM_DISTRIBUTION:
+            case protocol.ActionError.INVALID_PURCHASE_RECEIPT:
                 ProtoBuf.ProtoWriter.WriteInt32(49, writer);
                 break;
-            case protocol.ActionError.EVENT_INVALID_NAME:
+            case protocol.ActionError.INVALID_REQUEST:
                 ProtoBuf.ProtoWriter.WriteInt32(51, writer);
                 break;
-            case protocol.ActionError.INVALID_SPEC_MAP_TELEPORTERS:
+            case protocol.ActionError.CONNECTION_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(52, writer);
                 break;
-            case protocol.ActionError.INVALID_SPEC_MAP_VALIDMARKERS:
+            case protocol.ActionError.UNKNOWN_USER:
                 ProtoBuf.ProtoWriter.WriteInt32(53, writer);
                 break;
-            case protocol.ActionError.INVALID_SPEC_MAP_COMPLETABLEMARKERS:
+            case protocol.ActionError.UNUSABLE_BLOCK_USED:
                 ProtoBuf.ProtoWriter.WriteInt32(54, writer);
                 break;
-            case protocol.ActionError.INVALID_SPEC_MAP_DEATHMARKERS:
+            case protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
                 ProtoBuf.ProtoWriter.WriteInt32(55, writer);
                 break;
-            case protocol.ActionError.WORLD_NOT_CAPABLE_CHECKPOINTS:
+            case protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
                 ProtoBuf.ProtoWriter.WriteInt32(56, writer);
                 break;
-            case protocol.ActionError.INVALID_SCAVENGER_HUNT_LOCATION_COUNT:
+            case protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
                 ProtoBuf.ProtoWriter.WriteInt32(57, writer);
                 break;
-            case protocol.ActionError.SMS_COMMAND_INVALID:
+            case protocol.ActionError.UPDATE_REQUIRED:
                 ProtoBuf.ProtoWriter.WriteInt32(58, writer);
                 break;
-            case protocol.ActionError.SMS_VERIFY_INVALID_COUNTRY:
+            case protocol.ActionError.FACEBOOK_REMOTE:
                 ProtoBuf.ProtoWriter.WriteInt32(59, writer);
                 break;
-            case protocol.ActionError.SMS_VERIFY_INTERNATIONAL_SMS_BLOCKED:
+            case protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
                 ProtoBuf.ProtoWriter.WriteInt32(60, writer);
                 break;
-            case protocol.ActionError.REGION_VALIDATION_FAILED_UNKNOWN:
+            case protocol.ActionError.INVALID_TELEPORT_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(61, writer);
                 break;
-            case protocol.ActionError.REGION_VALIDATION_FAILED_UNEXPECTED_ROLE_COUNT:
+            case protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
                 ProtoBuf.ProtoWriter.WriteInt32(62, writer);
                 break;
-            case protocol.ActionError.REGION_VALIDATION_FAILED_CORNER_COUNT:
+            case protocol.ActionError.TOO_MANY_REQUESTS:
                 ProtoBuf.ProtoWriter.WriteInt32(63, writer);
                 break;
-            case protocol.ActionError.REGION_VALIDATION_FAILED_CONCAVE_VERTEX:
+            case protocol.ActionError.ENTITY_NOT_FOUND:
                 ProtoBuf.ProtoWriter.WriteInt32(64, writer);
                 break;
-            case protocol.ActionError.ILLEGAL_SPAWN_POINT:
+            case protocol.ActionError.CRAFTING_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(66, writer);
                 break;
-            case protocol.ActionError.ILLEGAL_SPAWN_ROTATION:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                 ProtoBuf.ProtoWriter.WriteInt32(67, writer);
                 break;
-            case protocol.ActionError.ACTIVE_PLANET_NOT_FOUND:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                 ProtoBuf.ProtoWriter.WriteInt32(68, writer);
                 break;
-            case protocol.ActionError.ITEM_INVENTORY_DISABLED:
+            case protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                 ProtoBuf.ProtoWriter.WriteInt32(69, writer);
                 break;
-            case protocol.ActionError.ITEM_INVENTORY_FULL:
+            case protocol.ActionError.HIT_DISTANCE_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(70, writer);
                 break;
-            case protocol.ActionError.STACK_FULL:
+            case protocol.ActionError.INVALID_VITAL_STATUS:
                 ProtoBuf.ProtoWriter.WriteInt32(71, writer);
                 break;
-            case protocol.ActionError.REWARD_DISABLED:
+            case protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
                 ProtoBuf.ProtoWriter.WriteInt32(72, writer);
                 break;
-            case protocol.ActionError.PUBLISH_READONLY:
+            case protocol.ActionError.PORTAL_IS_UNAVAILABLE:
                 ProtoBuf.ProtoWriter.WriteInt32(73, writer);
                 break;
-            case protocol.ActionError.PUBLISH_REASON_UNSPECIFIED:
+            case protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
                 ProtoBuf.ProtoWriter.WriteInt32(74, writer);
                 break;
-            case protocol.ActionError.DISPLAYNAME_CHANGE_BLOCKED:
+            case protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
                 ProtoBuf.ProtoWriter.WriteInt32(75, writer);
                 break;
-            case protocol.ActionError.INVALID_CHARACTER:
+            case protocol.ActionError.DUPLICATE_NICKNAME:
                 ProtoBuf.ProtoWriter.WriteInt32(76, writer);
                 break;
-            case protocol.ActionError.USERNAME_IN_USE:
+            case protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(77, writer);
                 break;
-            case protocol.ActionError.WORLD_CREATE_TOO_MANY_SCAVENGER_HUNT_LOCATIONS:
+            case protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
                 ProtoBuf.ProtoWriter.WriteInt32(78, writer);
                 break;
-            case protocol.ActionError.WORLD_CREATE_NOT_ENOUGH_COINS_FOR_SAVE:
+            case protocol.ActionError.OUTDATED_USER_INFO:
                 ProtoBuf.ProtoWriter.WriteInt32(79, writer);
                 break;
-            case protocol.ActionError.PURCHASE_INVALID_COUPON_CODE:
+            case protocol.ActionError.ACCOUNT_LIMIT_REACHED:
                 ProtoBuf.ProtoWriter.WriteInt32(80, writer);
                 break;
-            case protocol.ActionError.PURCHASE_COUPON_CODE_USED_ALREADY:
+            case protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
                 ProtoBuf.ProtoWriter.WriteInt32(81, writer);
                 break;
-            case protocol.ActionError.PURCHASE_WORLD_ALREADY_SUBSCRIBED:
+            case protocol.ActionError.SKIN_NOT_PURCHASED:
                 ProtoBuf.ProtoWriter.WriteInt32(82, writer);
                 break;
-            case protocol.ActionError.SUBSCRIPTION_INVALID_PLAN:
+            case protocol.ActionError.CHUNK_TITLE_TOO_LONG:
                 ProtoBuf.ProtoWriter.WriteInt32(83, writer);
                 break;
-            case protocol.ActionError.SUBSCRIPTION_INVALID_PLATFORM:
+            case protocol.ActionError.IS_NOT_CHUNK_RENTER:
                 ProtoBuf.ProtoWriter.WriteInt32(84, writer);
                 break;
-            case protocol.ActionError.TEMPLATE_INVALID_ITEMCOUNT:
+            case protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(85, writer);
                 break;
-            case protocol.ActionError.TEMPLATE_INVALID_ITEMLEVEL:
+            case protocol.ActionError.DUPLICATE_TASK_REWARDING:
                 ProtoBuf.ProtoWriter.WriteInt32(86, writer);
                 break;
-            case protocol.ActionError.TEMPLATE_INVALID_NUMSTEPS:
+            case protocol.ActionError.UNKNOWN_ERROR1:
                 ProtoBuf.ProtoWriter.WriteInt32(87, writer);
                 break;
-            case protocol.ActionError.TEMPLATE_INVALID_STEPLENGTH:
+            case protocol.ActionError.UNKNOWN_ERROR2:
                 ProtoBuf.ProtoWriter.WriteInt32(88, writer);
                 break;
-            case protocol.ActionError.TEMPLATE_INVALID_STEPWIDTH:
+            case protocol.ActionError.UNKNOWN_ERROR3:
                 ProtoBuf.ProtoWriter.WriteInt32(89, writer);
                 break;
-            case protocol.ActionError.SUBSCRIPTION_AS_GIFT_PURCHASER_BLOCKED:
+            case protocol.ActionError.UNKNOWN_ERROR4:
                 ProtoBuf.ProtoWriter.WriteInt32(90, writer);
                 break;
-            case protocol.ActionError.SUBSCRIPTION_AS_GIFT_RECIPIENT_ALREADY_CTP:
+            case protocol.ActionError.UNKNOWN_ERROR5:
                 ProtoBuf.ProtoWriter.WriteInt32(91, writer);
                 break;
-            case protocol.ActionError.CTP_ACCOUNT_MUST_HAVE_EMAIL:
+            case protocol.ActionError.UNKNOWN_ERROR6:
                 ProtoBuf.ProtoWriter.WriteInt32(92, writer);
                 break;
-            case protocol.ActionError.PURCHASE_ALREADY_OWNED_HCM_ITEM:
+            case protocol.ActionError.UNKNOWN_ERROR7:
                 ProtoBuf.ProtoWriter.WriteInt32(93, writer);
                 break;
-            case protocol.ActionError.USER_IS_BANNED:
+            case protocol.ActionError.UNKNOWN_ERROR8:
                 ProtoBuf.ProtoWriter.WriteInt32(94, writer);
                 break;
             default:

@@ -79,7 +79,7 @@ public sealed partial class LorleTix : TypeModel
                         SubItemToken subItemToken = ProtoReader.StartSubItem(source);
                         // Each element is read with a null target, so every entry becomes a fresh
                         // pStatusEffect rather than being merged into an earlier one.
-                        pStatusEffect item = Read(null, source);
+                        pStatusEffect item = Read((pStatusEffect)null, source);
                         ProtoReader.EndSubItem(subItemToken, source);
                         list2.Add(item);
                     } while (source.TryReadFieldHeader(fieldNumber));
@@ -107,64 +107,64 @@ public sealed partial class LorleTix : TypeModel
                 // Nothing is written for it apart from the header that was already emitted.
                 ProtoWriter.ThrowEnumException(dest, obj);
             return;
-            case pStatusEffectType.STATUS_EFFECT_BROKEN:
+            case pStatusEffectType.HUNGER:
                 ProtoWriter.WriteInt32(1, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_CONVERTED:
+            case pStatusEffectType.REGENERATION:
                 ProtoWriter.WriteInt32(2, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_ISSACALOT:
+            case pStatusEffectType.DAMAGE_RESISTANCE:
                 ProtoWriter.WriteInt32(3, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_TIME_WARPED:
+            case pStatusEffectType.FIRE_RESISTANCE:
                 ProtoWriter.WriteInt32(4, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_ONE_DIMENSIONAL:
+            case pStatusEffectType.POISON:
                 ProtoWriter.WriteInt32(5, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_LOGO_WIPER:
+            case pStatusEffectType.ABSORPTION:
                 ProtoWriter.WriteInt32(6, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_INFINITE_DOODLEZ:
+            case pStatusEffectType.NAUSEA:
                 ProtoWriter.WriteInt32(7, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_NO_JAM:
+            case pStatusEffectType.MOVEMENT_SPEED:
                 ProtoWriter.WriteInt32(8, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_NO_ICE:
+            case pStatusEffectType.STRENGTH:
                 ProtoWriter.WriteInt32(9, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_MYSTERY_FLOOR:
+            case pStatusEffectType.INVISIBILITY:
                 ProtoWriter.WriteInt32(10, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_SIGN_LANGUAGE:
+            case pStatusEffectType.WEAKNESS:
                 ProtoWriter.WriteInt32(11, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_ALL_WALLS:
+            case pStatusEffectType.SLOWNESS:
                 ProtoWriter.WriteInt32(12, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_GIFT:
+            case pStatusEffectType.INSTANT_HEALTH:
                 ProtoWriter.WriteInt32(13, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_BEING_GIFTED:
+            case pStatusEffectType.INSTANT_DAMAGE:
                 ProtoWriter.WriteInt32(14, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_MULESLATE:
+            case pStatusEffectType.JUMP_BOOST:
                 ProtoWriter.WriteInt32(15, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_ORBITING:
+            case pStatusEffectType.WATER_BREATHING:
                 ProtoWriter.WriteInt32(16, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_CONQUER_WARNING:
+            case pStatusEffectType.NIGHT_VISION:
                 ProtoWriter.WriteInt32(17, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_CLICK_WARNING:
+            case pStatusEffectType.UNKNOWN_STATUS_EFFECT1:
                 ProtoWriter.WriteInt32(18, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_ATTACK_PETE:
+            case pStatusEffectType.UNKNOWN_STATUS_EFFECT2:
                 ProtoWriter.WriteInt32(19, dest);
             return;
-            case pStatusEffectType.STATUS_EFFECT_ATTACK_INVENTORY:
+            case pStatusEffectType.UNKNOWN_STATUS_EFFECT3:
                 ProtoWriter.WriteInt32(20, dest);
             return;
         }
@@ -183,64 +183,64 @@ public sealed partial class LorleTix : TypeModel
                 source.ThrowEnumException(typeof(pStatusEffectType), num);
             break;
             case 1:
-                result = pStatusEffectType.STATUS_EFFECT_BROKEN;
+                result = pStatusEffectType.HUNGER;
             break;
             case 2:
-                result = pStatusEffectType.STATUS_EFFECT_CONVERTED;
+                result = pStatusEffectType.REGENERATION;
             break;
             case 3:
-                result = pStatusEffectType.STATUS_EFFECT_ISSACALOT;
+                result = pStatusEffectType.DAMAGE_RESISTANCE;
             break;
             case 4:
-                result = pStatusEffectType.STATUS_EFFECT_TIME_WARPED;
+                result = pStatusEffectType.FIRE_RESISTANCE;
             break;
             case 5:
-                result = pStatusEffectType.STATUS_EFFECT_ONE_DIMENSIONAL;
+                result = pStatusEffectType.POISON;
             break;
             case 6:
-                result = pStatusEffectType.STATUS_EFFECT_LOGO_WIPER;
+                result = pStatusEffectType.ABSORPTION;
             break;
             case 7:
-                result = pStatusEffectType.STATUS_EFFECT_INFINITE_DOODLEZ;
+                result = pStatusEffectType.NAUSEA;
             break;
             case 8:
-                result = pStatusEffectType.STATUS_EFFECT_NO_JAM;
+                result = pStatusEffectType.MOVEMENT_SPEED;
             break;
             case 9:
-                result = pStatusEffectType.STATUS_EFFECT_NO_ICE;
+                result = pStatusEffectType.STRENGTH;
             break;
             case 10:
-                result = pStatusEffectType.STATUS_EFFECT_MYSTERY_FLOOR;
+                result = pStatusEffectType.INVISIBILITY;
             break;
             case 11:
-                result = pStatusEffectType.STATUS_EFFECT_SIGN_LANGUAGE;
+                result = pStatusEffectType.WEAKNESS;
             break;
             case 12:
-                result = pStatusEffectType.STATUS_EFFECT_ALL_WALLS;
+                result = pStatusEffectType.SLOWNESS;
             break;
             case 13:
-                result = pStatusEffectType.STATUS_EFFECT_GIFT;
+                result = pStatusEffectType.INSTANT_HEALTH;
             break;
             case 14:
-                result = pStatusEffectType.STATUS_EFFECT_BEING_GIFTED;
+                result = pStatusEffectType.INSTANT_DAMAGE;
             break;
             case 15:
-                result = pStatusEffectType.STATUS_EFFECT_MULESLATE;
+                result = pStatusEffectType.JUMP_BOOST;
             break;
             case 16:
-                result = pStatusEffectType.STATUS_EFFECT_ORBITING;
+                result = pStatusEffectType.WATER_BREATHING;
             break;
             case 17:
-                result = pStatusEffectType.STATUS_EFFECT_CONQUER_WARNING;
+                result = pStatusEffectType.NIGHT_VISION;
             break;
             case 18:
-                result = pStatusEffectType.STATUS_EFFECT_CLICK_WARNING;
+                result = pStatusEffectType.UNKNOWN_STATUS_EFFECT1;
             break;
             case 19:
-                result = pStatusEffectType.STATUS_EFFECT_ATTACK_PETE;
+                result = pStatusEffectType.UNKNOWN_STATUS_EFFECT2;
             break;
             case 20:
-                result = pStatusEffectType.STATUS_EFFECT_ATTACK_INVENTORY;
+                result = pStatusEffectType.UNKNOWN_STATUS_EFFECT3;
             break;
         }
         return result;
@@ -302,7 +302,7 @@ public sealed partial class LorleTix : TypeModel
                         SubItemToken subItemToken = ProtoReader.StartSubItem(source);
                         // Each chunk position is read with a null target, so every entry becomes a
                         // new object.
-                        pChunkPosition item = Read(null, source);
+                        pChunkPosition item = Read((pChunkPosition)null, source);
                         ProtoReader.EndSubItem(subItemToken, source);
                         list2.Add(item);
                     } while (source.TryReadFieldHeader(fieldNumber));
@@ -335,274 +335,274 @@ public sealed partial class LorleTix : TypeModel
                 // before it writes the chunk list.
                 ProtoWriter.ThrowEnumException(dest, errorCode);
             break;
-            case ActionError.TooManyChunks:
+            case ActionError.USER_NOT_LOGGED_IN:
                 ProtoWriter.WriteInt32(1, dest);
             break;
-            case ActionError.InvalidAsset:
+            case ActionError.ACTION_UNSUPPORTED:
                 ProtoWriter.WriteInt32(2, dest);
             break;
-            case ActionError.InvalidTradeRequest:
+            case ActionError.INVALID_NICKNAME:
                 ProtoWriter.WriteInt32(3, dest);
             break;
-            case ActionError.InsufficientFunds:
+            case ActionError.INVALID_DEVICE_ID:
                 ProtoWriter.WriteInt32(4, dest);
             break;
-            case ActionError.InvalidCoinTransfer:
+            case ActionError.DOUBLE_LOGIN:
                 ProtoWriter.WriteInt32(5, dest);
             break;
-            case ActionError.InvalidInventoryTransfer:
+            case ActionError.BAD_CREDENTIALS:
                 ProtoWriter.WriteInt32(7, dest);
             break;
-            case ActionError.UserNotInTrade:
+            case ActionError.MAP_NOT_JOINED:
                 ProtoWriter.WriteInt32(8, dest);
             break;
-            case ActionError.AssetAlreadyOwned:
+            case ActionError.DOUBLE_JOIN_MAP:
                 ProtoWriter.WriteInt32(9, dest);
             break;
-            case ActionError.NoAssetInInventory:
+            case ActionError.PLAYER_LIMIT_EXCEEDED:
                 ProtoWriter.WriteInt32(10, dest);
             break;
-            case ActionError.InvalidNotificationVersion:
+            case ActionError.PLAYER_MOVE_FAILED:
                 ProtoWriter.WriteInt32(11, dest);
             break;
-            case ActionError.UnauthorizedUser:
+            case ActionError.NONSUBSCRIBED_CHUNK:
                 ProtoWriter.WriteInt32(12, dest);
             break;
-            case ActionError.InvalidSubscription:
+            case ActionError.PUT_BLOCK_FAILED:
                 ProtoWriter.WriteInt32(13, dest);
             break;
-            case ActionError.InvalidSubscriptionRequest:
+            case ActionError.INTERNAL_SERVER:
                 ProtoWriter.WriteInt32(14, dest);
             break;
-            case ActionError.InvalidSubscriptionCoinsAmount:
+            case ActionError.INVALID_CHAT_MESSAGE:
                 ProtoWriter.WriteInt32(15, dest);
             break;
-            case ActionError.InvalidSubscriptionCoinsRequest:
+            case ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
                 ProtoWriter.WriteInt32(16, dest);
             break;
-            case ActionError.InvalidGiftAmount:
+            case ActionError.INVALID_HAND_ITEM_CHANGE:
                 ProtoWriter.WriteInt32(17, dest);
             break;
-            case ActionError.InvalidGiftRequest:
+            case ActionError.CANT_LOGOUT_ON_MAP:
                 ProtoWriter.WriteInt32(18, dest);
             break;
-            case ActionError.InvalidGiftCard:
+            case ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
                 ProtoWriter.WriteInt32(19, dest);
             break;
-            case ActionError.DuplicateGiftRequest:
+            case ActionError.MOVE_STEP_EXCEEDED:
                 ProtoWriter.WriteInt32(20, dest);
             break;
-            case ActionError.InvalidInvoice:
+            case ActionError.INVALID_MOVE_TIME:
                 ProtoWriter.WriteInt32(21, dest);
             break;
-            case ActionError.InvalidReceiptRequest:
+            case ActionError.INVALID_PLAYER_POSITION:
                 ProtoWriter.WriteInt32(22, dest);
             break;
-            case ActionError.InvalidMarketDepositRequest:
+            case ActionError.MOVE_SPEED_EXCEEDED:
                 ProtoWriter.WriteInt32(23, dest);
             break;
-            case ActionError.MarketDepositNotFound:
+            case ActionError.PURCHASE_LIMIT_REACHED:
                 ProtoWriter.WriteInt32(24, dest);
             break;
-            case ActionError.HighMarketDepositInterest:
+            case ActionError.BANNED_USER:
                 ProtoWriter.WriteInt32(25, dest);
             break;
-            case ActionError.NoMarketDepositsAvailable:
+            case ActionError.PERMANENTLY_BANNED_USER:
                 ProtoWriter.WriteInt32(26, dest);
             break;
-            case ActionError.InvalidMarketDepositLimit:
+            case ActionError.BAD_WORD:
                 ProtoWriter.WriteInt32(27, dest);
             break;
-            case ActionError.InvalidMarketDepositTransferRequest:
+            case ActionError.SPAWN_ZONE_RESTRICTION:
                 ProtoWriter.WriteInt32(28, dest);
             break;
-            case ActionError.InsufficientVariableCount:
+            case ActionError.INVALID_BLOCK_INDEX:
                 ProtoWriter.WriteInt32(29, dest);
             break;
-            case ActionError.InvalidRealWorldAssetId:
+            case ActionError.INVALID_BLOCK_TYPE:
                 ProtoWriter.WriteInt32(30, dest);
             break;
-            case ActionError.InvalidLoyaltyPointQuantity:
+            case ActionError.INVALID_BLOCK_DATA:
                 ProtoWriter.WriteInt32(31, dest);
             break;
-            case ActionError.DuplicateTransaction:
+            case ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
                 ProtoWriter.WriteInt32(32, dest);
             break;
-            case ActionError.DuplicateSecureTransaction:
+            case ActionError.BASEMENT_NOT_SPECIFIED:
                 ProtoWriter.WriteInt32(33, dest);
             break;
-            case ActionError.UnableToProveSignedTransaction:
+            case ActionError.ILLEGAL_BLOCK_POSITION:
                 ProtoWriter.WriteInt32(34, dest);
             break;
-            case ActionError.FailedToMakeSignedTransaction:
+            case ActionError.INVALID_BASEMENT:
                 ProtoWriter.WriteInt32(35, dest);
             break;
-            case ActionError.UnableToVerifyTransactionForClaiming:
+            case ActionError.INVALID_PLACEMENT:
                 ProtoWriter.WriteInt32(36, dest);
             break;
-            case ActionError.UnableToLogTransactionRequest:
+            case ActionError.IMMUTABLE_BLOCK:
                 ProtoWriter.WriteInt32(37, dest);
             break;
-            case ActionError.InvalidChunkSubscription:
+            case ActionError.IMMUTABLE_BLOCK_POSITION:
                 ProtoWriter.WriteInt32(38, dest);
             break;
-            case ActionError.UnableToLoadTransaction:
+            case ActionError.INSUFFICIENT_FUNDS:
                 ProtoWriter.WriteInt32(39, dest);
             break;
-            case ActionError.TransactionIncomplete:
+            case ActionError.PRIVATE_CHUNK_RESTRICTION:
                 ProtoWriter.WriteInt32(40, dest);
             break;
-            case ActionError.InvalidPetalGrowth:
+            case ActionError.DUPLICATE_TRANSACTION:
                 ProtoWriter.WriteInt32(42, dest);
             break;
-            case ActionError.InvalidPetalGrowthStage:
+            case ActionError.USER_NOT_FOUND:
                 ProtoWriter.WriteInt32(43, dest);
             break;
-            case ActionError.InvalidPetalGrowthPot:
+            case ActionError.DB_TRANSACTION_FAILED:
                 ProtoWriter.WriteInt32(44, dest);
             break;
-            case ActionError.PetalGrowthInProgress:
+            case ActionError.ILLEGAL_COINS_VALUE:
                 ProtoWriter.WriteInt32(45, dest);
             break;
-            case ActionError.PetalGrowthReady:
+            case ActionError.INVALID_TRANSACTION_ID:
                 ProtoWriter.WriteInt32(46, dest);
             break;
-            case ActionError.CantPickPetaAgain:
+            case ActionError.FORBIDDEN_RENT_ZONE:
                 ProtoWriter.WriteInt32(47, dest);
             break;
-            case ActionError.EquipmentGrowthPotFull:
+            case ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
                 ProtoWriter.WriteInt32(48, dest);
             break;
-            case ActionError.InvalidEquipment:
+            case ActionError.INVALID_PURCHASE_RECEIPT:
                 ProtoWriter.WriteInt32(49, dest);
             break;
-            case ActionError.DailyMissionAlreadyTaken:
+            case ActionError.INVALID_REQUEST:
                 ProtoWriter.WriteInt32(51, dest);
             break;
-            case ActionError.DailyMissionNotTaken:
+            case ActionError.CONNECTION_ERROR:
                 ProtoWriter.WriteInt32(52, dest);
             break;
-            case ActionError.InvalidDailyMission:
+            case ActionError.UNKNOWN_USER:
                 ProtoWriter.WriteInt32(53, dest);
             break;
-            case ActionError.DailyMissionLimitReached:
+            case ActionError.UNUSABLE_BLOCK_USED:
                 ProtoWriter.WriteInt32(54, dest);
             break;
-            case ActionError.DailyMissionCantReroll:
+            case ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
                 ProtoWriter.WriteInt32(55, dest);
             break;
-            case ActionError.InvalidAvatarCustomization:
+            case ActionError.PROTOCOL_SETUP_REQUIRED:
                 ProtoWriter.WriteInt32(56, dest);
             break;
-            case ActionError.AlreadyOwnedStorageItem:
+            case ActionError.DOUBLE_PROTOCOL_SETUP:
                 ProtoWriter.WriteInt32(57, dest);
             break;
-            case ActionError.OfferNotAvailable:
+            case ActionError.UPDATE_REQUIRED:
                 ProtoWriter.WriteInt32(58, dest);
             break;
-            case ActionError.InvalidAvatarSize:
+            case ActionError.FACEBOOK_REMOTE:
                 ProtoWriter.WriteInt32(59, dest);
             break;
-            case ActionError.OfferOnlyAvailableForNewUsers:
+            case ActionError.NEIGHBOUR_NOT_ON_MAP:
                 ProtoWriter.WriteInt32(60, dest);
             break;
-            case ActionError.OfferNotRenewed:
+            case ActionError.INVALID_TELEPORT_POSITION:
                 ProtoWriter.WriteInt32(61, dest);
             break;
-            case ActionError.DuplicatePlayFabAssets:
+            case ActionError.REMOTE_SERVICE_UNAVAILABLE:
                 ProtoWriter.WriteInt32(62, dest);
             break;
-            case ActionError.InvalidAssetState:
+            case ActionError.TOO_MANY_REQUESTS:
                 ProtoWriter.WriteInt32(63, dest);
             break;
-            case ActionError.InvalidAssetReference:
+            case ActionError.ENTITY_NOT_FOUND:
                 ProtoWriter.WriteInt32(64, dest);
             break;
-            case ActionError.UserDataMigratingTransaction:
+            case ActionError.CRAFTING_FAILED:
                 ProtoWriter.WriteInt32(66, dest);
             break;
-            case ActionError.UserMigrated:
+            case ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                 ProtoWriter.WriteInt32(67, dest);
             break;
-            case ActionError.UserNotMigrated:
+            case ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                 ProtoWriter.WriteInt32(68, dest);
             break;
-            case ActionError.InvalidMigrationLevel:
+            case ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                 ProtoWriter.WriteInt32(69, dest);
             break;
-            case ActionError.InvalidMigrationQueueStatus:
+            case ActionError.HIT_DISTANCE_EXCEEDED:
                 ProtoWriter.WriteInt32(70, dest);
             break;
-            case ActionError.MigrationTimedOut:
+            case ActionError.INVALID_VITAL_STATUS:
                 ProtoWriter.WriteInt32(71, dest);
             break;
-            case ActionError.LegacyMigrationFailed:
+            case ActionError.CANT_LEAVE_MAP_IN_BATTLE:
                 ProtoWriter.WriteInt32(72, dest);
             break;
-            case ActionError.DuplicateAssets:
+            case ActionError.PORTAL_IS_UNAVAILABLE:
                 ProtoWriter.WriteInt32(73, dest);
             break;
-            case ActionError.InvalidContainerDepth:
+            case ActionError.FIGHTING_IS_NOT_ALLOWED:
                 ProtoWriter.WriteInt32(74, dest);
             break;
-            case ActionError.UnableToDeleteOwnedAsset:
+            case ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
                 ProtoWriter.WriteInt32(75, dest);
             break;
-            case ActionError.DuplicateAssetsInList:
+            case ActionError.DUPLICATE_NICKNAME:
                 ProtoWriter.WriteInt32(76, dest);
             break;
-            case ActionError.TooManyItemsInList:
+            case ActionError.ITEM_STACK_VALIDATION_FAILED:
                 ProtoWriter.WriteInt32(77, dest);
             break;
-            case ActionError.NotEnoughSpaceInList:
+            case ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
                 ProtoWriter.WriteInt32(78, dest);
             break;
-            case ActionError.RegionNotFound:
+            case ActionError.OUTDATED_USER_INFO:
                 ProtoWriter.WriteInt32(79, dest);
             break;
-            case ActionError.ListTypeMustBeExtensible:
+            case ActionError.ACCOUNT_LIMIT_REACHED:
                 ProtoWriter.WriteInt32(80, dest);
             break;
-            case ActionError.ItemAlreadyExists:
+            case ActionError.UNKNOWN_STANDARD_SKIN_ID:
                 ProtoWriter.WriteInt32(81, dest);
             break;
-            case ActionError.ItemNotInList:
+            case ActionError.SKIN_NOT_PURCHASED:
                 ProtoWriter.WriteInt32(82, dest);
             break;
-            case ActionError.InvalidListId:
+            case ActionError.CHUNK_TITLE_TOO_LONG:
                 ProtoWriter.WriteInt32(83, dest);
             break;
-            case ActionError.InvalidAllotmentId:
+            case ActionError.IS_NOT_CHUNK_RENTER:
                 ProtoWriter.WriteInt32(84, dest);
             break;
-            case ActionError.AllotmentAlreadyAllocated:
+            case ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
                 ProtoWriter.WriteInt32(85, dest);
             break;
-            case ActionError.AllotmentDoesNotInclude:
+            case ActionError.DUPLICATE_TASK_REWARDING:
                 ProtoWriter.WriteInt32(86, dest);
             break;
-            case ActionError.InvalidAllotmentType:
+            case ActionError.UNKNOWN_ERROR1:
                 ProtoWriter.WriteInt32(87, dest);
             break;
-            case ActionError.InvalidAllotmentListLockingRank:
+            case ActionError.UNKNOWN_ERROR2:
                 ProtoWriter.WriteInt32(88, dest);
             break;
-            case ActionError.AllotmentContainsLockedValues:
+            case ActionError.UNKNOWN_ERROR3:
                 ProtoWriter.WriteInt32(89, dest);
             break;
-            case ActionError.AllotmentContainsDuplicates:
+            case ActionError.UNKNOWN_ERROR4:
                 ProtoWriter.WriteInt32(90, dest);
             break;
-            case ActionError.AllotmentRequiredForOperation:
+            case ActionError.UNKNOWN_ERROR5:
                 ProtoWriter.WriteInt32(91, dest);
             break;
-            case ActionError.AllotmentDoesNotMatchRequirement:
+            case ActionError.UNKNOWN_ERROR6:
                 ProtoWriter.WriteInt32(92, dest);
             break;
-            case ActionError.CantTransferSoulboundAsset:
+            case ActionError.UNKNOWN_ERROR7:
                 ProtoWriter.WriteInt32(93, dest);
             break;
-            case ActionError.SubscribeChunkError:
+            case ActionError.UNKNOWN_ERROR8:
                 ProtoWriter.WriteInt32(94, dest);
             break;
         }

@@ -22,274 +22,274 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
         // already exchanged with the server.
         switch (actionError)
         {
-            case protocol.ActionError.CHAN_FETCH_FAILED:
+            case protocol.ActionError.USER_NOT_LOGGED_IN:
                 ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 break;
-            case protocol.ActionError.CHAN_FETCH_TIMED_OUT:
+            case protocol.ActionError.ACTION_UNSUPPORTED:
                 ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 break;
-            case protocol.ActionError.CHAN_FETCH_NO_ENDPOINT:
+            case protocol.ActionError.INVALID_NICKNAME:
                 ProtoBuf.ProtoWriter.WriteInt32(3, b);
                 break;
-            case protocol.ActionError.REQUESTERR_NOT_GATEWAY:
+            case protocol.ActionError.INVALID_DEVICE_ID:
                 ProtoBuf.ProtoWriter.WriteInt32(4, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_AUTH:
+            case protocol.ActionError.DOUBLE_LOGIN:
                 ProtoBuf.ProtoWriter.WriteInt32(5, b);
                 break;
-            case protocol.ActionError.REQUESTERR_RATE_EXCEEDED:
+            case protocol.ActionError.BAD_CREDENTIALS:
                 ProtoBuf.ProtoWriter.WriteInt32(7, b);
                 break;
-            case protocol.ActionError.REQUESTERR_DUPLICATE_REQUEST_ID:
+            case protocol.ActionError.MAP_NOT_JOINED:
                 ProtoBuf.ProtoWriter.WriteInt32(8, b);
                 break;
-            case protocol.ActionError.REQUESTERR_UNKNOWN_ACTION:
+            case protocol.ActionError.DOUBLE_JOIN_MAP:
                 ProtoBuf.ProtoWriter.WriteInt32(9, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_ACTION_ARGS:
+            case protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(10, b);
                 break;
-            case protocol.ActionError.REQUESTERR_NOT_IMPLEMENTED:
+            case protocol.ActionError.PLAYER_MOVE_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(11, b);
                 break;
-            case protocol.ActionError.REQUESTERR_DEVICE_NEW_PUB:
+            case protocol.ActionError.NONSUBSCRIBED_CHUNK:
                 ProtoBuf.ProtoWriter.WriteInt32(12, b);
                 break;
-            case protocol.ActionError.REQUESTERR_DEVICE_NEW_SUB:
+            case protocol.ActionError.PUT_BLOCK_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(13, b);
                 break;
-            case protocol.ActionError.REQUESTERR_DEVICE_NEW_PUBSUB:
+            case protocol.ActionError.INTERNAL_SERVER:
                 ProtoBuf.ProtoWriter.WriteInt32(14, b);
                 break;
-            case protocol.ActionError.REQUESTERR_DEVICE_NOT_IDP:
+            case protocol.ActionError.INVALID_CHAT_MESSAGE:
                 ProtoBuf.ProtoWriter.WriteInt32(15, b);
                 break;
-            case protocol.ActionError.REQUESTERR_USER_TIMEOUT:
+            case protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
                 ProtoBuf.ProtoWriter.WriteInt32(16, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_SESSION:
+            case protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
                 ProtoBuf.ProtoWriter.WriteInt32(17, b);
                 break;
-            case protocol.ActionError.REQUESTERR_ALREADY_LIVE:
+            case protocol.ActionError.CANT_LOGOUT_ON_MAP:
                 ProtoBuf.ProtoWriter.WriteInt32(18, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_PRIORITY:
+            case protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
                 ProtoBuf.ProtoWriter.WriteInt32(19, b);
                 break;
-            case protocol.ActionError.REQUESTERR_UNKNOWN_VM_VERSION:
+            case protocol.ActionError.MOVE_STEP_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(20, b);
                 break;
-            case protocol.ActionError.REQUESTERR_UNKNOWN_VM_SHA:
+            case protocol.ActionError.INVALID_MOVE_TIME:
                 ProtoBuf.ProtoWriter.WriteInt32(21, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_SYSTEM_STATE:
+            case protocol.ActionError.INVALID_PLAYER_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(22, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_PLUGIN_IDS:
+            case protocol.ActionError.MOVE_SPEED_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(23, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_CDN_URL_PREFIX:
+            case protocol.ActionError.PURCHASE_LIMIT_REACHED:
                 ProtoBuf.ProtoWriter.WriteInt32(24, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_BUILD_INFO:
+            case protocol.ActionError.BANNED_USER:
                 ProtoBuf.ProtoWriter.WriteInt32(25, b);
                 break;
-            case protocol.ActionError.REQUESTERR_UNKNOWN_SHARD:
+            case protocol.ActionError.PERMANENTLY_BANNED_USER:
                 ProtoBuf.ProtoWriter.WriteInt32(26, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_CHUNKER_VERSIONS:
+            case protocol.ActionError.BAD_WORD:
                 ProtoBuf.ProtoWriter.WriteInt32(27, b);
                 break;
-            case protocol.ActionError.REQUESTERR_UNKNOWN_FEATURE_SET:
+            case protocol.ActionError.SPAWN_ZONE_RESTRICTION:
                 ProtoBuf.ProtoWriter.WriteInt32(28, b);
                 break;
-            case protocol.ActionError.REQUESTERR_HELLO_HANDLER_TIMEOUT:
+            case protocol.ActionError.INVALID_BLOCK_INDEX:
                 ProtoBuf.ProtoWriter.WriteInt32(29, b);
                 break;
-            case protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_PUB:
+            case protocol.ActionError.INVALID_BLOCK_TYPE:
                 ProtoBuf.ProtoWriter.WriteInt32(30, b);
                 break;
-            case protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_SUB:
+            case protocol.ActionError.INVALID_BLOCK_DATA:
                 ProtoBuf.ProtoWriter.WriteInt32(31, b);
                 break;
-            case protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_PUBSUB:
+            case protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(32, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_OFFICE_LOCATION:
+            case protocol.ActionError.BASEMENT_NOT_SPECIFIED:
                 ProtoBuf.ProtoWriter.WriteInt32(33, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_INACTIVITY_TIMEOUT:
+            case protocol.ActionError.ILLEGAL_BLOCK_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(34, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_INTERNET_LOCATION:
+            case protocol.ActionError.INVALID_BASEMENT:
                 ProtoBuf.ProtoWriter.WriteInt32(35, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_STARTUP_CHUNK_ORDER:
+            case protocol.ActionError.INVALID_PLACEMENT:
                 ProtoBuf.ProtoWriter.WriteInt32(36, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_ASSET_FETCHER_VERSIONS:
+            case protocol.ActionError.IMMUTABLE_BLOCK:
                 ProtoBuf.ProtoWriter.WriteInt32(37, b);
                 break;
-            case protocol.ActionError.REQUESTERR_UNKNOWN_SHADER_SET:
+            case protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(38, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_WORLD_DATA:
+            case protocol.ActionError.INSUFFICIENT_FUNDS:
                 ProtoBuf.ProtoWriter.WriteInt32(39, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_WORLD_DATA_DHV2:
+            case protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
                 ProtoBuf.ProtoWriter.WriteInt32(40, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_GENERIC_CONFIG:
+            case protocol.ActionError.DUPLICATE_TRANSACTION:
                 ProtoBuf.ProtoWriter.WriteInt32(42, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_LOD_TILE_TABLE:
+            case protocol.ActionError.USER_NOT_FOUND:
                 ProtoBuf.ProtoWriter.WriteInt32(43, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_ROUTING_TABLES:
+            case protocol.ActionError.DB_TRANSACTION_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(44, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_POI_TABLES:
+            case protocol.ActionError.ILLEGAL_COINS_VALUE:
                 ProtoBuf.ProtoWriter.WriteInt32(45, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_EVENT_TABLES:
+            case protocol.ActionError.INVALID_TRANSACTION_ID:
                 ProtoBuf.ProtoWriter.WriteInt32(46, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_INDOOR_DATA:
+            case protocol.ActionError.FORBIDDEN_RENT_ZONE:
                 ProtoBuf.ProtoWriter.WriteInt32(47, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_NAV_DATA:
+            case protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
                 ProtoBuf.ProtoWriter.WriteInt32(48, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_WORLD_PACK_DATA:
+            case protocol.ActionError.INVALID_PURCHASE_RECEIPT:
                 ProtoBuf.ProtoWriter.WriteInt32(49, b);
                 break;
-            case protocol.ActionError.FILE_MOVE_TO_NEXT:
+            case protocol.ActionError.INVALID_REQUEST:
                 ProtoBuf.ProtoWriter.WriteInt32(51, b);
                 break;
-            case protocol.ActionError.REQUESTERR_CANT_LOAD_SHADER_SET:
+            case protocol.ActionError.CONNECTION_ERROR:
                 ProtoBuf.ProtoWriter.WriteInt32(52, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_TEXTURE_SET:
+            case protocol.ActionError.UNKNOWN_USER:
                 ProtoBuf.ProtoWriter.WriteInt32(53, b);
                 break;
-            case protocol.ActionError.TEXTURE_ARRAY_CREATE_FAILED:
+            case protocol.ActionError.UNUSABLE_BLOCK_USED:
                 ProtoBuf.ProtoWriter.WriteInt32(54, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_FEATURE_ATLAS:
+            case protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
                 ProtoBuf.ProtoWriter.WriteInt32(55, b);
                 break;
-            case protocol.ActionError.CONNWS_ERROR:
+            case protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
                 ProtoBuf.ProtoWriter.WriteInt32(56, b);
                 break;
-            case protocol.ActionError.CONNWS_TIMEOUT:
+            case protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
                 ProtoBuf.ProtoWriter.WriteInt32(57, b);
                 break;
-            case protocol.ActionError.CONNWS_MSG_FORMAT:
+            case protocol.ActionError.UPDATE_REQUIRED:
                 ProtoBuf.ProtoWriter.WriteInt32(58, b);
                 break;
-            case protocol.ActionError.DEVICE_INIT_FAILED:
+            case protocol.ActionError.FACEBOOK_REMOTE:
                 ProtoBuf.ProtoWriter.WriteInt32(59, b);
                 break;
-            case protocol.ActionError.IDP_TIMEOUT_SHUTDOWN_SERVICE_ERROR:
+            case protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
                 ProtoBuf.ProtoWriter.WriteInt32(60, b);
                 break;
-            case protocol.ActionError.SERVICE_BUSY:
+            case protocol.ActionError.INVALID_TELEPORT_POSITION:
                 ProtoBuf.ProtoWriter.WriteInt32(61, b);
                 break;
-            case protocol.ActionError.SPAWN_LOC_INVALID:
+            case protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
                 ProtoBuf.ProtoWriter.WriteInt32(62, b);
                 break;
-            case protocol.ActionError.PRIORITY_NOT_RESPECTED:
+            case protocol.ActionError.TOO_MANY_REQUESTS:
                 ProtoBuf.ProtoWriter.WriteInt32(63, b);
                 break;
-            case protocol.ActionError.POLL_TIMEOUT:
+            case protocol.ActionError.ENTITY_NOT_FOUND:
                 ProtoBuf.ProtoWriter.WriteInt32(64, b);
                 break;
-            case protocol.ActionError.REMOTE_PANIC:
+            case protocol.ActionError.CRAFTING_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(66, b);
                 break;
-            case protocol.ActionError.HELLO_FROM_CHUNKER:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                 ProtoBuf.ProtoWriter.WriteInt32(67, b);
                 break;
-            case protocol.ActionError.LOGIN_UNKNOWN_FAILURE:
+            case protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                 ProtoBuf.ProtoWriter.WriteInt32(68, b);
                 break;
-            case protocol.ActionError.LOGIN_NOT_PERMITTED:
+            case protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                 ProtoBuf.ProtoWriter.WriteInt32(69, b);
                 break;
-            case protocol.ActionError.PRIORITY_PREEMPTED:
+            case protocol.ActionError.HIT_DISTANCE_EXCEEDED:
                 ProtoBuf.ProtoWriter.WriteInt32(70, b);
                 break;
-            case protocol.ActionError.ASSET_DECOMPRESS_FAILED:
+            case protocol.ActionError.INVALID_VITAL_STATUS:
                 ProtoBuf.ProtoWriter.WriteInt32(71, b);
                 break;
-            case protocol.ActionError.ASSET_LOAD_FAILED:
+            case protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
                 ProtoBuf.ProtoWriter.WriteInt32(72, b);
                 break;
-            case protocol.ActionError.JSON_PARSE_ERROR:
+            case protocol.ActionError.PORTAL_IS_UNAVAILABLE:
                 ProtoBuf.ProtoWriter.WriteInt32(73, b);
                 break;
-            case protocol.ActionError.INVALID_WORLD_CDN_PACK_INFO:
+            case protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
                 ProtoBuf.ProtoWriter.WriteInt32(74, b);
                 break;
-            case protocol.ActionError.INVALID_CDN_URL_WHEN_DECOMPRESSED:
+            case protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
                 ProtoBuf.ProtoWriter.WriteInt32(75, b);
                 break;
-            case protocol.ActionError.GATEWAY_NOT_INITIALIZED:
+            case protocol.ActionError.DUPLICATE_NICKNAME:
                 ProtoBuf.ProtoWriter.WriteInt32(76, b);
                 break;
-            case protocol.ActionError.CHUNKER_NOT_INITIALIZED:
+            case protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(77, b);
                 break;
-            case protocol.ActionError.DECOMPRESSION_ERROR:
+            case protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
                 ProtoBuf.ProtoWriter.WriteInt32(78, b);
                 break;
-            case protocol.ActionError.HAND_SHAKE_FAILED:
+            case protocol.ActionError.OUTDATED_USER_INFO:
                 ProtoBuf.ProtoWriter.WriteInt32(79, b);
                 break;
-            case protocol.ActionError.VM_QUEUE_QUEUE_FULL:
+            case protocol.ActionError.ACCOUNT_LIMIT_REACHED:
                 ProtoBuf.ProtoWriter.WriteInt32(80, b);
                 break;
-            case protocol.ActionError.VM_QUEUE_ACQUIRE_TIMED_OUT:
+            case protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
                 ProtoBuf.ProtoWriter.WriteInt32(81, b);
                 break;
-            case protocol.ActionError.PLACE_NOT_FOUND:
+            case protocol.ActionError.SKIN_NOT_PURCHASED:
                 ProtoBuf.ProtoWriter.WriteInt32(82, b);
                 break;
-            case protocol.ActionError.CONTROLLER_ONLINE_TIMEOUT:
+            case protocol.ActionError.CHUNK_TITLE_TOO_LONG:
                 ProtoBuf.ProtoWriter.WriteInt32(83, b);
                 break;
-            case protocol.ActionError.CASSANDRA_NO_INFO:
+            case protocol.ActionError.IS_NOT_CHUNK_RENTER:
                 ProtoBuf.ProtoWriter.WriteInt32(84, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INTERNAL_SHARD_LOAD:
+            case protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
                 ProtoBuf.ProtoWriter.WriteInt32(85, b);
                 break;
-            case protocol.ActionError.USERERR_TOO_MANY_PLAYERS:
+            case protocol.ActionError.DUPLICATE_TASK_REWARDING:
                 ProtoBuf.ProtoWriter.WriteInt32(86, b);
                 break;
-            case protocol.ActionError.HOT_SWAP_BAD_WORLD_CONFIG_VERSION:
+            case protocol.ActionError.UNKNOWN_ERROR1:
                 ProtoBuf.ProtoWriter.WriteInt32(87, b);
                 break;
-            case protocol.ActionError.CONTROLLER_ADMISSION_NOT_READY:
+            case protocol.ActionError.UNKNOWN_ERROR2:
                 ProtoBuf.ProtoWriter.WriteInt32(88, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_MODELDICTIONARYURL:
+            case protocol.ActionError.UNKNOWN_ERROR3:
                 ProtoBuf.ProtoWriter.WriteInt32(89, b);
                 break;
-            case protocol.ActionError.REQUESTERR_INVALID_ASSETBUNDLEURL:
+            case protocol.ActionError.UNKNOWN_ERROR4:
                 ProtoBuf.ProtoWriter.WriteInt32(90, b);
                 break;
-            case protocol.ActionError.NOT_AN_ADMIN:
+            case protocol.ActionError.UNKNOWN_ERROR5:
                 ProtoBuf.ProtoWriter.WriteInt32(91, b);
                 break;
-            case protocol.ActionError.MODEL_MESH_SIZE_CHECK_FAILED:
+            case protocol.ActionError.UNKNOWN_ERROR6:
                 ProtoBuf.ProtoWriter.WriteInt32(92, b);
                 break;
-            case protocol.ActionError.REQUESTERR_BAD_INDEXED_PLUGIN_FILE:
+            case protocol.ActionError.UNKNOWN_ERROR7:
                 ProtoBuf.ProtoWriter.WriteInt32(93, b);
                 break;
-            case protocol.ActionError.REQUESTERROR_BAD_REASON:
+            case protocol.ActionError.UNKNOWN_ERROR8:
                 ProtoBuf.ProtoWriter.WriteInt32(94, b);
                 break;
             // Any enum value not listed above, including one cast from an arbitrary integer,
@@ -339,274 +339,274 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
                 switch (int32)
                 {
                     case 1:
-                        actionError = protocol.ActionError.CHAN_FETCH_FAILED;
+                        actionError = protocol.ActionError.USER_NOT_LOGGED_IN;
                         break;
                     case 2:
-                        actionError = protocol.ActionError.CHAN_FETCH_TIMED_OUT;
+                        actionError = protocol.ActionError.ACTION_UNSUPPORTED;
                         break;
                     case 3:
-                        actionError = protocol.ActionError.CHAN_FETCH_NO_ENDPOINT;
+                        actionError = protocol.ActionError.INVALID_NICKNAME;
                         break;
                     case 4:
-                        actionError = protocol.ActionError.REQUESTERR_NOT_GATEWAY;
+                        actionError = protocol.ActionError.INVALID_DEVICE_ID;
                         break;
                     case 5:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_AUTH;
+                        actionError = protocol.ActionError.DOUBLE_LOGIN;
                         break;
                     case 7:
-                        actionError = protocol.ActionError.REQUESTERR_RATE_EXCEEDED;
+                        actionError = protocol.ActionError.BAD_CREDENTIALS;
                         break;
                     case 8:
-                        actionError = protocol.ActionError.REQUESTERR_DUPLICATE_REQUEST_ID;
+                        actionError = protocol.ActionError.MAP_NOT_JOINED;
                         break;
                     case 9:
-                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_ACTION;
+                        actionError = protocol.ActionError.DOUBLE_JOIN_MAP;
                         break;
                     case 10:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_ACTION_ARGS;
+                        actionError = protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
                         break;
                     case 11:
-                        actionError = protocol.ActionError.REQUESTERR_NOT_IMPLEMENTED;
+                        actionError = protocol.ActionError.PLAYER_MOVE_FAILED;
                         break;
                     case 12:
-                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_PUB;
+                        actionError = protocol.ActionError.NONSUBSCRIBED_CHUNK;
                         break;
                     case 13:
-                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_SUB;
+                        actionError = protocol.ActionError.PUT_BLOCK_FAILED;
                         break;
                     case 14:
-                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_PUBSUB;
+                        actionError = protocol.ActionError.INTERNAL_SERVER;
                         break;
                     case 15:
-                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NOT_IDP;
+                        actionError = protocol.ActionError.INVALID_CHAT_MESSAGE;
                         break;
                     case 16:
-                        actionError = protocol.ActionError.REQUESTERR_USER_TIMEOUT;
+                        actionError = protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                         break;
                     case 17:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_SESSION;
+                        actionError = protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
                         break;
                     case 18:
-                        actionError = protocol.ActionError.REQUESTERR_ALREADY_LIVE;
+                        actionError = protocol.ActionError.CANT_LOGOUT_ON_MAP;
                         break;
                     case 19:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_PRIORITY;
+                        actionError = protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                         break;
                     case 20:
-                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_VM_VERSION;
+                        actionError = protocol.ActionError.MOVE_STEP_EXCEEDED;
                         break;
                     case 21:
-                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_VM_SHA;
+                        actionError = protocol.ActionError.INVALID_MOVE_TIME;
                         break;
                     case 22:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_SYSTEM_STATE;
+                        actionError = protocol.ActionError.INVALID_PLAYER_POSITION;
                         break;
                     case 23:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_PLUGIN_IDS;
+                        actionError = protocol.ActionError.MOVE_SPEED_EXCEEDED;
                         break;
                     case 24:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_CDN_URL_PREFIX;
+                        actionError = protocol.ActionError.PURCHASE_LIMIT_REACHED;
                         break;
                     case 25:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_BUILD_INFO;
+                        actionError = protocol.ActionError.BANNED_USER;
                         break;
                     case 26:
-                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_SHARD;
+                        actionError = protocol.ActionError.PERMANENTLY_BANNED_USER;
                         break;
                     case 27:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_CHUNKER_VERSIONS;
+                        actionError = protocol.ActionError.BAD_WORD;
                         break;
                     case 28:
-                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_FEATURE_SET;
+                        actionError = protocol.ActionError.SPAWN_ZONE_RESTRICTION;
                         break;
                     case 29:
-                        actionError = protocol.ActionError.REQUESTERR_HELLO_HANDLER_TIMEOUT;
+                        actionError = protocol.ActionError.INVALID_BLOCK_INDEX;
                         break;
                     case 30:
-                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_PUB;
+                        actionError = protocol.ActionError.INVALID_BLOCK_TYPE;
                         break;
                     case 31:
-                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_SUB;
+                        actionError = protocol.ActionError.INVALID_BLOCK_DATA;
                         break;
                     case 32:
-                        actionError = protocol.ActionError.REQUESTERR_DEVICE_NEW_SHARD_PUBSUB;
+                        actionError = protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
                         break;
                     case 33:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_OFFICE_LOCATION;
+                        actionError = protocol.ActionError.BASEMENT_NOT_SPECIFIED;
                         break;
                     case 34:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_INACTIVITY_TIMEOUT;
+                        actionError = protocol.ActionError.ILLEGAL_BLOCK_POSITION;
                         break;
                     case 35:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_INTERNET_LOCATION;
+                        actionError = protocol.ActionError.INVALID_BASEMENT;
                         break;
                     case 36:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_STARTUP_CHUNK_ORDER;
+                        actionError = protocol.ActionError.INVALID_PLACEMENT;
                         break;
                     case 37:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_ASSET_FETCHER_VERSIONS;
+                        actionError = protocol.ActionError.IMMUTABLE_BLOCK;
                         break;
                     case 38:
-                        actionError = protocol.ActionError.REQUESTERR_UNKNOWN_SHADER_SET;
+                        actionError = protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
                         break;
                     case 39:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_WORLD_DATA;
+                        actionError = protocol.ActionError.INSUFFICIENT_FUNDS;
                         break;
                     case 40:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_WORLD_DATA_DHV2;
+                        actionError = protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
                         break;
                     case 42:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_GENERIC_CONFIG;
+                        actionError = protocol.ActionError.DUPLICATE_TRANSACTION;
                         break;
                     case 43:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_LOD_TILE_TABLE;
+                        actionError = protocol.ActionError.USER_NOT_FOUND;
                         break;
                     case 44:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_ROUTING_TABLES;
+                        actionError = protocol.ActionError.DB_TRANSACTION_FAILED;
                         break;
                     case 45:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_POI_TABLES;
+                        actionError = protocol.ActionError.ILLEGAL_COINS_VALUE;
                         break;
                     case 46:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_EVENT_TABLES;
+                        actionError = protocol.ActionError.INVALID_TRANSACTION_ID;
                         break;
                     case 47:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_INDOOR_DATA;
+                        actionError = protocol.ActionError.FORBIDDEN_RENT_ZONE;
                         break;
                     case 48:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_NAV_DATA;
+                        actionError = protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                         break;
                     case 49:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_WORLD_PACK_DATA;
+                        actionError = protocol.ActionError.INVALID_PURCHASE_RECEIPT;
                         break;
                     case 51:
-                        actionError = protocol.ActionError.FILE_MOVE_TO_NEXT;
+                        actionError = protocol.ActionError.INVALID_REQUEST;
                         break;
                     case 52:
-                        actionError = protocol.ActionError.REQUESTERR_CANT_LOAD_SHADER_SET;
+                        actionError = protocol.ActionError.CONNECTION_ERROR;
                         break;
                     case 53:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_TEXTURE_SET;
+                        actionError = protocol.ActionError.UNKNOWN_USER;
                         break;
                     case 54:
-                        actionError = protocol.ActionError.TEXTURE_ARRAY_CREATE_FAILED;
+                        actionError = protocol.ActionError.UNUSABLE_BLOCK_USED;
                         break;
                     case 55:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_FEATURE_ATLAS;
+                        actionError = protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                         break;
                     case 56:
-                        actionError = protocol.ActionError.CONNWS_ERROR;
+                        actionError = protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
                         break;
                     case 57:
-                        actionError = protocol.ActionError.CONNWS_TIMEOUT;
+                        actionError = protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
                         break;
                     case 58:
-                        actionError = protocol.ActionError.CONNWS_MSG_FORMAT;
+                        actionError = protocol.ActionError.UPDATE_REQUIRED;
                         break;
                     case 59:
-                        actionError = protocol.ActionError.DEVICE_INIT_FAILED;
+                        actionError = protocol.ActionError.FACEBOOK_REMOTE;
                         break;
                     case 60:
-                        actionError = protocol.ActionError.IDP_TIMEOUT_SHUTDOWN_SERVICE_ERROR;
+                        actionError = protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
                         break;
                     case 61:
-                        actionError = protocol.ActionError.SERVICE_BUSY;
+                        actionError = protocol.ActionError.INVALID_TELEPORT_POSITION;
                         break;
                     case 62:
-                        actionError = protocol.ActionError.SPAWN_LOC_INVALID;
+                        actionError = protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
                         break;
                     case 63:
-                        actionError = protocol.ActionError.PRIORITY_NOT_RESPECTED;
+                        actionError = protocol.ActionError.TOO_MANY_REQUESTS;
                         break;
                     case 64:
-                        actionError = protocol.ActionError.POLL_TIMEOUT;
+                        actionError = protocol.ActionError.ENTITY_NOT_FOUND;
                         break;
                     case 66:
-                        actionError = protocol.ActionError.REMOTE_PANIC;
+                        actionError = protocol.ActionError.CRAFTING_FAILED;
                         break;
                     case 67:
-                        actionError = protocol.ActionError.HELLO_FROM_CHUNKER;
+                        actionError = protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                         break;
                     case 68:
-                        actionError = protocol.ActionError.LOGIN_UNKNOWN_FAILURE;
+                        actionError = protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                         break;
                     case 69:
-                        actionError = protocol.ActionError.LOGIN_NOT_PERMITTED;
+                        actionError = protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                         break;
                     case 70:
-                        actionError = protocol.ActionError.PRIORITY_PREEMPTED;
+                        actionError = protocol.ActionError.HIT_DISTANCE_EXCEEDED;
                         break;
                     case 71:
-                        actionError = protocol.ActionError.ASSET_DECOMPRESS_FAILED;
+                        actionError = protocol.ActionError.INVALID_VITAL_STATUS;
                         break;
                     case 72:
-                        actionError = protocol.ActionError.ASSET_LOAD_FAILED;
+                        actionError = protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                         break;
                     case 73:
-                        actionError = protocol.ActionError.JSON_PARSE_ERROR;
+                        actionError = protocol.ActionError.PORTAL_IS_UNAVAILABLE;
                         break;
                     case 74:
-                        actionError = protocol.ActionError.INVALID_WORLD_CDN_PACK_INFO;
+                        actionError = protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
                         break;
                     case 75:
-                        actionError = protocol.ActionError.INVALID_CDN_URL_WHEN_DECOMPRESSED;
+                        actionError = protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                         break;
                     case 76:
-                        actionError = protocol.ActionError.GATEWAY_NOT_INITIALIZED;
+                        actionError = protocol.ActionError.DUPLICATE_NICKNAME;
                         break;
                     case 77:
-                        actionError = protocol.ActionError.CHUNKER_NOT_INITIALIZED;
+                        actionError = protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
                         break;
                     case 78:
-                        actionError = protocol.ActionError.DECOMPRESSION_ERROR;
+                        actionError = protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                         break;
                     case 79:
-                        actionError = protocol.ActionError.HAND_SHAKE_FAILED;
+                        actionError = protocol.ActionError.OUTDATED_USER_INFO;
                         break;
                     case 80:
-                        actionError = protocol.ActionError.VM_QUEUE_QUEUE_FULL;
+                        actionError = protocol.ActionError.ACCOUNT_LIMIT_REACHED;
                         break;
                     case 81:
-                        actionError = protocol.ActionError.VM_QUEUE_ACQUIRE_TIMED_OUT;
+                        actionError = protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
                         break;
                     case 82:
-                        actionError = protocol.ActionError.PLACE_NOT_FOUND;
+                        actionError = protocol.ActionError.SKIN_NOT_PURCHASED;
                         break;
                     case 83:
-                        actionError = protocol.ActionError.CONTROLLER_ONLINE_TIMEOUT;
+                        actionError = protocol.ActionError.CHUNK_TITLE_TOO_LONG;
                         break;
                     case 84:
-                        actionError = protocol.ActionError.CASSANDRA_NO_INFO;
+                        actionError = protocol.ActionError.IS_NOT_CHUNK_RENTER;
                         break;
                     case 85:
-                        actionError = protocol.ActionError.REQUESTERR_INTERNAL_SHARD_LOAD;
+                        actionError = protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                         break;
                     case 86:
-                        actionError = protocol.ActionError.USERERR_TOO_MANY_PLAYERS;
+                        actionError = protocol.ActionError.DUPLICATE_TASK_REWARDING;
                         break;
                     case 87:
-                        actionError = protocol.ActionError.HOT_SWAP_BAD_WORLD_CONFIG_VERSION;
+                        actionError = protocol.ActionError.UNKNOWN_ERROR1;
                         break;
                     case 88:
-                        actionError = protocol.ActionError.CONTROLLER_ADMISSION_NOT_READY;
+                        actionError = protocol.ActionError.UNKNOWN_ERROR2;
                         break;
                     case 89:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_MODELDICTIONARYURL;
+                        actionError = protocol.ActionError.UNKNOWN_ERROR3;
                         break;
                     case 90:
-                        actionError = protocol.ActionError.REQUESTERR_INVALID_ASSETBUNDLEURL;
+                        actionError = protocol.ActionError.UNKNOWN_ERROR4;
                         break;
                     case 91:
-                        actionError = protocol.ActionError.NOT_AN_ADMIN;
+                        actionError = protocol.ActionError.UNKNOWN_ERROR5;
                         break;
                     case 92:
-                        actionError = protocol.ActionError.MODEL_MESH_SIZE_CHECK_FAILED;
+                        actionError = protocol.ActionError.UNKNOWN_ERROR6;
                         break;
                     case 93:
-                        actionError = protocol.ActionError.REQUESTERR_BAD_INDEXED_PLUGIN_FILE;
+                        actionError = protocol.ActionError.UNKNOWN_ERROR7;
                         break;
                     case 94:
-                        actionError = protocol.ActionError.REQUESTERROR_BAD_REASON;
+                        actionError = protocol.ActionError.UNKNOWN_ERROR8;
                         break;
                     // A number with no listed member throws instead of being stored as an unnamed
                     // enum value. A newer server that sends a new code will therefore fail the

@@ -10,279 +10,279 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
         // The error code is always written, even when it holds the enum's default, so a reader can
         // always see it on the wire.
         var val = instance.error_code;
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // The wire numbers are set per member here rather than taken from the enum's underlying
         // values, so this table and the one in Read must be kept in step when a code is added;
         // gaps such as 6, 41, 50 and 65 have no member and are never written.
         switch (val) {
-            case global::protocol.ActionError.ET_REQUIRED_FIELDS_MISSING:
+            case global::protocol.ActionError.USER_NOT_LOGGED_IN:
                 ProtoWriter.WriteInt32((int)1, dest);
                 break;
-            case global::protocol.ActionError.ET_PERMISSION_DENIED:
+            case global::protocol.ActionError.ACTION_UNSUPPORTED:
                 ProtoWriter.WriteInt32((int)2, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_NOT_FOUND:
+            case global::protocol.ActionError.INVALID_NICKNAME:
                 ProtoWriter.WriteInt32((int)3, dest);
                 break;
-            case global::protocol.ActionError.ET_ITEM_NOT_FOUND:
+            case global::protocol.ActionError.INVALID_DEVICE_ID:
                 ProtoWriter.WriteInt32((int)4, dest);
                 break;
-            case global::protocol.ActionError.ET_BLOCK_NOT_FOUND:
+            case global::protocol.ActionError.DOUBLE_LOGIN:
                 ProtoWriter.WriteInt32((int)5, dest);
                 break;
-            case global::protocol.ActionError.ET_IN_COOLDOWN:
+            case global::protocol.ActionError.BAD_CREDENTIALS:
                 ProtoWriter.WriteInt32((int)7, dest);
                 break;
-            case global::protocol.ActionError.ET_ITEM_IS_NOT_A_FOOD:
+            case global::protocol.ActionError.MAP_NOT_JOINED:
                 ProtoWriter.WriteInt32((int)8, dest);
                 break;
-            case global::protocol.ActionError.ET_ITEM_IS_NOT_A_WEAPON:
+            case global::protocol.ActionError.DOUBLE_JOIN_MAP:
                 ProtoWriter.WriteInt32((int)9, dest);
                 break;
-            case global::protocol.ActionError.ET_ITEM_IS_NOT_A_TOOL:
+            case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
                 ProtoWriter.WriteInt32((int)10, dest);
                 break;
-            case global::protocol.ActionError.ET_ITEM_IS_NOT_BOMB:
+            case global::protocol.ActionError.PLAYER_MOVE_FAILED:
                 ProtoWriter.WriteInt32((int)11, dest);
                 break;
-            case global::protocol.ActionError.ET_ITEM_IS_NOT_CONSTRUCTION_TOOL:
+            case global::protocol.ActionError.NONSUBSCRIBED_CHUNK:
                 ProtoWriter.WriteInt32((int)12, dest);
                 break;
-            case global::protocol.ActionError.ET_TOOL_IS_BROKEN:
+            case global::protocol.ActionError.PUT_BLOCK_FAILED:
                 ProtoWriter.WriteInt32((int)13, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_EMPTY:
+            case global::protocol.ActionError.INTERNAL_SERVER:
                 ProtoWriter.WriteInt32((int)14, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_CALLBACK_FAILED:
+            case global::protocol.ActionError.INVALID_CHAT_MESSAGE:
                 ProtoWriter.WriteInt32((int)15, dest);
                 break;
-            case global::protocol.ActionError.ET_BANNED_FROM_CHUNK:
+            case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
                 ProtoWriter.WriteInt32((int)16, dest);
                 break;
-            case global::protocol.ActionError.ET_BANNING_FROM_CHUNK:
+            case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
                 ProtoWriter.WriteInt32((int)17, dest);
                 break;
-            case global::protocol.ActionError.ET_UNBANNING_FROM_CHUNK:
+            case global::protocol.ActionError.CANT_LOGOUT_ON_MAP:
                 ProtoWriter.WriteInt32((int)18, dest);
                 break;
-            case global::protocol.ActionError.ET_BANNED_FROM_ALL_CHUNKS:
+            case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
                 ProtoWriter.WriteInt32((int)19, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_LOCKED:
+            case global::protocol.ActionError.MOVE_STEP_EXCEEDED:
                 ProtoWriter.WriteInt32((int)20, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_LOCKING:
+            case global::protocol.ActionError.INVALID_MOVE_TIME:
                 ProtoWriter.WriteInt32((int)21, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_UNLOCKING:
+            case global::protocol.ActionError.INVALID_PLAYER_POSITION:
                 ProtoWriter.WriteInt32((int)22, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_COOL_DOWN:
+            case global::protocol.ActionError.MOVE_SPEED_EXCEEDED:
                 ProtoWriter.WriteInt32((int)23, dest);
                 break;
-            case global::protocol.ActionError.ET_BLOCK_TOO_FAR_AWAY:
+            case global::protocol.ActionError.PURCHASE_LIMIT_REACHED:
                 ProtoWriter.WriteInt32((int)24, dest);
                 break;
-            case global::protocol.ActionError.ET_MINING_TOO_FAR_AWAY:
+            case global::protocol.ActionError.BANNED_USER:
                 ProtoWriter.WriteInt32((int)25, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_ALREADY_SUBSCRIBED:
+            case global::protocol.ActionError.PERMANENTLY_BANNED_USER:
                 ProtoWriter.WriteInt32((int)26, dest);
                 break;
-            case global::protocol.ActionError.ET_CONCURRENT_LIMIT_REACHED:
+            case global::protocol.ActionError.BAD_WORD:
                 ProtoWriter.WriteInt32((int)27, dest);
                 break;
-            case global::protocol.ActionError.ET_ALREADY_BANNED:
+            case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION:
                 ProtoWriter.WriteInt32((int)28, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_IS_FULL:
+            case global::protocol.ActionError.INVALID_BLOCK_INDEX:
                 ProtoWriter.WriteInt32((int)29, dest);
                 break;
-            case global::protocol.ActionError.ET_CRAFT_ITEM_NOT_FOUND:
+            case global::protocol.ActionError.INVALID_BLOCK_TYPE:
                 ProtoWriter.WriteInt32((int)30, dest);
                 break;
-            case global::protocol.ActionError.ET_TOOLBELT_SLOT_CANNOT_BE_MODIFIED:
+            case global::protocol.ActionError.INVALID_BLOCK_DATA:
                 ProtoWriter.WriteInt32((int)31, dest);
                 break;
-            case global::protocol.ActionError.ET_DUPLICATED_ITEMS_NOT_ALLOWED:
+            case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
                 ProtoWriter.WriteInt32((int)32, dest);
                 break;
-            case global::protocol.ActionError.ET_ITEM_SIZE_NOT_ZERO:
+            case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED:
                 ProtoWriter.WriteInt32((int)33, dest);
                 break;
-            case global::protocol.ActionError.ET_MAX_CONCURRENT_CONNECTIONS_BANNED:
+            case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION:
                 ProtoWriter.WriteInt32((int)34, dest);
                 break;
-            case global::protocol.ActionError.ET_INVENTORY_FULL:
+            case global::protocol.ActionError.INVALID_BASEMENT:
                 ProtoWriter.WriteInt32((int)35, dest);
                 break;
-            case global::protocol.ActionError.ET_UNREADY_INTERACTION_OBJECT:
+            case global::protocol.ActionError.INVALID_PLACEMENT:
                 ProtoWriter.WriteInt32((int)36, dest);
                 break;
-            case global::protocol.ActionError.ET_EXHAUSTED_INTERACTION_OBJECT:
+            case global::protocol.ActionError.IMMUTABLE_BLOCK:
                 ProtoWriter.WriteInt32((int)37, dest);
                 break;
-            case global::protocol.ActionError.ET_EMPTY_INTERACTION_OBJECT:
+            case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
                 ProtoWriter.WriteInt32((int)38, dest);
                 break;
-            case global::protocol.ActionError.ET_INTERACTION_OBJECT_NOT_FOUND:
+            case global::protocol.ActionError.INSUFFICIENT_FUNDS:
                 ProtoWriter.WriteInt32((int)39, dest);
                 break;
-            case global::protocol.ActionError.ET_INTERACTION_OBJECT_NOT_REACHABLE:
+            case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
                 ProtoWriter.WriteInt32((int)40, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNKS_LOCKING:
+            case global::protocol.ActionError.DUPLICATE_TRANSACTION:
                 ProtoWriter.WriteInt32((int)42, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNKS_UNLOCKING:
+            case global::protocol.ActionError.USER_NOT_FOUND:
                 ProtoWriter.WriteInt32((int)43, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNKS_COOL_DOWN:
+            case global::protocol.ActionError.DB_TRANSACTION_FAILED:
                 ProtoWriter.WriteInt32((int)44, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNKS_ALREADY_SUBSCRIBED:
+            case global::protocol.ActionError.ILLEGAL_COINS_VALUE:
                 ProtoWriter.WriteInt32((int)45, dest);
                 break;
-            case global::protocol.ActionError.ET_NAME_INVALID:
+            case global::protocol.ActionError.INVALID_TRANSACTION_ID:
                 ProtoWriter.WriteInt32((int)46, dest);
                 break;
-            case global::protocol.ActionError.ET_ENTITY_NOT_BIOMETRIC:
+            case global::protocol.ActionError.FORBIDDEN_RENT_ZONE:
                 ProtoWriter.WriteInt32((int)47, dest);
                 break;
-            case global::protocol.ActionError.ET_ENTITY_NOT_DOWN:
+            case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
                 ProtoWriter.WriteInt32((int)48, dest);
                 break;
-            case global::protocol.ActionError.ET_RESURRECT_NOT_READY:
+            case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT:
                 ProtoWriter.WriteInt32((int)49, dest);
                 break;
-            case global::protocol.ActionError.ET_FIRST_CHUNK_NOT_FOUND:
+            case global::protocol.ActionError.INVALID_REQUEST:
                 ProtoWriter.WriteInt32((int)51, dest);
                 break;
-            case global::protocol.ActionError.ET_SECOND_CHUNK_NOT_FOUND:
+            case global::protocol.ActionError.CONNECTION_ERROR:
                 ProtoWriter.WriteInt32((int)52, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_NOT_EMPTY:
+            case global::protocol.ActionError.UNKNOWN_USER:
                 ProtoWriter.WriteInt32((int)53, dest);
                 break;
-            case global::protocol.ActionError.ET_FIRST_CHUNK_EMPTY:
+            case global::protocol.ActionError.UNUSABLE_BLOCK_USED:
                 ProtoWriter.WriteInt32((int)54, dest);
                 break;
-            case global::protocol.ActionError.ET_SECOND_CHUNK_EMPTY:
+            case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
                 ProtoWriter.WriteInt32((int)55, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNKS_NOT_ADJACENT:
+            case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
                 ProtoWriter.WriteInt32((int)56, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_NOT_SUBSCRIBED:
+            case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
                 ProtoWriter.WriteInt32((int)57, dest);
                 break;
-            case global::protocol.ActionError.ET_AI_CONFIGURATION_INVALID:
+            case global::protocol.ActionError.UPDATE_REQUIRED:
                 ProtoWriter.WriteInt32((int)58, dest);
                 break;
-            case global::protocol.ActionError.ET_OBJECTIVE_NOT_READY:
+            case global::protocol.ActionError.FACEBOOK_REMOTE:
                 ProtoWriter.WriteInt32((int)59, dest);
                 break;
-            case global::protocol.ActionError.ET_ALREADY_PAID:
+            case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
                 ProtoWriter.WriteInt32((int)60, dest);
                 break;
-            case global::protocol.ActionError.ET_INSUFFICIENT_FUNDS:
+            case global::protocol.ActionError.INVALID_TELEPORT_POSITION:
                 ProtoWriter.WriteInt32((int)61, dest);
                 break;
-            case global::protocol.ActionError.ET_FACTION_NOT_VALID:
+            case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
                 ProtoWriter.WriteInt32((int)62, dest);
                 break;
-            case global::protocol.ActionError.ET_PLAYER_BULK_BAN_ALREADY_IN_PROGRESS:
+            case global::protocol.ActionError.TOO_MANY_REQUESTS:
                 ProtoWriter.WriteInt32((int)63, dest);
                 break;
-            case global::protocol.ActionError.ET_PLAYER_BANNED:
+            case global::protocol.ActionError.ENTITY_NOT_FOUND:
                 ProtoWriter.WriteInt32((int)64, dest);
                 break;
-            case global::protocol.ActionError.ET_ENTITY_HAS_TOO_MANY_CHILDREN:
+            case global::protocol.ActionError.CRAFTING_FAILED:
                 ProtoWriter.WriteInt32((int)66, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_HAS_TOO_MANY_ITEMS:
+            case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                 ProtoWriter.WriteInt32((int)67, dest);
                 break;
-            case global::protocol.ActionError.ET_ENTITY_NAME_TOO_LONG:
+            case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                 ProtoWriter.WriteInt32((int)68, dest);
                 break;
-            case global::protocol.ActionError.ET_ATTACH_MENU_NO_ACTIONS:
+            case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                 ProtoWriter.WriteInt32((int)69, dest);
                 break;
-            case global::protocol.ActionError.ET_ATTACH_MENU_NOT_FOUND:
+            case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED:
                 ProtoWriter.WriteInt32((int)70, dest);
                 break;
-            case global::protocol.ActionError.ET_ATTACH_MENU_IN_COOLDOWN:
+            case global::protocol.ActionError.INVALID_VITAL_STATUS:
                 ProtoWriter.WriteInt32((int)71, dest);
                 break;
-            case global::protocol.ActionError.ET_ATTACHMENT_NOT_FOUND:
+            case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
                 ProtoWriter.WriteInt32((int)72, dest);
                 break;
-            case global::protocol.ActionError.ET_UNREADY_ATTACHMENT:
+            case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE:
                 ProtoWriter.WriteInt32((int)73, dest);
                 break;
-            case global::protocol.ActionError.ET_ATTACHMENT_NOT_SERVICEABLE:
+            case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
                 ProtoWriter.WriteInt32((int)74, dest);
                 break;
-            case global::protocol.ActionError.ET_EMPTY_ATTACHMENT:
+            case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
                 ProtoWriter.WriteInt32((int)75, dest);
                 break;
-            case global::protocol.ActionError.ET_ENTITY_NOT_THE_SAME_TYPE:
+            case global::protocol.ActionError.DUPLICATE_NICKNAME:
                 ProtoWriter.WriteInt32((int)76, dest);
                 break;
-            case global::protocol.ActionError.ET_ITEM_INVALID:
+            case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
                 ProtoWriter.WriteInt32((int)77, dest);
                 break;
-            case global::protocol.ActionError.ET_CHUNK_MODEL_COULD_NOT_BE_LOADED:
+            case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
                 ProtoWriter.WriteInt32((int)78, dest);
                 break;
-            case global::protocol.ActionError.ET_ENTITY_IS_STATIC:
+            case global::protocol.ActionError.OUTDATED_USER_INFO:
                 ProtoWriter.WriteInt32((int)79, dest);
                 break;
-            case global::protocol.ActionError.ET_ALREADY_REQUESTED:
+            case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED:
                 ProtoWriter.WriteInt32((int)80, dest);
                 break;
-            case global::protocol.ActionError.ET_REQUEST_REFUSED:
+            case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
                 ProtoWriter.WriteInt32((int)81, dest);
                 break;
-            case global::protocol.ActionError.ET_UNREADY_ENTITY:
+            case global::protocol.ActionError.SKIN_NOT_PURCHASED:
                 ProtoWriter.WriteInt32((int)82, dest);
                 break;
-            case global::protocol.ActionError.ET_IN_SPLIT_COOLDOWN:
+            case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG:
                 ProtoWriter.WriteInt32((int)83, dest);
                 break;
-            case global::protocol.ActionError.ET_IN_TAKE_OVER_COOLDOWN:
+            case global::protocol.ActionError.IS_NOT_CHUNK_RENTER:
                 ProtoWriter.WriteInt32((int)84, dest);
                 break;
-            case global::protocol.ActionError.ET_ATTACHMENT_UNDERGROUND:
+            case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
                 ProtoWriter.WriteInt32((int)85, dest);
                 break;
-            case global::protocol.ActionError.ET_UNSUPPORTED:
+            case global::protocol.ActionError.DUPLICATE_TASK_REWARDING:
                 ProtoWriter.WriteInt32((int)86, dest);
                 break;
-            case global::protocol.ActionError.ET_BLUEPRINT_NOT_READY:
+            case global::protocol.ActionError.UNKNOWN_ERROR1:
                 ProtoWriter.WriteInt32((int)87, dest);
                 break;
-            case global::protocol.ActionError.ET_NOT_ENOUGH_BANDWIDTH:
+            case global::protocol.ActionError.UNKNOWN_ERROR2:
                 ProtoWriter.WriteInt32((int)88, dest);
                 break;
-            case global::protocol.ActionError.ET_AUTHORIZATION_REVOKED:
+            case global::protocol.ActionError.UNKNOWN_ERROR3:
                 ProtoWriter.WriteInt32((int)89, dest);
                 break;
-            case global::protocol.ActionError.ET_NOT_AUTHORISED_CHUNK_NOT_UNLOCKED:
+            case global::protocol.ActionError.UNKNOWN_ERROR4:
                 ProtoWriter.WriteInt32((int)90, dest);
                 break;
-            case global::protocol.ActionError.ET_LIMITED_TO_PUBLIC_INTEREST_POINTS:
+            case global::protocol.ActionError.UNKNOWN_ERROR5:
                 ProtoWriter.WriteInt32((int)91, dest);
                 break;
-            case global::protocol.ActionError.ET_LIMITED_TO_ONE_TIME_INTEREST_POINTS:
+            case global::protocol.ActionError.UNKNOWN_ERROR6:
                 ProtoWriter.WriteInt32((int)92, dest);
                 break;
-            case global::protocol.ActionError.ET_NO_CLAIMED_INTEREST_POINT:
+            case global::protocol.ActionError.UNKNOWN_ERROR7:
                 ProtoWriter.WriteInt32((int)93, dest);
                 break;
-            case global::protocol.ActionError.ET_INTEREST_POINT_NOT_IN_A_CLAIMED_CHUNK:
+            case global::protocol.ActionError.UNKNOWN_ERROR8:
                 ProtoWriter.WriteInt32((int)94, dest);
                 break;
             // A value outside the table throws instead of writing an arbitrary integer, so an
@@ -320,274 +320,274 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
                 int value = source.ReadInt32();
                 switch (value) {
                     case 1:
-                        tmp = global::protocol.ActionError.ET_REQUIRED_FIELDS_MISSING;
+                        tmp = global::protocol.ActionError.USER_NOT_LOGGED_IN;
                         break;
                     case 2:
-                        tmp = global::protocol.ActionError.ET_PERMISSION_DENIED;
+                        tmp = global::protocol.ActionError.ACTION_UNSUPPORTED;
                         break;
                     case 3:
-                        tmp = global::protocol.ActionError.ET_CHUNK_NOT_FOUND;
+                        tmp = global::protocol.ActionError.INVALID_NICKNAME;
                         break;
                     case 4:
-                        tmp = global::protocol.ActionError.ET_ITEM_NOT_FOUND;
+                        tmp = global::protocol.ActionError.INVALID_DEVICE_ID;
                         break;
                     case 5:
-                        tmp = global::protocol.ActionError.ET_BLOCK_NOT_FOUND;
+                        tmp = global::protocol.ActionError.DOUBLE_LOGIN;
                         break;
                     case 7:
-                        tmp = global::protocol.ActionError.ET_IN_COOLDOWN;
+                        tmp = global::protocol.ActionError.BAD_CREDENTIALS;
                         break;
                     case 8:
-                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_A_FOOD;
+                        tmp = global::protocol.ActionError.MAP_NOT_JOINED;
                         break;
                     case 9:
-                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_A_WEAPON;
+                        tmp = global::protocol.ActionError.DOUBLE_JOIN_MAP;
                         break;
                     case 10:
-                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_A_TOOL;
+                        tmp = global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
                         break;
                     case 11:
-                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_BOMB;
+                        tmp = global::protocol.ActionError.PLAYER_MOVE_FAILED;
                         break;
                     case 12:
-                        tmp = global::protocol.ActionError.ET_ITEM_IS_NOT_CONSTRUCTION_TOOL;
+                        tmp = global::protocol.ActionError.NONSUBSCRIBED_CHUNK;
                         break;
                     case 13:
-                        tmp = global::protocol.ActionError.ET_TOOL_IS_BROKEN;
+                        tmp = global::protocol.ActionError.PUT_BLOCK_FAILED;
                         break;
                     case 14:
-                        tmp = global::protocol.ActionError.ET_CHUNK_EMPTY;
+                        tmp = global::protocol.ActionError.INTERNAL_SERVER;
                         break;
                     case 15:
-                        tmp = global::protocol.ActionError.ET_CHUNK_CALLBACK_FAILED;
+                        tmp = global::protocol.ActionError.INVALID_CHAT_MESSAGE;
                         break;
                     case 16:
-                        tmp = global::protocol.ActionError.ET_BANNED_FROM_CHUNK;
+                        tmp = global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                         break;
                     case 17:
-                        tmp = global::protocol.ActionError.ET_BANNING_FROM_CHUNK;
+                        tmp = global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
                         break;
                     case 18:
-                        tmp = global::protocol.ActionError.ET_UNBANNING_FROM_CHUNK;
+                        tmp = global::protocol.ActionError.CANT_LOGOUT_ON_MAP;
                         break;
                     case 19:
-                        tmp = global::protocol.ActionError.ET_BANNED_FROM_ALL_CHUNKS;
+                        tmp = global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                         break;
                     case 20:
-                        tmp = global::protocol.ActionError.ET_CHUNK_LOCKED;
+                        tmp = global::protocol.ActionError.MOVE_STEP_EXCEEDED;
                         break;
                     case 21:
-                        tmp = global::protocol.ActionError.ET_CHUNK_LOCKING;
+                        tmp = global::protocol.ActionError.INVALID_MOVE_TIME;
                         break;
                     case 22:
-                        tmp = global::protocol.ActionError.ET_CHUNK_UNLOCKING;
+                        tmp = global::protocol.ActionError.INVALID_PLAYER_POSITION;
                         break;
                     case 23:
-                        tmp = global::protocol.ActionError.ET_CHUNK_COOL_DOWN;
+                        tmp = global::protocol.ActionError.MOVE_SPEED_EXCEEDED;
                         break;
                     case 24:
-                        tmp = global::protocol.ActionError.ET_BLOCK_TOO_FAR_AWAY;
+                        tmp = global::protocol.ActionError.PURCHASE_LIMIT_REACHED;
                         break;
                     case 25:
-                        tmp = global::protocol.ActionError.ET_MINING_TOO_FAR_AWAY;
+                        tmp = global::protocol.ActionError.BANNED_USER;
                         break;
                     case 26:
-                        tmp = global::protocol.ActionError.ET_CHUNK_ALREADY_SUBSCRIBED;
+                        tmp = global::protocol.ActionError.PERMANENTLY_BANNED_USER;
                         break;
                     case 27:
-                        tmp = global::protocol.ActionError.ET_CONCURRENT_LIMIT_REACHED;
+                        tmp = global::protocol.ActionError.BAD_WORD;
                         break;
                     case 28:
-                        tmp = global::protocol.ActionError.ET_ALREADY_BANNED;
+                        tmp = global::protocol.ActionError.SPAWN_ZONE_RESTRICTION;
                         break;
                     case 29:
-                        tmp = global::protocol.ActionError.ET_CHUNK_IS_FULL;
+                        tmp = global::protocol.ActionError.INVALID_BLOCK_INDEX;
                         break;
                     case 30:
-                        tmp = global::protocol.ActionError.ET_CRAFT_ITEM_NOT_FOUND;
+                        tmp = global::protocol.ActionError.INVALID_BLOCK_TYPE;
                         break;
                     case 31:
-                        tmp = global::protocol.ActionError.ET_TOOLBELT_SLOT_CANNOT_BE_MODIFIED;
+                        tmp = global::protocol.ActionError.INVALID_BLOCK_DATA;
                         break;
                     case 32:
-                        tmp = global::protocol.ActionError.ET_DUPLICATED_ITEMS_NOT_ALLOWED;
+                        tmp = global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
                         break;
                     case 33:
-                        tmp = global::protocol.ActionError.ET_ITEM_SIZE_NOT_ZERO;
+                        tmp = global::protocol.ActionError.BASEMENT_NOT_SPECIFIED;
                         break;
                     case 34:
-                        tmp = global::protocol.ActionError.ET_MAX_CONCURRENT_CONNECTIONS_BANNED;
+                        tmp = global::protocol.ActionError.ILLEGAL_BLOCK_POSITION;
                         break;
                     case 35:
-                        tmp = global::protocol.ActionError.ET_INVENTORY_FULL;
+                        tmp = global::protocol.ActionError.INVALID_BASEMENT;
                         break;
                     case 36:
-                        tmp = global::protocol.ActionError.ET_UNREADY_INTERACTION_OBJECT;
+                        tmp = global::protocol.ActionError.INVALID_PLACEMENT;
                         break;
                     case 37:
-                        tmp = global::protocol.ActionError.ET_EXHAUSTED_INTERACTION_OBJECT;
+                        tmp = global::protocol.ActionError.IMMUTABLE_BLOCK;
                         break;
                     case 38:
-                        tmp = global::protocol.ActionError.ET_EMPTY_INTERACTION_OBJECT;
+                        tmp = global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
                         break;
                     case 39:
-                        tmp = global::protocol.ActionError.ET_INTERACTION_OBJECT_NOT_FOUND;
+                        tmp = global::protocol.ActionError.INSUFFICIENT_FUNDS;
                         break;
                     case 40:
-                        tmp = global::protocol.ActionError.ET_INTERACTION_OBJECT_NOT_REACHABLE;
+                        tmp = global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
                         break;
                     case 42:
-                        tmp = global::protocol.ActionError.ET_CHUNKS_LOCKING;
+                        tmp = global::protocol.ActionError.DUPLICATE_TRANSACTION;
                         break;
                     case 43:
-                        tmp = global::protocol.ActionError.ET_CHUNKS_UNLOCKING;
+                        tmp = global::protocol.ActionError.USER_NOT_FOUND;
                         break;
                     case 44:
-                        tmp = global::protocol.ActionError.ET_CHUNKS_COOL_DOWN;
+                        tmp = global::protocol.ActionError.DB_TRANSACTION_FAILED;
                         break;
                     case 45:
-                        tmp = global::protocol.ActionError.ET_CHUNKS_ALREADY_SUBSCRIBED;
+                        tmp = global::protocol.ActionError.ILLEGAL_COINS_VALUE;
                         break;
                     case 46:
-                        tmp = global::protocol.ActionError.ET_NAME_INVALID;
+                        tmp = global::protocol.ActionError.INVALID_TRANSACTION_ID;
                         break;
                     case 47:
-                        tmp = global::protocol.ActionError.ET_ENTITY_NOT_BIOMETRIC;
+                        tmp = global::protocol.ActionError.FORBIDDEN_RENT_ZONE;
                         break;
                     case 48:
-                        tmp = global::protocol.ActionError.ET_ENTITY_NOT_DOWN;
+                        tmp = global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                         break;
                     case 49:
-                        tmp = global::protocol.ActionError.ET_RESURRECT_NOT_READY;
+                        tmp = global::protocol.ActionError.INVALID_PURCHASE_RECEIPT;
                         break;
                     case 51:
-                        tmp = global::protocol.ActionError.ET_FIRST_CHUNK_NOT_FOUND;
+                        tmp = global::protocol.ActionError.INVALID_REQUEST;
                         break;
                     case 52:
-                        tmp = global::protocol.ActionError.ET_SECOND_CHUNK_NOT_FOUND;
+                        tmp = global::protocol.ActionError.CONNECTION_ERROR;
                         break;
                     case 53:
-                        tmp = global::protocol.ActionError.ET_CHUNK_NOT_EMPTY;
+                        tmp = global::protocol.ActionError.UNKNOWN_USER;
                         break;
                     case 54:
-                        tmp = global::protocol.ActionError.ET_FIRST_CHUNK_EMPTY;
+                        tmp = global::protocol.ActionError.UNUSABLE_BLOCK_USED;
                         break;
                     case 55:
-                        tmp = global::protocol.ActionError.ET_SECOND_CHUNK_EMPTY;
+                        tmp = global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                         break;
                     case 56:
-                        tmp = global::protocol.ActionError.ET_CHUNKS_NOT_ADJACENT;
+                        tmp = global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
                         break;
                     case 57:
-                        tmp = global::protocol.ActionError.ET_CHUNK_NOT_SUBSCRIBED;
+                        tmp = global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
                         break;
                     case 58:
-                        tmp = global::protocol.ActionError.ET_AI_CONFIGURATION_INVALID;
+                        tmp = global::protocol.ActionError.UPDATE_REQUIRED;
                         break;
                     case 59:
-                        tmp = global::protocol.ActionError.ET_OBJECTIVE_NOT_READY;
+                        tmp = global::protocol.ActionError.FACEBOOK_REMOTE;
                         break;
                     case 60:
-                        tmp = global::protocol.ActionError.ET_ALREADY_PAID;
+                        tmp = global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
                         break;
                     case 61:
-                        tmp = global::protocol.ActionError.ET_INSUFFICIENT_FUNDS;
+                        tmp = global::protocol.ActionError.INVALID_TELEPORT_POSITION;
                         break;
                     case 62:
-                        tmp = global::protocol.ActionError.ET_FACTION_NOT_VALID;
+                        tmp = global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
                         break;
                     case 63:
-                        tmp = global::protocol.ActionError.ET_PLAYER_BULK_BAN_ALREADY_IN_PROGRESS;
+                        tmp = global::protocol.ActionError.TOO_MANY_REQUESTS;
                         break;
                     case 64:
-                        tmp = global::protocol.ActionError.ET_PLAYER_BANNED;
+                        tmp = global::protocol.ActionError.ENTITY_NOT_FOUND;
                         break;
                     case 66:
-                        tmp = global::protocol.ActionError.ET_ENTITY_HAS_TOO_MANY_CHILDREN;
+                        tmp = global::protocol.ActionError.CRAFTING_FAILED;
                         break;
                     case 67:
-                        tmp = global::protocol.ActionError.ET_CHUNK_HAS_TOO_MANY_ITEMS;
+                        tmp = global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                         break;
                     case 68:
-                        tmp = global::protocol.ActionError.ET_ENTITY_NAME_TOO_LONG;
+                        tmp = global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                         break;
                     case 69:
-                        tmp = global::protocol.ActionError.ET_ATTACH_MENU_NO_ACTIONS;
+                        tmp = global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                         break;
                     case 70:
-                        tmp = global::protocol.ActionError.ET_ATTACH_MENU_NOT_FOUND;
+                        tmp = global::protocol.ActionError.HIT_DISTANCE_EXCEEDED;
                         break;
                     case 71:
-                        tmp = global::protocol.ActionError.ET_ATTACH_MENU_IN_COOLDOWN;
+                        tmp = global::protocol.ActionError.INVALID_VITAL_STATUS;
                         break;
                     case 72:
-                        tmp = global::protocol.ActionError.ET_ATTACHMENT_NOT_FOUND;
+                        tmp = global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                         break;
                     case 73:
-                        tmp = global::protocol.ActionError.ET_UNREADY_ATTACHMENT;
+                        tmp = global::protocol.ActionError.PORTAL_IS_UNAVAILABLE;
                         break;
                     case 74:
-                        tmp = global::protocol.ActionError.ET_ATTACHMENT_NOT_SERVICEABLE;
+                        tmp = global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
                         break;
                     case 75:
-                        tmp = global::protocol.ActionError.ET_EMPTY_ATTACHMENT;
+                        tmp = global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                         break;
                     case 76:
-                        tmp = global::protocol.ActionError.ET_ENTITY_NOT_THE_SAME_TYPE;
+                        tmp = global::protocol.ActionError.DUPLICATE_NICKNAME;
                         break;
                     case 77:
-                        tmp = global::protocol.ActionError.ET_ITEM_INVALID;
+                        tmp = global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
                         break;
                     case 78:
-                        tmp = global::protocol.ActionError.ET_CHUNK_MODEL_COULD_NOT_BE_LOADED;
+                        tmp = global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                         break;
                     case 79:
-                        tmp = global::protocol.ActionError.ET_ENTITY_IS_STATIC;
+                        tmp = global::protocol.ActionError.OUTDATED_USER_INFO;
                         break;
                     case 80:
-                        tmp = global::protocol.ActionError.ET_ALREADY_REQUESTED;
+                        tmp = global::protocol.ActionError.ACCOUNT_LIMIT_REACHED;
                         break;
                     case 81:
-                        tmp = global::protocol.ActionError.ET_REQUEST_REFUSED;
+                        tmp = global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
                         break;
                     case 82:
-                        tmp = global::protocol.ActionError.ET_UNREADY_ENTITY;
+                        tmp = global::protocol.ActionError.SKIN_NOT_PURCHASED;
                         break;
                     case 83:
-                        tmp = global::protocol.ActionError.ET_IN_SPLIT_COOLDOWN;
+                        tmp = global::protocol.ActionError.CHUNK_TITLE_TOO_LONG;
                         break;
                     case 84:
-                        tmp = global::protocol.ActionError.ET_IN_TAKE_OVER_COOLDOWN;
+                        tmp = global::protocol.ActionError.IS_NOT_CHUNK_RENTER;
                         break;
                     case 85:
-                        tmp = global::protocol.ActionError.ET_ATTACHMENT_UNDERGROUND;
+                        tmp = global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                         break;
                     case 86:
-                        tmp = global::protocol.ActionError.ET_UNSUPPORTED;
+                        tmp = global::protocol.ActionError.DUPLICATE_TASK_REWARDING;
                         break;
                     case 87:
-                        tmp = global::protocol.ActionError.ET_BLUEPRINT_NOT_READY;
+                        tmp = global::protocol.ActionError.UNKNOWN_ERROR1;
                         break;
                     case 88:
-                        tmp = global::protocol.ActionError.ET_NOT_ENOUGH_BANDWIDTH;
+                        tmp = global::protocol.ActionError.UNKNOWN_ERROR2;
                         break;
                     case 89:
-                        tmp = global::protocol.ActionError.ET_AUTHORIZATION_REVOKED;
+                        tmp = global::protocol.ActionError.UNKNOWN_ERROR3;
                         break;
                     case 90:
-                        tmp = global::protocol.ActionError.ET_NOT_AUTHORISED_CHUNK_NOT_UNLOCKED;
+                        tmp = global::protocol.ActionError.UNKNOWN_ERROR4;
                         break;
                     case 91:
-                        tmp = global::protocol.ActionError.ET_LIMITED_TO_PUBLIC_INTEREST_POINTS;
+                        tmp = global::protocol.ActionError.UNKNOWN_ERROR5;
                         break;
                     case 92:
-                        tmp = global::protocol.ActionError.ET_LIMITED_TO_ONE_TIME_INTEREST_POINTS;
+                        tmp = global::protocol.ActionError.UNKNOWN_ERROR6;
                         break;
                     case 93:
-                        tmp = global::protocol.ActionError.ET_NO_CLAIMED_INTEREST_POINT;
+                        tmp = global::protocol.ActionError.UNKNOWN_ERROR7;
                         break;
                     case 94:
-                        tmp = global::protocol.ActionError.ET_INTEREST_POINT_NOT_IN_A_CLAIMED_CHUNK;
+                        tmp = global::protocol.ActionError.UNKNOWN_ERROR8;
                         break;
                     // Numbers with no member, including the gaps in the table, throw instead of
                     // being stored, so error_code only ever holds a mapped member after a read.
@@ -631,7 +631,7 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
             var tmp = val;
             int i;
             for (i = 0; i < tmp.Count; ++i) {
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 // Negative values are written as 32-bit varints that take the full ten bytes each,
                 // since no zigzag encoding is used.
                 ProtoWriter.WriteInt32((int)tmp[i], dest);
@@ -669,7 +669,7 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
                     // EndSubItem must run with the same token, or the reader position for later
                     // fields is wrong.
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source)) tmp.Add(source.ReadInt32());
+                    while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source)) tmp.Add(source.ReadInt32());
                     ProtoReader.EndSubItem(token, source);
                 }
                 // The list is attached only if it was not already there; here it is read from the
@@ -697,7 +697,7 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
     private static void Write(global::protocol.pUpdateTickEvent instance, global::ProtoBuf.ProtoWriter dest) {
         if (instance.GetType() != typeof(global::protocol.pUpdateTickEvent)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pUpdateTickEvent), instance.GetType());
         long val = instance.tick;
-        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // A plain signed varint is used, so a negative tick costs ten bytes, while for example a
         // tick of 300 takes two bytes.
         ProtoWriter.WriteInt64((long)val, dest);
@@ -756,7 +756,7 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
         int val2 = instance.block_index;
         // Block index goes out as field 2 after the position, keeping ascending field order; a
         // reader does not depend on that order.
-        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         ProtoWriter.WriteInt32((int)val2, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }

@@ -48,274 +48,274 @@ public sealed partial class LorleTix : TypeModel
 				switch (value)
 				{
 				case 1:
-					error_code = ActionError.UNKNOWN_ERROR;
+					error_code = ActionError.USER_NOT_LOGGED_IN;
 					break;
 				case 2:
-					error_code = ActionError.INVALID_MESSAGE;
+					error_code = ActionError.ACTION_UNSUPPORTED;
 					break;
 				case 3:
-					error_code = ActionError.INVALID_MESSAGE_CONTENT;
+					error_code = ActionError.INVALID_NICKNAME;
 					break;
 				case 4:
-					error_code = ActionError.INCORRECT_PROTOCOL_VERSION;
+					error_code = ActionError.INVALID_DEVICE_ID;
 					break;
 				case 5:
-					error_code = ActionError.INVALID_MESSAGE_TYPE;
+					error_code = ActionError.DOUBLE_LOGIN;
 					break;
 				case 7:
-					error_code = ActionError.NOT_YET_AUTHENTICATED;
+					error_code = ActionError.BAD_CREDENTIALS;
 					break;
 				case 8:
-					error_code = ActionError.ALREADY_AUTHENTICATED;
+					error_code = ActionError.MAP_NOT_JOINED;
 					break;
 				case 9:
-					error_code = ActionError.LOGIN_VERIFICATION_FAILED;
+					error_code = ActionError.DOUBLE_JOIN_MAP;
 					break;
 				case 10:
-					error_code = ActionError.PING_FLOODING;
+					error_code = ActionError.PLAYER_LIMIT_EXCEEDED;
 					break;
 				case 11:
-					error_code = ActionError.INVALID_UPDATE_INTERVAL;
+					error_code = ActionError.PLAYER_MOVE_FAILED;
 					break;
 				case 12:
-					error_code = ActionError.UPDATE_FLOODING;
+					error_code = ActionError.NONSUBSCRIBED_CHUNK;
 					break;
 				case 13:
-					error_code = ActionError.INVALID_LAYER;
+					error_code = ActionError.PUT_BLOCK_FAILED;
 					break;
 				case 14:
-					error_code = ActionError.INVALID_POSITION;
+					error_code = ActionError.INTERNAL_SERVER;
 					break;
 				case 15:
-					error_code = ActionError.INVALID_ORIENTATION;
+					error_code = ActionError.INVALID_CHAT_MESSAGE;
 					break;
 				case 16:
-					error_code = ActionError.INVALID_GRAVITY_CHANGE;
+					error_code = ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
 					break;
 				case 17:
-					error_code = ActionError.INVALID_SPEED;
+					error_code = ActionError.INVALID_HAND_ITEM_CHANGE;
 					break;
 				case 18:
-					error_code = ActionError.INVALID_SPEED_CHANGE;
+					error_code = ActionError.CANT_LOGOUT_ON_MAP;
 					break;
 				case 19:
-					error_code = ActionError.INVALID_ACCELERATION;
+					error_code = ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
 					break;
 				case 20:
-					error_code = ActionError.INVALID_MOVEMENT_SPEED;
+					error_code = ActionError.MOVE_STEP_EXCEEDED;
 					break;
 				case 21:
-					error_code = ActionError.INVALID_TURN_SPEED;
+					error_code = ActionError.INVALID_MOVE_TIME;
 					break;
 				case 22:
-					error_code = ActionError.INVALID_TELEPORT;
+					error_code = ActionError.INVALID_PLAYER_POSITION;
 					break;
 				case 23:
-					error_code = ActionError.INVALID_PORTAL_ENTERED;
+					error_code = ActionError.MOVE_SPEED_EXCEEDED;
 					break;
 				case 24:
-					error_code = ActionError.INVALID_DIALOG_OPTION;
+					error_code = ActionError.PURCHASE_LIMIT_REACHED;
 					break;
 				case 25:
-					error_code = ActionError.REQUEST_FLOODING;
+					error_code = ActionError.BANNED_USER;
 					break;
 				case 26:
-					error_code = ActionError.INVALID_CHAT;
+					error_code = ActionError.PERMANENTLY_BANNED_USER;
 					break;
 				case 27:
-					error_code = ActionError.EMOTE_FLOOD;
+					error_code = ActionError.BAD_WORD;
 					break;
 				case 28:
-					error_code = ActionError.INVALID_EMOTE;
+					error_code = ActionError.SPAWN_ZONE_RESTRICTION;
 					break;
 				case 29:
-					error_code = ActionError.REQUIRES_ITEM;
+					error_code = ActionError.INVALID_BLOCK_INDEX;
 					break;
 				case 30:
-					error_code = ActionError.REQUIRES_TOKEN;
+					error_code = ActionError.INVALID_BLOCK_TYPE;
 					break;
 				case 31:
-					error_code = ActionError.INVALID_ITEM_DROP;
+					error_code = ActionError.INVALID_BLOCK_DATA;
 					break;
 				case 32:
-					error_code = ActionError.INVALID_ITEM_TRADE;
+					error_code = ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
 					break;
 				case 33:
-					error_code = ActionError.REQUIRES_ITEMS;
+					error_code = ActionError.BASEMENT_NOT_SPECIFIED;
 					break;
 				case 34:
-					error_code = ActionError.TOKENS_OVER_LIMIT;
+					error_code = ActionError.ILLEGAL_BLOCK_POSITION;
 					break;
 				case 35:
-					error_code = ActionError.CHAT_FLOODING;
+					error_code = ActionError.INVALID_BASEMENT;
 					break;
 				case 36:
-					error_code = ActionError.EXCEEDS_SPAWN_RADIUS;
+					error_code = ActionError.INVALID_PLACEMENT;
 					break;
 				case 37:
-					error_code = ActionError.INVALID_DIALOG_SELECTION;
+					error_code = ActionError.IMMUTABLE_BLOCK;
 					break;
 				case 38:
-					error_code = ActionError.INVALID_PORTAL;
+					error_code = ActionError.IMMUTABLE_BLOCK_POSITION;
 					break;
 				case 39:
-					error_code = ActionError.VIRTUAL_ITEM_NOT_ENOUGH_SPACE;
+					error_code = ActionError.INSUFFICIENT_FUNDS;
 					break;
 				case 40:
-					error_code = ActionError.INVALID_REFERENCE_TO_ITEM;
+					error_code = ActionError.PRIVATE_CHUNK_RESTRICTION;
 					break;
 				case 42:
-					error_code = ActionError.REQUIRES_TOKENS;
+					error_code = ActionError.DUPLICATE_TRANSACTION;
 					break;
 				case 43:
-					error_code = ActionError.INVALID_TOKEN_TRADE;
+					error_code = ActionError.USER_NOT_FOUND;
 					break;
 				case 44:
-					error_code = ActionError.INVALID_TOKEN_DROP;
+					error_code = ActionError.DB_TRANSACTION_FAILED;
 					break;
 				case 45:
-					error_code = ActionError.REQUIRES_LOWER_RIGHTS;
+					error_code = ActionError.ILLEGAL_COINS_VALUE;
 					break;
 				case 46:
-					error_code = ActionError.INVALID_REFERENCE_TO_PLAYER;
+					error_code = ActionError.INVALID_TRANSACTION_ID;
 					break;
 				case 47:
-					error_code = ActionError.INVALID_TOKEN_NAME;
+					error_code = ActionError.FORBIDDEN_RENT_ZONE;
 					break;
 				case 48:
-					error_code = ActionError.REQUIRES_TOKEN_OWNER;
+					error_code = ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
 					break;
 				case 49:
-					error_code = ActionError.INVALID_AVATAR;
+					error_code = ActionError.INVALID_PURCHASE_RECEIPT;
 					break;
 				case 51:
-					error_code = ActionError.INSUFFICIENT_ENERGY;
+					error_code = ActionError.INVALID_REQUEST;
 					break;
 				case 52:
-					error_code = ActionError.INVALID_ACTION;
+					error_code = ActionError.CONNECTION_ERROR;
 					break;
 				case 53:
-					error_code = ActionError.EXCEED_INCUBATION_LIMIT;
+					error_code = ActionError.UNKNOWN_USER;
 					break;
 				case 54:
-					error_code = ActionError.INVALID_FLAG_COUNT;
+					error_code = ActionError.UNUSABLE_BLOCK_USED;
 					break;
 				case 55:
-					error_code = ActionError.INVALID_FLAG_NAME;
+					error_code = ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
 					break;
 				case 56:
-					error_code = ActionError.INVALID_FLAG_NUM_BYTES;
+					error_code = ActionError.PROTOCOL_SETUP_REQUIRED;
 					break;
 				case 57:
-					error_code = ActionError.REQUIRES_TOKEN_TO_HAVE_BEEN_INCUBATED;
+					error_code = ActionError.DOUBLE_PROTOCOL_SETUP;
 					break;
 				case 58:
-					error_code = ActionError.REQUIRES_TOKEN_TO_BE_CULTIVATED;
+					error_code = ActionError.UPDATE_REQUIRED;
 					break;
 				case 59:
-					error_code = ActionError.INVALID_FLAG_NUM_PAIRS;
+					error_code = ActionError.FACEBOOK_REMOTE;
 					break;
 				case 60:
-					error_code = ActionError.INVALID_FLAG_PAIR;
+					error_code = ActionError.NEIGHBOUR_NOT_ON_MAP;
 					break;
 				case 61:
-					error_code = ActionError.INVALID_FLAG_KEY_LEN;
+					error_code = ActionError.INVALID_TELEPORT_POSITION;
 					break;
 				case 62:
-					error_code = ActionError.INVALID_FLAG_VALUE_LEN;
+					error_code = ActionError.REMOTE_SERVICE_UNAVAILABLE;
 					break;
 				case 63:
-					error_code = ActionError.CULTIVATION_COOLDOWN_IN_EFFECT;
+					error_code = ActionError.TOO_MANY_REQUESTS;
 					break;
 				case 64:
-					error_code = ActionError.INVALID_OWNER_TIME_PER_DAY;
+					error_code = ActionError.ENTITY_NOT_FOUND;
 					break;
 				case 66:
-					error_code = ActionError.INVALID_GLOBAL_TIME_PER_DAY;
+					error_code = ActionError.CRAFTING_FAILED;
 					break;
 				case 67:
-					error_code = ActionError.INVALID_MINIMUM_INCUBATED_TIME;
+					error_code = ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
 					break;
 				case 68:
-					error_code = ActionError.INVALID_TIME_UNTIL_CULTIVATED;
+					error_code = ActionError.NOT_ENOUGH_INVENTORY_SPACE;
 					break;
 				case 69:
-					error_code = ActionError.INVALID_CULTIVATED_COOLDOWN;
+					error_code = ActionError.INVENTORY_CONSTRAINT_VIOLATION;
 					break;
 				case 70:
-					error_code = ActionError.INVALID_TREASURE_NODE_FOUND_BY_GLOBAL_LIMIT;
+					error_code = ActionError.HIT_DISTANCE_EXCEEDED;
 					break;
 				case 71:
-					error_code = ActionError.INVALID_TREASURE_NODE_NOT_FOUND;
+					error_code = ActionError.INVALID_VITAL_STATUS;
 					break;
 				case 72:
-					error_code = ActionError.TREASURE_NODE_COOLDOWN_IN_EFFECT;
+					error_code = ActionError.CANT_LEAVE_MAP_IN_BATTLE;
 					break;
 				case 73:
-					error_code = ActionError.REQUIRES_KEY;
+					error_code = ActionError.PORTAL_IS_UNAVAILABLE;
 					break;
 				case 74:
-					error_code = ActionError.CANT_PICKUP_ITEM;
+					error_code = ActionError.FIGHTING_IS_NOT_ALLOWED;
 					break;
 				case 75:
-					error_code = ActionError.CANT_PICKUP_TOKEN;
+					error_code = ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
 					break;
 				case 76:
-					error_code = ActionError.NO_ACTION_REQUIRED;
+					error_code = ActionError.DUPLICATE_NICKNAME;
 					break;
 				case 77:
-					error_code = ActionError.INVALID_FBX_SCALE_TOO_LARGE;
+					error_code = ActionError.ITEM_STACK_VALIDATION_FAILED;
 					break;
 				case 78:
-					error_code = ActionError.INVALID_ACTION_ON_VIRTUAL_ITEM;
+					error_code = ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
 					break;
 				case 79:
-					error_code = ActionError.ITEM_CAN_ONLY_BE_CLAIMED_WITH_KEY;
+					error_code = ActionError.OUTDATED_USER_INFO;
 					break;
 				case 80:
-					error_code = ActionError.OWNED_BY_UNIVERSE;
+					error_code = ActionError.ACCOUNT_LIMIT_REACHED;
 					break;
 				case 81:
-					error_code = ActionError.OWNED_BY_UNIVERSE_CANT_MODIFY_CONTENTS;
+					error_code = ActionError.UNKNOWN_STANDARD_SKIN_ID;
 					break;
 				case 82:
-					error_code = ActionError.INVALID_CHALLENGE;
+					error_code = ActionError.SKIN_NOT_PURCHASED;
 					break;
 				case 83:
-					error_code = ActionError.CHALLENGE_FAILED;
+					error_code = ActionError.CHUNK_TITLE_TOO_LONG;
 					break;
 				case 84:
-					error_code = ActionError.CHALLENGE_COOLDOWN_IN_EFFECT;
+					error_code = ActionError.IS_NOT_CHUNK_RENTER;
 					break;
 				case 85:
-					error_code = ActionError.CHALLENGE_SUCCESS_COOLDOWN_IN_EFFECT;
+					error_code = ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
 					break;
 				case 86:
-					error_code = ActionError.REQUIRES_TOKEN_TO_HAVE_BEEN_INCUBATED_FOR_24_H;
+					error_code = ActionError.DUPLICATE_TASK_REWARDING;
 					break;
 				case 87:
-					error_code = ActionError.REQUIRES_TOKEN_TO_HAVE_BEEN_NURTURED;
+					error_code = ActionError.UNKNOWN_ERROR1;
 					break;
 				case 88:
-					error_code = ActionError.CULTIVATION_COOLDOWN_NOT_IN_EFFECT;
+					error_code = ActionError.UNKNOWN_ERROR2;
 					break;
 				case 89:
-					error_code = ActionError.TOKEN_FLAGGED_FOR_FRIENDS_ONLY;
+					error_code = ActionError.UNKNOWN_ERROR3;
 					break;
 				case 90:
-					error_code = ActionError.FAILED_LOGIN_THROTTLE;
+					error_code = ActionError.UNKNOWN_ERROR4;
 					break;
 				case 91:
-					error_code = ActionError.INVALID_DISPLAY_NAME;
+					error_code = ActionError.UNKNOWN_ERROR5;
 					break;
 				case 92:
-					error_code = ActionError.FETCH_ACCOUNT_FAILED;
+					error_code = ActionError.UNKNOWN_ERROR6;
 					break;
 				case 93:
-					error_code = ActionError.MFA_NOT_CONFIGURED;
+					error_code = ActionError.UNKNOWN_ERROR7;
 					break;
 				case 94:
-					error_code = ActionError.DIALOG_NOT_AVAILABLE;
+					error_code = ActionError.UNKNOWN_ERROR8;
 					break;
 				default:
 					// Numbers with no case, such as 6, 41, 50, 65 or 0, throw here rather than
@@ -602,274 +602,274 @@ public sealed partial class LorleTix : TypeModel
 		// tables.
 		switch (error_code)
 		{
-		case ActionError.UNKNOWN_ERROR:
+		case ActionError.USER_NOT_LOGGED_IN:
 			ProtoWriter.WriteInt32(1, writer);
 			break;
-		case ActionError.INVALID_MESSAGE:
+		case ActionError.ACTION_UNSUPPORTED:
 			ProtoWriter.WriteInt32(2, writer);
 			break;
-		case ActionError.INVALID_MESSAGE_CONTENT:
+		case ActionError.INVALID_NICKNAME:
 			ProtoWriter.WriteInt32(3, writer);
 			break;
-		case ActionError.INCORRECT_PROTOCOL_VERSION:
+		case ActionError.INVALID_DEVICE_ID:
 			ProtoWriter.WriteInt32(4, writer);
 			break;
-		case ActionError.INVALID_MESSAGE_TYPE:
+		case ActionError.DOUBLE_LOGIN:
 			ProtoWriter.WriteInt32(5, writer);
 			break;
-		case ActionError.NOT_YET_AUTHENTICATED:
+		case ActionError.BAD_CREDENTIALS:
 			ProtoWriter.WriteInt32(7, writer);
 			break;
-		case ActionError.ALREADY_AUTHENTICATED:
+		case ActionError.MAP_NOT_JOINED:
 			ProtoWriter.WriteInt32(8, writer);
 			break;
-		case ActionError.LOGIN_VERIFICATION_FAILED:
+		case ActionError.DOUBLE_JOIN_MAP:
 			ProtoWriter.WriteInt32(9, writer);
 			break;
-		case ActionError.PING_FLOODING:
+		case ActionError.PLAYER_LIMIT_EXCEEDED:
 			ProtoWriter.WriteInt32(10, writer);
 			break;
-		case ActionError.INVALID_UPDATE_INTERVAL:
+		case ActionError.PLAYER_MOVE_FAILED:
 			ProtoWriter.WriteInt32(11, writer);
 			break;
-		case ActionError.UPDATE_FLOODING:
+		case ActionError.NONSUBSCRIBED_CHUNK:
 			ProtoWriter.WriteInt32(12, writer);
 			break;
-		case ActionError.INVALID_LAYER:
+		case ActionError.PUT_BLOCK_FAILED:
 			ProtoWriter.WriteInt32(13, writer);
 			break;
-		case ActionError.INVALID_POSITION:
+		case ActionError.INTERNAL_SERVER:
 			ProtoWriter.WriteInt32(14, writer);
 			break;
-		case ActionError.INVALID_ORIENTATION:
+		case ActionError.INVALID_CHAT_MESSAGE:
 			ProtoWriter.WriteInt32(15, writer);
 			break;
-		case ActionError.INVALID_GRAVITY_CHANGE:
+		case ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
 			ProtoWriter.WriteInt32(16, writer);
 			break;
-		case ActionError.INVALID_SPEED:
+		case ActionError.INVALID_HAND_ITEM_CHANGE:
 			ProtoWriter.WriteInt32(17, writer);
 			break;
-		case ActionError.INVALID_SPEED_CHANGE:
+		case ActionError.CANT_LOGOUT_ON_MAP:
 			ProtoWriter.WriteInt32(18, writer);
 			break;
-		case ActionError.INVALID_ACCELERATION:
+		case ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
 			ProtoWriter.WriteInt32(19, writer);
 			break;
-		case ActionError.INVALID_MOVEMENT_SPEED:
+		case ActionError.MOVE_STEP_EXCEEDED:
 			ProtoWriter.WriteInt32(20, writer);
 			break;
-		case ActionError.INVALID_TURN_SPEED:
+		case ActionError.INVALID_MOVE_TIME:
 			ProtoWriter.WriteInt32(21, writer);
 			break;
-		case ActionError.INVALID_TELEPORT:
+		case ActionError.INVALID_PLAYER_POSITION:
 			ProtoWriter.WriteInt32(22, writer);
 			break;
-		case ActionError.INVALID_PORTAL_ENTERED:
+		case ActionError.MOVE_SPEED_EXCEEDED:
 			ProtoWriter.WriteInt32(23, writer);
 			break;
-		case ActionError.INVALID_DIALOG_OPTION:
+		case ActionError.PURCHASE_LIMIT_REACHED:
 			ProtoWriter.WriteInt32(24, writer);
 			break;
-		case ActionError.REQUEST_FLOODING:
+		case ActionError.BANNED_USER:
 			ProtoWriter.WriteInt32(25, writer);
 			break;
-		case ActionError.INVALID_CHAT:
+		case ActionError.PERMANENTLY_BANNED_USER:
 			ProtoWriter.WriteInt32(26, writer);
 			break;
-		case ActionError.EMOTE_FLOOD:
+		case ActionError.BAD_WORD:
 			ProtoWriter.WriteInt32(27, writer);
 			break;
-		case ActionError.INVALID_EMOTE:
+		case ActionError.SPAWN_ZONE_RESTRICTION:
 			ProtoWriter.WriteInt32(28, writer);
 			break;
-		case ActionError.REQUIRES_ITEM:
+		case ActionError.INVALID_BLOCK_INDEX:
 			ProtoWriter.WriteInt32(29, writer);
 			break;
-		case ActionError.REQUIRES_TOKEN:
+		case ActionError.INVALID_BLOCK_TYPE:
 			ProtoWriter.WriteInt32(30, writer);
 			break;
-		case ActionError.INVALID_ITEM_DROP:
+		case ActionError.INVALID_BLOCK_DATA:
 			ProtoWriter.WriteInt32(31, writer);
 			break;
-		case ActionError.INVALID_ITEM_TRADE:
+		case ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
 			ProtoWriter.WriteInt32(32, writer);
 			break;
-		case ActionError.REQUIRES_ITEMS:
+		case ActionError.BASEMENT_NOT_SPECIFIED:
 			ProtoWriter.WriteInt32(33, writer);
 			break;
-		case ActionError.TOKENS_OVER_LIMIT:
+		case ActionError.ILLEGAL_BLOCK_POSITION:
 			ProtoWriter.WriteInt32(34, writer);
 			break;
-		case ActionError.CHAT_FLOODING:
+		case ActionError.INVALID_BASEMENT:
 			ProtoWriter.WriteInt32(35, writer);
 			break;
-		case ActionError.EXCEEDS_SPAWN_RADIUS:
+		case ActionError.INVALID_PLACEMENT:
 			ProtoWriter.WriteInt32(36, writer);
 			break;
-		case ActionError.INVALID_DIALOG_SELECTION:
+		case ActionError.IMMUTABLE_BLOCK:
 			ProtoWriter.WriteInt32(37, writer);
 			break;
-		case ActionError.INVALID_PORTAL:
+		case ActionError.IMMUTABLE_BLOCK_POSITION:
 			ProtoWriter.WriteInt32(38, writer);
 			break;
-		case ActionError.VIRTUAL_ITEM_NOT_ENOUGH_SPACE:
+		case ActionError.INSUFFICIENT_FUNDS:
 			ProtoWriter.WriteInt32(39, writer);
 			break;
-		case ActionError.INVALID_REFERENCE_TO_ITEM:
+		case ActionError.PRIVATE_CHUNK_RESTRICTION:
 			ProtoWriter.WriteInt32(40, writer);
 			break;
-		case ActionError.REQUIRES_TOKENS:
+		case ActionError.DUPLICATE_TRANSACTION:
 			ProtoWriter.WriteInt32(42, writer);
 			break;
-		case ActionError.INVALID_TOKEN_TRADE:
+		case ActionError.USER_NOT_FOUND:
 			ProtoWriter.WriteInt32(43, writer);
 			break;
-		case ActionError.INVALID_TOKEN_DROP:
+		case ActionError.DB_TRANSACTION_FAILED:
 			ProtoWriter.WriteInt32(44, writer);
 			break;
-		case ActionError.REQUIRES_LOWER_RIGHTS:
+		case ActionError.ILLEGAL_COINS_VALUE:
 			ProtoWriter.WriteInt32(45, writer);
 			break;
-		case ActionError.INVALID_REFERENCE_TO_PLAYER:
+		case ActionError.INVALID_TRANSACTION_ID:
 			ProtoWriter.WriteInt32(46, writer);
 			break;
-		case ActionError.INVALID_TOKEN_NAME:
+		case ActionError.FORBIDDEN_RENT_ZONE:
 			ProtoWriter.WriteInt32(47, writer);
 			break;
-		case ActionError.REQUIRES_TOKEN_OWNER:
+		case ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
 			ProtoWriter.WriteInt32(48, writer);
 			break;
-		case ActionError.INVALID_AVATAR:
+		case ActionError.INVALID_PURCHASE_RECEIPT:
 			ProtoWriter.WriteInt32(49, writer);
 			break;
-		case ActionError.INSUFFICIENT_ENERGY:
+		case ActionError.INVALID_REQUEST:
 			ProtoWriter.WriteInt32(51, writer);
 			break;
-		case ActionError.INVALID_ACTION:
+		case ActionError.CONNECTION_ERROR:
 			ProtoWriter.WriteInt32(52, writer);
 			break;
-		case ActionError.EXCEED_INCUBATION_LIMIT:
+		case ActionError.UNKNOWN_USER:
 			ProtoWriter.WriteInt32(53, writer);
 			break;
-		case ActionError.INVALID_FLAG_COUNT:
+		case ActionError.UNUSABLE_BLOCK_USED:
 			ProtoWriter.WriteInt32(54, writer);
 			break;
-		case ActionError.INVALID_FLAG_NAME:
+		case ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
 			ProtoWriter.WriteInt32(55, writer);
 			break;
-		case ActionError.INVALID_FLAG_NUM_BYTES:
+		case ActionError.PROTOCOL_SETUP_REQUIRED:
 			ProtoWriter.WriteInt32(56, writer);
 			break;
-		case ActionError.REQUIRES_TOKEN_TO_HAVE_BEEN_INCUBATED:
+		case ActionError.DOUBLE_PROTOCOL_SETUP:
 			ProtoWriter.WriteInt32(57, writer);
 			break;
-		case ActionError.REQUIRES_TOKEN_TO_BE_CULTIVATED:
+		case ActionError.UPDATE_REQUIRED:
 			ProtoWriter.WriteInt32(58, writer);
 			break;
-		case ActionError.INVALID_FLAG_NUM_PAIRS:
+		case ActionError.FACEBOOK_REMOTE:
 			ProtoWriter.WriteInt32(59, writer);
 			break;
-		case ActionError.INVALID_FLAG_PAIR:
+		case ActionError.NEIGHBOUR_NOT_ON_MAP:
 			ProtoWriter.WriteInt32(60, writer);
 			break;
-		case ActionError.INVALID_FLAG_KEY_LEN:
+		case ActionError.INVALID_TELEPORT_POSITION:
 			ProtoWriter.WriteInt32(61, writer);
 			break;
-		case ActionError.INVALID_FLAG_VALUE_LEN:
+		case ActionError.REMOTE_SERVICE_UNAVAILABLE:
 			ProtoWriter.WriteInt32(62, writer);
 			break;
-		case ActionError.CULTIVATION_COOLDOWN_IN_EFFECT:
+		case ActionError.TOO_MANY_REQUESTS:
 			ProtoWriter.WriteInt32(63, writer);
 			break;
-		case ActionError.INVALID_OWNER_TIME_PER_DAY:
+		case ActionError.ENTITY_NOT_FOUND:
 			ProtoWriter.WriteInt32(64, writer);
 			break;
-		case ActionError.INVALID_GLOBAL_TIME_PER_DAY:
+		case ActionError.CRAFTING_FAILED:
 			ProtoWriter.WriteInt32(66, writer);
 			break;
-		case ActionError.INVALID_MINIMUM_INCUBATED_TIME:
+		case ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
 			ProtoWriter.WriteInt32(67, writer);
 			break;
-		case ActionError.INVALID_TIME_UNTIL_CULTIVATED:
+		case ActionError.NOT_ENOUGH_INVENTORY_SPACE:
 			ProtoWriter.WriteInt32(68, writer);
 			break;
-		case ActionError.INVALID_CULTIVATED_COOLDOWN:
+		case ActionError.INVENTORY_CONSTRAINT_VIOLATION:
 			ProtoWriter.WriteInt32(69, writer);
 			break;
-		case ActionError.INVALID_TREASURE_NODE_FOUND_BY_GLOBAL_LIMIT:
+		case ActionError.HIT_DISTANCE_EXCEEDED:
 			ProtoWriter.WriteInt32(70, writer);
 			break;
-		case ActionError.INVALID_TREASURE_NODE_NOT_FOUND:
+		case ActionError.INVALID_VITAL_STATUS:
 			ProtoWriter.WriteInt32(71, writer);
 			break;
-		case ActionError.TREASURE_NODE_COOLDOWN_IN_EFFECT:
+		case ActionError.CANT_LEAVE_MAP_IN_BATTLE:
 			ProtoWriter.WriteInt32(72, writer);
 			break;
-		case ActionError.REQUIRES_KEY:
+		case ActionError.PORTAL_IS_UNAVAILABLE:
 			ProtoWriter.WriteInt32(73, writer);
 			break;
-		case ActionError.CANT_PICKUP_ITEM:
+		case ActionError.FIGHTING_IS_NOT_ALLOWED:
 			ProtoWriter.WriteInt32(74, writer);
 			break;
-		case ActionError.CANT_PICKUP_TOKEN:
+		case ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
 			ProtoWriter.WriteInt32(75, writer);
 			break;
-		case ActionError.NO_ACTION_REQUIRED:
+		case ActionError.DUPLICATE_NICKNAME:
 			ProtoWriter.WriteInt32(76, writer);
 			break;
-		case ActionError.INVALID_FBX_SCALE_TOO_LARGE:
+		case ActionError.ITEM_STACK_VALIDATION_FAILED:
 			ProtoWriter.WriteInt32(77, writer);
 			break;
-		case ActionError.INVALID_ACTION_ON_VIRTUAL_ITEM:
+		case ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
 			ProtoWriter.WriteInt32(78, writer);
 			break;
-		case ActionError.ITEM_CAN_ONLY_BE_CLAIMED_WITH_KEY:
+		case ActionError.OUTDATED_USER_INFO:
 			ProtoWriter.WriteInt32(79, writer);
 			break;
-		case ActionError.OWNED_BY_UNIVERSE:
+		case ActionError.ACCOUNT_LIMIT_REACHED:
 			ProtoWriter.WriteInt32(80, writer);
 			break;
-		case ActionError.OWNED_BY_UNIVERSE_CANT_MODIFY_CONTENTS:
+		case ActionError.UNKNOWN_STANDARD_SKIN_ID:
 			ProtoWriter.WriteInt32(81, writer);
 			break;
-		case ActionError.INVALID_CHALLENGE:
+		case ActionError.SKIN_NOT_PURCHASED:
 			ProtoWriter.WriteInt32(82, writer);
 			break;
-		case ActionError.CHALLENGE_FAILED:
+		case ActionError.CHUNK_TITLE_TOO_LONG:
 			ProtoWriter.WriteInt32(83, writer);
 			break;
-		case ActionError.CHALLENGE_COOLDOWN_IN_EFFECT:
+		case ActionError.IS_NOT_CHUNK_RENTER:
 			ProtoWriter.WriteInt32(84, writer);
 			break;
-		case ActionError.CHALLENGE_SUCCESS_COOLDOWN_IN_EFFECT:
+		case ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
 			ProtoWriter.WriteInt32(85, writer);
 			break;
-		case ActionError.REQUIRES_TOKEN_TO_HAVE_BEEN_INCUBATED_FOR_24_H:
+		case ActionError.DUPLICATE_TASK_REWARDING:
 			ProtoWriter.WriteInt32(86, writer);
 			break;
-		case ActionError.REQUIRES_TOKEN_TO_HAVE_BEEN_NURTURED:
+		case ActionError.UNKNOWN_ERROR1:
 			ProtoWriter.WriteInt32(87, writer);
 			break;
-		case ActionError.CULTIVATION_COOLDOWN_NOT_IN_EFFECT:
+		case ActionError.UNKNOWN_ERROR2:
 			ProtoWriter.WriteInt32(88, writer);
 			break;
-		case ActionError.TOKEN_FLAGGED_FOR_FRIENDS_ONLY:
+		case ActionError.UNKNOWN_ERROR3:
 			ProtoWriter.WriteInt32(89, writer);
 			break;
-		case ActionError.FAILED_LOGIN_THROTTLE:
+		case ActionError.UNKNOWN_ERROR4:
 			ProtoWriter.WriteInt32(90, writer);
 			break;
-		case ActionError.INVALID_DISPLAY_NAME:
+		case ActionError.UNKNOWN_ERROR5:
 			ProtoWriter.WriteInt32(91, writer);
 			break;
-		case ActionError.FETCH_ACCOUNT_FAILED:
+		case ActionError.UNKNOWN_ERROR6:
 			ProtoWriter.WriteInt32(92, writer);
 			break;
-		case ActionError.MFA_NOT_CONFIGURED:
+		case ActionError.UNKNOWN_ERROR7:
 			ProtoWriter.WriteInt32(93, writer);
 			break;
-		case ActionError.DIALOG_NOT_AVAILABLE:
+		case ActionError.UNKNOWN_ERROR8:
 			ProtoWriter.WriteInt32(94, writer);
 			break;
 		default:

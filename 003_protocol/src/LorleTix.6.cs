@@ -27,7 +27,7 @@ public sealed partial class LorleTix : TypeModel {
         // A default error_code of 0 is outside the defined set, so writing an event whose code was
         // never set throws.
         ActionError errorCode = obj.error_code;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         int value = (int)errorCode;
         if (IsDefinedActionError(value)) {
             ProtoWriter.WriteInt32(value, dest);
@@ -108,7 +108,7 @@ public sealed partial class LorleTix : TypeModel {
         
         // block_index is always written, even when it is 0, unlike chunk_position, which is
         // skipped when null.
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteInt32(obj.block_index, dest);
         ProtoWriter.AppendExtensionData(obj, dest);
     }

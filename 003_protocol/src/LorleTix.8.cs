@@ -22,7 +22,7 @@ public sealed partial class LorleTix : TypeModel
         val = obj.id;
         // Field 1 is always written, even when the value is 0, so a reader can't tell a default
         // from an explicit zero.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
         #endregion
         #region obj.key
@@ -38,25 +38,25 @@ public sealed partial class LorleTix : TypeModel
         #region obj.price
         lval = obj.price;
         // Price is always written as a 64-bit varint. Negative values take the full ten bytes.
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt64(lval, writer);
         #endregion
         #region obj.type
         e = obj.type;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         // Each member is written as an explicit wire number, not as its CLR value. Renumbering the
         // enum leaves the wire format alone, but a new member needs its own case here and in Read.
         // Without that case, the default throws.
         switch (e)
         {
-            case global::protocol.ExchangeType.EXCHANGE_TYPE_CREDITS_ONLY: ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::protocol.ExchangeType.EXCHANGE_TYPE_CREDITS_AND_GOODS: ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_ALL: ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_HAT: ProtoWriter.WriteInt32((int)4, writer); break;
-            case global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_ARMOR: ProtoWriter.WriteInt32((int)5, writer); break;
-            case global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_IMPLANT: ProtoWriter.WriteInt32((int)6, writer); break;
-            case global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_GENERATOR: ProtoWriter.WriteInt32((int)7, writer); break;
-            case global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_TOOL: ProtoWriter.WriteInt32((int)8, writer); break;
+            case global::protocol.ExchangeType.REMOVE_ADS: ProtoWriter.WriteInt32((int)1, writer); break;
+            case global::protocol.ExchangeType.SKIN_PACK: ProtoWriter.WriteInt32((int)2, writer); break;
+            case global::protocol.ExchangeType.SKIN: ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::protocol.ExchangeType.ITEM: ProtoWriter.WriteInt32((int)4, writer); break;
+            case global::protocol.ExchangeType.ITEM_PACK: ProtoWriter.WriteInt32((int)5, writer); break;
+            case global::protocol.ExchangeType.UNKNOWN_EXCHANGE1: ProtoWriter.WriteInt32((int)6, writer); break;
+            case global::protocol.ExchangeType.UNKNOWN_EXCHANGE2: ProtoWriter.WriteInt32((int)7, writer); break;
+            case global::protocol.ExchangeType.UNKNOWN_EXCHANGE3: ProtoWriter.WriteInt32((int)8, writer); break;
             default: ProtoWriter.ThrowEnumException(writer, e); break;
         }
         #endregion
@@ -66,7 +66,7 @@ public sealed partial class LorleTix : TypeModel
         {
             #region obj.revenue_amount
             lval = obj.revenue_amount;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteInt64(lval, writer);
             #endregion
         }
@@ -74,7 +74,7 @@ public sealed partial class LorleTix : TypeModel
         {
             #region obj.parent_id
             val = obj.parent_id;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val, writer);
             #endregion
         }
@@ -82,7 +82,7 @@ public sealed partial class LorleTix : TypeModel
         {
             #region obj.inventory_item_type
             val = obj.inventory_item_type;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val, writer);
             #endregion
         }
@@ -139,14 +139,14 @@ public sealed partial class LorleTix : TypeModel
                     // whole message rather than being kept as extension data.
                     switch (field)
                     {
-                        case (int)1: e = global::protocol.ExchangeType.EXCHANGE_TYPE_CREDITS_ONLY; break;
-                        case (int)2: e = global::protocol.ExchangeType.EXCHANGE_TYPE_CREDITS_AND_GOODS; break;
-                        case (int)3: e = global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_ALL; break;
-                        case (int)4: e = global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_HAT; break;
-                        case (int)5: e = global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_ARMOR; break;
-                        case (int)6: e = global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_IMPLANT; break;
-                        case (int)7: e = global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_GENERATOR; break;
-                        case (int)8: e = global::protocol.ExchangeType.EXCHANGE_TYPE_DISASSEMBLE_TOOL; break;
+                        case (int)1: e = global::protocol.ExchangeType.REMOVE_ADS; break;
+                        case (int)2: e = global::protocol.ExchangeType.SKIN_PACK; break;
+                        case (int)3: e = global::protocol.ExchangeType.SKIN; break;
+                        case (int)4: e = global::protocol.ExchangeType.ITEM; break;
+                        case (int)5: e = global::protocol.ExchangeType.ITEM_PACK; break;
+                        case (int)6: e = global::protocol.ExchangeType.UNKNOWN_EXCHANGE1; break;
+                        case (int)7: e = global::protocol.ExchangeType.UNKNOWN_EXCHANGE2; break;
+                        case (int)8: e = global::protocol.ExchangeType.UNKNOWN_EXCHANGE3; break;
                         default: reader.ThrowEnumException(typeof(protocol.ExchangeType), field); break;
                     }
                     // When the enum number is invalid, the exception above stops execution before
@@ -208,7 +208,7 @@ public sealed partial class LorleTix : TypeModel
 
         #region obj.exchange_id
         val = obj.exchange_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
         #endregion
         // If amountSpecified is false, field 2 is absent on the wire, and the reader leaves amount
@@ -217,7 +217,7 @@ public sealed partial class LorleTix : TypeModel
         {
             #region obj.amount
             val = obj.amount;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val, writer);
             #endregion
         }
@@ -270,7 +270,7 @@ public sealed partial class LorleTix : TypeModel
 
         #region obj.exchange_id
         val = obj.exchange_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
         #endregion
         // A count of 0 with the flag set is still written, because the flag decides presence, not
@@ -279,7 +279,7 @@ public sealed partial class LorleTix : TypeModel
         {
             #region obj.count
             val = obj.count;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val, writer);
             #endregion
         }
@@ -333,109 +333,109 @@ public sealed partial class LorleTix : TypeModel
 
         #region obj.error_code
         e = obj.error_code;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         // Only the listed members can be written, and anything else throws through the default.
         // The wire numbers skip some values, such as 6 and 41, so a new member must take a number
         // that is not already in use here.
         switch (e)
         {
-            case global::protocol.ActionError.ACTION_ERROR_NONE: ProtoWriter.WriteInt32((int)1, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_EXCEPTION: ProtoWriter.WriteInt32((int)2, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_BAD_PLAYER_STATE: ProtoWriter.WriteInt32((int)3, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_INVALID_PIN: ProtoWriter.WriteInt32((int)4, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_NOT_ENOUGH_INVENTORY: ProtoWriter.WriteInt32((int)5, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_INVALID_WORLD_STATE: ProtoWriter.WriteInt32((int)7, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_NEED_TO_BE_IN_SUPER_SAFE_ZONE: ProtoWriter.WriteInt32((int)8, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_AREA_CRAFT_EXCEEDS_POSSIBLE_CCR_GROWTH: ProtoWriter.WriteInt32((int)9, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_FAILED_TO_CONSUME_REQUIRED_ITEMS: ProtoWriter.WriteInt32((int)10, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_TARGETED_DEPLOY_ZONE_NOT_OWNED: ProtoWriter.WriteInt32((int)11, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DEPLOY_ZONE_MUST_HAVE_C10_OR_ABOVE: ProtoWriter.WriteInt32((int)12, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DEPLOY_ZONE_NOT_CONSUMED: ProtoWriter.WriteInt32((int)13, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_EXCEED_MATCH_BONUS_CCR: ProtoWriter.WriteInt32((int)14, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_NOT_ENOUGH_LOCKED_INVENTORY: ProtoWriter.WriteInt32((int)15, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PLAYER_NOT_LOGGED_INTO_AURORA: ProtoWriter.WriteInt32((int)16, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_CRAFT_BLUEPRINT_NOT_ON_PLAYER: ProtoWriter.WriteInt32((int)17, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PLAYER_HAS_BETTER_DROP_ITEM: ProtoWriter.WriteInt32((int)18, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_FAILED_RESPEC_TOTAL_CCR_TOO_LOW: ProtoWriter.WriteInt32((int)19, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_FAILED_RESPEC_INVALID_NEW_CLASS: ProtoWriter.WriteInt32((int)20, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_FAILED_RESPEC_INVALID_ITEM: ProtoWriter.WriteInt32((int)21, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_FAILED_RESPEC_INVALID_LEVEL: ProtoWriter.WriteInt32((int)22, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_RESPEC_VETERAN_LEVEL_NEGATIVE: ProtoWriter.WriteInt32((int)23, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_ALREADY_CONSUMED_ALL_VETERAN_RESPECS: ProtoWriter.WriteInt32((int)24, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_NEED_TO_INCREASE_TOTAL_CCR: ProtoWriter.WriteInt32((int)25, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_FAILED_RESPEC_INVALID_GUILD: ProtoWriter.WriteInt32((int)26, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_CAN_REVERT_INVENTORY_LOADOUT_IN: ProtoWriter.WriteInt32((int)27, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_EXCHANGE_NOT_FOUND: ProtoWriter.WriteInt32((int)28, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_RESPEC_PERK_CARD_INVALID_GUILD: ProtoWriter.WriteInt32((int)29, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_RESPEC_PERK_CARD_INVALID_NEW_PERK_CARD: ProtoWriter.WriteInt32((int)30, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_GRID_OUTSIDE_KNOWN_WORLD: ProtoWriter.WriteInt32((int)31, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_CHANGE_ATTRIBUTE_TOTAL_CCR_TOO_LOW: ProtoWriter.WriteInt32((int)32, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_FAILED_CHANGE_ATTRIBUTE_TOTAL_CCR_LESS_THAN_OR_MEH: ProtoWriter.WriteInt32((int)33, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_FAILED_CHANGE_ATTRIBUTE_NEED_VETERAN_RANK: ProtoWriter.WriteInt32((int)34, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_CHANGE_ATTRIBUTE_VETERAN_LEVEL_NEGATIVE: ProtoWriter.WriteInt32((int)35, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_CHANGE_ATTRIBUTE_NEED_TO_INCREASE_TOTAL_CCR: ProtoWriter.WriteInt32((int)36, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_INCREASING_TOTAL_CCR_FAILED_TOTAL_CCR_MATCH: ProtoWriter.WriteInt32((int)37, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_INCREASING_TOTAL_CCR_FAILED_NO_NEW_TOTAL_CCR: ProtoWriter.WriteInt32((int)38, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_COST_NOT_INVENTORY: ProtoWriter.WriteInt32((int)39, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_COST_NOT_COINAGE: ProtoWriter.WriteInt32((int)40, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_TIER_COST_NOT_UNLOCKED: ProtoWriter.WriteInt32((int)42, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_IS_CLASS_WEAPON: ProtoWriter.WriteInt32((int)43, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_IS_INSUFFICIENT_CREDITS: ProtoWriter.WriteInt32((int)44, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_IS_INSUFFICIENT_INVENTORY: ProtoWriter.WriteInt32((int)45, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_TIER_MAXED: ProtoWriter.WriteInt32((int)46, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_INVALID_CLASS: ProtoWriter.WriteInt32((int)47, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_INVALID_BONUS_CLASS: ProtoWriter.WriteInt32((int)48, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_SPEND_PERK_CARD_FAILED_PERK_TYPE_INVALID: ProtoWriter.WriteInt32((int)49, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_SPEND_PERK_CARD_FAILED_NEEDS_LEVEL_30: ProtoWriter.WriteInt32((int)51, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_SPEND_PERK_CARD_FAILED_TOO_LOW_INVENTORY: ProtoWriter.WriteInt32((int)52, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_AREA_CRAFT_FAILED_TARGET_OUT_OF_RANGE: ProtoWriter.WriteInt32((int)53, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_CRAFT_BLUEPRINT_FAILED_INVENTORY_FULL: ProtoWriter.WriteInt32((int)54, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_IS_INSUFFICIENT_RESOURCE: ProtoWriter.WriteInt32((int)55, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_IS_INSUFFICIENT_RESOURCE_ENERGY: ProtoWriter.WriteInt32((int)56, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_CRAFT_BLUEPRINT_FAILED_NOT_ENOUGH_INVENTORY: ProtoWriter.WriteInt32((int)57, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_AREA_CRAFT_FAILED_INVALID_TARGET_INVENTORY: ProtoWriter.WriteInt32((int)58, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_AREA_CRAFT_FAILED_TARGET_INVENTORY_FULL: ProtoWriter.WriteInt32((int)59, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_AREA_CRAFT_FAILED_INVALID_RESOURCE_INVENTORY: ProtoWriter.WriteInt32((int)60, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_AREA_CRAFT_FAILED_WRONG_RESOURCE: ProtoWriter.WriteInt32((int)61, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_AREA_CRAFT_NOT_ENOUGH_RESOURCES: ProtoWriter.WriteInt32((int)62, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_CRAFT_BLUEPRINT_FAILED_INVALID_CONSUME_INVENTORY: ProtoWriter.WriteInt32((int)63, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_CRAFT_BLUEPRINT_FAILED_FAILED_TO_CONSUME_RESOURCES: ProtoWriter.WriteInt32((int)64, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_TIER_REQUIREMENT_NOT_MET: ProtoWriter.WriteInt32((int)66, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_IS_ONE_PERK_ALREADY_PURCHASED: ProtoWriter.WriteInt32((int)67, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_PERK_IS_INSUFFICIENT_REP_POINTS: ProtoWriter.WriteInt32((int)68, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_SELL_ITEM_INVALID: ProtoWriter.WriteInt32((int)69, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DISASSEMBLE_ITEM_INVALID: ProtoWriter.WriteInt32((int)70, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DISCARD_ITEM_INVALID: ProtoWriter.WriteInt32((int)71, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DISASSEMBLE_FAILED_INVENTORY_FULL: ProtoWriter.WriteInt32((int)72, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DISASSEMBLE_FAILED_CATEGORY_WRONG: ProtoWriter.WriteInt32((int)73, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DESTROY_LOOT_FAILED_NO_LOOT_FOUND: ProtoWriter.WriteInt32((int)74, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_GRANT_GUILD_INVITATION_NOT_LEADER_OR_OFFICER: ProtoWriter.WriteInt32((int)75, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_GRANT_GUILD_INVITATION_GUILD_FULL: ProtoWriter.WriteInt32((int)76, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_GRANT_GUILD_INVITATION_INVALID_NAME: ProtoWriter.WriteInt32((int)77, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_GRANT_GUILD_INVITATION_ALREADY_INVITED: ProtoWriter.WriteInt32((int)78, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_GRANT_GUILD_INVITATION_NOT_IN_VALID_GUILD: ProtoWriter.WriteInt32((int)79, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_GRANT_GUILD_INVITATION_ALREADY_IN_THAT_GUILD: ProtoWriter.WriteInt32((int)80, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_GUILD_EDIT_NO_PERMISSIONS: ProtoWriter.WriteInt32((int)81, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_BUY_VENDOR_EXCHANGE_ITEM_INVALID: ProtoWriter.WriteInt32((int)82, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_BUY_VENDOR_EXCHANGE_FAILED_PERCENT_COIN_INVALID: ProtoWriter.WriteInt32((int)83, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DISASSEMBLE_VENDOR_EXCHANGE_ITEM_FAILED_INVENTORY_FULL: ProtoWriter.WriteInt32((int)84, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DISASSEMBLE_VENDOR_EXCHANGE_ITEM_FAILED_WRONG_CATEGORY: ProtoWriter.WriteInt32((int)85, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DISASSEMBLE_VENDOR_EXCHANGE_ITEM_FAILED_WRONG_TYPE: ProtoWriter.WriteInt32((int)86, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_DISASSEMBLE_VENDOR_EXCHANGE_ITEM_FAILED_WRONG_LEVEL: ProtoWriter.WriteInt32((int)87, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_BUY_VENDOR_EXCHANGE_FAILED_NOT_ENOUGH_CREDITS: ProtoWriter.WriteInt32((int)88, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_BUY_VENDOR_EXCHANGE_FAILED_INVENTORY_FULL: ProtoWriter.WriteInt32((int)89, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_BUY_VENDOR_EXCHANGE_FAILED_INVALID_EXCHANGE: ProtoWriter.WriteInt32((int)90, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_BUY_VENDOR_EXCHANGE_FAILED_COIN_SMASH_ITEM: ProtoWriter.WriteInt32((int)91, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_TRADE_ALREADY_IN_PROGRESS_ACCEPTING: ProtoWriter.WriteInt32((int)92, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_TRADE_ALREADY_IN_PROGRESS_INITIATING: ProtoWriter.WriteInt32((int)93, writer); break;
-            case global::protocol.ActionError.ACTION_ERROR_TRADE_DIFFERENT_OWNERS: ProtoWriter.WriteInt32((int)94, writer); break;
+            case global::protocol.ActionError.USER_NOT_LOGGED_IN: ProtoWriter.WriteInt32((int)1, writer); break;
+            case global::protocol.ActionError.ACTION_UNSUPPORTED: ProtoWriter.WriteInt32((int)2, writer); break;
+            case global::protocol.ActionError.INVALID_NICKNAME: ProtoWriter.WriteInt32((int)3, writer); break;
+            case global::protocol.ActionError.INVALID_DEVICE_ID: ProtoWriter.WriteInt32((int)4, writer); break;
+            case global::protocol.ActionError.DOUBLE_LOGIN: ProtoWriter.WriteInt32((int)5, writer); break;
+            case global::protocol.ActionError.BAD_CREDENTIALS: ProtoWriter.WriteInt32((int)7, writer); break;
+            case global::protocol.ActionError.MAP_NOT_JOINED: ProtoWriter.WriteInt32((int)8, writer); break;
+            case global::protocol.ActionError.DOUBLE_JOIN_MAP: ProtoWriter.WriteInt32((int)9, writer); break;
+            case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED: ProtoWriter.WriteInt32((int)10, writer); break;
+            case global::protocol.ActionError.PLAYER_MOVE_FAILED: ProtoWriter.WriteInt32((int)11, writer); break;
+            case global::protocol.ActionError.NONSUBSCRIBED_CHUNK: ProtoWriter.WriteInt32((int)12, writer); break;
+            case global::protocol.ActionError.PUT_BLOCK_FAILED: ProtoWriter.WriteInt32((int)13, writer); break;
+            case global::protocol.ActionError.INTERNAL_SERVER: ProtoWriter.WriteInt32((int)14, writer); break;
+            case global::protocol.ActionError.INVALID_CHAT_MESSAGE: ProtoWriter.WriteInt32((int)15, writer); break;
+            case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED: ProtoWriter.WriteInt32((int)16, writer); break;
+            case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE: ProtoWriter.WriteInt32((int)17, writer); break;
+            case global::protocol.ActionError.CANT_LOGOUT_ON_MAP: ProtoWriter.WriteInt32((int)18, writer); break;
+            case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK: ProtoWriter.WriteInt32((int)19, writer); break;
+            case global::protocol.ActionError.MOVE_STEP_EXCEEDED: ProtoWriter.WriteInt32((int)20, writer); break;
+            case global::protocol.ActionError.INVALID_MOVE_TIME: ProtoWriter.WriteInt32((int)21, writer); break;
+            case global::protocol.ActionError.INVALID_PLAYER_POSITION: ProtoWriter.WriteInt32((int)22, writer); break;
+            case global::protocol.ActionError.MOVE_SPEED_EXCEEDED: ProtoWriter.WriteInt32((int)23, writer); break;
+            case global::protocol.ActionError.PURCHASE_LIMIT_REACHED: ProtoWriter.WriteInt32((int)24, writer); break;
+            case global::protocol.ActionError.BANNED_USER: ProtoWriter.WriteInt32((int)25, writer); break;
+            case global::protocol.ActionError.PERMANENTLY_BANNED_USER: ProtoWriter.WriteInt32((int)26, writer); break;
+            case global::protocol.ActionError.BAD_WORD: ProtoWriter.WriteInt32((int)27, writer); break;
+            case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION: ProtoWriter.WriteInt32((int)28, writer); break;
+            case global::protocol.ActionError.INVALID_BLOCK_INDEX: ProtoWriter.WriteInt32((int)29, writer); break;
+            case global::protocol.ActionError.INVALID_BLOCK_TYPE: ProtoWriter.WriteInt32((int)30, writer); break;
+            case global::protocol.ActionError.INVALID_BLOCK_DATA: ProtoWriter.WriteInt32((int)31, writer); break;
+            case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32((int)32, writer); break;
+            case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED: ProtoWriter.WriteInt32((int)33, writer); break;
+            case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION: ProtoWriter.WriteInt32((int)34, writer); break;
+            case global::protocol.ActionError.INVALID_BASEMENT: ProtoWriter.WriteInt32((int)35, writer); break;
+            case global::protocol.ActionError.INVALID_PLACEMENT: ProtoWriter.WriteInt32((int)36, writer); break;
+            case global::protocol.ActionError.IMMUTABLE_BLOCK: ProtoWriter.WriteInt32((int)37, writer); break;
+            case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION: ProtoWriter.WriteInt32((int)38, writer); break;
+            case global::protocol.ActionError.INSUFFICIENT_FUNDS: ProtoWriter.WriteInt32((int)39, writer); break;
+            case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION: ProtoWriter.WriteInt32((int)40, writer); break;
+            case global::protocol.ActionError.DUPLICATE_TRANSACTION: ProtoWriter.WriteInt32((int)42, writer); break;
+            case global::protocol.ActionError.USER_NOT_FOUND: ProtoWriter.WriteInt32((int)43, writer); break;
+            case global::protocol.ActionError.DB_TRANSACTION_FAILED: ProtoWriter.WriteInt32((int)44, writer); break;
+            case global::protocol.ActionError.ILLEGAL_COINS_VALUE: ProtoWriter.WriteInt32((int)45, writer); break;
+            case global::protocol.ActionError.INVALID_TRANSACTION_ID: ProtoWriter.WriteInt32((int)46, writer); break;
+            case global::protocol.ActionError.FORBIDDEN_RENT_ZONE: ProtoWriter.WriteInt32((int)47, writer); break;
+            case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE: ProtoWriter.WriteInt32((int)48, writer); break;
+            case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT: ProtoWriter.WriteInt32((int)49, writer); break;
+            case global::protocol.ActionError.INVALID_REQUEST: ProtoWriter.WriteInt32((int)51, writer); break;
+            case global::protocol.ActionError.CONNECTION_ERROR: ProtoWriter.WriteInt32((int)52, writer); break;
+            case global::protocol.ActionError.UNKNOWN_USER: ProtoWriter.WriteInt32((int)53, writer); break;
+            case global::protocol.ActionError.UNUSABLE_BLOCK_USED: ProtoWriter.WriteInt32((int)54, writer); break;
+            case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED: ProtoWriter.WriteInt32((int)55, writer); break;
+            case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED: ProtoWriter.WriteInt32((int)56, writer); break;
+            case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP: ProtoWriter.WriteInt32((int)57, writer); break;
+            case global::protocol.ActionError.UPDATE_REQUIRED: ProtoWriter.WriteInt32((int)58, writer); break;
+            case global::protocol.ActionError.FACEBOOK_REMOTE: ProtoWriter.WriteInt32((int)59, writer); break;
+            case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP: ProtoWriter.WriteInt32((int)60, writer); break;
+            case global::protocol.ActionError.INVALID_TELEPORT_POSITION: ProtoWriter.WriteInt32((int)61, writer); break;
+            case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE: ProtoWriter.WriteInt32((int)62, writer); break;
+            case global::protocol.ActionError.TOO_MANY_REQUESTS: ProtoWriter.WriteInt32((int)63, writer); break;
+            case global::protocol.ActionError.ENTITY_NOT_FOUND: ProtoWriter.WriteInt32((int)64, writer); break;
+            case global::protocol.ActionError.CRAFTING_FAILED: ProtoWriter.WriteInt32((int)66, writer); break;
+            case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS: ProtoWriter.WriteInt32((int)67, writer); break;
+            case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE: ProtoWriter.WriteInt32((int)68, writer); break;
+            case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION: ProtoWriter.WriteInt32((int)69, writer); break;
+            case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32((int)70, writer); break;
+            case global::protocol.ActionError.INVALID_VITAL_STATUS: ProtoWriter.WriteInt32((int)71, writer); break;
+            case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE: ProtoWriter.WriteInt32((int)72, writer); break;
+            case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE: ProtoWriter.WriteInt32((int)73, writer); break;
+            case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED: ProtoWriter.WriteInt32((int)74, writer); break;
+            case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND: ProtoWriter.WriteInt32((int)75, writer); break;
+            case global::protocol.ActionError.DUPLICATE_NICKNAME: ProtoWriter.WriteInt32((int)76, writer); break;
+            case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED: ProtoWriter.WriteInt32((int)77, writer); break;
+            case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS: ProtoWriter.WriteInt32((int)78, writer); break;
+            case global::protocol.ActionError.OUTDATED_USER_INFO: ProtoWriter.WriteInt32((int)79, writer); break;
+            case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED: ProtoWriter.WriteInt32((int)80, writer); break;
+            case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID: ProtoWriter.WriteInt32((int)81, writer); break;
+            case global::protocol.ActionError.SKIN_NOT_PURCHASED: ProtoWriter.WriteInt32((int)82, writer); break;
+            case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG: ProtoWriter.WriteInt32((int)83, writer); break;
+            case global::protocol.ActionError.IS_NOT_CHUNK_RENTER: ProtoWriter.WriteInt32((int)84, writer); break;
+            case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED: ProtoWriter.WriteInt32((int)85, writer); break;
+            case global::protocol.ActionError.DUPLICATE_TASK_REWARDING: ProtoWriter.WriteInt32((int)86, writer); break;
+            case global::protocol.ActionError.UNKNOWN_ERROR1: ProtoWriter.WriteInt32((int)87, writer); break;
+            case global::protocol.ActionError.UNKNOWN_ERROR2: ProtoWriter.WriteInt32((int)88, writer); break;
+            case global::protocol.ActionError.UNKNOWN_ERROR3: ProtoWriter.WriteInt32((int)89, writer); break;
+            case global::protocol.ActionError.UNKNOWN_ERROR4: ProtoWriter.WriteInt32((int)90, writer); break;
+            case global::protocol.ActionError.UNKNOWN_ERROR5: ProtoWriter.WriteInt32((int)91, writer); break;
+            case global::protocol.ActionError.UNKNOWN_ERROR6: ProtoWriter.WriteInt32((int)92, writer); break;
+            case global::protocol.ActionError.UNKNOWN_ERROR7: ProtoWriter.WriteInt32((int)93, writer); break;
+            case global::protocol.ActionError.UNKNOWN_ERROR8: ProtoWriter.WriteInt32((int)94, writer); break;
             default: ProtoWriter.ThrowEnumException(writer, e); break;
         }
         #endregion
         #region obj.exchange_id
         // exchange_id is always written as field 2, even when the value is 0.
         val = obj.exchange_id;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(val, writer);
         #endregion
         // Field 3 is optional and is sent only when its flag is set.
@@ -443,7 +443,7 @@ public sealed partial class LorleTix : TypeModel
         {
             #region obj.available_inventory_space
             val = obj.available_inventory_space;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteInt32(val, writer);
             #endregion
         }

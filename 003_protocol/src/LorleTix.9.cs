@@ -52,7 +52,7 @@ public sealed partial class LorleTix : TypeModel
         if (((object) instance).GetType() != typeof(global::protocol.pFriendChatEvent)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pFriendChatEvent), ((object) instance).GetType());
         // source_user_id is always written, even when zero, so a reader always sees field 1.
         long val0 = instance.source_user_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);ProtoWriter.WriteInt64(val0, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);ProtoWriter.WriteInt64(val0, dest);
         string val1 = instance.message;
         if (val1 != null) {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);ProtoWriter.WriteString(val1, dest);
@@ -193,9 +193,9 @@ public sealed partial class LorleTix : TypeModel
     {
         if (((object) instance).GetType() != typeof(global::protocol.pFriendshipReplyAction)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pFriendshipReplyAction), ((object) instance).GetType());
         long val0 = instance.target_user_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);ProtoWriter.WriteInt64(val0, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);ProtoWriter.WriteInt64(val0, dest);
         bool val1 = instance.is_accepted;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);ProtoWriter.WriteBoolean(val1, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);ProtoWriter.WriteBoolean(val1, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static global::protocol.pFriendshipReplyAction Read(global::protocol.pFriendshipReplyAction instance, ProtoBuf.ProtoReader source)
@@ -231,7 +231,7 @@ public sealed partial class LorleTix : TypeModel
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);SubItemToken token = ProtoWriter.StartSubItem(val0, dest);LorleTix.Write(val0, dest);ProtoWriter.EndSubItem(token, dest);
         }
         bool val1 = instance.is_accepted;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);ProtoWriter.WriteBoolean(val1, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);ProtoWriter.WriteBoolean(val1, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static global::protocol.pFriendshipReplyEvent Read(global::protocol.pFriendshipReplyEvent instance, ProtoBuf.ProtoReader source)
@@ -269,7 +269,7 @@ public sealed partial class LorleTix : TypeModel
     {
         if (((object) instance).GetType() != typeof(global::protocol.pFriendshipRequestAction)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pFriendshipRequestAction), ((object) instance).GetType());
         long val0 = instance.target_user_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);ProtoWriter.WriteInt64(val0, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);ProtoWriter.WriteInt64(val0, dest);
         bool _s1 = instance.messageSpecified;
         if (_s1) {
             string val1 = instance.message;
@@ -363,7 +363,7 @@ public sealed partial class LorleTix : TypeModel
         bool _s2 = instance.is_onlineSpecified;
         if (_s2) {
             bool val1 = instance.is_online;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);ProtoWriter.WriteBoolean(val1, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);ProtoWriter.WriteBoolean(val1, dest);
         }
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -459,7 +459,7 @@ public sealed partial class LorleTix : TypeModel
         // ingredient_requires_metadata is always written, even when false, unlike the optional
         // nested items before it.
         bool val2 = instance.ingredient_requires_metadata;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);ProtoWriter.WriteBoolean(val2, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);ProtoWriter.WriteBoolean(val2, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
     private static global::protocol.pFurnaceRecipe Read(global::protocol.pFurnaceRecipe instance, ProtoBuf.ProtoReader source)
@@ -503,15 +503,15 @@ public sealed partial class LorleTix : TypeModel
     {
         if (((object) instance).GetType() != typeof(global::protocol.pGetPortalStatusAction)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pGetPortalStatusAction), ((object) instance).GetType());
         global::protocol.pDirection val0 = instance.direction;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         // Directions map to fixed wire numbers: NORTH=1, SOUTH=2, EAST=3, WEST=4. Changing this
         // mapping breaks compatibility with peers already using these numbers.
         switch (val0)
         {
-            case global::protocol.pDirection.pDirection_NORTH: ProtoWriter.WriteInt32(1, dest); break;
-            case global::protocol.pDirection.pDirection_SOUTH: ProtoWriter.WriteInt32(2, dest); break;
-            case global::protocol.pDirection.pDirection_EAST: ProtoWriter.WriteInt32(3, dest); break;
-            case global::protocol.pDirection.pDirection_WEST: ProtoWriter.WriteInt32(4, dest); break;
+            case global::protocol.pDirection.NORTH: ProtoWriter.WriteInt32(1, dest); break;
+            case global::protocol.pDirection.WEST: ProtoWriter.WriteInt32(2, dest); break;
+            case global::protocol.pDirection.SOUTH: ProtoWriter.WriteInt32(3, dest); break;
+            case global::protocol.pDirection.EAST: ProtoWriter.WriteInt32(4, dest); break;
             // Any other value, including 0 or an undefined cast, throws instead of being written.
             // No direction with a wire value of 0 is ever emitted.
             default: ProtoWriter.ThrowEnumException(dest, val0); break;

@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace protocol
-{
+using protocol;
     public sealed partial class LorleTix : TypeModel
     {
         /// <summary>
@@ -1225,6 +1224,5 @@ namespace protocol
         }
     }
 
-}
 
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

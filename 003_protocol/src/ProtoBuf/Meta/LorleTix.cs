@@ -1,6 +1,6 @@
 #pragma warning disable CS1591, CS0612, NullableAnnotations
-namespace ProtoBuf.Meta
-{
+using ProtoBuf;
+using ProtoBuf.Meta;
 #pragma warning disable SA1403 // FileMayOnlyContainASingleNamespace
     public sealed partial class LorleTix : TypeModel
 
@@ -41,274 +41,274 @@ namespace ProtoBuf.Meta
                         switch (errorValue)
                         {
                             case 1:
-                                _error = protocol.ActionError.ERROR_NOT_ENOUGH_ITEMS;
+                                _error = protocol.ActionError.USER_NOT_LOGGED_IN;
                                 break;
                             case 2:
-                                _error = protocol.ActionError.ERROR_NOT_ENOUGH_SPACE;
+                                _error = protocol.ActionError.ACTION_UNSUPPORTED;
                                 break;
                             case 3:
-                                _error = protocol.ActionError.ERROR_NOT_ENOUGH_RESOURCES;
+                                _error = protocol.ActionError.INVALID_NICKNAME;
                                 break;
                             case 4:
-                                _error = protocol.ActionError.ERROR_INVALID_PLAYER;
+                                _error = protocol.ActionError.INVALID_DEVICE_ID;
                                 break;
                             case 5:
-                                _error = protocol.ActionError.ERROR_INVALID_ITEM;
+                                _error = protocol.ActionError.DOUBLE_LOGIN;
                                 break;
                             case 7:
-                                _error = protocol.ActionError.ERROR_INVALID_EQUIPMENT;
+                                _error = protocol.ActionError.BAD_CREDENTIALS;
                                 break;
                             case 8:
-                                _error = protocol.ActionError.ERROR_INVALID_KEY;
+                                _error = protocol.ActionError.MAP_NOT_JOINED;
                                 break;
                             case 9:
-                                _error = protocol.ActionError.ERROR_INVALID_RESOURCE;
+                                _error = protocol.ActionError.DOUBLE_JOIN_MAP;
                                 break;
                             case 10:
-                                _error = protocol.ActionError.ERROR_INVALID_POSITION;
+                                _error = protocol.ActionError.PLAYER_LIMIT_EXCEEDED;
                                 break;
                             case 11:
-                                _error = protocol.ActionError.ERROR_INVALID_EXCHANGE;
+                                _error = protocol.ActionError.PLAYER_MOVE_FAILED;
                                 break;
                             case 12:
-                                _error = protocol.ActionError.ERROR_INVALID_QUEST;
+                                _error = protocol.ActionError.NONSUBSCRIBED_CHUNK;
                                 break;
                             case 13:
-                                _error = protocol.ActionError.ERROR_INVALID_LEVEL;
+                                _error = protocol.ActionError.PUT_BLOCK_FAILED;
                                 break;
                             case 14:
-                                _error = protocol.ActionError.ERROR_INVALID_DIRECTION;
+                                _error = protocol.ActionError.INTERNAL_SERVER;
                                 break;
                             case 15:
-                                _error = protocol.ActionError.ERROR_INVALID_RANGE;
+                                _error = protocol.ActionError.INVALID_CHAT_MESSAGE;
                                 break;
                             case 16:
-                                _error = protocol.ActionError.ERROR_INVALID_MAP_CHUNK;
+                                _error = protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED;
                                 break;
                             case 17:
-                                _error = protocol.ActionError.ERROR_INVALID_ACTION;
+                                _error = protocol.ActionError.INVALID_HAND_ITEM_CHANGE;
                                 break;
                             case 18:
-                                _error = protocol.ActionError.ERROR_INVALID_MIXER;
+                                _error = protocol.ActionError.CANT_LOGOUT_ON_MAP;
                                 break;
                             case 19:
-                                _error = protocol.ActionError.ERROR_INVALID_POTION;
+                                _error = protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK;
                                 break;
                             case 20:
-                                _error = protocol.ActionError.ERROR_INVALID_LABORATORY;
+                                _error = protocol.ActionError.MOVE_STEP_EXCEEDED;
                                 break;
                             case 21:
-                                _error = protocol.ActionError.ERROR_INVALID_WAITING_LABORATORY;
+                                _error = protocol.ActionError.INVALID_MOVE_TIME;
                                 break;
                             case 22:
-                                _error = protocol.ActionError.ERROR_INVALID_REQUEST;
+                                _error = protocol.ActionError.INVALID_PLAYER_POSITION;
                                 break;
                             case 23:
-                                _error = protocol.ActionError.ERROR_INVALID_TARGET;
+                                _error = protocol.ActionError.MOVE_SPEED_EXCEEDED;
                                 break;
                             case 24:
-                                _error = protocol.ActionError.ERROR_INVALID_FORMULA;
+                                _error = protocol.ActionError.PURCHASE_LIMIT_REACHED;
                                 break;
                             case 25:
-                                _error = protocol.ActionError.ERROR_INVALID_SLOT;
+                                _error = protocol.ActionError.BANNED_USER;
                                 break;
                             case 26:
-                                _error = protocol.ActionError.ERROR_INVALID_PLACEABLE;
+                                _error = protocol.ActionError.PERMANENTLY_BANNED_USER;
                                 break;
                             case 27:
-                                _error = protocol.ActionError.ERROR_INVALID_MAP;
+                                _error = protocol.ActionError.BAD_WORD;
                                 break;
                             case 28:
-                                _error = protocol.ActionError.ERROR_INVALID_SEED;
+                                _error = protocol.ActionError.SPAWN_ZONE_RESTRICTION;
                                 break;
                             case 29:
-                                _error = protocol.ActionError.ERROR_INVALID_DIALOG_OPTION;
+                                _error = protocol.ActionError.INVALID_BLOCK_INDEX;
                                 break;
                             case 30:
-                                _error = protocol.ActionError.ERROR_INVALID_DIALOG_STEP;
+                                _error = protocol.ActionError.INVALID_BLOCK_TYPE;
                                 break;
                             case 31:
-                                _error = protocol.ActionError.ERROR_NOT_IMPLEMENTED;
+                                _error = protocol.ActionError.INVALID_BLOCK_DATA;
                                 break;
                             case 32:
-                                _error = protocol.ActionError.ERROR_TRADER_OVERMAX_VALUE;
+                                _error = protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED;
                                 break;
                             case 33:
-                                _error = protocol.ActionError.ERROR_TRADER_LACK_FOR_VALUE;
+                                _error = protocol.ActionError.BASEMENT_NOT_SPECIFIED;
                                 break;
                             case 34:
-                                _error = protocol.ActionError.ERROR_TRADER_CREATE_EMPTY;
+                                _error = protocol.ActionError.ILLEGAL_BLOCK_POSITION;
                                 break;
                             case 35:
-                                _error = protocol.ActionError.ERROR_DISTANCE_INVALID;
+                                _error = protocol.ActionError.INVALID_BASEMENT;
                                 break;
                             case 36:
-                                _error = protocol.ActionError.ERROR_TARGETED_OWN;
+                                _error = protocol.ActionError.INVALID_PLACEMENT;
                                 break;
                             case 37:
-                                _error = protocol.ActionError.ERROR_TARGETED_FRIEND;
+                                _error = protocol.ActionError.IMMUTABLE_BLOCK;
                                 break;
                             case 38:
-                                _error = protocol.ActionError.ERROR_TARGETED_YOURSELF;
+                                _error = protocol.ActionError.IMMUTABLE_BLOCK_POSITION;
                                 break;
                             case 39:
-                                _error = protocol.ActionError.ERROR_TARGETED_VACUENT;
+                                _error = protocol.ActionError.INSUFFICIENT_FUNDS;
                                 break;
                             case 40:
-                                _error = protocol.ActionError.ERROR_TARGETED_STALKERED;
+                                _error = protocol.ActionError.PRIVATE_CHUNK_RESTRICTION;
                                 break;
                             case 42:
-                                _error = protocol.ActionError.ERROR_STALKER_FLED;
+                                _error = protocol.ActionError.DUPLICATE_TRANSACTION;
                                 break;
                             case 43:
-                                _error = protocol.ActionError.ERROR_ROAMING;
+                                _error = protocol.ActionError.USER_NOT_FOUND;
                                 break;
                             case 44:
-                                _error = protocol.ActionError.ERROR_ADMIN;
+                                _error = protocol.ActionError.DB_TRANSACTION_FAILED;
                                 break;
                             case 45:
-                                _error = protocol.ActionError.ERROR_LOGIN_INVALID;
+                                _error = protocol.ActionError.ILLEGAL_COINS_VALUE;
                                 break;
                             case 46:
-                                _error = protocol.ActionError.ERROR_SERVER_READ_ONLY;
+                                _error = protocol.ActionError.INVALID_TRANSACTION_ID;
                                 break;
                             case 47:
-                                _error = protocol.ActionError.ERROR_SERVER_FULL;
+                                _error = protocol.ActionError.FORBIDDEN_RENT_ZONE;
                                 break;
                             case 48:
-                                _error = protocol.ActionError.ERROR_SERVER_LOCKED;
+                                _error = protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE;
                                 break;
                             case 49:
-                                _error = protocol.ActionError.ERROR_MAX_MAP_LIMIT;
+                                _error = protocol.ActionError.INVALID_PURCHASE_RECEIPT;
                                 break;
                             case 51:
-                                _error = protocol.ActionError.ERROR_NO_ACTIVE_QUEST;
+                                _error = protocol.ActionError.INVALID_REQUEST;
                                 break;
                             case 52:
-                                _error = protocol.ActionError.ERROR_NO_ELIGIBLE_ROW_DATA;
+                                _error = protocol.ActionError.CONNECTION_ERROR;
                                 break;
                             case 53:
-                                _error = protocol.ActionError.ERROR_NO_CONFIG_DATA;
+                                _error = protocol.ActionError.UNKNOWN_USER;
                                 break;
                             case 54:
-                                _error = protocol.ActionError.ERROR_NO_NICKNAME;
+                                _error = protocol.ActionError.UNUSABLE_BLOCK_USED;
                                 break;
                             case 55:
-                                _error = protocol.ActionError.ERROR_NO_PERMISSIONS;
+                                _error = protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED;
                                 break;
                             case 56:
-                                _error = protocol.ActionError.ERROR_NO_DIALOG_NPC;
+                                _error = protocol.ActionError.PROTOCOL_SETUP_REQUIRED;
                                 break;
                             case 57:
-                                _error = protocol.ActionError.ERROR_TOO_MANY_SESSION;
+                                _error = protocol.ActionError.DOUBLE_PROTOCOL_SETUP;
                                 break;
                             case 58:
-                                _error = protocol.ActionError.ERROR_SELL_HIGHER_THEN_BUY;
+                                _error = protocol.ActionError.UPDATE_REQUIRED;
                                 break;
                             case 59:
-                                _error = protocol.ActionError.ERROR_EXCEED_MAX_EQUIPMENT_SPACE;
+                                _error = protocol.ActionError.FACEBOOK_REMOTE;
                                 break;
                             case 60:
-                                _error = protocol.ActionError.ERROR_EXCEED_MAX_PLAYER_NUM;
+                                _error = protocol.ActionError.NEIGHBOUR_NOT_ON_MAP;
                                 break;
                             case 61:
-                                _error = protocol.ActionError.ERROR_WAITING_PROGRESS;
+                                _error = protocol.ActionError.INVALID_TELEPORT_POSITION;
                                 break;
                             case 62:
-                                _error = protocol.ActionError.ERROR_NEED_LEVEL;
+                                _error = protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE;
                                 break;
                             case 63:
-                                _error = protocol.ActionError.ERROR_PLAY_METHODS;
+                                _error = protocol.ActionError.TOO_MANY_REQUESTS;
                                 break;
                             case 64:
-                                _error = protocol.ActionError.ERROR_TEST_IS_OVER;
+                                _error = protocol.ActionError.ENTITY_NOT_FOUND;
                                 break;
                             case 66:
-                                _error = protocol.ActionError.ERROR_READ_ONLY_WAIT_SHUT_DOWN;
+                                _error = protocol.ActionError.CRAFTING_FAILED;
                                 break;
                             case 67:
-                                _error = protocol.ActionError.ERROR_LABORATORY_CATALYST_UNMATCH;
+                                _error = protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS;
                                 break;
                             case 68:
-                                _error = protocol.ActionError.ERROR_LABORATORY_TYPE_UNMATCH;
+                                _error = protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE;
                                 break;
                             case 69:
-                                _error = protocol.ActionError.ERROR_HEAL_WITH_WARG;
+                                _error = protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION;
                                 break;
                             case 70:
-                                _error = protocol.ActionError.ERROR_SERVER_NOT_AVAILABLE;
+                                _error = protocol.ActionError.HIT_DISTANCE_EXCEEDED;
                                 break;
                             case 71:
-                                _error = protocol.ActionError.ERROR_INVALID_CURRENCY;
+                                _error = protocol.ActionError.INVALID_VITAL_STATUS;
                                 break;
                             case 72:
-                                _error = protocol.ActionError.ERROR_EXPIRED_NUMEN;
+                                _error = protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE;
                                 break;
                             case 73:
-                                _error = protocol.ActionError.ERROR_WAIT_REVISING;
+                                _error = protocol.ActionError.PORTAL_IS_UNAVAILABLE;
                                 break;
                             case 74:
-                                _error = protocol.ActionError.ERROR_SYSTEM;
+                                _error = protocol.ActionError.FIGHTING_IS_NOT_ALLOWED;
                                 break;
                             case 75:
-                                _error = protocol.ActionError.ERROR_UNKNOWN;
+                                _error = protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND;
                                 break;
                             case 76:
-                                _error = protocol.ActionError.ERROR_MONEY_IS_NOT_ENOUGH;
+                                _error = protocol.ActionError.DUPLICATE_NICKNAME;
                                 break;
                             case 77:
-                                _error = protocol.ActionError.ERROR_CANNOT_BUY_M_SCROLL_ITEM;
+                                _error = protocol.ActionError.ITEM_STACK_VALIDATION_FAILED;
                                 break;
                             case 78:
-                                _error = protocol.ActionError.ERROR_IS_NOT_AYTHENTICATION;
+                                _error = protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS;
                                 break;
                             case 79:
-                                _error = protocol.ActionError.ERROR_DO_NOT_FLIP;
+                                _error = protocol.ActionError.OUTDATED_USER_INFO;
                                 break;
                             case 80:
-                                _error = protocol.ActionError.ERROR_PENDING_TO_OBJECT_IS_EXPIRED;
+                                _error = protocol.ActionError.ACCOUNT_LIMIT_REACHED;
                                 break;
                             case 81:
-                                _error = protocol.ActionError.ERROR_WASTEFUL_VICTIM_IS_NOT_ENOUGH_CONDITION;
+                                _error = protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID;
                                 break;
                             case 82:
-                                _error = protocol.ActionError.ERROR_CLUB_OPERATION_IS_NOT_ENOUGH_CONDITION;
+                                _error = protocol.ActionError.SKIN_NOT_PURCHASED;
                                 break;
                             case 83:
-                                _error = protocol.ActionError.ERROR_CLUB_OPERATION_CHAIRMAN_RIGHTS_LACK;
+                                _error = protocol.ActionError.CHUNK_TITLE_TOO_LONG;
                                 break;
                             case 84:
-                                _error = protocol.ActionError.ERROR_CLUB_OPERATION_DEPUTY_RIGHTS_LACK;
+                                _error = protocol.ActionError.IS_NOT_CHUNK_RENTER;
                                 break;
                             case 85:
-                                _error = protocol.ActionError.ERROR_CLUB_DISMISS_BAN;
+                                _error = protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED;
                                 break;
                             case 86:
-                                _error = protocol.ActionError.ERROR_COUPLE_RELATIONSHIP_BAN;
+                                _error = protocol.ActionError.DUPLICATE_TASK_REWARDING;
                                 break;
                             case 87:
-                                _error = protocol.ActionError.ERROR_BUY_ITEM_NOT_ENOUGH;
+                                _error = protocol.ActionError.UNKNOWN_ERROR1;
                                 break;
                             case 88:
-                                _error = protocol.ActionError.ERROR_NOMORE_MODIFY;
+                                _error = protocol.ActionError.UNKNOWN_ERROR2;
                                 break;
                             case 89:
-                                _error = protocol.ActionError.ERROR_ALREADY_CHANGED;
+                                _error = protocol.ActionError.UNKNOWN_ERROR3;
                                 break;
                             case 90:
-                                _error = protocol.ActionError.ERROR_INVALID_CATEGORY;
+                                _error = protocol.ActionError.UNKNOWN_ERROR4;
                                 break;
                             case 91:
-                                _error = protocol.ActionError.ERROR_ALREADY_DONATED;
+                                _error = protocol.ActionError.UNKNOWN_ERROR5;
                                 break;
                             case 92:
-                                _error = protocol.ActionError.ERROR_ALREADY_REWARDED;
+                                _error = protocol.ActionError.UNKNOWN_ERROR6;
                                 break;
                             case 93:
-                                _error = protocol.ActionError.ERROR_ALREADY_REQUESTED;
+                                _error = protocol.ActionError.UNKNOWN_ERROR7;
                                 break;
                             case 94:
-                                _error = protocol.ActionError.ERROR_OBSERVER_NOT_ALLOWED;
+                                _error = protocol.ActionError.UNKNOWN_ERROR8;
                                 break;
                             default:
                                 // Throws for any unmapped wire value, so the message fails to
@@ -378,7 +378,7 @@ namespace ProtoBuf.Meta
                 // Always written, even when 0, because there is no presence flag. For example, 0
                 // encodes as a one-byte header plus a one-byte varint.
                 var value = instance.exchange_id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(value, dest);
             }
 
@@ -534,7 +534,7 @@ namespace ProtoBuf.Meta
                 // Always written. A negative id encodes as a 10-byte varint, because Int64 is not
                 // zigzag encoded.
                 var value = instance.id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt64(value, dest);
             }
 
@@ -992,7 +992,7 @@ namespace ProtoBuf.Meta
 
             {
                 var value = instance.target_user_id;
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 // Always written. A negative id costs 10 bytes on the wire, because Int64 is not
                 // zigzag encoded.
                 ProtoWriter.WriteInt64(value, dest);
@@ -1009,6 +1009,5 @@ namespace ProtoBuf.Meta
         }
                     }
 #pragma warning restore SA1403 // FileMayOnlyContainASingleNamespace
-}
 
 #pragma warning restore CS1591, CS0612, NullableAnnotations

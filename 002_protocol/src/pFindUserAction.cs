@@ -1,0 +1,20 @@
+namespace protocol
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"pFindUserAction")]
+  public class pFindUserAction : global::ProtoBuf.IExtensible
+  {
+    public pFindUserAction() {}
+
+    private string _nickname;
+    [global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"nickname", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public string nickname
+    {
+      get { return _nickname; }
+      set { _nickname = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

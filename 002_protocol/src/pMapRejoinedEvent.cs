@@ -1,0 +1,34 @@
+namespace protocol
+{
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"pMapRejoinedEvent")]
+  public class pMapRejoinedEvent : global::ProtoBuf.IExtensible
+  {
+    public pMapRejoinedEvent() {}
+
+    private readonly global::System.Collections.Generic.List<pChunkPosition> _subscribed_chunks = new global::System.Collections.Generic.List<pChunkPosition>();
+    [global::ProtoBuf.ProtoMember(2, Name=@"subscribed_chunks", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<pChunkPosition> subscribed_chunks
+    {
+      get { return _subscribed_chunks; }
+    }
+    private pPlayerInfo _player_info = null;
+    [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"player_info", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    [global::System.ComponentModel.DefaultValue(null)]
+    public pPlayerInfo player_info
+    {
+      get { return _player_info; }
+      set { _player_info = value; }
+    }
+    private long _tick;
+    [global::ProtoBuf.ProtoMember(4, IsRequired = true, Name=@"tick", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+    public long tick
+    {
+      get { return _tick; }
+      set { _tick = value; }
+    }
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}

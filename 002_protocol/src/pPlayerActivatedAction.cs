@@ -1,0 +1,16 @@
+namespace protocol
+{
+  /// <summary>
+  /// No fields: the message kind alone is the signal.
+  /// </summary>
+  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"pPlayerActivatedAction")]
+  public class pPlayerActivatedAction : global::ProtoBuf.IExtensible
+  {
+    public pPlayerActivatedAction() {}
+
+    private global::ProtoBuf.IExtension extensionObject;
+    global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+      { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+  }
+  
+}
