@@ -1,4 +1,3 @@
-using Ninject.Infrastructure.Language;
 using Planet.Enums;
 using System.Collections.Generic;
 using UnityEngine;

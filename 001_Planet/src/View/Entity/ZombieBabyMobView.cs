@@ -1,4 +1,5 @@
 using UnityEngine;
+using Uniject;
 using Uniject.Impl;
 using Planet.Model.Entity;
 using Planet.Model.Options;

@@ -1,5 +1,6 @@
 using Planet.Model.Entity;
 using Planet.Model.Options;
+using Uniject;
 using Uniject.Impl;
 using protocol;
 

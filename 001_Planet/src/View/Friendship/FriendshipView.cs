@@ -11,6 +11,7 @@ using Planet.View.Friendship.FriendshipItemsList;
 using Planet.View.Game.Windows.ListWindows.ItemsList;
 using Planet.View.UIRootInheritor;
 using Uniject;
+using Uniject.Impl;
 using UnityEngine;
 using Resources = Planet.Enums.LangResources;
 

@@ -5,6 +5,7 @@ using Planet.Controller.Services;
 using Planet.Tools.Pool;
 using Planet.View.Entity;
 using Planet.View.Game.Shared;
+using Uniject;
 using Uniject.Impl;
 using UnityEngine;
 

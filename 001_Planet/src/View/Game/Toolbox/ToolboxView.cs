@@ -1,4 +1,5 @@
 using Uniject;
+using Uniject.Impl;
 using Uniject.Interface;
 
 namespace Planet.View.Game.Toolbox

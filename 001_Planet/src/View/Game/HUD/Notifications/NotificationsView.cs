@@ -3,6 +3,7 @@ using Planet.Tools.Extensions;
 using Planet.Tools.NGUIExtensions;
 using UnityEngine;
 using Uniject;
+using Uniject.Impl;
 
 namespace Planet.View.Game.HUD.Notifications
 {

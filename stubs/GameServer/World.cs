@@ -1,0 +1,279 @@
+// Stands in for the game's server: everything it keeps in memory (accounts, players, chunks, rents).
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using protocol;
+
+namespace GameServer
+{
+    /// <summary>Named error numbers, written by number so they do not hang on enum member names.</summary>
+    public static class Err
+    {
+        public const ActionError NotLoggedIn = (ActionError)1;         // USER_NOT_LOGGED_IN
+        public const ActionError Unsupported = (ActionError)2;         // ACTION_UNSUPPORTED
+        public const ActionError InvalidNickname = (ActionError)3;     // INVALID_NICKNAME
+        public const ActionError InvalidDeviceId = (ActionError)4;     // INVALID_DEVICE_ID
+        public const ActionError BadCredentials = (ActionError)7;      // BAD_CREDENTIALS
+        public const ActionError NotOnMap = (ActionError)8;            // MAP_NOT_JOINED
+        public const ActionError DoubleJoin = (ActionError)9;          // DOUBLE_JOIN_MAP
+        public const ActionError NotSubscribed = (ActionError)12;      // NONSUBSCRIBED_CHUNK
+        public const ActionError InvalidChat = (ActionError)15;        // INVALID_CHAT_MESSAGE
+        public const ActionError ChunkLimit = (ActionError)16;         // SUBSCRIBED_CHUNKS_LIMIT_REACHED
+        public const ActionError Internal = (ActionError)14;           // INTERNAL_SERVER
+        public const ActionError InvalidBlockIndex = (ActionError)29;  // INVALID_BLOCK_INDEX
+        public const ActionError InsufficientFunds = (ActionError)39;  // INSUFFICIENT_FUNDS
+        public const ActionError PrivateChunk = (ActionError)40;       // PRIVATE_CHUNK_RESTRICTION
+        public const ActionError Duplicate = (ActionError)42;          // DUPLICATE_TRANSACTION
+        public const ActionError UserNotFound = (ActionError)43;       // USER_NOT_FOUND
+        public const ActionError ForbiddenRentZone = (ActionError)47;  // FORBIDDEN_RENT_ZONE
+        public const ActionError InvalidReceipt = (ActionError)49;     // INVALID_PURCHASE_RECEIPT
+        public const ActionError InvalidRequest = (ActionError)51;     // INVALID_REQUEST
+        public const ActionError UnusableBlock = (ActionError)54;      // UNUSABLE_BLOCK_USED
+        public const ActionError SetupRequired = (ActionError)56;      // PROTOCOL_SETUP_REQUIRED
+        public const ActionError DoubleSetup = (ActionError)57;        // DOUBLE_PROTOCOL_SETUP
+        public const ActionError EntityNotFound = (ActionError)64;     // ENTITY_NOT_FOUND
+        public const ActionError CraftingFailed = (ActionError)66;     // CRAFTING_FAILED
+        public const ActionError DuplicateNickname = (ActionError)76;  // DUPLICATE_NICKNAME
+        public const ActionError UnknownSkin = (ActionError)81;        // UNKNOWN_STANDARD_SKIN_ID
+        public const ActionError TitleTooLong = (ActionError)83;       // CHUNK_TITLE_TOO_LONG
+        public const ActionError NotRenter = (ActionError)84;          // IS_NOT_CHUNK_RENTER
+        public const ActionError ApplyItemFailed = (ActionError)85;    // APPLY_ITEM_TO_BLOCK_FAILED
+    }
+
+    public class Account
+    {
+        public long Id;
+        public string Nickname;
+        public int Skin;
+        public long Coins;
+        public string DeviceId;
+        public string AuthKey;
+        public string FacebookId;
+        public long SessionSecret;              // 0 when logged out
+        public Session Online;                  // the connection logged in as this account, if any
+        public Player Player;                   // set while on the map (kept over a dropped connection)
+        public pMapPosition LastPosition;
+        public List<int> Hotbar = new List<int>();
+        public pItemStack[] Inventory;          // survival only
+        public int HandSlot;
+        public readonly Dictionary<int, int> Exchanged = new Dictionary<int, int>();   // exchange id -> count
+        public readonly HashSet<long> Friends = new HashSet<long>();
+        public readonly HashSet<long> IncomingRequests = new HashSet<long>();
+    }
+
+    public class Player
+    {
+        public pMapPosition Position;
+        public readonly HashSet<(int X, int Z)> Subscribed = new HashSet<(int X, int Z)>();
+        public int Health = World.MaxHealth;
+        public int Food = World.MaxHealth;
+        public pItem HandItem;
+    }
+
+    public class Rent
+    {
+        public long RenterId;
+        public string Title = "";
+        public DateTime Until;
+    }
+
+    public class World
+    {
+        public const int ChunkHeight = 128;
+        public const int BlocksCount = 16 * 16 * ChunkHeight;
+        public const int MaxHealth = 20;
+        public const int MaxSubscribedChunks = 441;
+        public const int MinNickname = 3, MaxNickname = 16, MaxChat = 100, MaxTitle = 32;
+        public const long DailyRentPrice = 10, StartCoins = 1000;
+        public const int InventorySize = 36;
+
+        // Block ids as the client's item/block set numbers them (0 air, 1 stone, 2 grass, 3 dirt, 7 bedrock).
+        public const byte Air = 0, Stone = 1, Grass = 2, Dirt = 3, Bedrock = 7;
+        public const int GroundHeight = 8;      // bedrock at y 0, stone 1-4, dirt 5-6, grass 7
+        public static readonly (int X, int Z) SpawnChunk = (16, 16);
+
+        public readonly object Lock = new object();
+        public readonly bool Survival;
+        public readonly Dictionary<long, Account> Accounts = new Dictionary<long, Account>();
+        public readonly Dictionary<(int X, int Z), Rent> Rents = new Dictionary<(int X, int Z), Rent>();
+        public readonly List<pExchange> Exchanges = new List<pExchange>();
+        private readonly Dictionary<(int X, int Z), byte[]> _chunks = new Dictionary<(int X, int Z), byte[]>();
+        private readonly Dictionary<(int X, int Z), byte[]> _packed = new Dictionary<(int X, int Z), byte[]>();
+        private readonly Stopwatch _clock = Stopwatch.StartNew();
+        private readonly Random _random = new Random();
+        private long _nextId = 1000;
+
+        public World(bool survival)
+        {
+            Survival = survival;
+            // A small store: ExchangeType 1 remove ads, 2 skin pack, 3 skin, 4 item (numbers as on the wire).
+            Exchanges.Add(new pExchange { id = 1, key = "RemoveAds", price = 500, type = (ExchangeType)1 });
+            Exchanges.Add(new pExchange { id = 2, key = "Sensei", price = 100, type = (ExchangeType)3 });
+            Exchanges.Add(new pExchange { id = 3, key = "Pirate", price = 100, type = (ExchangeType)3 });
+            Exchanges.Add(new pExchange { id = 4, key = "Torch", price = 1, type = (ExchangeType)4, inventory_item_type = 50 });
+        }
+
+        /// <summary>Server ticks at 20 per second since start.</summary>
+        public long Tick => _clock.ElapsedMilliseconds / 50;
+
+        public long NewId() => ++_nextId;
+
+        public long NewSecret() => _random.NextInt64(1, long.MaxValue);
+
+        public string NewKey()
+        {
+            var bytes = new byte[16];
+            _random.NextBytes(bytes);
+            return Convert.ToHexString(bytes).ToLowerInvariant();
+        }
+
+        public Account FindByNickname(string nickname) =>
+            Accounts.Values.FirstOrDefault(a => string.Equals(a.Nickname, nickname, StringComparison.OrdinalIgnoreCase));
+
+        public IEnumerable<Account> OnlineOnMap() => Accounts.Values.Where(a => a.Player != null && a.Online != null);
+
+        // ---- chunks ----
+
+        /// <summary>Index in the chunk payload: y fastest, then z, then x (as the client's TDL parsing reads it).</summary>
+        public static int Index(int x, int y, int z) => (x * 16 + z) * ChunkHeight + y;
+
+        /// <summary>Three planes of BlocksCount bytes: type ids, metadata, light. Made on first use.</summary>
+        public byte[] Chunk((int X, int Z) pos)
+        {
+            if (!_chunks.TryGetValue(pos, out var data))
+                _chunks[pos] = data = Generate();
+            return data;
+        }
+
+        public void ResetChunk((int X, int Z) pos)
+        {
+            _chunks.Remove(pos);
+            _packed.Remove(pos);
+        }
+
+        public void SetBlock((int X, int Z) pos, int index, byte type, byte metadata)
+        {
+            var data = Chunk(pos);
+            data[index] = type;
+            data[BlocksCount + index] = metadata;
+            data[2 * BlocksCount + index] = (byte)(type == Air ? 15 : 0);
+            _packed.Remove(pos);
+        }
+
+        /// <summary>The gzip of the three planes, as pChunkDataEvent.packed_tdls carries it.</summary>
+        public byte[] Packed((int X, int Z) pos)
+        {
+            if (_packed.TryGetValue(pos, out var packed))
+                return packed;
+            using (var ms = new MemoryStream())
+            {
+                using (var gzip = new GZipStream(ms, CompressionLevel.Fastest, true))
+                    gzip.Write(Chunk(pos), 0, BlocksCount * 3);
+                return _packed[pos] = ms.ToArray();
+            }
+        }
+
+        /// <summary>Height of the first air block above the ground of column (x, z).</summary>
+        public int SurfaceY((int X, int Z) pos, int x, int z)
+        {
+            var data = Chunk(pos);
+            for (int y = ChunkHeight - 1; y >= 0; y--)
+                if (data[Index(x, y, z)] != Air)
+                    return y + 1;
+            return GroundHeight;
+        }
+
+        private static byte[] Generate()
+        {
+            var data = new byte[BlocksCount * 3];
+            for (int x = 0; x < 16; x++)
+            for (int z = 0; z < 16; z++)
+            for (int y = 0; y < ChunkHeight; y++)
+            {
+                int i = Index(x, y, z);
+                byte type = y == 0 ? Bedrock : y <= 4 ? Stone : y <= 6 ? Dirt : y == 7 ? Grass : Air;
+                data[i] = type;
+                data[2 * BlocksCount + i] = (byte)(type == Air ? 15 : 0);
+            }
+            return data;
+        }
+
+        public Rent RentOf((int X, int Z) pos)
+        {
+            if (Rents.TryGetValue(pos, out var rent) && rent.Until <= DateTime.UtcNow)
+            {
+                Rents.Remove(pos);
+                rent = null;
+            }
+            return rent;
+        }
+
+        // ---- message parts built from state ----
+
+        public pMapPosition SpawnPosition() => SurfacePosition(SpawnChunk);
+
+        public pMapPosition SurfacePosition((int X, int Z) chunk) => new pMapPosition
+        {
+            chunk_position = new pChunkPosition { x = chunk.X, z = chunk.Z },
+            x = 8.5f, y = SurfaceY(chunk, 8, 8), z = 8.5f, yaw = 0, pitch = 0
+        };
+
+        public pUserAccountInfo AccountInfo(Account a)
+        {
+            var info = new pUserAccountInfo { user_id = a.Id, nickname = a.Nickname, skin = a.Skin, coins = a.Coins };
+            foreach (var e in a.Exchanged)
+                info.exchanged_items.Add(new pExchangedItem { exchange_id = e.Key, count = e.Value });
+            return info;
+        }
+
+        public static pUserInfo UserInfo(Account a) =>
+            new pUserInfo { id = a.Id, nickname = a.Nickname, skin = a.Skin, is_online = a.Online != null };
+
+        public pPlayerInfo PlayerInfo(Account a)
+        {
+            var p = a.Player;
+            var info = new pPlayerInfo
+            {
+                position = p.Position, health = p.Health, food_points = p.Food,
+                oxygen_points = MaxHealth, hand_slot = a.HandSlot
+            };
+            info.hotbar.AddRange(a.Hotbar);
+            if (Survival)
+            {
+                info.inventory = new pInventory();
+                info.inventory.item_stacks.AddRange(a.Inventory);
+            }
+            return info;
+        }
+
+        public pPlayerUpdatedEvent PlayerUpdated(Account a, bool isNew) => new pPlayerUpdatedEvent
+        {
+            user_id = a.Id, player_position = a.Player.Position, player_nickname = a.Nickname,
+            player_skin = a.Skin, is_alive = a.Player.Health > 0, is_new = isNew, player_hand_item = a.Player.HandItem
+        };
+
+        public static pItemStack Stack(int type, int size) =>
+            new pItemStack { item = new pItem { type = size > 0 ? type : 0, metadata = 0 }, size = size > 0 ? size : 0 };
+
+        /// <summary>What a new account starts with: creative hotbars hold item ids, survival ones slot numbers.</summary>
+        public void GiveStarterKit(Account a)
+        {
+            if (!Survival)
+            {
+                a.Hotbar = new List<int> { 1, 2, 3, 4, 5, 17, 20, 50, 58 };
+                return;
+            }
+            a.Hotbar = Enumerable.Range(0, 9).ToList();
+            a.Inventory = new pItemStack[InventorySize];
+            for (int i = 0; i < InventorySize; i++)
+                a.Inventory[i] = Stack(0, 0);
+            a.Inventory[0] = Stack(Dirt, 32);
+            a.Inventory[1] = Stack(5, 32);     // planks
+            a.Inventory[2] = Stack(50, 16);    // torches
+            a.Inventory[3] = Stack(58, 1);     // workbench
+        }
+    }
+}

@@ -1,0 +1,55 @@
+// Stand-in for the injection library (Uniject): IReleasable, IFactory / Factory and IGenericFactory / GenericFactory.
+using System;
+using System.Collections.Generic;
+using Ninject;
+using Uniject.Interface;
+
+namespace Uniject.Interface
+{
+    /// <summary>Something a factory hands back: Release drops its subscriptions and returns what it owns, to be released in turn.</summary>
+    public interface IReleasable
+    {
+        IList<IReleasable> Release();
+    }
+}
+
+namespace Uniject
+{
+    public interface IFactory
+    {
+        /// <summary>Releases the object, then everything its Release returned, depth first.</summary>
+        void Release(IReleasable releasable);
+    }
+
+    /// <summary>Base of the factories that resolve their products from the kernel.</summary>
+    public abstract class Factory : IFactory
+    {
+        protected Factory(IKernel kernel) { Kernel = kernel ?? throw new ArgumentNullException(nameof(kernel)); }
+
+        protected IKernel Kernel { get; }
+
+        public virtual void Release(IReleasable releasable) => ReleaseTree(releasable, new HashSet<IReleasable>(ReferenceEqualityComparer.Instance));
+
+        static void ReleaseTree(IReleasable releasable, HashSet<IReleasable> done)
+        {
+            if (releasable == null || !done.Add(releasable)) return;
+            IList<IReleasable> owned = releasable.Release();
+            if (owned == null) return;
+            foreach (var r in owned) ReleaseTree(r, done);
+        }
+    }
+
+    /// <summary>Makes a T on each Create call.</summary>
+    public interface IGenericFactory<T> : IFactory
+    {
+        T Create();
+    }
+
+    /// <summary>Resolves T from the kernel on each Create (new or shared as T's binding says).</summary>
+    public class GenericFactory<T> : Factory, IGenericFactory<T>
+    {
+        public GenericFactory(IKernel kernel) : base(kernel) { }
+
+        public virtual T Create() => Kernel.Get<T>();
+    }
+}
