@@ -89,7 +89,7 @@ namespace Planet.Ads
                 OnDownloadCompleted(www.text);
                 callback();
             }
-            else if (Application.internetReachability != NetworkReachability.NotReachable)
+            else if (UnityEngine.Application.internetReachability != NetworkReachability.NotReachable)
             {
                 OnDownloadCompleted(string.Empty);
                 callback();
@@ -192,8 +192,8 @@ namespace Planet.Ads
             // 14 or above. If the lookup threw, the coroutine has already ended and no request is
             // sent.
             string url = string.IsNullOrEmpty(aaid) || DeviceInfo.ApiLevel < 14
-                ? string.Format("http://cvt.mydas.mobi/handleConversion?goalid={0}&mmdid={1}&uip={2}", "YOUR_GOAL_ID", mmdid, Network.player.ipAddress)
-                : string.Format("http://cvt.mydas.mobi/handleConversion?goalid={0}&aaid={1}&uip={2}", "YOUR_GOAL_ID", aaid, Network.player.ipAddress);
+                ? string.Format("http://cvt.mydas.mobi/handleConversion?goalid={0}&mmdid={1}&uip={2}", "YOUR_GOAL_ID", mmdid, UnityEngine.Network.player.ipAddress)
+                : string.Format("http://cvt.mydas.mobi/handleConversion?goalid={0}&aaid={1}&uip={2}", "YOUR_GOAL_ID", aaid, UnityEngine.Network.player.ipAddress);
     	    SLogger.Log(SLogger.LogComponents.IO, "Request: " + url);
             WWW www = OpenURL(url);
             if (www == null)

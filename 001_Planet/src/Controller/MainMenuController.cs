@@ -578,7 +578,7 @@ namespace Planet.Controller
             {
                 case WindowButtonType.Positive:
                     _optionsService.SetIsRated(true);
-                    Application.OpenURL("market://details?id=com.dorletix.planetofc.premium&reviewId=0");
+                    UnityEngine.Application.OpenURL("market://details?id=com.dorletix.planetofc.premium&reviewId=0");
                     break;
                 case WindowButtonType.Negative:
                 case WindowButtonType.Neutral:
@@ -674,7 +674,7 @@ namespace Planet.Controller
                     OnlineHelpController.ShowView();
                     break;
                 case MainMenuButtonType.More:
-                    Application.OpenURL("market://search?q=pub:Dorletix");
+                    UnityEngine.Application.OpenURL("market://search?q=pub:Dorletix");
                     break;
                 case MainMenuButtonType.Options:
                     _backgroundView.SetFadeSpriteState(true);
@@ -685,7 +685,7 @@ namespace Planet.Controller
                     _backgroundView.SetFadeSpriteState(true);
                     break;
                 case MainMenuButtonType.RateUs:
-                    Application.OpenURL("market://details?id=com.dorletix.planetofc.premium&reviewId=0");
+                    UnityEngine.Application.OpenURL("market://details?id=com.dorletix.planetofc.premium&reviewId=0");
                     break;
                 case MainMenuButtonType.Skin:
                     ShowSkinList();
@@ -697,7 +697,7 @@ namespace Planet.Controller
                     InviteUserRequest();
                     break;
                 case MainMenuButtonType.Videos:
-                    Application.OpenURL("https://everyplay.com/planet-of-cubes/home");
+                    UnityEngine.Application.OpenURL("https://everyplay.com/planet-of-cubes/home");
                     break;
                 case MainMenuButtonType.Store:
                     StoreController.Show(StoreType.Exchange);

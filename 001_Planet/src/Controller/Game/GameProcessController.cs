@@ -132,7 +132,7 @@ namespace Planet.Controller.Game
             IDelayedStartLauncher delayedStartLauncher, IAudioController audioController, IAverageFPS averageFps)
         {
             // Gameplay runs at 60 fps. QuitGame lowers it to 30.
-            Application.targetFrameRate = 60;
+            UnityEngine.Application.targetFrameRate = 60;
             AverageFps = averageFps;
             _flowingService = flowingService;
             _directionArrowControllerFactory = directionArrowControllerFactory;
@@ -1491,7 +1491,7 @@ namespace Planet.Controller.Game
 
             Screen.sleepTimeout = SleepTimeout.SystemSetting;
             // Lowers the 60 fps that the constructor sets for gameplay back to 30 for the menu.
-            Application.targetFrameRate = 30;
+            UnityEngine.Application.targetFrameRate = 30;
             OptionsService.Save();
 
             Account.MapJoined = false;

@@ -84,7 +84,7 @@ namespace Planet.Controller.OnlineHelp
             }
 
             // Throws KeyNotFoundException for any type missing from the dictionary.
-            Application.OpenURL(_buttonsActions[type]);
+            UnityEngine.Application.OpenURL(_buttonsActions[type]);
         }
 
         private void ReportProblemWindowControllerOnClosed(WindowButtonType windowButtonType, string message, string email)

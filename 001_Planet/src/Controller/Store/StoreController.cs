@@ -778,7 +778,7 @@ namespace Planet.Controller.Store
     private void Purchase(IPurchaseStoreItem purchase)
     {
       // In the editor every purchase is replaced by one fixed test pack.
-      if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor)
+      if (UnityEngine.Application.platform == RuntimePlatform.WindowsEditor || UnityEngine.Application.platform == RuntimePlatform.OSXEditor)
       {
         purchase = _storeService.Purchases.FirstOrDefault(p => p.Sku == "com_dorletix_planetofc_0_99_coins");
 

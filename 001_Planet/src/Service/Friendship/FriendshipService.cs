@@ -48,7 +48,7 @@ namespace Planet.Service.Friendship
 
 
 
-        private readonly string _chatHistoryFilePath = string.Format("{0}/chatHistory.dat", Application.persistentDataPath);
+        private readonly string _chatHistoryFilePath = string.Format("{0}/chatHistory.dat", UnityEngine.Application.persistentDataPath);
 
 
 

@@ -547,7 +547,7 @@ namespace Planet.Service.Store
         /// Each tick resends every saved receipt. When none are left, ProcessDeferredPurchases
         /// stops the timer.
         /// </summary>
-        private void TimerOnElapsed(Object sender, ElapsedEventArgs elapsedEventArgs)
+        private void TimerOnElapsed(object sender, ElapsedEventArgs elapsedEventArgs)
         {
             ProcessDeferredPurchases();
         }
@@ -588,7 +588,7 @@ namespace Planet.Service.Store
 
             // The validator must exist before Initialize. ProcessPurchase can be called for
             // pending transactions as soon as the store is up.
-            _validator = new CrossPlatformValidator(GooglePlayTangle.Data(), AppleTangle.Data(), Application.bundleIdentifier);
+            _validator = new CrossPlatformValidator(GooglePlayTangle.Data(), AppleTangle.Data(), UnityEngine.Application.bundleIdentifier);
             UnityPurchasing.Initialize(this, configurationBuilder);
         }
 
@@ -798,7 +798,7 @@ namespace Planet.Service.Store
 
             // Local validation runs only on these platforms. Elsewhere the receipt goes straight
             // to payload parsing.
-            switch (Application.platform)
+            switch (UnityEngine.Application.platform)
             {
                 case RuntimePlatform.Android:
                 case RuntimePlatform.IPhonePlayer:
@@ -825,7 +825,7 @@ namespace Planet.Service.Store
             String purchaseReceipt;
             // Editor runs have no real store receipt, so a fixed Google Play style receipt is sent
             // in its place.
-            if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor)
+            if (UnityEngine.Application.platform == RuntimePlatform.WindowsEditor || UnityEngine.Application.platform == RuntimePlatform.OSXEditor)
             {
                 purchaseReceipt = "{\"json\":\"{\\\"orderId\\\":\\\"GPA.0000-0000-0000-00000\\\",\\\"packageName\\\":\\\"com.example.game\\\",\\\"productId\\\":\\\"com_example_game_0_99_coins\\\",\\\"purchaseTime\\\":1451378850504,\\\"purchaseState\\\":0,\\\"purchaseToken\\\":\\\"PURCHASE_TOKEN_PLACEHOLDER\\\"}\",\"signature\":\"SIGNATURE_PLACEHOLDER\"}";
                 SLogger.Log(SLogger.LogComponents.Store, new String[] {"UnityEditor test purchase! ActionFactory.CreatePurchaseAction id: testcoins"});

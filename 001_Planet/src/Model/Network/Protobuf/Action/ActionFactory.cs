@@ -202,7 +202,7 @@ namespace Planet.Model.Network.Protobuf.Action {
 		/// macOS player use the App Store. Any other platform throws.
 		/// </summary>
 		public ProtoAction CreatePurchaseAction(string receipt) {
-			switch (Application.platform) {
+			switch (UnityEngine.Application.platform) {
 				case RuntimePlatform.Android:
 				case RuntimePlatform.OSXEditor:
 				case RuntimePlatform.WindowsEditor: {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-namespace Planet.Tools
+namespace Planet
 {
     /// <summary>
     /// A dictionary that keeps its entries in insertion order and exposes them by index through

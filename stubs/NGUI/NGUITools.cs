@@ -1,0 +1,13 @@
+// Stand-in for the UI kit (NGUI): NGUITools, the kit's general helpers the client calls.
+using UnityEngine;
+
+/// <summary>General helpers of the kit.</summary>
+public static class NGUITools
+{
+    /// <summary>A random integer from min to max, both included.</summary>
+    public static int RandomRange(int min, int max)
+    {
+        if (min == max) return min;
+        return Random.Range(min, max + 1);
+    }
+}
