@@ -7,6 +7,7 @@ using Planet.Controller.Shared.Spinner;
 using Planet.Controller.Network;
 using Planet.Enums;
 using Planet.Enums.View;
+using Thread = Planet.Enums.Thread;
 using Planet.Service.CrashWatcher;
 using Planet.Service.Friendship;
 using Planet.Service.LicenseVerification;

@@ -1,8 +1,11 @@
+using Planet.Enums.Store;
+
 namespace Planet
 {
     /// <summary>
-    /// The texts the code reads as LangResources.Section.Key, and <see cref="Get"/> for texts chosen
-    /// at run time. The sections are those of <see cref="Enums.LangResources.LangTable"/>'s namespace.
+    /// The text sections as code under the Planet namespace reads them (LangResources.Section.Key),
+    /// and <see cref="Get"/> for texts chosen at run time. Each section here is the section of the
+    /// namespace Planet.Enums.LangResources, which code that imports that namespace reads directly.
     /// </summary>
     public static class LangResources
     {
@@ -12,6 +15,14 @@ namespace Planet
         public static string Get(string key, string section)
         {
             return Enums.LangResources.LangTable.Get(key, section);
+        }
+
+        /// <summary>
+        /// The name of a reward task in the store, from the "RewardTasks" section.
+        /// </summary>
+        public static string GetResourceByRewardStoreItemType(RewardStoreItemType type)
+        {
+            return Get(type.ToString(), "RewardTasks");
         }
 
         public sealed class ActionErrors : Enums.LangResources.ActionErrors

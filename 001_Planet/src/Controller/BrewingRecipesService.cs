@@ -1,6 +1,5 @@
 using Planet.Model.Craft;
 using Planet.Model.Map.Item;
-using Planet.Observable;
 
 namespace Planet.Controller
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Planet.Enums;
 using Planet.Model.Craft;
-using Planet.Model.Craft.RecipeFactory;
 using Uniject.Interface;
 
 #pragma warning disable 67

@@ -1,4 +1,3 @@
-using Planet.Controller.Thread;
 using Planet.Enums.Thread;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Planet.Model.Craft;
-using Planet.Model.Craft.RecipeFactory;
 using Planet.Model.Map.Item;
 using Uniject.Interface;
 

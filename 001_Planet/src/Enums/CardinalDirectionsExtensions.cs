@@ -50,7 +50,7 @@ namespace Planet.Enums
 		/// Expects rotY in radians within 0 to 2π; each quadrant spans π/2 centred on a compass
 		/// point, so 1.0 gives East and 3.0 gives South.
 		/// </summary>
-		public static CardinalDirections GetCardinalDirectionByRotation(float rotY)
+		public static CardinalDirections GetCardinalDirectionByRotation(this float rotY)
 		{
 			// Negative angles also land here and read as North.
 			if (rotY < 0.785f)

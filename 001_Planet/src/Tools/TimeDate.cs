@@ -3,11 +3,19 @@ using System;
 namespace Planet.Tools
 {
     /// <summary>
-    /// A time of the game day: hours, minutes and seconds on a 24-hour clock.
+    /// A time of the game day: hours, minutes and seconds on a 24-hour clock. The game counts a day
+    /// in <see cref="TicksPerDay"/> ticks starting at 06:00, so tick 22000, where the sun starts to
+    /// rise, is 04:00.
     /// </summary>
     public struct TimeDate : IEquatable<TimeDate>, IComparable<TimeDate>
     {
         public const int SecondsPerDay = 24 * 60 * 60;
+        public const int TicksPerDay = 24000;
+
+        /// <summary>
+        /// The time of day at tick 0.
+        /// </summary>
+        public const int FirstTickSeconds = 6 * 60 * 60;
 
         private readonly int _totalSeconds;
 
@@ -48,6 +56,28 @@ namespace Planet.Tools
         public float Normalized
         {
             get { return _totalSeconds / (float)SecondsPerDay; }
+        }
+
+        /// <summary>
+        /// The ticks since the start of the game day (06:00), 0 to 23999.
+        /// </summary>
+        public int Ticks
+        {
+            get { return (int)((long)Wrap(_totalSeconds - FirstTickSeconds) * TicksPerDay / SecondsPerDay); }
+        }
+
+        /// <summary>
+        /// The time at a tick of the game day; whole days are dropped.
+        /// </summary>
+        public static TimeDate FromTicks(long ticks)
+        {
+            long dayTicks = ticks % TicksPerDay;
+            if (dayTicks < 0)
+            {
+                dayTicks += TicksPerDay;
+            }
+
+            return FromSeconds((int)(dayTicks * SecondsPerDay / TicksPerDay) + FirstTickSeconds);
         }
 
         /// <summary>

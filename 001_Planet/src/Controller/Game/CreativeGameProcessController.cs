@@ -29,7 +29,6 @@ using Planet.Service.ParticleGenerator;
 using Planet.Service.UserInput;
 using Planet.Tools;
 using Planet.Tools.Extensions;
-using Planet.Tools.Localization;
 using Planet.Tools.Map;
 using Planet.View;
 using Planet.View.Shared.ToolButton;

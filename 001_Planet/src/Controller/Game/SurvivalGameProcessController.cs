@@ -922,7 +922,7 @@ namespace Planet.Controller.Game
             if (PlayerController.Health <= 0)
             {
                 MapController.AllRequestedChunksLoaded -= MapControllerOnAllRequestedChunksLoadedAfterRestoreSession;
-                ThreadController.AddTaskToMainThread(PlayerDie, mustBeInThread: true, taskType: TaskType.Default);
+                ThreadController.AddTaskToMainThread(PlayerDie, toHead: true, taskType: TaskType.Default);
                 PlayerController.SubscribeChunks = pChunkPositions;
             }
         }
@@ -1406,7 +1406,7 @@ namespace Planet.Controller.Game
                                                      PlayerController.InitializeCurrentItem(PlayerController.CurrentItemSlot, true);
                                                      UpdateHotBar(PlayerController.CurrentItemSlot, true);
                                                  },
-                                                 mustBeInThread: true,
+                                                 toHead: true,
                                                  taskType: TaskType.Default);
         }
 

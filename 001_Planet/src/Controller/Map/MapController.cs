@@ -11,14 +11,11 @@ using Planet.Service.ChunkContent;
 using Planet.Enums.View;
 using Planet.Model;
 using Planet.Controller.Entity;
-using Planet.Tools.Bounds;
 using Uniject.Interface;
 using Planet.Enums;
 using Planet.Enums.Thread;
 using Planet.Service.FeatureToggles;
 using protocol;
-using Planet.Enums.Bounds;
-using Planet.Service.Thread;
 using Planet.View.Game.SpawnZoneHighlighter;
 
 namespace Planet.Controller.Map
@@ -923,7 +920,7 @@ namespace Planet.Controller.Map
                 // are always cleared.
                 Reset();
                 _playerMapJoined = false;
-                _threadController.Clear(TaskType.Build);
+                _threadController.Clear(TaskType.BuildChunklet);
             }
         }
 
@@ -1231,7 +1228,7 @@ namespace Planet.Controller.Map
             var oldChunks = Resize(LoadBounds);
 
             // Pending builds for the old area are dropped before unsubscribing.
-            _threadController.Clear(TaskType.Build);
+            _threadController.Clear(TaskType.BuildChunklet);
             UnsubscribeOldChunks(oldChunks);
             delayedSubscription();
 

@@ -418,6 +418,14 @@ namespace Planet.Enums.LangResources
             { "Windows", "Ok", "OK" },
             { "Windows", "Post", "Post" },
             { "Windows", "SendAgain", "Send again" },
+            { "RewardTasks", "RewardedVideo", "Watch a video" },
+            { "RewardTasks", "TwitterPost", "Post on Twitter" },
+            { "RewardTasks", "TwitterFollow", "Follow us on Twitter" },
+            { "RewardTasks", "FacebookPost", "Post on Facebook" },
+            { "RewardTasks", "FacebookLike", "Like us on Facebook" },
+            { "RewardTasks", "YoutubeSubscribe", "Subscribe on YouTube" },
+            { "RewardTasks", "CommunitySiteVisit", "Visit the community site" },
+            { "RewardTasks", "GooglePlusFollow", "Follow us on Google+" },
         };
     }
 }

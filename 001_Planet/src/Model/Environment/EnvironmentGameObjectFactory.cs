@@ -2,7 +2,7 @@ namespace Planet.Model.Environment
 {
     using Atlas;
     using Ninject;
-    using View.Environment;
+    using Planet.View.Environment;
 
     /// <summary>
     /// Класс-фабрика.

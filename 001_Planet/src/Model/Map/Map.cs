@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using JetBrains.Annotations;
 using Planet.Enums;
-using Planet.Extensions.Map;
 using Planet.Model.Map.Block;
 using Planet.Model.Map.Block.Material;
 using Planet.Tools;

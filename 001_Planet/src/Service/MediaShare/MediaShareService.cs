@@ -4,7 +4,6 @@ using Planet.Enums;
 using Planet.Enums.View;
 using Planet.Service.Map;
 using Planet.Service.MediaShare.ScreenshotMakerWindowView;
-using Planet.Tools.View;
 using Planet.View.Game.Chunkules;
 using Planet.View.Game.HUD.MediaShare;
 using Planet.View.Game.Level;

@@ -210,7 +210,7 @@ namespace Planet.Service.Store
 
                 switch (cExchange.type)
                 {
-                    case ExchangeType.RemovedAds:
+                    case ExchangeType.REMOVE_ADS:
                     {
                         String description = LangResources.Store.RemoveAds;
                         Boolean purchased = _account.ExchangedItems.Any(p => p.exchange_id == cExchange.id);
@@ -220,7 +220,7 @@ namespace Planet.Service.Store
                         exchange = new ExchangeStoreItem(cExchange, description, purchased);
                         break;
                     }
-                    case ExchangeType.SkinPack:
+                    case ExchangeType.SKIN_PACK:
                     {
                         String description = LangResources.Get(cExchange.key, "Skins");
                         Boolean purchased = _account.ExchangedItems.Any(p => p.exchange_id == cExchange.id);
@@ -249,7 +249,7 @@ namespace Planet.Service.Store
                         exchange = new ExchangeStoreItem(cExchange, description, purchased);
                         break;
                     }
-                    case ExchangeType.Skin:
+                    case ExchangeType.SKIN:
                     {
                         String description = LangResources.Get(cExchange.key, "Skins");
                         // A skin is owned if bought alone or through its parent pack.
@@ -258,7 +258,7 @@ namespace Planet.Service.Store
                         break;
                     }
 
-                    case ExchangeType.QuantitativeGood:
+                    case ExchangeType.ITEM:
                     {
                         String description = LangResources.Get(cExchange.key, "Items");
 

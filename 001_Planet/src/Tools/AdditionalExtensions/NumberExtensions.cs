@@ -12,19 +12,6 @@ namespace Planet.Tools.AdditionalExtensions
             return (int)Math.Floor(value);
         }
 
-        public static int CeilToInt(this float value)
-        {
-            return (int)Math.Ceiling(value);
-        }
-
-        /// <summary>
-        /// Rounds to the nearest whole number; halves go to the even one, as the engine's rounding does.
-        /// </summary>
-        public static int RoundToInt(this float value)
-        {
-            return (int)Math.Round(value);
-        }
-
         public static float Floor(this float value)
         {
             return (float)Math.Floor(value);

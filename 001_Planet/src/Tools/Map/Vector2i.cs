@@ -1,4 +1,5 @@
 using System;
+using protocol;
 using UnityEngine;
 
 namespace Planet.Tools.Map
@@ -36,6 +37,14 @@ namespace Planet.Tools.Map
         {
             X = x;
             Z = z;
+        }
+
+        /// <summary>
+        /// The squared length, X * X + Z * Z.
+        /// </summary>
+        public int SqrMagnitude
+        {
+            get { return X * X + Z * Z; }
         }
 
         public static int ManhattanDistance(Vector2i a, Vector2i b)
@@ -109,6 +118,11 @@ namespace Planet.Tools.Map
         public static explicit operator Vector2(Vector2i v)
         {
             return new Vector2(v.X, v.Z);
+        }
+
+        public static explicit operator Vector2i(pChunkPosition position)
+        {
+            return new Vector2i(position.x, position.z);
         }
 
         public bool Equals(Vector2i other)

@@ -1,4 +1,5 @@
 using System;
+using Planet.Enums;
 using UnityEngine;
 
 namespace Planet.Tools.Map
@@ -69,6 +70,11 @@ namespace Planet.Tools.Map
             return dx * dx + dy * dy + dz * dz;
         }
 
+        public int DistanceSquared(Vector3i other)
+        {
+            return DistanceSquared(this, other);
+        }
+
         public static Vector3i Min(Vector3i a, Vector3i b)
         {
             return new Vector3i(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Min(a.Z, b.Z));
@@ -117,6 +123,14 @@ namespace Planet.Tools.Map
             return new Vector3(a.X * factor, a.Y * factor, a.Z * factor);
         }
 
+        /// <summary>
+        /// The neighbouring block on that side.
+        /// </summary>
+        public static Vector3i operator +(Vector3i a, CardinalDirections direction)
+        {
+            return a + (Vector3i)direction;
+        }
+
         public static bool operator ==(Vector3i a, Vector3i b)
         {
             return a.X == b.X && a.Y == b.Y && a.Z == b.Z;
@@ -138,6 +152,31 @@ namespace Planet.Tools.Map
         public static explicit operator Vector3i(Vector3 v)
         {
             return Unity2MapPosition(v);
+        }
+
+        /// <summary>
+        /// The unit step towards the side: North is +Z, South -Z, East +X, West -X, Top +Y, Bottom -Y;
+        /// None is zero.
+        /// </summary>
+        public static explicit operator Vector3i(CardinalDirections direction)
+        {
+            switch (direction)
+            {
+                case CardinalDirections.North:
+                    return Forward;
+                case CardinalDirections.South:
+                    return Back;
+                case CardinalDirections.East:
+                    return Right;
+                case CardinalDirections.West:
+                    return Left;
+                case CardinalDirections.Top:
+                    return Up;
+                case CardinalDirections.Bottom:
+                    return Down;
+                default:
+                    return Zero;
+            }
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ namespace Planet.View.Map {
 	using Model.Map;
 	using Tools.Pool;
 	using UnityEngine;
-	using View.Game.Shared;
+	using Planet.View.Game.Shared;
 
 	public class ChunkletGameObject : RuntimeInstantiatedItem, IChunkletGameObject {
 		public event System.Action<IChunkletGameObject> Dispose;

@@ -1,6 +1,4 @@
 using Planet.Controller.Entity;
-using Planet.Common;
-using Planet.Core.Action.WorldPortal;
 using Planet.Controller.Shared;
 using Planet.Controller.Shared.Level;
 using Planet.Controller.Shared.WorldPortal;

@@ -2,7 +2,6 @@ using Planet.Enums;
 using Planet.Model.Atlas;
 using Planet.Model.Map.Item.Data;
 using Planet.Tools.NGUIExtensions;
-using Planet.Tools.Services;
 using Planet.View.UIRootInheritor;
 using Uniject;
 using Uniject.Impl;

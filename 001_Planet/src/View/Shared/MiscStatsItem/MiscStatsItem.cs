@@ -7,12 +7,6 @@ using UnityEngine;
 
 namespace Planet.View.Shared.MiscStatsItem
 {
-    internal interface IMiscStatsItem : IRuntimeInstantiatedItem
-    {
-        void Initialize(ITransform parent, MiscStatsType type, long initializationTick, long tillTick);
-        void Update(long currentTick);
-    }
-
     internal class MiscStatsItem : RuntimeInstantiatedItem, IMiscStatsItem
     {
         [Specify("Icon")] private UISprite _icon;

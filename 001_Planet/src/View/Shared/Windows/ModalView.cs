@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Planet.Ads;
-using Planet.Common;
 using Planet.Enums;
 using Planet.Tools;
 using Planet.Tools.NGUIExtensions;

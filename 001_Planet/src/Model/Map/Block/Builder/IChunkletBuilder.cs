@@ -1,6 +1,5 @@
 using System;
 using Planet.Enums;
-using Planet.Tools.Threads;
 
 namespace Planet.Model.Map.Block.Builder
 {

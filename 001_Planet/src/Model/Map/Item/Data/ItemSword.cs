@@ -1,7 +1,6 @@
 using Planet.Model.Map.Block;
 using Planet.Model.Map.Block.Data;
 using Planet.Model.Map.Block.Material;
-using Planet.Utils.Helpers;
 using UnityEngine;
 
 namespace Planet.Model.Map.Item.Data

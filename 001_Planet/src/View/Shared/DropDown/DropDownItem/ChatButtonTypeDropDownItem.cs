@@ -4,10 +4,6 @@ using Uniject.Impl;
 
 namespace Planet.View.Shared.DropDown.DropDownItem
 {
-    internal interface IChatButtonTypeDropDownItem : IDropDownItem<ChatButtonType>
-    {
-    }
-
     internal class ChatButtonTypeDropDownItem : DropDownItem<ChatButtonType>, IChatButtonTypeDropDownItem
     {
         /// <summary>

@@ -3,11 +3,6 @@ using UnityEngine;
 
 namespace Planet.View.Shared.DropDown.DropDownItem
 {
-    internal interface IColorDropDownItem<T> : IDropDownItem<T>
-    {
-        void SetLightBackgroundColor(bool isLight);
-    }
-
     internal abstract class ColorDropDownItem<T> : DropDownItem<T>, IColorDropDownItem<T>
     {
         /// <summary>

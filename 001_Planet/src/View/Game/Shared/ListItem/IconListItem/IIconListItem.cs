@@ -1,4 +1,3 @@
-using Planet.Enums.Modes;
 using Planet.Tools.Pool;
 using Uniject;
 

@@ -5,11 +5,6 @@ using UnityEngine;
 
 namespace Planet.View.Game.Shared.ListItem.IconListItem
 {
-    internal interface IIconListItem : IListItem
-    {
-        void SetIconSpriteName(string value);
-    }
-
     /// <summary>
     /// List entry that adds an icon sprite to the base list item.
     /// </summary>

@@ -1,6 +1,6 @@
 namespace Planet.View.Game.Toolbox.ArmorWindow.Components {
     using System;
-    using Model.Map.Item.Data.ArmorMaterial;
+    using static Model.Map.Item.Data.ArmorMaterial;
     using UnityEngine;
     using Uniject;
     using Uniject.Impl;

@@ -6,7 +6,7 @@ namespace Player.View.Game.Toolbox.ArmorWindow.Components {
     using Planet.Model.Map;
     using Planet.Model.Map.Block.Builder;
     using Planet.Model.Map.Item;
-    using Planet.Model.Map.Item.Data.ArmorMaterial;
+    using static Planet.Model.Map.Item.Data.ArmorMaterial;
     using Planet.View.Shared.PlayerIcon;
     using Planet.Tools.Extensions;
     using Planet.Tools.NGUIExtensions;

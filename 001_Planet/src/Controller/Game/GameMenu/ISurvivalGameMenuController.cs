@@ -1,0 +1,9 @@
+namespace Planet.Controller.Game.GameMenu
+{
+  /// <summary>
+  /// Survival in-game menu.
+  /// </summary>
+  public interface ISurvivalGameMenuController : IGameMenuController
+  {
+  }
+}

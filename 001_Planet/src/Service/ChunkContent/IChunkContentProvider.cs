@@ -1,0 +1,32 @@
+using System;
+using Planet.Model.Map;
+using Planet.Tools.Map;
+using protocol;
+
+namespace Planet.Service.ChunkContent
+{
+    /// <summary>
+    /// Turns chunk data from the server into chunk contents and hands them to the map's chunks.
+    /// </summary>
+    public interface IChunkContentProvider
+    {
+        /// <summary>
+        /// Raised when a chunk got its blocks.
+        /// </summary>
+        event Action<IChunk> ChunkSet;
+
+        /// <summary>
+        /// Raised for chunk data that carries no blocks, only rent and permit data.
+        /// </summary>
+        event Action<Vector2i, pChunkDataEvent> ChunkMetadataUpdated;
+
+        IChunk Create(Vector2i chunkPosition);
+
+        void ResizeMap(uint loadDiameter);
+
+        /// <summary>
+        /// Must run after the chunk height is known and before chunk data arrives.
+        /// </summary>
+        void PreCalculate();
+    }
+}

@@ -1,0 +1,228 @@
+using Planet.Ads;
+using UnityEngine;
+
+namespace Planet.Tools.NGUIExtensions
+{
+    /// <summary>
+    /// Helpers the views call on the kit's widgets: anchoring in one call, reading anchors back,
+    /// moving a widget out of a banner's way, and sizes and positions.
+    /// </summary>
+    public static class NGUIExtensions
+    {
+        /// <summary>
+        /// Which point of the target each side of a widget follows: the named corner or edge.
+        /// </summary>
+        public enum AnchorRelative
+        {
+            TopLeft,
+            TopRight,
+            BottomLeft,
+            BottomRight,
+            LeftRightTop,
+            LeftRightBottom
+        }
+
+        /// <summary>
+        /// The relative points (left, right, bottom, top; 0 left / bottom, 1 right / top) of a
+        /// corner or edge.
+        /// </summary>
+        public static float[] GetRelatives(AnchorRelative relative)
+        {
+            switch (relative)
+            {
+                case AnchorRelative.TopLeft:
+                    return new[] { 0f, 0f, 1f, 1f };
+                case AnchorRelative.TopRight:
+                    return new[] { 1f, 1f, 1f, 1f };
+                case AnchorRelative.BottomLeft:
+                    return new[] { 0f, 0f, 0f, 0f };
+                case AnchorRelative.BottomRight:
+                    return new[] { 1f, 1f, 0f, 0f };
+                case AnchorRelative.LeftRightTop:
+                    return new[] { 0f, 1f, 1f, 1f };
+                case AnchorRelative.LeftRightBottom:
+                    return new[] { 0f, 1f, 0f, 0f };
+                default:
+                    throw new System.ArgumentOutOfRangeException("relative", relative, null);
+            }
+        }
+
+        /// <summary>
+        /// Anchors each side of the widget as the advanced anchor says; a side without a target is
+        /// left unanchored.
+        /// </summary>
+        public static void SetAnchorAdvanced(this UIRect rect, AnchorAdvanced anchor)
+        {
+            rect.leftAnchor.Set(anchor.Left, anchor.LeftRelative, anchor.LeftAbsolute);
+            rect.rightAnchor.Set(anchor.Right, anchor.RightRelative, anchor.RightAbsolute);
+            rect.bottomAnchor.Set(anchor.Bottom, anchor.BottomRelative, anchor.BottomAbsolute);
+            rect.topAnchor.Set(anchor.Top, anchor.TopRelative, anchor.TopAbsolute);
+            rect.ResetAndUpdateAnchors();
+        }
+
+        /// <summary>
+        /// Stretches the widget over the target.
+        /// </summary>
+        public static void SetUnifiedAnchor(this UIRect rect, Transform target)
+        {
+            rect.SetUnifiedAnchor(target, 0, 0, 0, 0);
+        }
+
+        /// <summary>
+        /// Stretches the widget over the target, each side moved by its pixels (left, right,
+        /// bottom, top).
+        /// </summary>
+        public static void SetUnifiedAnchor(this UIRect rect, Transform target, int left, int right, int bottom, int top)
+        {
+            rect.leftAnchor.Set(target, 0f, left);
+            rect.rightAnchor.Set(target, 1f, right);
+            rect.bottomAnchor.Set(target, 0f, bottom);
+            rect.topAnchor.Set(target, 1f, top);
+            rect.ResetAndUpdateAnchors();
+        }
+
+        /// <summary>
+        /// Stretches the widget over the target with absolutes left, right, bottom, top.
+        /// </summary>
+        public static void SetUnifiedAnchor(this UIRect rect, Transform target, int[] absolutes)
+        {
+            rect.SetUnifiedAnchor(target, absolutes[0], absolutes[1], absolutes[2], absolutes[3]);
+        }
+
+        /// <summary>
+        /// Anchors every side to one point of the target given by relative, with absolutes left,
+        /// right, bottom, top.
+        /// </summary>
+        public static void SetUnifiedAnchor(this UIRect rect, Transform target, int[] absolutes, AnchorRelative relative)
+        {
+            rect.SetAnchorAdvanced(new AnchorAdvanced(target, absolutes, relative));
+        }
+
+        public static void SetUnifiedAnchor(this UIRect rect, AnchorAbsolute anchor)
+        {
+            rect.leftAnchor.Set(anchor.Target, anchor.LeftRelative, anchor.LeftAbsolute);
+            rect.rightAnchor.Set(anchor.Target, anchor.RightRelative, anchor.RightAbsolute);
+            rect.bottomAnchor.Set(anchor.Target, anchor.BottomRelative, anchor.BottomAbsolute);
+            rect.topAnchor.Set(anchor.Target, anchor.TopRelative, anchor.TopAbsolute);
+            rect.ResetAndUpdateAnchors();
+        }
+
+        /// <summary>
+        /// The widget's anchors as one-target anchors (the left anchor's target).
+        /// </summary>
+        public static AnchorAbsolute GetAnchorsAbsolute(this UIRect rect)
+        {
+            return new AnchorAbsolute(rect.leftAnchor.target,
+                rect.leftAnchor.absolute, rect.rightAnchor.absolute, rect.bottomAnchor.absolute, rect.topAnchor.absolute,
+                rect.leftAnchor.relative, rect.rightAnchor.relative, rect.bottomAnchor.relative, rect.topAnchor.relative);
+        }
+
+        public static AnchorAdvanced GetAnchorsAdvanced(this UIRect rect)
+        {
+            return new AnchorAdvanced
+            {
+                Left = rect.leftAnchor.target,
+                Right = rect.rightAnchor.target,
+                Bottom = rect.bottomAnchor.target,
+                Top = rect.topAnchor.target,
+                LeftRelative = rect.leftAnchor.relative,
+                RightRelative = rect.rightAnchor.relative,
+                BottomRelative = rect.bottomAnchor.relative,
+                TopRelative = rect.topAnchor.relative,
+                LeftAbsolute = rect.leftAnchor.absolute,
+                RightAbsolute = rect.rightAnchor.absolute,
+                BottomAbsolute = rect.bottomAnchor.absolute,
+                TopAbsolute = rect.topAnchor.absolute
+            };
+        }
+
+        /// <summary>
+        /// Moves the widget from its original anchors away from a banner on the given side by
+        /// offset pixels. With allowStretch only the edge facing the banner moves (the widget
+        /// shrinks); without it both edges move.
+        /// </summary>
+        public static void SetVerticalOffset(this UIRect rect, AnchorAdvanced originalAnchors, int offset,
+            bool allowStretch = true, AdsManager.OffsetDirection offsetDirection = AdsManager.OffsetDirection.Top)
+        {
+            var anchor = new AnchorAdvanced(originalAnchors);
+            switch (offsetDirection)
+            {
+                case AdsManager.OffsetDirection.Top:
+                    anchor.TopAbsolute -= offset;
+                    if (!allowStretch)
+                    {
+                        anchor.BottomAbsolute -= offset;
+                    }
+                    break;
+                case AdsManager.OffsetDirection.Bottom:
+                    anchor.BottomAbsolute += offset;
+                    if (!allowStretch)
+                    {
+                        anchor.TopAbsolute += offset;
+                    }
+                    break;
+            }
+
+            // Sides without a target keep whatever the widget has now.
+            if (anchor.Left == null)
+            {
+                anchor.Left = rect.leftAnchor.target;
+                anchor.LeftRelative = rect.leftAnchor.relative;
+                anchor.LeftAbsolute = rect.leftAnchor.absolute;
+            }
+            if (anchor.Right == null)
+            {
+                anchor.Right = rect.rightAnchor.target;
+                anchor.RightRelative = rect.rightAnchor.relative;
+                anchor.RightAbsolute = rect.rightAnchor.absolute;
+            }
+            rect.SetAnchorAdvanced(anchor);
+        }
+
+        /// <summary>
+        /// The widget's size in pixels; scaled by its own local scale unless unscaled is asked
+        /// for.
+        /// </summary>
+        public static Vector2 GetVector2Scale(this UIWidget widget, bool scaled = true)
+        {
+            var size = new Vector2(widget.width, widget.height);
+            if (scaled)
+            {
+                var scale = widget.transform.localScale;
+                size = new Vector2(size.x * scale.x, size.y * scale.y);
+            }
+            return size;
+        }
+
+        public static Vector3 GetLocalPosition(this Component component)
+        {
+            return component.transform.localPosition;
+        }
+
+        public static void SetLocalPosition(this Component component, Vector3 position)
+        {
+            component.transform.localPosition = position;
+        }
+
+        /// <summary>
+        /// Moves the component's object in its parent's space, keeping its depth (z).
+        /// </summary>
+        public static void SetLocalPosition(this Component component, Vector2 position)
+        {
+            var z = component.transform.localPosition.z;
+            component.transform.localPosition = new Vector3(position.x, position.y, z);
+        }
+
+        public static void SetLocalPositionX(this Component component, float x)
+        {
+            var position = component.transform.localPosition;
+            component.transform.localPosition = new Vector3(x, position.y, position.z);
+        }
+
+        public static void SetLocalPositionY(this Component component, float y)
+        {
+            var position = component.transform.localPosition;
+            component.transform.localPosition = new Vector3(position.x, y, position.z);
+        }
+    }
+}

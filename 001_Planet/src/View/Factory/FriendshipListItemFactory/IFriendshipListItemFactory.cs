@@ -1,0 +1,11 @@
+using Planet.View.FriendshipListItem.Friendship;
+
+namespace Planet.View.Factory.FriendshipListItemFactory
+{
+    /// <summary>
+    /// Pooled rows of the friends list.
+    /// </summary>
+    public interface IFriendshipListItemFactory : IListItemFactory<IFriendshipListItem>
+    {
+    }
+}
