@@ -127,6 +127,20 @@ namespace UnityEngine.Advertisements.MiniJSON
 }
 
 // The client imports these namespaces without naming anything in them; a namespace exists only with a type in it.
-namespace UnityEngine.Analytics { static class NamespaceMarker { } }
+namespace UnityEngine.Analytics
+{
+    public enum AnalyticsResult { Ok = 0 }
+
+    /// <summary>Nothing is sent anywhere: each event is written to the console.</summary>
+    public static class Analytics
+    {
+        public static AnalyticsResult CustomEvent(string customEventName, System.Collections.Generic.IDictionary<string, object> eventData)
+        {
+            var data = eventData == null ? string.Empty : string.Join(", ", System.Linq.Enumerable.Select(eventData, p => p.Key + "=" + p.Value));
+            Debug.Log("Analytics: " + customEventName + (data.Length > 0 ? " {" + data + "}" : string.Empty));
+            return AnalyticsResult.Ok;
+        }
+    }
+}
 namespace UnityEngine.Events { static class NamespaceMarker { } }
 namespace UnityEngine.SceneManagement { static class NamespaceMarker { } }

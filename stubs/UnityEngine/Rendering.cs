@@ -323,6 +323,14 @@ namespace UnityEngine
         }
         public TextureFormat format { get; private set; }
 
+        /// <summary>Nothing is drawn, so the screen reads as black.</summary>
+        public void ReadPixels(Rect source, int destX, int destY)
+        {
+            for (int y = 0; y < (int)source.height; y++)
+                for (int x = 0; x < (int)source.width; x++)
+                    if (destX + x < m_width && destY + y < m_height) m_pixels[(destY + y) * m_width + destX + x] = new Color32(0, 0, 0, 255);
+        }
+
         public Color GetPixel(int x, int y) => m_pixels.Length == 0 ? Color.clear : (Color)m_pixels[Mathf.Clamp(y, 0, m_height - 1) * m_width + Mathf.Clamp(x, 0, m_width - 1)];
         public void SetPixel(int x, int y, Color c) { if (x >= 0 && y >= 0 && x < m_width && y < m_height) m_pixels[y * m_width + x] = c; }
         public Color[] GetPixels() => m_pixels.Select(p => (Color)p).ToArray();

@@ -16,6 +16,7 @@ using Planet.Tools;
 using Planet.Tools.Map;
 using Planet.View.RuntimeTools;
 using Planet.View.SFX;
+using Planet.View.Entity;
 using Uniject;
 using Uniject.Interface;
 using UnityEngine;

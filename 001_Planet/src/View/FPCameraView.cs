@@ -2,6 +2,7 @@ using Planet.Controller;
 using Planet.Enums.View;
 using Planet.Model.Entity;
 using Planet.Model.Options;
+using Planet.View.Entity;
 using UnityEngine;
 
 namespace Planet.View

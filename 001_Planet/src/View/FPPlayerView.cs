@@ -3,6 +3,7 @@ using Planet.Model.Entity;
 using Planet.Model.Map.Item;
 using Planet.Tools;
 using Planet.Tools.Map;
+using Planet.View.Entity;
 using UnityEngine;
 using Uniject;
 using Uniject.Impl;

@@ -36,33 +36,33 @@ namespace Planet.Controller.Entity
         {
             switch (type)
             {
-                case protocol.pMapEntityType.ZombieMob:
+                case protocol.pMapEntityType.ZOMBIE:
                     return isBaby ? CreateZombieBabyMob() : CreateZombieMob();
-                case protocol.pMapEntityType.CowMob:
+                case protocol.pMapEntityType.COW:
                     return isBaby ? CreateCalfMob() : CreateCowMob();
-                case protocol.pMapEntityType.SheepMob:
+                case protocol.pMapEntityType.SHEEP:
                     return isBaby ? CreateLambMob() : CreateSheepMob();
-                case protocol.pMapEntityType.SpiderMob:
+                case protocol.pMapEntityType.SPIDER:
                     return CreateSpiderMob();
-                case protocol.pMapEntityType.LegPigMob:
+                case protocol.pMapEntityType.PIG:
                     // The cast is needed because the two branches return different interface
                     // types, and C# needs a common type for the conditional.
                     return isBaby ? (IMapEntityView)CreatePigletMob() : CreatePigMob();
-				case protocol.pMapEntityType.SkeletonMob:
+				case protocol.pMapEntityType.SKELETON:
 					return CreateSkeletonMob ();
-                case protocol.pMapEntityType.CreeperMob:
+                case protocol.pMapEntityType.CREEPER:
                     return CreateCreeperMob();
-				case protocol.pMapEntityType.ChickenMob:
+				case protocol.pMapEntityType.CHICKEN:
 					return isBaby ? (IMapEntityView)CreateChickMob() : (IMapEntityView)CreateChickenMob();
-                case protocol.pMapEntityType.SlimeMob:
+                case protocol.pMapEntityType.SLIME:
                     return CreateSlimeMob();
-                case protocol.pMapEntityType.RabbitMob:
+                case protocol.pMapEntityType.RABBIT:
                     return isBaby ? (IMapEntityView)CreateRabbitChildMob() : (IMapEntityView)CreateRabbitMob();
-                case protocol.pMapEntityType.SnowballItem:
+                case protocol.pMapEntityType.SNOWBALL:
                     return CreateSnowballItem();
-				case protocol.pMapEntityType.EggItem:
+				case protocol.pMapEntityType.EGG:
 					return CreateEggItem();
-                case protocol.pMapEntityType.ArrowItem:
+                case protocol.pMapEntityType.ARROW:
                     return CreateArrowItem();
                 default:
                     return null;

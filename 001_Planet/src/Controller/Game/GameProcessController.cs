@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Planet.Ads;
-using Planet.AnalyticsExtentions;
 using Planet.Controller.Audio;
 using Planet.Controller.Environment;
 using Planet.Enums;
@@ -27,7 +26,6 @@ using Planet.Tools.Map;
 using Planet.View;
 using Planet.View.Entity;
 using Planet.View.Game.HUD.MediaShare;
-using Planet.View.Game.HUD.Options;
 using Planet.View.Shared.ToolButton;
 using Planet.Controller.Account;
 using Planet.Controller.Entity;

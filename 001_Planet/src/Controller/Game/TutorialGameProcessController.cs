@@ -8,7 +8,6 @@ using Planet.Controller.Game.Survival;
 using Planet.Controller.Map;
 using Planet.Controller.MainMenu;
 using Planet.Controller.Network;
-using Planet.Controller.Shared.Goals;
 using Planet.Controller.Shared.Spinner;
 using Planet.Enums;
 using Planet.Model.Inventory;
@@ -32,21 +31,21 @@ using Planet.View.Shared.ToolButton;
 using protocol;
 using UnityEngine;
 using Planet.Controller.Account;
-using Planet.Controller.Game.Windows.CharactersManagement;
 using Planet.Controller.ProgressBar;
 using Planet.Model.Atlas;
 using Planet.Model.DamageSource;
+using Planet.Model.Entity.TileEntity;
 using Planet.Model.Options;
 using Planet.Service.CrashWatcher;
 using Planet.Service.Map.Flowing;
 using Planet.Service.ModalWindowsService;
 using Uniject;
+using Uniject.Interface;
 using Planet.Service.UserInput;
 using Planet.View.Entity;
 using Planet.Model.View;
 using Planet.Tools;
 using UnityEngine.Purchasing;
-using Stores;
 
 namespace Planet.Controller.Game
 {

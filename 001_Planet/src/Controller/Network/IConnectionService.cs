@@ -58,7 +58,7 @@ namespace Planet.Controller.Network
         /// <summary>
         /// Tells the service whether to act on the spinner being interrupted.
         /// </summary>
-        void ProcessSpinnerInterrupt(bool process);
+        void ProcessSpinnerInterrupt(bool process = true);
 
         event Action ConnectionLostDialogShown;
         /// <summary>

@@ -8,6 +8,7 @@ using Planet.Controller.Shared.Spinner;
 using Planet.Controller.Store.BuyStoreItemWindow;
 using Planet.Controller.Store.BuyStoreItemWindow.BuyQuantitativeStoreItemWindow;
 using Planet.Controller.Store.SkinList;
+using Planet.Enums;
 using Planet.Enums.Store;
 using Planet.Enums.View;
 using Planet.Enums.View.Store;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Planet.Enums;
 using Planet.Enums.View;
 using Planet.Tools;
-using UnityEngine;
 using Vector3i = Planet.Tools.Map.Vector3i;
 using Vector2i = Planet.Tools.Map.Vector2i;
 

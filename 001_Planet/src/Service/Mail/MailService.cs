@@ -1,5 +1,4 @@
 using System;
-using UnityEngine;
 
 namespace Planet.Service.Mail
 {
@@ -16,7 +15,7 @@ namespace Planet.Service.Mail
                 Uri.EscapeDataString(subject ?? string.Empty),
                 Uri.EscapeDataString(body ?? string.Empty));
 
-            Application.OpenURL(url);
+            UnityEngine.Application.OpenURL(url);
         }
     }
 }

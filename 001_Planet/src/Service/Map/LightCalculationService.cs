@@ -158,7 +158,7 @@ namespace Planet.Service.Map {
                 SetLightDirty(pos);
 
                 var opacity = _map.GetBlockLightOpacity(x, y, z);
-                var lightValue = (lightType == LightType.Sunlight) ? 0 : _map.GetBlockGlowValue(x, y, z);
+                var lightValue = (lightType == LightType.Sky) ? 0 : _map.GetBlockGlowValue(x, y, z);
                 for (var i = 0; i < Vector3i.Directions.Length; i++) {
                     var bp = pos + Vector3i.Directions[i];
                     if (_preQueue.Contains(bp.X, bp.Y, bp.Z)) {
@@ -192,12 +192,12 @@ namespace Planet.Service.Map {
             var pos = new Vector3i(x, y, z);
             // Sunlight is full strength at or above the column's height-map top, whatever the
             // block's opacity.
-            if (lightType == LightType.Sunlight && CanBlockSeeTheSky(pos)) {
+            if (lightType == LightType.Sky && CanBlockSeeTheSky(pos)) {
                 return MaxLight;
             }
 
             opacity = Math.Max(1, opacity);
-            var lightValue = (lightType == LightType.Sunlight) ? 0 : _map.GetBlockGlowValue(x, y, z);
+            var lightValue = (lightType == LightType.Sky) ? 0 : _map.GetBlockGlowValue(x, y, z);
             for (var i = 0; i < Vector3i.Directions.Length; i++) {
                 var direction = Vector3i.Directions[i];
                 var bpLight = _map.GetSavedLight(lightType, pos.X + direction.X,

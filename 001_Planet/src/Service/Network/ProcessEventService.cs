@@ -1022,7 +1022,7 @@ namespace Planet.Service.Network
 
             // Runs after CraftingFailed handlers, so an exception thrown by a handler prevents the
             // report.
-            if (!SkipAction((int)protoEvent.Message.type, error))
+            if (!SkipAction((int)pMessage.Type.craftevent, error))
             {
                 ProblemReportSender.SendReportAProblem($"{protoEvent.EventType}: [error: {error}]");
             }

@@ -3,7 +3,6 @@ using Planet.Ads;
 using Planet.Enums.Store;
 using Planet.Model.Store;
 using Planet.Tools;
-using UnityEngine;
 
 namespace Planet.Service.Rewards
 {
@@ -53,7 +52,7 @@ namespace Planet.Service.Rewards
                 default:
                     if (!string.IsNullOrEmpty(item.Url))
                     {
-                        Application.OpenURL(item.Url);
+                        UnityEngine.Application.OpenURL(item.Url);
                     }
 
                     OnActionSucceeded(item.RewardStoreItemType);

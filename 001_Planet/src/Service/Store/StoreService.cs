@@ -539,7 +539,7 @@ namespace Planet.Service.Store
             }
             else
             {
-                _processActionService.RewardedActivityAction(type);
+                _processActionService.RewardedActivityAction((pPayableTaskType) type);
             }
         }
 
@@ -687,7 +687,7 @@ namespace Planet.Service.Store
             {
                 foreach (pPayableTask pPayableTask in _account.RewardedActivities)
                 {
-                    RewardStoreItemType type = pPayableTask.type;
+                    RewardStoreItemType type = (RewardStoreItemType) pPayableTask.type;
 
                     // Unrecognised task types are logged and left out of the list.
                     if (type == RewardStoreItemType.UnknownPayableTask1 ||

@@ -4,7 +4,6 @@ namespace Planet.Controller.Game.Toolbox
 
   using System;
   using System.Collections.Generic;
-  using Planet.Controller.Game.Spacecraft;
   using Planet.Controller.Game.Toolbox.ArmorWindow;
   using Planet.Controller.Game.Toolbox.BrewingWindow;
   using Planet.Controller.Game.Toolbox.ChestWindow;

@@ -1,6 +1,5 @@
 using System;
 using Planet.Enums;
-using Planet.Model.Data;
 using Planet.Model.Map.Item.Data;
 
 namespace Planet.Model.Map.Item

@@ -5,7 +5,7 @@ namespace Planet.View.Factory.FriendshipListItemFactory
     /// <summary>
     /// Pooled rows of the friends list.
     /// </summary>
-    public interface IFriendshipListItemFactory : IListItemFactory<IFriendshipListItem>
+    internal interface IFriendshipListItemFactory : IListItemFactory<IFriendshipListItem>
     {
     }
 }

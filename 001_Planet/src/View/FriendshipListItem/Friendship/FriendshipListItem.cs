@@ -3,6 +3,7 @@ using Planet.Enums;
 using Planet.Model.View.Friendship;
 using Planet.Tools;
 using Planet.Tools.NGUIExtensions;
+using Planet.View.Game.Shared.ListItem;
 using Planet.View.Game.Shared.ListItem.IconListItem;
 using Uniject;
 using Uniject.Impl;

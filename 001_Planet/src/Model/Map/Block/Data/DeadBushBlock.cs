@@ -1,5 +1,4 @@
 using Planet.Enums;
-using Planet.Model.Effects;
 using Planet.Model.Inventory;
 using Planet.Model.Map.Block.Builder;
 using Planet.Tools.Map;

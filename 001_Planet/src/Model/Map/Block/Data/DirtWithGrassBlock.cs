@@ -1,6 +1,5 @@
 using Planet.Enums;
 using Planet.Model.Atlas;
-using Planet.Model.Effects;
 using Planet.Model.Map.Block.Builder;
 using Planet.Model.Map.Block.Material;
 using Planet.Tools.Map;

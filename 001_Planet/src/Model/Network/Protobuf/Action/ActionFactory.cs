@@ -56,7 +56,7 @@ namespace Planet.Model.Network.Protobuf.Action {
 					return new LoginAction(_options.UserAuthId, _options.FacebookId, _options.UniqueIdentifier, _options.UserAuthKey);
 				}
 				default: {
-					throw new Exception("Can`t login if session type is None");
+					throw new System.Exception("Can`t login if session type is None");
 				}
 			}
 		}

@@ -3,7 +3,6 @@ using Planet.Service.Network;
 using Planet.Model.Map;
 using ProtoBuf;
 using protocol;
-using Planet.ViewModel;
 
 namespace Planet.Model.Network.Protobuf.Event
 {

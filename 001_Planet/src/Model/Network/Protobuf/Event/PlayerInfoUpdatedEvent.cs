@@ -1,5 +1,4 @@
 using protocol;
-using Planet.Model.Ecs.Components;
 using Planet.Enums.Thread;
 using Planet.Service.Network;
 

@@ -13,8 +13,6 @@ using Planet.View.Entity;
 using Planet.View.Factory;
 using Planet.View.Game.HotbarView;
 using Planet.View.Game.Toolbox.ArmorWindow.Components;
-using Planet.View.Game.Toolbox.Components;
-using Planet.View.Game.Toolbox.Palette;
 using Planet.View.Shared.ToolButton;
 using Planet.View.UIRootInheritor;
 using Player.View.Game.Toolbox.ArmorWindow.Components;

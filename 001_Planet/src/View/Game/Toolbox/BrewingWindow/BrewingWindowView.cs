@@ -8,7 +8,7 @@ namespace Planet.View.Game.Toolbox.BrewingWindow {
     using Model.Entity.TileEntity;
     using Model.Inventory;
     using Model.Map.Item;
-    using Shared.ToolButton;
+    using Planet.View.Shared.ToolButton;
     using Tools;
     using Tools.NGUIExtensions;
     using UIRootInheritor;

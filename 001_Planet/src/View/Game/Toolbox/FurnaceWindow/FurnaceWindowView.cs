@@ -76,7 +76,7 @@ namespace Planet.View.Game.Toolbox.FurnaceWindow
 		/// </summary>
 		void TimeControllerOnTick()
 		{
-			if ((!_isInitialized) || (!this.enabled) || (_furnaceTileEntity == null))
+			if ((!_isInitialized) || (!this.Enabled) || (_furnaceTileEntity == null))
 			{
 				return;
 			}

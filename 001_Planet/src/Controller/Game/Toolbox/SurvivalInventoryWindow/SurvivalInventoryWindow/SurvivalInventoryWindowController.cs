@@ -5,7 +5,6 @@ using Planet.Controller.Game.Toolbox.InventoryWindow;
 using Planet.Controller.Shared.AdsTools;
 using Planet.Enums.View;
 using Planet.Game.Toolbox;
-using Planet.Game.Toolbox.Palette;
 using Planet.Game.Toolbox.InventoryWindowView;
 using Planet.Model.Inventory;
 using Planet.Model.Map.Item;

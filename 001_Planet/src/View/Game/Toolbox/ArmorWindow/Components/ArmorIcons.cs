@@ -3,7 +3,7 @@ namespace Planet.View.Game.Toolbox.ArmorWindow.Components {
     using System.Collections.Generic;
     using Enums;
     using Model.Map.Item;
-    using Shared.ToolButton;
+    using Planet.View.Shared.ToolButton;
     using Tools.Extensions;
     using Tools.NGUIExtensions;
     using UnityEngine;

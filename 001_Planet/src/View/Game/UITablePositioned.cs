@@ -1,4 +1,4 @@
-namespace Planet.Tools.NGUIExtensions
+namespace Planet.View.Game
 {
     /// <summary>
     /// A table that lays its children out again whenever one of them is shown or hidden, so

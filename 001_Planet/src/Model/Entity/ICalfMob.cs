@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// The young cow.
+	/// </summary>
+	public interface ICalfMob : ICowMob
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// The young chicken.
+	/// </summary>
+	public interface IChickMob : IChickenMob
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// A breedable cow; a bucket milks it.
+	/// </summary>
+	public interface ICowMob : IBreedableMobEntity
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// A thrown egg.
+	/// </summary>
+	public interface IEggEntity : IMapEntity
+	{
+	}
+}

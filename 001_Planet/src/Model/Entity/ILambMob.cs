@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// The young sheep.
+	/// </summary>
+	public interface ILambMob : ISheepMob
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// A breedable pig.
+	/// </summary>
+	public interface IPigMob : IBreedableMobEntity
+	{
+	}
+}

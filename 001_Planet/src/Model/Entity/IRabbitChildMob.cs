@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// The young rabbit.
+	/// </summary>
+	public interface IRabbitChildMob : IRabbitMob
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// A breedable rabbit.
+	/// </summary>
+	public interface IRabbitMob : IBreedableMobEntity
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// A thrown snowball.
+	/// </summary>
+	public interface ISnowballEntity : IMapEntity
+	{
+	}
+}

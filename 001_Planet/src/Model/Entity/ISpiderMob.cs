@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// A hostile spider.
+	/// </summary>
+	public interface ISpiderMob : IMobEntity
+	{
+	}
+}

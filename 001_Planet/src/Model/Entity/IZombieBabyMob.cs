@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// The small zombie.
+	/// </summary>
+	public interface IZombieBabyMob : IZombieMob
+	{
+	}
+}

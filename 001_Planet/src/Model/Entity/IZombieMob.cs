@@ -1,0 +1,9 @@
+namespace Planet.Model.Entity
+{
+	/// <summary>
+	/// A hostile zombie.
+	/// </summary>
+	public interface IZombieMob : IMobEntity
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace Planet.Model.Map.Block.Builder
+{
+	/// <summary>
+	/// Builds the mesh of cobblestone walls.
+	/// </summary>
+	public interface ICobbleStoneWallBuilder : IBlockBuilder
+	{
+	}
+}

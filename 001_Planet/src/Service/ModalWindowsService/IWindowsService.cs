@@ -1,0 +1,23 @@
+using Planet.Controller.Shared.Windows.DialogCheckboxWindow;
+using Planet.Controller.Shared.Windows.DialogWindow;
+using Planet.Controller.Shared.Windows.MessageWindow;
+using Planet.Controller.Shared.Windows.ThreeButtonsDialogWindow;
+
+namespace Planet.Service.ModalWindowsService
+{
+    /// <summary>
+    /// The shared modal windows every screen shows its questions and messages in.
+    /// </summary>
+    public interface IWindowsService
+    {
+        IDialogCheckboxWindowController DialogCheckboxWindowController { get; }
+        IDialogWindowController DialogWindowController { get; }
+        IMessageWindowController MessageWindowController { get; }
+        IThreeButtonsDialogWindowController ThreeButtonsDialogWindowController { get; }
+
+        /// <summary>
+        /// Whether any modal window is open now.
+        /// </summary>
+        bool IsAnyModalWindowShown { get; }
+    }
+}

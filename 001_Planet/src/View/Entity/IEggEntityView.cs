@@ -1,0 +1,9 @@
+namespace Planet.View.Entity
+{
+    /// <summary>
+    /// A flying egg.
+    /// </summary>
+    public interface IEggEntityView : IThrowableEntityView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Planet.View.Entity
+{
+    /// <summary>
+    /// A flying snowball.
+    /// </summary>
+    public interface ISnowballEntityView : IThrowableEntityView
+    {
+    }
+}

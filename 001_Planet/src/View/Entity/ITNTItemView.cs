@@ -1,0 +1,9 @@
+namespace Planet.View.Entity
+{
+    /// <summary>
+    /// Primed TNT, flashing until it explodes.
+    /// </summary>
+    public interface ITNTItemView : IMapEntityView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Planet.View.Entity
+{
+    /// <summary>
+    /// A zombie.
+    /// </summary>
+    public interface IZombieMobView : IMobEntityView
+    {
+    }
+}

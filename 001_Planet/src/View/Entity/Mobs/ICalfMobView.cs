@@ -1,0 +1,9 @@
+namespace Planet.View.Entity.Mobs
+{
+    /// <summary>
+    /// The young cow.
+    /// </summary>
+    public interface ICalfMobView : ICowMobView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Planet.View.Entity.Mobs
+{
+    /// <summary>
+    /// The young chicken.
+    /// </summary>
+    public interface IChickMobView : IChickenMobView
+    {
+    }
+}

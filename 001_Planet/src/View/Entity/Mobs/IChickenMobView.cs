@@ -1,0 +1,9 @@
+namespace Planet.View.Entity.Mobs
+{
+    /// <summary>
+    /// A chicken.
+    /// </summary>
+    public interface IChickenMobView : IMobEntityView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Planet.View.Entity.Mobs
+{
+    /// <summary>
+    /// A cow.
+    /// </summary>
+    public interface ICowMobView : IMobEntityView
+    {
+    }
+}

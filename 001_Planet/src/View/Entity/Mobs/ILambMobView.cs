@@ -1,0 +1,9 @@
+namespace Planet.View.Entity.Mobs
+{
+    /// <summary>
+    /// The young sheep.
+    /// </summary>
+    public interface ILambMobView : ISheepMobView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Planet.View.Entity.Mobs
+{
+    /// <summary>
+    /// The young pig.
+    /// </summary>
+    public interface IPigletMobView : IPigMobView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Planet.View.Entity.Mobs
+{
+    /// <summary>
+    /// The young rabbit.
+    /// </summary>
+    public interface IRabbitChildMobView : IRabbitMobView
+    {
+    }
+}

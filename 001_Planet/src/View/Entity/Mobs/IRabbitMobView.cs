@@ -1,0 +1,9 @@
+namespace Planet.View.Entity.Mobs
+{
+    /// <summary>
+    /// A rabbit.
+    /// </summary>
+    public interface IRabbitMobView : IMobEntityView
+    {
+    }
+}

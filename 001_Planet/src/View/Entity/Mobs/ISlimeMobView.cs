@@ -1,0 +1,9 @@
+namespace Planet.View.Entity.Mobs
+{
+    /// <summary>
+    /// A slime, scaled to its size.
+    /// </summary>
+    public interface ISlimeMobView : IMobEntityView
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Planet.View.Game.HUD.Controls
+{
+    /// <summary>
+    /// Survival keyboard controls, without the fly indicator.
+    /// </summary>
+    public interface ISurvivalStandaloneControlsView : IStandaloneControlsView
+    {
+    }
+}

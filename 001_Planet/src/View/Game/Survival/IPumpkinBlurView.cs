@@ -1,0 +1,9 @@
+namespace Planet.View.Game.Survival
+{
+    /// <summary>
+    /// Full-screen pumpkin overlay.
+    /// </summary>
+    public interface IPumpkinBlurView : IView
+    {
+    }
+}
