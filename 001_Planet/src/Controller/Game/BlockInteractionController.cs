@@ -10,7 +10,6 @@ using Planet.Enums.Thread;
 using Planet.Enums.View;
 using Planet.Model.Map;
 using Planet.Model.Map.Block;
-using Planet.Model.Map.Chunk;
 using Planet.Model.Map.Item.Data;
 using Planet.Model.Options;
 using Planet.Service.Map;

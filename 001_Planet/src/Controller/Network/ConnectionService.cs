@@ -143,7 +143,9 @@ namespace Planet.Controller.Network
         }
 
         /// <summary>
-        /// Closes the socket at once, without reconnecting; Disconnected follows on the main thread.
+        /// Closes the socket at once; Disconnected follows on the main thread. Unless the service
+        /// is stopped by then, or a connect has begun, it then connects anew, as after a lost
+        /// connection but without NetworkErrorHappened.
         /// </summary>
         public void Disconnect()
         {
@@ -166,16 +168,29 @@ namespace Planet.Controller.Network
                 {
                     Disconnected();
                 }
+
+                bool reconnect;
+                lock (_lockObject)
+                {
+                    reconnect = !_stopped && !_connecting && !_connected && _closingOnPurpose;
+                }
+
+                if (reconnect && GameWithFocus)
+                {
+                    Reconnect();
+                }
             });
         }
 
         /// <summary>
-        /// Closes the socket once the actions already sent have gone out, without reconnecting.
+        /// Closes the socket once the actions already sent have gone out. The service stops: no
+        /// reconnecting follows until Connect.
         /// </summary>
         public void GracefulDisconnect()
         {
             lock (_lockObject)
             {
+                _stopped = true;
                 _connecting = false;
                 _connected = false;
                 _protocolSet = false;
@@ -187,7 +202,7 @@ namespace Planet.Controller.Network
             _networkService.CloseWhenSent();
         }
 
-        public void ProcessSpinnerInterrupt(bool process)
+        public void ProcessSpinnerInterrupt(bool process = true)
         {
             _processSpinnerInterrupt = process;
         }

@@ -168,7 +168,8 @@ namespace Planet.Model.Map
             IsDisposed = true;
             if (ChunkletGo != null)
             {
-                ChunkletGo.Disable();
+                // The game object goes back to its pool.
+                ChunkletGo.Destroy();
                 ChunkletGo = null;
             }
         }

@@ -1,6 +1,7 @@
 using Planet.Enums;
 using Planet.Model.Map;
 using Planet.Model.Map.Block;
+using Planet.Model.Map.Block.Data;
 using Planet.Service.Network;
 using Planet.Tools.Map;
 
@@ -100,6 +101,13 @@ namespace Planet.Service.Map
 
             SetNeighbourChunkletsDirty(position);
             NotifyNeighbours(position);
+
+            var liquid = _blockSet[blockId] as FlowingBlock;
+            if (liquid != null)
+            {
+                liquid.Spread(this, _map, position, blockData.Metadata);
+            }
+
             return true;
         }
 

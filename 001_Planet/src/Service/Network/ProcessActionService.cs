@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using _ActionQueueService;
 using Planet.Controller;
 using Planet.Enums;
+using Thread = Planet.Enums.Thread;
 using Planet.Model.Network.Protobuf.Action;
 using Planet.Tools;
 using Planet.Tools.Extensions;

@@ -1,7 +1,6 @@
 using Planet.Model.Entity;
 using Planet.Model.Options;
 using UnityEngine;
-using Planet.View.RuntimeTools;
 using Uniject;
 using Uniject.Impl;
 using protocol;

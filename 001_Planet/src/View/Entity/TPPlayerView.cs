@@ -1,6 +1,4 @@
 using Planet.Model.Entity;
-using Planet.View.Game.Toolbox.ControlWindow;
-using Planet.View.Menu;
 using Uniject;
 using Uniject.Impl;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using Planet.Enums;
-using Planet.Model.Map.Ambient;
 using Planet.Tools.Map;
 using UnityEngine;
 

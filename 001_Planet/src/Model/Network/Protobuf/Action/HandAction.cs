@@ -53,32 +53,32 @@ namespace Planet.Model.Network.Protobuf.Action
         }
 
         /// <summary>
-        /// Maps a client action to its wire gesture. StartAiming and StopAiming become PullString
-        /// and StopPullString.
+        /// Maps a client action to its wire gesture. A click is a one-time shake and holding digs.
+        /// StartAiming and StopAiming keep their names.
         /// </summary>
         private HandGesture GetGesture(ActionType actionType)
         {
             switch (actionType)
             {
                 case ActionType.Click:
-                    return HandGesture.Click;
+                    return HandGesture.ONE_TIME_SHAKE;
                 case ActionType.HoldStart:
-                    return HandGesture.HoldStart;
+                    return HandGesture.START_DIGGING;
                 case ActionType.HoldFinish:
-                    return HandGesture.HoldFinish;
+                    return HandGesture.FINISH_DIGGING;
                 case ActionType.ChangeItem:
-                    return HandGesture.ChangeItem;
+                    return HandGesture.CHANGE_ITEM;
                 case ActionType.StartAiming:
-                    return HandGesture.PullString;
+                    return HandGesture.START_AIMING;
                 case ActionType.StopAiming:
-                    return HandGesture.StopPullString;
+                    return HandGesture.STOP_AIMING;
                 case ActionType.Eat:
-                    return HandGesture.Eat;
+                    return HandGesture.EAT;
             }
 
             // Any action type not listed falls back to Click, so an unmapped action is sent as a
             // click instead of failing.
-            return HandGesture.Click;
+            return HandGesture.ONE_TIME_SHAKE;
         }
     }
 }

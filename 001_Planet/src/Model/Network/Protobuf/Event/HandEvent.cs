@@ -59,13 +59,13 @@ namespace Planet.Model.Network.Protobuf.Event
         {
             switch (gesture)
             {
-                case HandGesture.TAP:
+                case HandGesture.ONE_TIME_SHAKE:
                     return Enums.ActionType.Click;
 
-                case HandGesture.HOLD_START:
+                case HandGesture.START_DIGGING:
                     return Enums.ActionType.HoldStart;
 
-                case HandGesture.HOLD_FINISH:
+                case HandGesture.FINISH_DIGGING:
                     return Enums.ActionType.HoldFinish;
 
                 case HandGesture.CHANGE_ITEM:
