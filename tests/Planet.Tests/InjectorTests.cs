@@ -39,6 +39,10 @@ namespace Planet.Tests
             public override void Update() => Updates++;
         }
 
+        public interface IMode { }
+        public class Creative : IMode { }
+        public class Survival : IMode { }
+
         class TestModule : NinjectModule
         {
             public override void Load() => Bind<Clock>().ToSelf().InSingletonScope();
@@ -74,6 +78,22 @@ namespace Planet.Tests
             panel.Enabled = false;
             EngineLoop.Frame(0.1f);
             Assert.Equal(1, panel.Updates);
+        }
+
+        [Fact]
+        public void NamedBindingsResolveByName()
+        {
+            IKernel kernel = UnityInjector.CreateKernel();
+            kernel.Bind<IMode>().To<Creative>().Named("creative");
+            Assert.IsType<Creative>(kernel.Get<IMode>()); // the only binding
+            kernel.Bind<IMode>().To<Survival>().Named("survival");
+            var factory = kernel.Get<IGenericFactory<IMode>>();
+            Assert.IsType<Creative>(factory.Create("creative"));
+            Assert.IsType<Survival>(kernel.Get<IMode>("survival"));
+            Assert.Throws<ActivationException>(() => kernel.Get<IMode>("none"));
+            Assert.Throws<ActivationException>(() => kernel.Get<IMode>()); // only named ones now
+            kernel.Bind<IMode>().To<Survival>();
+            Assert.IsType<Survival>(kernel.Get<IMode>());
         }
     }
 }

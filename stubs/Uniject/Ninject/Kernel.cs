@@ -23,8 +23,12 @@ namespace Ninject
 
     public interface IKernel : IBindingRoot
     {
+        /// <summary>The service from its unnamed binding, or from its only binding.</summary>
         T Get<T>(params IParameter[] parameters);
         object Get(Type service, params IParameter[] parameters);
+        /// <summary>The service from its binding with that name (see Named); ActivationException when there is none.</summary>
+        T Get<T>(string name, params IParameter[] parameters);
+        object Get(Type service, string name, params IParameter[] parameters);
         /// <summary>Like Get, but default(T) when nothing can be bound for the service.</summary>
         T TryGet<T>(params IParameter[] parameters);
         object TryGet(Type service, params IParameter[] parameters);
@@ -42,6 +46,8 @@ namespace Ninject
     {
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
         readonly Dictionary<Type, List<Binding>> _bindings = new Dictionary<Type, List<Binding>>();
+        // Bindings made on first use: a closed service from an open generic binding (key: that binding), or a self-binding (key: null).
+        readonly Dictionary<(Type, Binding), Binding> _implicit = new Dictionary<(Type, Binding), Binding>();
         readonly object _sync = new object();
 
         public StandardKernel(params INinjectModule[] modules)
@@ -77,32 +83,45 @@ namespace Ninject
             return b;
         }
 
-        /// <summary>The binding for a service: its own, one closed from an open generic binding, or an implicit self-binding.</summary>
-        Binding FindBinding(Type service)
+        /// <summary>
+        /// The binding for a service and name (null: unnamed): its own, one closed from an open generic binding,
+        /// or (unnamed only) an implicit self-binding; null when none.
+        /// </summary>
+        Binding FindBinding(Type service, string name)
         {
-            if (_bindings.TryGetValue(service, out var list) && list.Count > 0)
-            {
-                if (list.Count > 1) throw new ActivationException("More than one binding for " + service.FullName + "; use Rebind to replace one.");
-                return list[0];
-            }
+            if (_bindings.TryGetValue(service, out var list) && Pick(list, service, name) is Binding own) return own;
             if (service.IsGenericType && !service.IsGenericTypeDefinition
-                && _bindings.TryGetValue(service.GetGenericTypeDefinition(), out var open) && open.Count == 1)
-            {
-                Binding o = open[0];
-                var closed = new Binding(service) { Method = o.Method, Singleton = o.Singleton, IsConstant = o.IsConstant, Constant = o.Constant };
-                if (o.Implementation != null)
-                    closed.Implementation = o.Implementation.IsGenericTypeDefinition ? o.Implementation.MakeGenericType(service.GetGenericArguments()) : o.Implementation;
-                closed.Parameters.AddRange(o.Parameters);
-                _bindings[service] = new List<Binding> { closed };
-                return closed;
-            }
-            if (IsSelfBindable(service))
-            {
-                var self = new Binding(service);
-                _bindings[service] = new List<Binding> { self };
-                return self;
-            }
+                && _bindings.TryGetValue(service.GetGenericTypeDefinition(), out var openList) && Pick(openList, service, name) is Binding open)
+                return Implicit(service, open);
+            if (name == null && IsSelfBindable(service)) return Implicit(service, null);
             return null;
+        }
+
+        /// <summary>The binding with that name; for no name, the unnamed one, or the only one.</summary>
+        static Binding Pick(List<Binding> list, Type service, string name)
+        {
+            var unnamed = list.Where(b => b.Name == null).ToList();
+            var matches = name != null ? list.Where(b => b.Name == name).ToList() : unnamed.Count > 0 ? unnamed : list;
+            if (matches.Count > 1)
+                throw new ActivationException(name == null && unnamed.Count == 0
+                    ? "Only named bindings for " + service.FullName + "; ask for one by name."
+                    : "More than one binding " + (name != null ? "named '" + name + "' " : "") + "for " + service.FullName + "; use Rebind to replace one.");
+            return matches.Count == 1 ? matches[0] : null;
+        }
+
+        /// <summary>The binding made once for the service: closed from <paramref name="open"/>, or a self-binding when it is null.</summary>
+        Binding Implicit(Type service, Binding open)
+        {
+            if (_implicit.TryGetValue((service, open), out var made)) return made;
+            made = new Binding(service);
+            if (open != null)
+            {
+                made.Method = open.Method; made.Singleton = open.Singleton; made.IsConstant = open.IsConstant; made.Constant = open.Constant; made.Name = open.Name;
+                if (open.Implementation != null)
+                    made.Implementation = open.Implementation.IsGenericTypeDefinition ? open.Implementation.MakeGenericType(service.GetGenericArguments()) : open.Implementation;
+                made.Parameters.AddRange(open.Parameters);
+            }
+            return _implicit[(service, open)] = made;
         }
 
         static bool IsSelfBindable(Type t) =>
@@ -111,19 +130,25 @@ namespace Ninject
 
         public bool CanResolve(Type service)
         {
-            lock (_sync) return FindBinding(service) != null;
+            lock (_sync) return FindBinding(service, null) != null;
         }
 
         // ---- resolution ----
         public T Get<T>(params IParameter[] parameters) => (T)Get(typeof(T), parameters);
         public object Get(Type service, params IParameter[] parameters)
         {
-            lock (_sync) return Resolve(service, null, null, parameters, optional: false);
+            lock (_sync) return Resolve(service, null, null, null, parameters, optional: false);
+        }
+        public T Get<T>(string name, params IParameter[] parameters) => (T)Get(typeof(T), name, parameters);
+        public object Get(Type service, string name, params IParameter[] parameters)
+        {
+            if (name == null) throw new ArgumentNullException(nameof(name));
+            lock (_sync) return Resolve(service, name, null, null, parameters, optional: false);
         }
         public T TryGet<T>(params IParameter[] parameters) => (T)(TryGet(typeof(T), parameters) ?? default(T));
         public object TryGet(Type service, params IParameter[] parameters)
         {
-            lock (_sync) return Resolve(service, null, null, parameters, optional: true);
+            lock (_sync) return Resolve(service, null, null, null, parameters, optional: true);
         }
 
         public void Inject(object instance)
@@ -132,13 +157,13 @@ namespace Ninject
             lock (_sync) InjectMembers(instance, new Context(this, instance.GetType(), null, null, null));
         }
 
-        object Resolve(Type service, Context parent, ITarget target, IEnumerable<IParameter> parameters, bool optional)
+        object Resolve(Type service, string name, Context parent, ITarget target, IEnumerable<IParameter> parameters, bool optional)
         {
-            Binding binding = FindBinding(service);
+            Binding binding = FindBinding(service, name);
             if (binding == null)
             {
                 if (optional) return null;
-                throw new ActivationException("No binding for " + service.FullName + Chain(parent, target));
+                throw new ActivationException("No binding " + (name != null ? "named '" + name + "' " : "") + "for " + service.FullName + Chain(parent, target));
             }
             if (binding.HasInstance) return binding.Instance;
             if (binding.IsConstant) return binding.Constant;
@@ -198,7 +223,7 @@ namespace Ninject
         bool CanFill(Context ctx, ITarget target, ParameterInfo p) =>
             ctx.Parameters.Any(x => x.AppliesTo(target))
             || ParameterResolvers.Any(r => r.Handles(ctx, target))
-            || FindBinding(target.Type) != null
+            || FindBinding(target.Type, null) != null
             || (p != null && p.HasDefaultValue);
 
         object ResolveParameter(Context ctx, ITarget target, ParameterInfo p)
@@ -207,8 +232,8 @@ namespace Ninject
             if (given != null) return given.GetValue(ctx, target);
             IParameterResolver resolver = ParameterResolvers.FirstOrDefault(r => r.Handles(ctx, target));
             if (resolver != null) return resolver.Resolve(ctx, target);
-            if (p != null && p.HasDefaultValue && FindBinding(target.Type) == null) return p.DefaultValue;
-            return Resolve(target.Type, ctx, target, null, optional: false);
+            if (p != null && p.HasDefaultValue && FindBinding(target.Type, null) == null) return p.DefaultValue;
+            return Resolve(target.Type, null, ctx, target, null, optional: false);
         }
 
         void InjectMembers(object instance, Context ctx)
@@ -217,12 +242,12 @@ namespace Ninject
             {
                 foreach (var f in t.GetFields(Members))
                     if (f.IsDefined(typeof(InjectAttribute), false))
-                        f.SetValue(instance, Resolve(f.FieldType, ctx, Target.Of(f), null, optional: false));
+                        f.SetValue(instance, Resolve(f.FieldType, null, ctx, Target.Of(f), null, optional: false));
                 foreach (var pr in t.GetProperties(Members))
                     if (pr.IsDefined(typeof(InjectAttribute), false))
                     {
                         var setter = pr.GetSetMethod(true) ?? throw new ActivationException("[Inject] property " + t.FullName + "." + pr.Name + " has no setter");
-                        setter.Invoke(instance, new[] { Resolve(pr.PropertyType, ctx, Target.Of(pr), null, optional: false) });
+                        setter.Invoke(instance, new[] { Resolve(pr.PropertyType, null, ctx, Target.Of(pr), null, optional: false) });
                     }
             }
         }

@@ -28,9 +28,11 @@ namespace Ninject.Syntax
         IBindingOptionsSyntax<T> ToConstant(T value);
     }
 
-    /// <summary>Scope and fixed constructor arguments of a binding.</summary>
+    /// <summary>Scope, name and fixed constructor arguments of a binding.</summary>
     public interface IBindingOptionsSyntax<T>
     {
+        /// <summary>Names the binding: Get&lt;T&gt;(name) asks for it, a plain Get&lt;T&gt;() takes it only when it is the service's only binding.</summary>
+        IBindingOptionsSyntax<T> Named(string name);
         /// <summary>One instance for the kernel's lifetime, made on first request.</summary>
         IBindingOptionsSyntax<T> InSingletonScope();
         /// <summary>A new instance for every request (the default).</summary>
@@ -48,6 +50,7 @@ namespace Ninject.Syntax
         public Func<IContext, object> Method;       // ...or call this...
         public bool IsConstant; public object Constant; // ...or hand out this
         public bool Singleton;
+        public string Name;                         // null: unnamed
         public readonly List<IParameter> Parameters = new List<IParameter>();
         public bool HasInstance; public object Instance;
 
@@ -77,6 +80,12 @@ namespace Ninject.Syntax
         public IBindingOptionsSyntax<T> ToConstant(T value)
         {
             _b.IsConstant = true; _b.Constant = value; _b.Singleton = true;
+            return this;
+        }
+        public IBindingOptionsSyntax<T> Named(string name)
+        {
+            if (string.IsNullOrEmpty(name)) throw new ArgumentException("a binding name must not be empty", nameof(name));
+            _b.Name = name;
             return this;
         }
         public IBindingOptionsSyntax<T> InSingletonScope() { _b.Singleton = true; return this; }

@@ -26,7 +26,9 @@ namespace Uniject.Impl
     /// scene root; objects along the way are created where missing. The member gets that object (for a
     /// GameObject or TestableGameObject member) or its component of the member's type: an engine component
     /// (added where missing) or a testable component (built through the kernel on that object where
-    /// missing). On a constructor parameter, the name or path is taken from the scene root.
+    /// missing). An array member gets, from each direct child of that object in order, the child or its
+    /// existing component of the element type (children without one are skipped); it creates nothing and is
+    /// empty when the object is missing. On a constructor parameter, the name or path is taken from the scene root.
     /// </summary>
     [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property | AttributeTargets.Parameter)]
     public sealed class SpecifyAttribute : Attribute

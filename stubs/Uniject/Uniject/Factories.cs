@@ -43,13 +43,17 @@ namespace Uniject
     public interface IGenericFactory<T> : IFactory
     {
         T Create();
+        /// <summary>Makes the T of T's binding with that name (Bind&lt;T&gt;().To&lt;U&gt;().Named(name)).</summary>
+        T Create(string name);
     }
 
-    /// <summary>Resolves T from the kernel on each Create (new or shared as T's binding says).</summary>
+    /// <summary>Resolves T from the kernel on each Create (new or shared as T's binding says; by name with Create(name)).</summary>
     public class GenericFactory<T> : Factory, IGenericFactory<T>
     {
         public GenericFactory(IKernel kernel) : base(kernel) { }
 
         public virtual T Create() => Kernel.Get<T>();
+
+        public virtual T Create(string name) => Kernel.Get<T>(name);
     }
 }

@@ -46,6 +46,7 @@ namespace Uniject.Impl
             {
                 string path = specify.Path ?? specify.Name;
                 if (string.IsNullOrEmpty(path)) throw new ActivationException("[Specify] on constructor parameter " + p.Name + " of " + p.Member.DeclaringType + " needs a name or Path");
+                if (p.ParameterType.IsArray) return SceneGraph.FromChildren(SceneGraph.Walk(null, path, create: false), p.ParameterType.GetElementType(), context.Kernel);
                 return SceneGraph.Provide(SceneGraph.FindOrCreate(null, path), p.ParameterType, context.Kernel);
             }
             var go = new GameObject((context.Implementation ?? p.Member.DeclaringType).Name);
@@ -83,10 +84,11 @@ namespace Uniject.Impl
 
         static object Find(UnityGameObject owner, SpecifyAttribute s, Type type, TestableComponent component, string member)
         {
-            GameObject go = s.Path != null ? SceneGraph.FindOrCreate(null, s.Path)
+            bool array = type.IsArray; // an array is taken from the object's children and creates nothing
+            GameObject go = s.Path != null ? SceneGraph.Walk(null, s.Path, create: !array)
                           : string.IsNullOrEmpty(s.Name) ? owner.obj
-                          : SceneGraph.FindOrCreate(owner.obj, s.Name);
-            try { return SceneGraph.Provide(go, type, owner.Kernel); }
+                          : SceneGraph.Walk(owner.obj, s.Name, create: !array);
+            try { return array ? SceneGraph.FromChildren(go, type.GetElementType(), owner.Kernel) : SceneGraph.Provide(go, type, owner.Kernel); }
             catch (Exception e) when (!(e is ActivationException))
             {
                 throw new InvalidOperationException("[Specify] " + component.GetType().FullName + "." + member + ": " + e.Message, e);
@@ -110,7 +112,10 @@ namespace Uniject.Impl
         static GameObject Root(string name) => EngineLoop.GetRootGameObjects().FirstOrDefault(g => g.name == name);
 
         /// <summary>The object at a path under <paramref name="start"/> (or from the scene root when null), inactive ones included; missing parts are created.</summary>
-        internal static GameObject FindOrCreate(GameObject start, string path)
+        internal static GameObject FindOrCreate(GameObject start, string path) => Walk(start, path, create: true);
+
+        /// <summary>The object at a path, as <see cref="FindOrCreate"/>; without <paramref name="create"/>, null where a part is missing.</summary>
+        internal static GameObject Walk(GameObject start, string path, bool create)
         {
             GameObject current = start;
             foreach (var part in path.Split('/'))
@@ -119,6 +124,7 @@ namespace Uniject.Impl
                 GameObject next = current == null ? Root(part) : current.transform.Find(part)?.gameObject;
                 if (next == null)
                 {
+                    if (!create) return null;
                     next = new GameObject(part);
                     if (current != null) next.transform.SetParent(current.transform, false);
                 }
@@ -147,6 +153,28 @@ namespace Uniject.Impl
                 go.name = name;
             }
             return Provide(go, type, kernel);
+        }
+
+        /// <summary>
+        /// What an array member or parameter takes from an object: for each direct child, in order, the child (for
+        /// GameObject or TestableGameObject elements) or its existing component of the element type; children without
+        /// one are skipped. Empty when the object is missing; nothing is created.
+        /// </summary>
+        internal static Array FromChildren(GameObject go, Type element, IKernel kernel)
+        {
+            var found = new System.Collections.Generic.List<object>();
+            for (int i = 0; go != null && i < go.transform.childCount; i++)
+            {
+                GameObject child = go.transform.GetChild(i).gameObject;
+                object item = element == typeof(GameObject) ? child
+                            : IsObjectType(element) ? UnityGameObject.For(child, kernel)
+                            : typeof(Component).IsAssignableFrom(element) ? child.GetComponent(element)
+                            : (object)(element.IsInterface ? child.GetComponent(element) : null) ?? UnityGameObject.For(child, kernel).FindComponent(element);
+                if (item != null) found.Add(item);
+            }
+            Array result = Array.CreateInstance(element, found.Count);
+            for (int i = 0; i < found.Count; i++) result.SetValue(found[i], i);
+            return result;
         }
 
         /// <summary>What a member or parameter of the given type takes from an object: the object, or its component of that type.</summary>

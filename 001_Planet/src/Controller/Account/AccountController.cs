@@ -153,7 +153,7 @@ namespace Planet.Controller.Account
         {
             // An unsupported client version ends the connection. Other action errors are ignored
             // here.
-            if (actionError == protocol.ActionError.PAEUnsupportedClient)
+            if (actionError == protocol.ActionError.UPDATE_REQUIRED)
             {
                 _connectionService.Disconnect();
             }
@@ -231,14 +231,14 @@ namespace Planet.Controller.Account
             // double login also wipes the stored credentials.
             switch (reason)
             {
-                case protocol.pRemoteLogoutReason.RemoteLogoutInitiatedByAnotherLogin:
+                case protocol.pRemoteLogoutReason.LOGIN_FROM_ANOTHER_CLIENT:
                     ResetSessionInfo();
                     _windowsService.DialogWindowController.ShowDoubleLoginErrorDialog();
                     break;
-                case protocol.pRemoteLogoutReason.RemoteLogoutInitiatedByBan:
+                case protocol.pRemoteLogoutReason.USER_BANNED:
                     _windowsService.DialogWindowController.ShowDeviceBannedErrorDialog();
                     break;
-                case protocol.pRemoteLogoutReason.RemoteLogoutInitiatedByUserRemoval:
+                case protocol.pRemoteLogoutReason.USER_REMOVED:
                     _windowsService.DialogWindowController.ShowUserRemovedErrorDialog();
                     break;
                 default:
@@ -333,7 +333,7 @@ namespace Planet.Controller.Account
         {
             switch (bonusGrantedEvent.type)
             {
-                case protocol.pBonusType.BonusTypeDaily:
+                case protocol.pBonusType.REGULAR:
                     // Bonus messages are suppressed while on a map or after a crash on the
                     // previous run.
                     if (!_processActionService.CheckState(GameState.OnMap) && !_crashWatcherService.CrashedLastTime)
@@ -341,24 +341,24 @@ namespace Planet.Controller.Account
                         _windowsService.MessageWindowController.ShowRegularBonusMessage(bonusGrantedEvent.amount);
                     }
                     break;
-                case protocol.pBonusType.BonusTypeReferer:
+                case protocol.pBonusType.FRIEND_SUGGESTION:
                     if (!_processActionService.CheckState(GameState.OnMap) && !_crashWatcherService.CrashedLastTime)
                     {
                         _windowsService.MessageWindowController.ShowFriendSuggestionBonusMessage(bonusGrantedEvent.amount);
                     }
                     break;
 
-                case protocol.pBonusType.BonusTypeRegister:
+                case protocol.pBonusType.FACEBOOK_REGISTRATION:
                     if (!_processActionService.CheckState(GameState.OnMap) && !_crashWatcherService.CrashedLastTime)
                     {
                         _windowsService.MessageWindowController.ShowFacebookRegistrationBonusMessage(bonusGrantedEvent.amount);
                     }
                     break;
 
-                case protocol.pBonusType.BonusTypePromo:
-                case protocol.pBonusType.BonusTypeSignup:
-                case protocol.pBonusType.BonusTypeSocial:
-                case protocol.pBonusType.BonusTypeTestDumb:
+                case protocol.pBonusType.UNKNOWN_BONUS_TYPE1:
+                case protocol.pBonusType.UNKNOWN_BONUS_TYPE2:
+                case protocol.pBonusType.UNKNOWN_BONUS_TYPE3:
+                case protocol.pBonusType.UNKNOWN_BONUS_TYPE4:
                     if (!_processActionService.CheckState(GameState.OnMap) && !_crashWatcherService.CrashedLastTime)
                     {
                         _windowsService.MessageWindowController.ShowUnknownBonusMessage(bonusGrantedEvent.amount);
@@ -646,24 +646,24 @@ namespace Planet.Controller.Account
             ResetSessionInfo();
             switch (error)
             {
-                case protocol.ActionError.PAEInvalidDeviceId:
+                case protocol.ActionError.INVALID_DEVICE_ID:
                     _windowsService.DialogWindowController.ShowInvalidDeviceIdErrorDialog();
                     break;
-                case protocol.ActionError.PAEAlreadyLoggedIn:
+                case protocol.ActionError.DOUBLE_LOGIN:
                     _windowsService.DialogWindowController.ShowDoubleLoginErrorDialog();
                     ProblemReportSender.SendReportAProblem(string.Format("LoginFailed: {0}", error));
                     break;
-                case protocol.ActionError.PAEUserBanned:
+                case protocol.ActionError.BANNED_USER:
                     long seconds;
                     // banTimeLeft is in milliseconds. It is converted to whole seconds and then
                     // split into minutes and remaining seconds, e.g. 125500 ms gives 2 min 5 s.
                     long minutes = Math.DivRem(banTimeLeft / 1000, 60, out seconds);
                     _windowsService.DialogWindowController.ShowBannedUserErrorDialog(minutes, seconds);
                     break;
-                case protocol.ActionError.PAEUserBannedPermanently:
+                case protocol.ActionError.PERMANENTLY_BANNED_USER:
                     _windowsService.DialogWindowController.ShowPermanentlyBannedUserErrorDialog();
                     break;
-                case protocol.ActionError.PAEInvalidCredentials:
+                case protocol.ActionError.BAD_CREDENTIALS:
                     // Invalid stored credentials fall back to a fresh guest registration with an
                     // empty nickname. The dialog Closed handler below is still attached, even
                     // though no dialog is shown in this case.
@@ -735,22 +735,22 @@ namespace Planet.Controller.Account
             _spinnerController.Close(false);
             switch (actionError)
             {
-                case protocol.ActionError.PAENicknameAlreadyTaken:
+                case protocol.ActionError.DUPLICATE_NICKNAME:
                     // A taken nickname marks the next login to show the skin list and flags a
                     // first-time start.
                     _showSkinList = true;
                     ShowNicknameInputWindow(suggestedNicknames);
                     _optionsService.SetIsApplicationStartedFirstTime(true);
                     return;
-                case protocol.ActionError.PAEInvalidNickname:
+                case protocol.ActionError.INVALID_NICKNAME:
                     _windowsService.MessageWindowController.ShowInvalidNicknameErrorMessage();
                     _windowsService.MessageWindowController.Closed += ReturnToUsernameInputWindow;
                     break;
-                case protocol.ActionError.PAEInvalidDeviceId:
+                case protocol.ActionError.INVALID_DEVICE_ID:
                     _windowsService.DialogWindowController.ShowInvalidDeviceIdErrorDialog();
                     _windowsService.DialogWindowController.Closed += DialogWindowControllerOnClosed;
                     break;
-                case protocol.ActionError.PAENickBlacklisted:
+                case protocol.ActionError.BAD_WORD:
                     _windowsService.MessageWindowController.ShowBadWordErrorMessage();
                     _windowsService.MessageWindowController.Closed += ReturnToUsernameInputWindow;
                     break;

@@ -210,7 +210,7 @@ namespace Planet.Controller.Environment
         public void ToggleWeatherState(protocol.pWeatherState weatherState)
         {
             WeatherController.ToggleWeatherState(weatherState);
-            _isWeatherEnabled = weatherState != protocol.pWeatherState.None;
+            _isWeatherEnabled = weatherState != protocol.pWeatherState.CLEAR;
             SunController.SetActive(!_isWeatherEnabled);
             StarsController.SetActive(!_isWeatherEnabled);
             MoonController.SetActive(!_isWeatherEnabled);

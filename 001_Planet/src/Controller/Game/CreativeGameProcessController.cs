@@ -171,7 +171,7 @@ namespace Planet.Controller.Game
 		private void ProcessEventServiceOnSetChunkTitleFailed(ActionError actionError)
 		{
 			SLogger.Log(SLogger.LogComponents.GUI, "SetChunkTitleFailed: " + actionError);
-			if (actionError == ActionError.InvalidChunkTitle)
+			if (actionError == ActionError.CHUNK_TITLE_TOO_LONG)
 			{
 				WindowsService.MessageWindowController.ShowChunkTitleTooLongMessage();
 			}
@@ -454,8 +454,8 @@ namespace Planet.Controller.Game
 		protected override void PlayerControllerOnTransformChanged(Vector3 at, float yaw, float pitch, long movedAtTime, bool changedBlock, bool? isLanding,
 			pMovementType? movementType)
 		{
-			// The movement type passed in is replaced with Walk before it reaches the base class.
-			base.PlayerControllerOnTransformChanged(at, yaw, pitch, movedAtTime, changedBlock, isLanding, pMovementType.Walk);
+			// The movement type passed in is replaced with WALKING before it reaches the base class.
+			base.PlayerControllerOnTransformChanged(at, yaw, pitch, movedAtTime, changedBlock, isLanding, pMovementType.WALKING);
 			Vector3i newPositionCell = Vector3i.Unity2MapPosition(at);
 			Vector2i currentChunkPosition = Chunk.ToChunkPosition(newPositionCell);
 			// Once the arrow is hidden, the rest of the method does nothing. The arrow closes as
@@ -668,7 +668,7 @@ namespace Planet.Controller.Game
 		{
 			// A teleport refused for rights reasons gets its own dialog. Any other error goes to
 			// the base handling.
-			if (actionError == ActionError.INSUFFICIENT_RIGHTS)
+			if (actionError == ActionError.PRIVATE_CHUNK_RESTRICTION)
 			{
 				WindowsService.DialogWindowController.Closed += PrivateChunkRestrictionOnTeleportDialogOnClosed;
 				WindowsService.DialogWindowController.ShowPrivateChunkRestrictionOnTeleport();
@@ -724,16 +724,16 @@ namespace Planet.Controller.Game
 		{
 			switch (actionError)
 			{
-				case ActionError.INSUFFICIENT_FONDS:
+				case ActionError.INSUFFICIENT_FUNDS:
 					WindowsService.MessageWindowController.ShowInsufficientFundsErrorMessage();
 					break;
-				case ActionError.SPAWN_ZONE:
+				case ActionError.SPAWN_ZONE_RESTRICTION:
 					WindowsService.MessageWindowController.ShowSpawnZoneRentRestrictionError();
 					break;
 				case ActionError.FORBIDDEN_RENT_ZONE:
 					WindowsService.MessageWindowController.ShowForbiddenRentZoneError();
 					break;
-				case ActionError.INSUFFICIENT_RIGHTS:
+				case ActionError.PRIVATE_CHUNK_RESTRICTION:
 					WindowsService.MessageWindowController.ShowPrivateChunkRestrictionError();
 					break;
 				default:

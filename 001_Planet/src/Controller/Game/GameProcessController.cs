@@ -248,7 +248,7 @@ namespace Planet.Controller.Game
                 // Session or auth errors drop the connection, which starts the reconnect and
                 // restore flow.
                 case ActionError.INVALID_SESSION_SECRET:
-                case ActionError.UNAUTHORIZED:
+                case ActionError.USER_NOT_LOGGED_IN:
                     ConnectionService.Disconnect();
                     break;
             }
@@ -748,9 +748,9 @@ namespace Planet.Controller.Game
                 ItemStack[] itemStackArray = new ItemStack[itemStacks.Count];
                 for (int i = 0; i < itemStacks.Count; i++)
                 {
-                    // AII entries leave a null slot at the same index, so inventory positions
+                    // Air entries leave a null slot at the same index, so inventory positions
                     // match the server list.
-                    if (itemStacks[i].item.type != pItemType.AII)
+                    if (itemStacks[i].item.type != (int)BlockIdEnum.Air)
                     {
                         // The stack size is cast to byte, so values above 255 wrap.
                         itemStackArray[i] = ItemStackFactory.CreateItemStack(itemStacks[i].item.type, (byte) itemStacks[i].size, itemStacks[i].item.metadata);
@@ -1368,7 +1368,7 @@ namespace Planet.Controller.Game
                 case ActionError.ILLEGAL_BLOCK_POSITION:
                     messageKey = LangResources.ActionErrors.IllegalBlockPosition;
                     break;
-                case ActionError.ILLEGAL_BASEMENT:
+                case ActionError.INVALID_BASEMENT:
                     messageKey = LangResources.ActionErrors.IllegalBasement;
                     break;
                 case ActionError.BLOCK_REPLACEMENT:
@@ -1383,7 +1383,7 @@ namespace Planet.Controller.Game
                 case ActionError.USER_NOT_LOGGED_IN:
                     messageKey = LangResources.ActionErrors.UserNotLoggedIn;
                     break;
-                case ActionError.PRIVATE_CHUNK_PUTBLOCK_RESTRICTION:
+                case ActionError.PRIVATE_CHUNK_RESTRICTION:
                     messageKey = LangResources.ActionErrors.PrivateChunkPutBlockRestriction;
                     break;
             }
@@ -1409,7 +1409,7 @@ namespace Planet.Controller.Game
                         break;
                     }
                     break;
-                case pBonusType.REFERRAL:
+                case pBonusType.FRIEND_SUGGESTION:
                     break;
             }
         }
@@ -1703,11 +1703,11 @@ namespace Planet.Controller.Game
             }
             switch (actionError)
             {
-                case ActionError.INVALID_MOVEMENT:
+                case ActionError.INVALID_PLAYER_POSITION:
                     _hudController.Show(false);
                     _hudController.AddSystemMessage(LangResources.ActionErrors.InvalidPlayerPosition, SystemMessagesType.Warning, MessageSpriteType.None);
                     break;
-                case ActionError.INVALID_ACTION:
+                case ActionError.INVALID_REQUEST:
                     _hudController.Show(false);
                     _hudController.AddSystemMessage(LangResources.ActionErrors.InvalidRequest, SystemMessagesType.Warning, MessageSpriteType.None);
                     break;
@@ -1715,7 +1715,7 @@ namespace Planet.Controller.Game
                     WindowsService.DialogWindowController.ShowTooManyRequestsErrorDialog();
                     WindowsService.DialogWindowController.Closed += TooManyTeleportRequestDialogOnClosed;
                     break;
-                case ActionError.INVALID_PLAYER_CHUNK_POSITION:
+                case ActionError.INVALID_TELEPORT_POSITION:
                     _hudController.Show(false);
                     _hudController.AddSystemMessage(LangResources.ActionErrors.InvalidTeleportPosition, SystemMessagesType.Warning, MessageSpriteType.None);
                     break;

@@ -573,11 +573,11 @@ namespace Planet.Controller.Game
         {
             switch (statusEffectType)
             {
-                case pStatusEffectType.Hunger:
+                case pStatusEffectType.HUNGER:
                     _hudController.SetHunger(PlayerController.FoodPoints, activate);
                     break;
 
-                case pStatusEffectType.Poison:
+                case pStatusEffectType.POISON:
                     if (activate)
                     {
                         PlayLivesStatsAnimation();
@@ -593,27 +593,27 @@ namespace Planet.Controller.Game
                     _hudController.SetHealth(PlayerController.Health, activate);
                     break;
 
-                case pStatusEffectType.Nausea:
+                case pStatusEffectType.NAUSEA:
                     PlayerController.NauseaEffect = activate;
                     break;
 
                 // Speed and slowness only refresh the field of view; the controller reads the
                 // current effects itself.
-                case pStatusEffectType.Speed:
-                case pStatusEffectType.Slowness:
+                case pStatusEffectType.MOVEMENT_SPEED:
+                case pStatusEffectType.SLOWNESS:
                     PlayerController.ChangeFieldOfView();
                     break;
 
-                case pStatusEffectType.Invisibility:
+                case pStatusEffectType.INVISIBILITY:
                     PlayerController.Invisibility = activate;
                     _hudController.EnablePlayerRendererInArmorWindow(!activate);
                     break;
 
-                case pStatusEffectType.WaterBreathing:
+                case pStatusEffectType.WATER_BREATHING:
                     EnvironmentController.SetFogDistancesUnderWater(activate);
                     break;
 
-                case pStatusEffectType.NightVision:
+                case pStatusEffectType.NIGHT_VISION:
                     EnvironmentController.EnableNightVision(activate);
                     break;
             }
@@ -710,12 +710,12 @@ namespace Planet.Controller.Game
         {
             switch (actionError)
             {
-                case ActionError.NotEnoughInventorySpace:
+                case ActionError.NOT_ENOUGH_INVENTORY_SPACE:
                     WindowsService.MessageWindowController.ShowNotEnoughInventorySpaceMessage();
                     // Returns here, so this error is never reported as a problem.
                     return;
 
-                case ActionError.InventoryConstraintViolation:
+                case ActionError.INVENTORY_CONSTRAINT_VIOLATION:
                     WindowsService.MessageWindowController.ShowInventoryConstraintViolationMessage();
                     break;
 
@@ -735,7 +735,7 @@ namespace Planet.Controller.Game
 
         private void ProcessEventServiceOnCraftingFailed(ActionError actionError)
         {
-            if (actionError == ActionError.NotEnoughInventorySpace)
+            if (actionError == ActionError.NOT_ENOUGH_INVENTORY_SPACE)
             {
                 WindowsService.MessageWindowController.ShowNotEnoughInventorySpaceMessage();
             }
@@ -810,7 +810,7 @@ namespace Planet.Controller.Game
         protected override void ProcessEventServiceOnLeaveMapFailed(ActionError actionError)
         {
             _hudController.Show(false);
-            if (actionError == ActionError.InBattle)
+            if (actionError == ActionError.CANT_LEAVE_MAP_IN_BATTLE)
                 _hudController.AddSystemMessage(ActionErrors.CantLeaveMapInBattle, SystemMessagesType.Warning, MessageSpriteType.None);
             else
                 base.ProcessEventServiceOnLeaveMapFailed(actionError);
@@ -891,7 +891,7 @@ namespace Planet.Controller.Game
 
         private void ProcessEventServiceOnItemPickUpFailed(ActionError actionError, long id)
         {
-            if (actionError == ActionError.NotEnoughInventorySpace)
+            if (actionError == ActionError.NOT_ENOUGH_INVENTORY_SPACE)
             {
                 _hudController.ShowNotification(Enums.LangResources.Messages.PickUpInventoryIsFullWarning);
             }

@@ -10,6 +10,7 @@ using Planet.Controller.MainMenu;
 using Planet.Controller.Network;
 using Planet.Controller.Shared.Spinner;
 using Planet.Enums;
+using Thread = Planet.Enums.Thread;
 using Planet.Model.Inventory;
 using Planet.Model.Map;
 using Planet.Model.Map.Block;

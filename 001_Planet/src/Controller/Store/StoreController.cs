@@ -328,7 +328,7 @@ namespace Planet.Controller.Store
       {
         case WindowButtonType.Positive:
           // Checked on the client before the request; the server may still answer with
-          // ExchangeNotEnoughResources, which leads to the same dialog.
+          // INSUFFICIENT_FUNDS, which leads to the same dialog.
           if (_account.Coins >= _currentExchangeStoreItem.Cost*amount)
           {
             // The spinner times out after 3 seconds here, whereas real-money purchases in
@@ -445,10 +445,10 @@ namespace Planet.Controller.Store
 
       switch (actionError)
       {
-        case ActionError.ExchangeNotEnoughResources:
+        case ActionError.INSUFFICIENT_FUNDS:
           ShowInsufficientFundsDialog(exchangeStoreItem);
           break;
-        case ActionError.PlayerNotEnoughInventorySpace:
+        case ActionError.NOT_ENOUGH_INVENTORY_SPACE:
           _windowsService.MessageWindowController.ShowNotEnoughInventorySpaceMessage(availableInventorySpace);
           // The handler is attached after the message is shown; once closed, the exchange is
           // offered again capped to the free inventory space.
@@ -577,7 +577,7 @@ namespace Planet.Controller.Store
 
       // Already purchased wins over the retry flag; a retryable error is reported as a server
       // problem, the rest as a store error.
-      if (actionError == ActionError.StoreItemAlreadyPurchased)
+      if (actionError == ActionError.PURCHASE_LIMIT_REACHED)
       {
         _windowsService.MessageWindowController.ShowPurchaseLimitReachedError();
       }

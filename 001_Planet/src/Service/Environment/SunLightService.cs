@@ -53,12 +53,12 @@ namespace Planet.Service.Environment
         {
             switch (weatherState)
             {
-                case pWeatherState.Rain:
+                case pWeatherState.PRECIPITATION:
                     // Weather only changes the stored offset. It takes effect on the next tick and
                     // does not raise LightLevelChanged by itself.
                     _weatherLightOffset = -3;
                     break;
-                case pWeatherState.Thunderstorm:
+                case pWeatherState.THUNDER:
                     _weatherLightOffset = -5;
                     break;
                 default:

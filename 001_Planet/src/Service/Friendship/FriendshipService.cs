@@ -442,31 +442,31 @@ namespace Planet.Service.Friendship
 
             {
 
-                case pMessage.Type.FIND_USER:
+                case pMessage.Type.FIND_USER_ACTION:
 
                     action = FriendshipAction.Search;
 
                     break;
 
-                case pMessage.Type.ADD_FRIEND:
+                case pMessage.Type.FRIENDSHIP_REQUEST_ACTION:
 
                     action = FriendshipAction.FriendshipRequest;
 
                     break;
 
-                case pMessage.Type.APPROVE_FRIEND:
+                case pMessage.Type.FRIENDSHIP_REPLY_ACTION:
 
                     action = FriendshipAction.ApproveFriendship;
 
                     break;
 
-                case pMessage.Type.REMOVE_FRIEND:
+                case pMessage.Type.CANCEL_FRIENDSHIP_ACTION:
 
                     action = FriendshipAction.CancelFriendship;
 
                     break;
 
-                case pMessage.Type.FRIEND_MSG:
+                case pMessage.Type.FRIEND_CHAT_ACTION:
 
                     action = FriendshipAction.Chat;
 

@@ -1,6 +1,8 @@
 using Planet.Controller.Shared.Windows.DialogCheckboxWindow;
 using Planet.Controller.Shared.Windows.DialogWindow;
+using Planet.Controller.Shared.Windows.InputWindow;
 using Planet.Controller.Shared.Windows.MessageWindow;
+using Planet.Controller.Shared.Windows.SliderWindow;
 using Planet.Controller.Shared.Windows.ThreeButtonsDialogWindow;
 
 namespace Planet.Service.ModalWindowsService
@@ -12,12 +14,19 @@ namespace Planet.Service.ModalWindowsService
     {
         IDialogCheckboxWindowController DialogCheckboxWindowController { get; }
         IDialogWindowController DialogWindowController { get; }
+        IInputWindowController InputWindowController { get; }
         IMessageWindowController MessageWindowController { get; }
+        ISliderWindowController SliderWindowController { get; }
         IThreeButtonsDialogWindowController ThreeButtonsDialogWindowController { get; }
 
         /// <summary>
         /// Whether any modal window is open now.
         /// </summary>
         bool IsAnyModalWindowShown { get; }
+
+        /// <summary>
+        /// Closes every one of these windows that is open.
+        /// </summary>
+        void HideOpenedWindows();
     }
 }

@@ -984,7 +984,7 @@ namespace Planet.Service.Network
         }
 
         /// <summary>
-        /// leavemapevent with not_on_map is on the SkipAction list, but that list is not consulted
+        /// LEAVE_MAP_ACTION with MAP_NOT_JOINED is on the SkipAction list, but that list is not consulted
         /// here. That pair still raises LeaveMapFailed and is reported below.
         /// </summary>
         public void ProcessLeaveMapFailed(LeaveMapFailed protoEvent)
@@ -1003,8 +1003,8 @@ namespace Planet.Service.Network
         }
 
         /// <summary>
-        /// Crafting failures are reported directly here, filtered through SkipAction. craftevent
-        /// with not_on_map raises CraftingFailed but sends no report.
+        /// Crafting failures are reported directly here, filtered through SkipAction. CRAFT_ITEM_ACTION
+        /// with MAP_NOT_JOINED raises CraftingFailed but sends no report.
         /// </summary>
         public void ProcessCraftingFailedEvent(CraftingFailedEvent protoEvent)
         {
@@ -1022,7 +1022,7 @@ namespace Planet.Service.Network
 
             // Runs after CraftingFailed handlers, so an exception thrown by a handler prevents the
             // report.
-            if (!SkipAction((int)pMessage.Type.craftevent, error))
+            if (!SkipAction((int)pMessage.Type.CRAFT_ITEM_ACTION, error))
             {
                 ProblemReportSender.SendReportAProblem($"{protoEvent.EventType}: [error: {error}]");
             }
@@ -1061,7 +1061,7 @@ namespace Planet.Service.Network
         private bool SkipAction(int actionType, ActionError error)
         {
             // NOTE: Getting nickname from notification service during the login sequence causing this error.
-            if (actionType == (int)pMessage.Type.changenicknameevent && error == ActionError.not_logged_in)
+            if (actionType == (int)pMessage.Type.CHANGE_NICKNAME_ACTION && error == ActionError.USER_NOT_LOGGED_IN)
             {
                 // Returning true only suppresses the problem report. The failure is still logged
                 // and still raises its events.
@@ -1069,39 +1069,39 @@ namespace Planet.Service.Network
             }
 
             // NOTE: Login sequence is causing this error once in a while.
-            if (actionType == (int)pMessage.Type.joinmapevent && error == ActionError.not_logged_in)
+            if (actionType == (int)pMessage.Type.JOIN_MAP_ACTION && error == ActionError.USER_NOT_LOGGED_IN)
             {
                 return true;
             }
 
             // Leaving a map while not on one is not reported. Only paths that consult SkipAction
             // honour this.
-            if (actionType == (int)pMessage.Type.leavemapevent && error == ActionError.not_on_map)
+            if (actionType == (int)pMessage.Type.LEAVE_MAP_ACTION && error == ActionError.MAP_NOT_JOINED)
             {
                 return true;
             }
 
             // NOTE: Bad code. Try not to crash when this error was returned from the server.
-            if (actionType == (int)pMessage.Type.cleanuprentedchunksevent && error == ActionError.not_on_map)
+            if (actionType == (int)pMessage.Type.CLEANUP_RENTED_CHUNKS_ACTION && error == ActionError.MAP_NOT_JOINED)
             {
                 return true;
             }
 
             // This pair matters for ProcessCraftingFailedEvent, which consults SkipAction for its
             // own report.
-            if (actionType == (int)pMessage.Type.craftevent && error == ActionError.not_on_map)
+            if (actionType == (int)pMessage.Type.CRAFT_ITEM_ACTION && error == ActionError.MAP_NOT_JOINED)
             {
                 return true;
             }
 
             // NOTE: Crafting cleanup is causing this error once in a while. Skipping it for now.
-            if (actionType == (int)pMessage.Type.rentchunksevent && error == ActionError.not_on_map)
+            if (actionType == (int)pMessage.Type.RENT_CHUNKS_ACTION && error == ActionError.MAP_NOT_JOINED)
             {
                 return true;
             }
 
             // NOTE: Getting nickname from notification service during the login sequence causing this error.
-            if (actionType == (int)pMessage.Type.changenicknameevent && error == ActionError.quota_exceeded)
+            if (actionType == (int)pMessage.Type.CHANGE_NICKNAME_ACTION && error == ActionError.TOO_MANY_REQUESTS)
             {
                 return true;
             }

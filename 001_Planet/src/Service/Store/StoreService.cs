@@ -354,14 +354,14 @@ namespace Planet.Service.Store
 
         private void ProcessEventServiceOnActionFailed(ActionError actionError, pMessage.Type type)
         {
-            if (type != pMessage.Type.RewardedActivity)
+            if (type != pMessage.Type.REWARD_TASK_ACTION)
             {
                 return;
             }
 
             // Only failures for rewarded activities are handled here. A duplicate record maps to
             // Duplicate, and every other error maps to InternalError.
-            OnRewardFailed(actionError == ActionError.DuplicateRecord
+            OnRewardFailed(actionError == ActionError.DUPLICATE_TASK_REWARDING
                 ? RewardService.FailReason.Duplicate
                 : RewardService.FailReason.InternalError);
         }

@@ -8,6 +8,10 @@ namespace Planet.Tools.NGUIExtensions
     /// </summary>
     public class AnchorAbsolute
     {
+        protected AnchorAbsolute()
+        {
+        }
+
         public AnchorAbsolute(AnchorAbsolute other)
         {
             Target = other.Target;

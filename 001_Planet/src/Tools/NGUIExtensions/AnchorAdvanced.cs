@@ -5,24 +5,18 @@ namespace Planet.Tools.NGUIExtensions
     /// <summary>
     /// A widget's four anchors, each with its own target: for every side the target transform, the
     /// relative point on the target (0 left / bottom, 1 right / top) and the pixel offset from it.
-    /// A side whose target is null is left unanchored.
+    /// A side whose target is null is left unanchored. Read as one-target anchors, its target is
+    /// the left side's (or the first side that has one).
     /// </summary>
-    public class AnchorAdvanced
+    public class AnchorAdvanced : AnchorAbsolute
     {
         public AnchorAdvanced(AnchorAdvanced other)
+            : base(other)
         {
             Left = other.Left;
             Right = other.Right;
             Bottom = other.Bottom;
             Top = other.Top;
-            LeftRelative = other.LeftRelative;
-            RightRelative = other.RightRelative;
-            BottomRelative = other.BottomRelative;
-            TopRelative = other.TopRelative;
-            LeftAbsolute = other.LeftAbsolute;
-            RightAbsolute = other.RightAbsolute;
-            BottomAbsolute = other.BottomAbsolute;
-            TopAbsolute = other.TopAbsolute;
         }
 
         /// <summary>
@@ -43,6 +37,7 @@ namespace Planet.Tools.NGUIExtensions
             Right = right;
             Bottom = bottom;
             Top = top;
+            Target = left ?? right ?? bottom ?? top;
             LeftAbsolute = absolutes[0];
             RightAbsolute = absolutes[1];
             BottomAbsolute = absolutes[2];
@@ -63,14 +58,5 @@ namespace Planet.Tools.NGUIExtensions
         public Transform Bottom { get; set; }
         public Transform Top { get; set; }
 
-        public float LeftRelative { get; set; }
-        public float RightRelative { get; set; }
-        public float BottomRelative { get; set; }
-        public float TopRelative { get; set; }
-
-        public int LeftAbsolute { get; set; }
-        public int RightAbsolute { get; set; }
-        public int BottomAbsolute { get; set; }
-        public int TopAbsolute { get; set; }
     }
 }

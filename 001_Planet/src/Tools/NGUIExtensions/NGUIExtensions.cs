@@ -98,8 +98,26 @@ namespace Planet.Tools.NGUIExtensions
             rect.SetAnchorAdvanced(new AnchorAdvanced(target, absolutes, relative));
         }
 
+        /// <summary>
+        /// Stretches the widget over its parent.
+        /// </summary>
+        public static void SetUnifiedAnchor(this UIRect rect)
+        {
+            rect.SetUnifiedAnchor(rect.transform.parent);
+        }
+
+        /// <summary>
+        /// Applies recorded anchors; advanced anchors keep a target per side.
+        /// </summary>
         public static void SetUnifiedAnchor(this UIRect rect, AnchorAbsolute anchor)
         {
+            var advanced = anchor as AnchorAdvanced;
+            if (advanced != null)
+            {
+                rect.SetAnchorAdvanced(advanced);
+                return;
+            }
+
             rect.leftAnchor.Set(anchor.Target, anchor.LeftRelative, anchor.LeftAbsolute);
             rect.rightAnchor.Set(anchor.Target, anchor.RightRelative, anchor.RightAbsolute);
             rect.bottomAnchor.Set(anchor.Target, anchor.BottomRelative, anchor.BottomAbsolute);
@@ -121,6 +139,7 @@ namespace Planet.Tools.NGUIExtensions
         {
             return new AnchorAdvanced
             {
+                Target = rect.leftAnchor.target,
                 Left = rect.leftAnchor.target,
                 Right = rect.rightAnchor.target,
                 Bottom = rect.bottomAnchor.target,
@@ -192,6 +211,44 @@ namespace Planet.Tools.NGUIExtensions
                 size = new Vector2(size.x * scale.x, size.y * scale.y);
             }
             return size;
+        }
+
+        /// <summary>
+        /// Sets the widget's size so that, scaled by its own local scale, it measures size.
+        /// </summary>
+        public static void SetVector2Scale(this UIWidget widget, Vector2 size)
+        {
+            var scale = widget.transform.localScale;
+            widget.width = Mathf.RoundToInt(scale.x != 0f ? size.x / scale.x : size.x);
+            widget.height = Mathf.RoundToInt(scale.y != 0f ? size.y / scale.y : size.y);
+        }
+
+        public static void SetVector2Scale(this UIWidget widget, int width, int height)
+        {
+            widget.SetVector2Scale(new Vector2(width, height));
+        }
+
+        public static bool HasAnchors(this UIRect rect)
+        {
+            return rect.isAnchored;
+        }
+
+        /// <summary>
+        /// The screen rectangle the widget covers, in pixels from the bottom-left corner.
+        /// </summary>
+        public static Rect GetWidgetRect(this UIWidget widget)
+        {
+            var corners = widget.worldCorners;
+            var camera = UICamera.mainCamera;
+            var bottomLeft = camera != null ? camera.WorldToScreenPoint(corners[0]) : corners[0];
+            var topRight = camera != null ? camera.WorldToScreenPoint(corners[2]) : corners[2];
+            return Rect.MinMaxRect(Mathf.Min(bottomLeft.x, topRight.x), Mathf.Min(bottomLeft.y, topRight.y),
+                Mathf.Max(bottomLeft.x, topRight.x), Mathf.Max(bottomLeft.y, topRight.y));
+        }
+
+        public static Rect GetRect(this UIWidget widget)
+        {
+            return widget.GetWidgetRect();
         }
 
         public static Vector3 GetLocalPosition(this Component component)

@@ -9,6 +9,9 @@ namespace Planet.Tools.NGUIExtensions
     public class UIIconButton : UIButtonAdv
     {
         private UISprite _icon;
+        private bool _originalSaved;
+        private string _originalSprite;
+        private UIRect.AnchorPoint[] _originalAnchors;
 
         public UISprite Icon
         {
@@ -28,6 +31,70 @@ namespace Planet.Tools.NGUIExtensions
                 }
                 return _icon;
             }
+        }
+
+        /// <summary>
+        /// Shows another icon sprite, optionally placed by new anchor points on the button; Reset
+        /// brings back the icon the button started with.
+        /// </summary>
+        public void SetIconSprite(string spriteName, UIRect.AnchorPoint leftAnchorPoint = null,
+            UIRect.AnchorPoint rightAnchorPoint = null, UIRect.AnchorPoint topAnchorPoint = null,
+            UIRect.AnchorPoint bottomAnchorPoint = null)
+        {
+            var icon = Icon;
+            SaveOriginal();
+            icon.spriteName = spriteName;
+            SetAnchorPoint(icon.leftAnchor, leftAnchorPoint);
+            SetAnchorPoint(icon.rightAnchor, rightAnchorPoint);
+            SetAnchorPoint(icon.topAnchor, topAnchorPoint);
+            SetAnchorPoint(icon.bottomAnchor, bottomAnchorPoint);
+            icon.ResetAndUpdateAnchors();
+        }
+
+        /// <summary>
+        /// Puts back the icon sprite and anchors the button had before SetIconSprite.
+        /// </summary>
+        public void Reset()
+        {
+            if (!_originalSaved)
+            {
+                return;
+            }
+            var icon = Icon;
+            icon.spriteName = _originalSprite;
+            var anchors = new[] { icon.leftAnchor, icon.rightAnchor, icon.topAnchor, icon.bottomAnchor };
+            for (var i = 0; i < anchors.Length; i++)
+            {
+                anchors[i].Set(_originalAnchors[i].target, _originalAnchors[i].relative, _originalAnchors[i].absolute);
+            }
+            icon.ResetAndUpdateAnchors();
+        }
+
+        private void SaveOriginal()
+        {
+            if (_originalSaved)
+            {
+                return;
+            }
+            _originalSaved = true;
+            var icon = Icon;
+            _originalSprite = icon.spriteName;
+            _originalAnchors = new[] { Copy(icon.leftAnchor), Copy(icon.rightAnchor), Copy(icon.topAnchor), Copy(icon.bottomAnchor) };
+        }
+
+        private void SetAnchorPoint(UIRect.AnchorPoint anchor, UIRect.AnchorPoint point)
+        {
+            if (point == null)
+            {
+                return;
+            }
+            // A point without a target is taken on the button itself.
+            anchor.Set(point.target != null ? point.target : transform, point.relative, point.absolute);
+        }
+
+        private static UIRect.AnchorPoint Copy(UIRect.AnchorPoint anchor)
+        {
+            return new UIRect.AnchorPoint(anchor.relative) { target = anchor.target, absolute = anchor.absolute };
         }
     }
 }

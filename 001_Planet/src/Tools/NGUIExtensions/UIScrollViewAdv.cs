@@ -15,6 +15,12 @@ namespace Planet.Tools.NGUIExtensions
         /// </summary>
         private const float EndTolerance = 1f;
 
+        /// <summary>
+        /// Which edge of the content ResetPosition lines up with the window: the top (the start)
+        /// or the bottom (the newest lines of a chat).
+        /// </summary>
+        public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
+
         public event Action BottomReached;
         public event Action DragAmountSet;
         public event Action MovedBottom;
@@ -52,9 +58,35 @@ namespace Planet.Tools.NGUIExtensions
         /// </summary>
         public void Reset()
         {
-            ResetPosition();
+            base.ResetPosition();
             UpdateScrollbars();
             Raise(MovedTop);
+        }
+
+        /// <summary>
+        /// Lines the content up with the window at the content pivot's edge: the top for a top
+        /// pivot, the bottom for a bottom one.
+        /// </summary>
+        public new void ResetPosition()
+        {
+            if (contentPivot != UIWidget.Pivot.Bottom && contentPivot != UIWidget.Pivot.BottomLeft &&
+                contentPivot != UIWidget.Pivot.BottomRight)
+            {
+                base.ResetPosition();
+                return;
+            }
+            StopScroll();
+            var b = bounds;
+            if (b.size.y <= 0f)
+            {
+                return;
+            }
+            var offset = ViewRectangle().yMin - b.min.y;
+            if (Mathf.Abs(offset) > 1e-3f)
+            {
+                MoveRelative(new Vector3(0f, offset, 0f));
+            }
+            Raise(MovedBottom);
         }
 
         /// <summary>

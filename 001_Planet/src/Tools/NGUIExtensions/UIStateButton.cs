@@ -3,7 +3,7 @@ namespace Planet.Tools.NGUIExtensions
     /// <summary>
     /// A button with an on and off state (sneak, fly), shown by its background tint.
     /// </summary>
-    public class UIStateButton : UIButtonAdv
+    public class UIStateButton : UIIconButton
     {
         private bool _active;
 

@@ -267,7 +267,7 @@ namespace Planet.Controller.Store.SkinList
             // generic message.
             switch (actionError)
             {
-                case ActionError.NotEnoughMoney:
+                case ActionError.INSUFFICIENT_FUNDS:
                     ShowInsufficientFundsDialog(exchangeStoreItem);
                     break;
                 default:
@@ -333,7 +333,7 @@ namespace Planet.Controller.Store.SkinList
         {
             _connectionService.UserActivity();
             // Checked locally so a purchase that surely cannot be afforded goes straight to the
-            // coins dialog without a server call. The server can still refuse with NotEnoughMoney.
+            // coins dialog without a server call. The server can still refuse with INSUFFICIENT_FUNDS.
             if (_account.Coins >= exchangeStoreItem.Cost)
             {
                 _spinnerController.Show(WaitingType.None, 3);

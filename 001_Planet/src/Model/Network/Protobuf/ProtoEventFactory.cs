@@ -23,17 +23,17 @@ namespace Planet.Model.Network.Protobuf
             {
                 case pMessage.Type.PLAYER_MOVE_EVENT:
                     return new EnemyMoveEvent(message);
-                case pMessage.Type.PutBlock_Type:
+                case pMessage.Type.PUT_BLOCK_EVENT:
                     return new PutBlockEvent(message);
                 case pMessage.Type.CHUNK_DATA_EVENT:
                     return new ChunkDataEvent(message);
-                case pMessage.Type.SetupProtocolSucceeded_Type:
+                case pMessage.Type.SETUP_PROTOCOL_SUCCEEDED_EVENT:
                     return new SetupProtocolSucceeded(message);
-                case pMessage.Type.SetupProtocolFailed_Type:
+                case pMessage.Type.SETUP_PROTOCOL_FAILED_EVENT:
                     return new SetupProtocolFailed(message);
-                case pMessage.Type.LoginSucceeded_Type:
+                case pMessage.Type.LOGIN_SUCCEEDED_EVENT:
                     return new LoginSucceeded(message);
-                case pMessage.Type.LoginFailed_Type:
+                case pMessage.Type.LOGIN_FAILED_EVENT:
                     return new LoginFailed(message);
                 case pMessage.Type.JOIN_MAP_SUCCEEDED_EVENT:
                     return new JoinMapSucceeded(message);
@@ -47,47 +47,47 @@ namespace Planet.Model.Network.Protobuf
                     return new EnemyUpdatedEvent(message);
                 case pMessage.Type.PLAYER_REMOVED_EVENT:
                     return new EnemyRemovedEvent(message);
-                case pMessage.Type.Ping_Type:
+                case pMessage.Type.PING_EVENT:
                     return new PingEvent(message);
-                case pMessage.Type.RegisterSucceeded_Type:
+                case pMessage.Type.REGISTER_SUCCEEDED_EVENT:
                     return new RegisterSucceeded(message);
-                case pMessage.Type.RegisterFailed_Type:
+                case pMessage.Type.REGISTER_FAILED_EVENT:
                     return new RegisterFailed(message);
-                case pMessage.Type.Chat_Type:
+                case pMessage.Type.CHAT_EVENT:
                     return new ProtoChatEvent(message);
-                case pMessage.Type.ChatFailed_Type:
+                case pMessage.Type.CHAT_FAILED_EVENT:
                     return new ProtoChatFailedEvent(message);
-                case pMessage.Type.SubscribeChunksFailed_Type:
+                case pMessage.Type.SUBSCRIBE_CHUNKS_FAILED_EVENT:
                     return new SubscribeChunksFailedEvent(message);
                 case pMessage.Type.HAND_ACTION_FAILED_EVENT:
                     return new HandActionFailedEvent(message);
-                case pMessage.Type.PositionChanged_Type:
+                case pMessage.Type.POSITION_CHANGED_EVENT:
                     return new PositionChangedEvent(message);
-                case pMessage.Type.PutBlockFailed_Type:
+                case pMessage.Type.PUT_BLOCK_FAILED_EVENT:
                     return new PutBlockFailedEvent(message);
-                case pMessage.Type.PlayerMoveFailed_Type:
+                case pMessage.Type.PLAYER_MOVE_FAILED_EVENT:
                     return new PlayerMoveFailedEvent(message);
-                case pMessage.Type.LogoutSucceeded_Type:
+                case pMessage.Type.LOGOUT_SUCCEEDED_EVENT:
                     return new LogoutSucceeded(message);
-                case pMessage.Type.RemoteLogout_Type:
+                case pMessage.Type.REMOTE_LOGOUT_EVENT:
                     return new RemoteLogoutEvent(message);
-                case pMessage.Type.RestoreSessionSucceeded_Type:
+                case pMessage.Type.RESTORE_USER_SESSION_SUCCEEDED_EVENT:
                     return new RestoreSessionSucceededEvent(message);
-                case pMessage.Type.RestoreSessionFailed_Type:
+                case pMessage.Type.RESTORE_USER_SESSION_FAILED_EVENT:
                     return new RestoreSessionFailedEvent(message);
-                case pMessage.Type.user_account_updated_event:
+                case pMessage.Type.USER_ACCOUNT_UPDATED_EVENT:
                     return new UserAccountUpdatedEvent(message);
-                case pMessage.Type.MapLeft_Type:
+                case pMessage.Type.MAP_LEFT_EVENT:
                     return new MapLeftEvent(message);
-                case pMessage.Type.RentChunksSucceeded_Type:
+                case pMessage.Type.RENT_CHUNKS_SUCCEEDED_EVENT:
                     return new RentChunksSucceededEvent(message);
-                case pMessage.Type.RentChunksFailed_Type:
+                case pMessage.Type.RENT_CHUNKS_FAILED_EVENT:
                     return new RentChunksFailedEvent(message);
-                case pMessage.Type.NotificationMessage_Type:
+                case pMessage.Type.NOTIFICATION_MESSAGE_EVENT:
                     return new NotificationMessageEvent(message);
-                case pMessage.Type.PurchaseSucceeded_Type:
+                case pMessage.Type.PURCHASE_SUCCEEDED_EVENT:
                     return new PurchaseSucceededEvent(message);
-                case pMessage.Type.PurchaseFailed_Type:
+                case pMessage.Type.PURCHASE_FAILED_EVENT:
                     return new PurchaseFailedEvent(message);
                 case pMessage.Type.CHANGE_SKIN_SUCCEEDED_EVENT:
                     return new ChangeSkinSucceededEvent(message);
@@ -97,15 +97,15 @@ namespace Planet.Model.Network.Protobuf
                     return new ChangeNicknameSucceededEvent(message);
                 case pMessage.Type.CHANGE_NICKNAME_FAILED_EVENT:
                     return new ChangeNicknameFailedEvent(message);
-                case pMessage.Type.UseBlockFailed_Type:
+                case pMessage.Type.USE_BLOCK_FAILED_EVENT:
                     return new UseBlockFailedEvent(message);
-                case pMessage.Type.TeleportSucceeded_Type:
+                case pMessage.Type.TELEPORT_SUCCEEDED_EVENT:
                     return new TeleportSucceededEvent(message);
-                case pMessage.Type.TeleportFailed_Type:
+                case pMessage.Type.TELEPORT_FAILED_EVENT:
                     return new TeleportFailedEvent(message);
-                case pMessage.Type.UpdateTick_Type:
+                case pMessage.Type.UPDATE_TICK_EVENT:
                     return new UpdateTickEvent(message);
-                case pMessage.Type.ProductsUpdated_Type:
+                case pMessage.Type.PRODUCTS_UPDATED_EVENT:
                     return new ProductsUpdatedEvent(message);
                 case pMessage.Type.CLEANUP_RENTED_CHUNKS_SUCCEEDED_EVENT:
                     return new CleanupRentedChunksSucceededEvent(message);
@@ -113,11 +113,11 @@ namespace Planet.Model.Network.Protobuf
                     return new CleanupRentedChunksFailedEvent(message);
                 case pMessage.Type.EXPLOSION_EVENT:
                     return new ExplosionEvent(message);
-                case pMessage.Type.UnsubscribeChunksFailed_Type:
+                case pMessage.Type.UNSUBSCRIBE_CHUNKS_FAILED_EVENT:
                     return new UnsubscribeChunksFailedEvent(message);
-                case pMessage.Type.RewardTaskSucceeded_Type:
+                case pMessage.Type.REWARD_TASK_SUCCEEDED_EVENT:
                     return new RewardActivitySucceededEvent(message);
-                case pMessage.Type.NicknameCorrected_Type:
+                case pMessage.Type.NICKNAME_CORRECTED_EVENT:
                     return new NicknameCorrectedEvent(message);
                 case pMessage.Type.FIND_USER_SUCCEEDED_EVENT:
                     return new FindUserSucceededEvent(message);
@@ -133,31 +133,31 @@ namespace Planet.Model.Network.Protobuf
                     return new FriendListEvent(message);
                 case pMessage.Type.FRIEND_CHAT_EVENT:
                     return new FriendChatEvent(message);
-                case pMessage.Type.MapRejoined_Type:
+                case pMessage.Type.MAP_REJOINED_EVENT:
                     return new MapRejoinedEvent(message);
                 case pMessage.Type.BLOCK_ENTITY_OPENED_EVENT:
                     return new BlockEntityOpenedEvent(message);
                 case pMessage.Type.INVENTORY_UPDATED_EVENT:
                     return new InventoryUpdatedEvent(message);
-                case pMessage.Type.OpenBlockEntityFailed_Type:
+                case pMessage.Type.OPEN_BLOCK_ENTITY_FAILED_EVENT:
                     return new OpenBlockEntityFailedEvent(message);
                 case pMessage.Type.BLOCK_ENTITY_CLOSED_EVENT:
                     return new BlockEntityClosedEvent(message);
-                case pMessage.Type.MapEntityRemoved_Type:
+                case pMessage.Type.MAP_ENTITY_REMOVED_EVENT:
                     return new MapEntityRemovedEvent(message);
-                case pMessage.Type.MapEntityUpdated_Type:
+                case pMessage.Type.MAP_ENTITY_UPDATED_EVENT:
                     return new MapEntityUpdatedEvent(message);
-                case pMessage.Type.PlayerInfoUpdated_Type:
+                case pMessage.Type.PLAYER_INFO_UPDATED_EVENT:
                     return new PlayerInfoUpdatedEvent(message);
                 case pMessage.Type.ENTITY_DAMAGED_EVENT:
                     return new EntityDamagedEvent(message);
-                case pMessage.Type.weather_updated_event:
+                case pMessage.Type.WEATHER_UPDATED_EVENT:
                     return new WeatherUpdatedEvent(message);
                 case pMessage.Type.BLOCK_ENTITY_UPDATED_EVENT:
                     return new BlockEntityUpdatedEvent(message);
-                case pMessage.Type.PickItemFailed_Type:
+                case pMessage.Type.PICK_ITEM_FAILED_EVENT:
                     return new PickItemFailedEvent(message);
-                case pMessage.Type.PortalStatus_Type:
+                case pMessage.Type.PORTAL_STATUS_EVENT:
                     return new PortalStatusEvent(message);
                 case pMessage.Type.CRAFTING_SUCCEEDED_EVENT:
                     return new CraftingSucceededEvent(message);
@@ -167,15 +167,15 @@ namespace Planet.Model.Network.Protobuf
                     return new ExchangeFailedEvent(message);
                 case pMessage.Type.CRAFTING_FAILED_EVENT:
                     return new CraftingFailedEvent(message);
-                case pMessage.Type.SetChunkTitleSucceeded_Type:
+                case pMessage.Type.SET_CHUNK_TITLE_SUCCEEDED_EVENT:
                     return new SetChunkTitleSucceededEvent(message);
-                case pMessage.Type.SetChunkTitleFailed_Type:
+                case pMessage.Type.SET_CHUNK_TITLE_FAILED_EVENT:
                     return new SetChunkTitleFailedEvent(message);
                 case pMessage.Type.BONUS_GRANTED_EVENT:
                     return new BonusGrantedEvent(message);
                 case pMessage.Type.LEAVE_MAP_FAILED_EVENT:
                     return new LeaveMapFailed(message);
-                case pMessage.Type.MoveInventoryItemFailed_Type:
+                case pMessage.Type.MOVE_INVENTORY_ITEM_FAILED_EVENT:
                     return new MoveInventoryItemFailedEvent(message);
                 default:
                     SLogger.LogWarning(SLogger.LogComponents.Network, "No event for the message type " + message.type);

@@ -34,7 +34,7 @@ namespace Planet.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.NicknameCorrected_Type;
+				return pMessage.Type.NICKNAME_CORRECTED_EVENT;
 			}
 		}
 

@@ -28,7 +28,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.LoginFailed_Type;
+				return pMessage.Type.LOGIN_FAILED_EVENT;
 			}
 		}
 
@@ -46,7 +46,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		}
 
 		/// <summary>
-		/// Log text, for example "LoginFailed_Type: [error_code:3]".
+		/// Log text, for example "LOGIN_FAILED_EVENT: [error_code:3]".
 		/// </summary>
 		public override string ToString()
 		{

@@ -27,7 +27,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.LoginSucceeded_Type;
+				return pMessage.Type.LOGIN_SUCCEEDED_EVENT;
 			}
 		}
 

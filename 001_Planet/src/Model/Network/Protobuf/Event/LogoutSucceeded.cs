@@ -18,7 +18,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.LogoutSucceeded_Type;
+				return pMessage.Type.LOGOUT_SUCCEEDED_EVENT;
 			}
 		}
 

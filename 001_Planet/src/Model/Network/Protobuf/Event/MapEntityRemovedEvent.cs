@@ -24,7 +24,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.MapEntityRemoved_Type;
+				return pMessage.Type.MAP_ENTITY_REMOVED_EVENT;
 			}
 		}
 

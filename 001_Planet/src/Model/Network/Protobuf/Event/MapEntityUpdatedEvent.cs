@@ -27,7 +27,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.MapEntityUpdated_Type;
+				return pMessage.Type.MAP_ENTITY_UPDATED_EVENT;
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.MapLeft_Type;
+				return pMessage.Type.MAP_LEFT_EVENT;
 			}
 		}
 

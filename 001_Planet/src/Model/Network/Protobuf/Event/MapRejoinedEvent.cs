@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.MapRejoined_Type;
+				return pMessage.Type.MAP_REJOINED_EVENT;
 			}
 		}
 

@@ -26,7 +26,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.MoveInventoryItemFailed_Type;
+				return pMessage.Type.MOVE_INVENTORY_ITEM_FAILED_EVENT;
 			}
 		}
 
@@ -46,7 +46,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
 		public override string ToString()
 		{
-			// Log text, for example "MoveInventoryItemFailed_Type: [error_code:2]".
+			// Log text, for example "MOVE_INVENTORY_ITEM_FAILED_EVENT: [error_code:2]".
 			return string.Format(
 				"{0}: [error_code:{1}]",
 				EventType,

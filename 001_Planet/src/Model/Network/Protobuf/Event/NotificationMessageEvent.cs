@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.NotificationMessage_Type;
+				return pMessage.Type.NOTIFICATION_MESSAGE_EVENT;
 			}
 		}
 

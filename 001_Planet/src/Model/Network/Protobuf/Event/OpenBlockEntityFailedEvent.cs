@@ -18,7 +18,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.OpenBlockEntityFailed_Type;
+				return pMessage.Type.OPEN_BLOCK_ENTITY_FAILED_EVENT;
 			}
 		}
 

@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.PickItemFailed_Type;
+				return pMessage.Type.PICK_ITEM_FAILED_EVENT;
 			}
 		}
 
@@ -38,7 +38,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
 		public override string ToString()
 		{
-			// Log text, for example "PickItemFailed_Type [id: 42, error: 1]".
+			// Log text, for example "PICK_ITEM_FAILED_EVENT [id: 42, error: 1]".
 			return string.Format(
 				"{0} [id: {1}, error: {2}]",
 				EventType,

@@ -29,7 +29,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.Ping_Type;
+				return pMessage.Type.PING_EVENT;
 			}
 		}
 

@@ -24,7 +24,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.PlayerInfoUpdated_Type;
+				return pMessage.Type.PLAYER_INFO_UPDATED_EVENT;
 			}
 		}
 

@@ -26,7 +26,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.PlayerMoveFailed_Type;
+				return pMessage.Type.PLAYER_MOVE_FAILED_EVENT;
 			}
 		}
 

@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.PortalStatus_Type;
+				return pMessage.Type.PORTAL_STATUS_EVENT;
 			}
 		}
 

@@ -38,7 +38,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.PositionChanged_Type;
+				return pMessage.Type.POSITION_CHANGED_EVENT;
 			}
 		}
 

@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.ProductsUpdated_Type;
+				return pMessage.Type.PRODUCTS_UPDATED_EVENT;
 			}
 		}
 

@@ -22,7 +22,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
 		public override pMessage.Type EventType {
 			get {
-				return pMessage.Type.Chat_Type;
+				return pMessage.Type.CHAT_EVENT;
 			}
 		}
 

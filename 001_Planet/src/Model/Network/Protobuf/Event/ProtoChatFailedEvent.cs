@@ -18,7 +18,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.ChatFailed_Type;
+				return pMessage.Type.CHAT_FAILED_EVENT;
 			}
 		}
 

@@ -18,7 +18,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.PurchaseFailed_Type;
+				return pMessage.Type.PURCHASE_FAILED_EVENT;
 			}
 		}
 

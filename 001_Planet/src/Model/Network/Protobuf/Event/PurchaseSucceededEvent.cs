@@ -26,7 +26,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.PurchaseSucceeded_Type;
+				return pMessage.Type.PURCHASE_SUCCEEDED_EVENT;
 			}
 		}
 

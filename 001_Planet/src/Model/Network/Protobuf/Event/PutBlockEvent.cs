@@ -38,7 +38,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.PutBlock_Type;
+				return pMessage.Type.PUT_BLOCK_EVENT;
 			}
 		}
 

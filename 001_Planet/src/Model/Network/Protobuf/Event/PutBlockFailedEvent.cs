@@ -24,7 +24,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.PutBlockFailed_Type;
+				return pMessage.Type.PUT_BLOCK_FAILED_EVENT;
 			}
 		}
 
@@ -44,7 +44,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
 		public override string ToString()
 		{
-			// Log text, for example "PutBlockFailed_Type: [error_code:4]".
+			// Log text, for example "PUT_BLOCK_FAILED_EVENT: [error_code:4]".
 			return string.Format(
 				"{0}: [error_code:{1}]",
 				EventType,

@@ -27,7 +27,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.RegisterFailed_Type;
+				return pMessage.Type.REGISTER_FAILED_EVENT;
 			}
 		}
 

@@ -26,7 +26,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.RegisterSucceeded_Type;
+				return pMessage.Type.REGISTER_SUCCEEDED_EVENT;
 			}
 		}
 

@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.RemoteLogout_Type;
+				return pMessage.Type.REMOTE_LOGOUT_EVENT;
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
 		public override string ToString()
 		{
-			// Log text, for example "RemoteLogout_Type: reason:2".
+			// Log text, for example "REMOTE_LOGOUT_EVENT: reason:2".
 			return string.Format(
 				"{0}: reason:{1}",
 				EventType,

@@ -18,7 +18,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.RentChunksSucceeded_Type;
+				return pMessage.Type.RENT_CHUNKS_SUCCEEDED_EVENT;
 			}
 		}
 

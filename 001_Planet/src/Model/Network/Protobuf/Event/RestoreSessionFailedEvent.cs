@@ -24,7 +24,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.RestoreSessionFailed_Type;
+				return pMessage.Type.RESTORE_USER_SESSION_FAILED_EVENT;
 			}
 		}
 
@@ -44,7 +44,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		
 		public override string ToString()
 		{
-			// Log text, for example "RestoreSessionFailed_Type: [error_code:1]".
+			// Log text, for example "RESTORE_USER_SESSION_FAILED_EVENT: [error_code:1]".
 			return string.Format(
 				"{0}: [error_code:{1}]",
 				EventType,

@@ -24,7 +24,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.RestoreSessionSucceeded_Type;
+				return pMessage.Type.RESTORE_USER_SESSION_SUCCEEDED_EVENT;
 			}
 		}
 

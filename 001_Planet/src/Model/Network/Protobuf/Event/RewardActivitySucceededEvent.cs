@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.RewardTaskSucceeded_Type;
+				return pMessage.Type.REWARD_TASK_SUCCEEDED_EVENT;
 			}
 		}
 

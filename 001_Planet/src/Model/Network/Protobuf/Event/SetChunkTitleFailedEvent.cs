@@ -23,7 +23,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		public override pMessage.Type EventType {
 			get 
 			{
-				return pMessage.Type.SetChunkTitleFailed_Type;
+				return pMessage.Type.SET_CHUNK_TITLE_FAILED_EVENT;
 			}
 		}
 

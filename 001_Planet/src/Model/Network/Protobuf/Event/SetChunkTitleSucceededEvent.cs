@@ -17,7 +17,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get 
 			{
-				return pMessage.Type.SetChunkTitleSucceeded_Type;
+				return pMessage.Type.SET_CHUNK_TITLE_SUCCEEDED_EVENT;
 			}
 		}
 

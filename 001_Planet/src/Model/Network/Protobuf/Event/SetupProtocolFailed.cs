@@ -26,7 +26,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.SetupProtocolFailed_Type;
+				return pMessage.Type.SETUP_PROTOCOL_FAILED_EVENT;
 			}
 		}
 

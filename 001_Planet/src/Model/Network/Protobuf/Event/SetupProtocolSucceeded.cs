@@ -24,7 +24,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.SetupProtocolSucceeded_Type;
+				return pMessage.Type.SETUP_PROTOCOL_SUCCEEDED_EVENT;
 			}
 		}
 

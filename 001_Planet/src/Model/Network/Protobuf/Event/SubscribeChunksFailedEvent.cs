@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.SubscribeChunksFailed_Type;
+				return pMessage.Type.SUBSCRIBE_CHUNKS_FAILED_EVENT;
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
 		public override string ToString()
 		{
-			// Log text, for example "SubscribeChunksFailed_Type: [error_code:5]".
+			// Log text, for example "SUBSCRIBE_CHUNKS_FAILED_EVENT: [error_code:5]".
 			return string.Format(
 				"{0}: [error_code:{1}]",
 				EventType,

@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.TeleportFailed_Type;
+				return pMessage.Type.TELEPORT_FAILED_EVENT;
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
 		public override string ToString()
 		{
-			// Log text, for example "TeleportFailed_Type: [error_code:2]".
+			// Log text, for example "TELEPORT_FAILED_EVENT: [error_code:2]".
 			return string.Format(
 				"{0}: [error_code:{1}]",
 				EventType,

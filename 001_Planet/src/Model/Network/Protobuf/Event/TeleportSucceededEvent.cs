@@ -26,7 +26,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.TeleportSucceeded_Type;
+				return pMessage.Type.TELEPORT_SUCCEEDED_EVENT;
 			}
 		}
 

@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.UnsubscribeChunksFailed_Type;
+				return pMessage.Type.UNSUBSCRIBE_CHUNKS_FAILED_EVENT;
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
 		public override string ToString()
 		{
-			// Log text, for example "UnsubscribeChunksFailed_Type: [error_code:1]".
+			// Log text, for example "UNSUBSCRIBE_CHUNKS_FAILED_EVENT: [error_code:1]".
 			return string.Format(
 				"{0}: [error_code:{1}]",
 				EventType,

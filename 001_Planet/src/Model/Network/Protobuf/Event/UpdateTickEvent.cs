@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.UpdateTick_Type;
+				return pMessage.Type.UPDATE_TICK_EVENT;
 			}
 		}
 

@@ -25,7 +25,7 @@ namespace Planet.Model.Network.Protobuf.Event
 		{
 			get
 			{
-				return pMessage.Type.UseBlockFailed_Type;
+				return pMessage.Type.USE_BLOCK_FAILED_EVENT;
 			}
 		}
 
@@ -45,7 +45,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
 		public override string ToString()
 		{
-			// Log text, for example "UseBlockFailed_Type: [error_code:3]".
+			// Log text, for example "USE_BLOCK_FAILED_EVENT: [error_code:3]".
 			return string.Format(
 				"{0}: [error_code:{1}]",
 				EventType,
