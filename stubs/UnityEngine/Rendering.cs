@@ -287,6 +287,8 @@ namespace UnityEngine
         T Get<T>(string key, T def) => m_props.TryGetValue(key, out var v) && v is T t ? t : def;
         public void SetColor(string n, Color c) => m_props[n] = c;
         public Color GetColor(string n) => Get(n, n == "_Color" ? Color.white : Color.clear);
+        public void SetFloat(string n, float f) => m_props[n] = f;
+        public float GetFloat(string n) => Get(n, 0f);
         public void SetTexture(string n, Texture t) => m_props[n] = t;
         public Texture GetTexture(string n) => Get<Texture>(n, null);
         public void SetTextureOffset(string n, Vector2 v) => m_props[n + "_ST_offset"] = v;

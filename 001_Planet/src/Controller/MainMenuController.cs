@@ -643,7 +643,7 @@ namespace Planet.Controller
 
             // Any close reason other than the close button is only logged. The skin list still
             // reopens below.
-            if (storeControllerActionType != StoreControllerActionType.CloseButtonClicked)
+            if (storeControllerActionType != StoreControllerActionType.Close)
             {
                 SLogger.LogWarning(string.Format("Such StoreControllerActionType {0}", storeControllerActionType));
             }
@@ -678,7 +678,7 @@ namespace Planet.Controller
                     break;
                 case MainMenuButtonType.Options:
                     _backgroundView.SetFadeSpriteState(true);
-                    OptionsController.Show();
+                    OptionsController.Show(false);
                     break;
                 case MainMenuButtonType.Play:
                     GameModeController.ShowView();
@@ -715,7 +715,7 @@ namespace Planet.Controller
                     OnLogoutPressed(true);
                     break;
                 case MainMenuButtonType.Friendship:
-                    FriendshipController.Show();
+                    FriendshipController.Show(false);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("mainMenuButtonType");

@@ -2,6 +2,7 @@ namespace Planet.Enums {
     public enum BlockType {
         Cube,
         Flat,
-        Stairs
+        Stairs,
+        Cross
     }
 }

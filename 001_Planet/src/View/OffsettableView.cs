@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Planet.Ads;
+using Planet.Tools;
 using Planet.Tools.NGUIExtensions;
 using Uniject;
 
@@ -21,10 +22,18 @@ namespace Planet.View
         protected OffsettableView(TestableGameObject obj)
             : base(obj)
         {
+            Offset = new Couple<int, AdsManager.OffsetDirection>(0, AdsManager.OffsetDirection.None);
         }
+
+        /// <summary>
+        /// The offset last set and the banner side it was for.
+        /// </summary>
+        protected Couple<int, AdsManager.OffsetDirection> Offset { get; private set; }
 
         public virtual void SetOffset(int offset, AdsManager.OffsetDirection offsetDirection)
         {
+            Offset = new Couple<int, AdsManager.OffsetDirection>(offset, offsetDirection);
+
             // Whatever another side moved goes back first.
             if (_appliedAnchors != null)
             {

@@ -10,8 +10,6 @@ using Planet.Model;
 using Planet.Ads;
 using Planet.Enums;
 using Planet.Enums.View;
-using Planet.Messaging;
-using Planet.Messaging.Protocol;
 using Planet.Model.Options;
 using Planet.Model.Store;
 using Planet.Service.CrashWatcher;

@@ -5,7 +5,6 @@ using Planet.Controller.Audio;
 using Planet.Controller.Entity;
 using Planet.Controller.Environment;
 using Planet.Controller.Game.HUD;
-using Planet.Controller.Holder;
 using Planet.Controller.Map;
 using Planet.Controller.Network;
 using Planet.Controller.ProgressBar;

@@ -536,7 +536,7 @@ namespace Planet.Controller.Game
 
         private void ConnectionServiceOnConnectionLostDialogShown()
         {
-            ProgressBarController.ProcessEscapePress();
+            ProgressBarController.ProcessEscapePress(false);
             ProgressBarController.Closed -= ProgressBarControllerOnClosed;
             ProgressBarController.Close();
         }
@@ -545,7 +545,7 @@ namespace Planet.Controller.Game
         {
             _audioController.Enabled = false;
             _processingDigStop = false;
-            ProgressBarController.ProcessEscapePress();
+            ProgressBarController.ProcessEscapePress(false);
             _entityPoolService.ClearEntityPools();
 
             // OR-assign, so a second network error while input is already disabled does not forget
@@ -1052,8 +1052,8 @@ namespace Planet.Controller.Game
             if (OptionsItemTypeExtensions.HasFlag(optionsItemType, OptionsItemType.EnableThirdPersonCamera))
             {
                 PlayerViewMode playerViewMode = OptionsService.Options.EnableThirdPersonCamera
-                                                    ? PlayerViewMode.ThirdPerson
-                                                    : PlayerViewMode.FirstPerson;
+                                                    ? PlayerViewMode.ThirdPersonMode
+                                                    : PlayerViewMode.FirstPersonMode;
                 PlayerController.SetCameraMode(playerViewMode, Type == "creative");
             }
 
@@ -1940,7 +1940,7 @@ namespace Planet.Controller.Game
             }
             else
             {
-                chunk.RentStatus = chunk.IsSpawnChunk ? ChunkRentStatus.SpawnChunk : ChunkRentStatus.AdminZone;
+                chunk.RentStatus = chunk.IsSpawnChunk ? ChunkRentStatus.SpawnZone : ChunkRentStatus.NonRentable;
             }
         }
 

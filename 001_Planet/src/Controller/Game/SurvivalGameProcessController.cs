@@ -504,7 +504,7 @@ namespace Planet.Controller.Game
                     _lastEnvironmentType = currentEnvironment;
 
                     Vector3i headPosition = Vector3i.Unity2MapPosition(PlayerController.Head.Position);
-                    Block.Block headBlock = Map.GetBlock(headPosition.X, headPosition.Y, headPosition.Z);
+                    Block headBlock = Map.GetBlock(headPosition.X, headPosition.Y, headPosition.Z);
 
                     // A missing block (null) counts as not solid here.
                     bool headInBlock = headBlock != null && headBlock.IsSolid;
@@ -589,7 +589,7 @@ namespace Planet.Controller.Game
                     }
                     break;
 
-                case pStatusEffectType.Health:
+                case pStatusEffectType.INSTANT_HEALTH:
                     _hudController.SetHealth(PlayerController.Health, activate);
                     break;
 
@@ -1272,7 +1272,7 @@ namespace Planet.Controller.Game
             _hudController.ProcessEscapePressed(true);
         }
 
-        private void BlockInteractionControllerOnOpenEntity(Block.Block block, Vector3i position)
+        private void BlockInteractionControllerOnOpenEntity(Block block, Vector3i position)
         {
             // While a server open request is pending, further open attempts are ignored until it
             // succeeds or fails.

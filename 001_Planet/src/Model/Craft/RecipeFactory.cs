@@ -59,19 +59,19 @@ namespace Planet.Model.Craft
                 CraftGroup craftGroup;
                 switch (craftingRecipe.category)
                 {
-                    case pCraftingRecipeCategory.Block:
+                    case pCraftingRecipeCategory.BLOCK:
                         craftGroup = CraftGroup.Block;
                         break;
-                    case pCraftingRecipeCategory.Tool:
+                    case pCraftingRecipeCategory.TOOL:
                         craftGroup = CraftGroup.Tool;
                         break;
-                    case pCraftingRecipeCategory.Armor:
+                    case pCraftingRecipeCategory.ARMOR:
                         craftGroup = CraftGroup.Armor;
                         break;
-                    case pCraftingRecipeCategory.Food:
+                    case pCraftingRecipeCategory.FOOD:
                         craftGroup = CraftGroup.Food;
                         break;
-                    case pCraftingRecipeCategory.None:
+                    case pCraftingRecipeCategory.OTHER:
                         craftGroup = CraftGroup.Other;
                         break;
                     // Categories that are unknown or added later fall back to Other.

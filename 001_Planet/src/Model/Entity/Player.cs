@@ -265,7 +265,7 @@ namespace Planet.Model.Entity
 
 		public bool IsFoodPoisoned
 		{
-			get { return StatusEffects.ContainsKey(pStatusEffectType.FOOD_POISONING); }
+			get { return StatusEffects.ContainsKey(pStatusEffectType.HUNGER); }
 		}
 
 		public bool IsPoisoned

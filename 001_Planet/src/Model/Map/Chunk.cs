@@ -21,7 +21,7 @@ namespace Planet.Model.Map
         /// <summary>
         /// The world height, a power of two set from the server settings by <see cref="InitHeight"/>.
         /// </summary>
-        public static int SIZE_Y = 128;
+        public static short SIZE_Y = 128;
 
         public static int SIZE_Y_BITS = 7;
 
@@ -106,7 +106,7 @@ namespace Planet.Model.Map
                 bits++;
             }
 
-            SIZE_Y = 1 << bits;
+            SIZE_Y = (short)(1 << bits);
             SIZE_Y_BITS = bits;
             SIZE_YZ_BITS = bits + 4;
             BLOCKS_COUNT = CHUNK_SIZE * CHUNK_SIZE * SIZE_Y;

@@ -219,7 +219,7 @@ namespace Planet.Service.EntityPool
                 return;
             }
 
-            // The renderer is re-enabled before checking effects, so losing Sneak makes the avatar
+            // The renderer is re-enabled before checking effects, so losing invisibility makes the avatar
             // visible again.
             enemy.EnableRenderer(true);
 
@@ -228,9 +228,9 @@ namespace Planet.Service.EntityPool
 
             for (int i = 0; i < currentEffects.Count; i++)
             {
-                if (currentEffects[i].type == pStatusEffectType.Sneak)
+                if (currentEffects[i].type == pStatusEffectType.INVISIBILITY)
                 {
-                    // Any Sneak effect hides the avatar, yet the colour effect below still runs
+                    // Invisibility hides the avatar, yet the colour effect below still runs
                     // for the whole list.
                     enemy.EnableRenderer(false);
                     break;

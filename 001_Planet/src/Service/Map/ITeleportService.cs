@@ -2,6 +2,7 @@ using System;
 using Planet.Tools.Map;
 using protocol;
 using UnityEngine;
+using Uniject.Interface;
 
 namespace Planet.Service.Map
 {
@@ -9,7 +10,7 @@ namespace Planet.Service.Map
     /// Moves the player on the map through the server: to a chunk, the spawn, a player, a portal
     /// direction, or the nearest chunk that can be rented.
     /// </summary>
-    public interface ITeleportService
+    public interface ITeleportService : IReleasable
     {
         /// <summary>
         /// The chunks around the teleport target have loaded (all of them, or the first).

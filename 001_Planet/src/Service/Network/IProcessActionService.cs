@@ -81,7 +81,7 @@ namespace Planet.Service.Network
         void PlayerActivatedAction();
 
         void PlayerMoveAction(Vector2i chunkPos, Vector3 blockPos, byte yaw, byte pitch, long movedAtTime, bool? isLanding,
-            pMovementType? movementType, short bodyContactsData);
+            pMovementType? movementType, short bodyContactsData = 0);
 
         void FallAction(float fallHeight, Vector2i chunkPos, Vector3 blockPos, byte yaw, byte pitch);
 

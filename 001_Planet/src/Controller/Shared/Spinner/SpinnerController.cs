@@ -35,7 +35,7 @@ namespace Planet.Controller.Shared.Spinner
         {
             _waitingType = waitingType;
             // Only a wait with a kind can be given up.
-            var cancelText = waitingType == WaitingType.None ? null : Windows.Cancel;
+            var cancelText = waitingType == WaitingType.None ? null : Planet.Enums.LangResources.Windows.Cancel;
             _view.SetParameters(LangTable.Get(waitingType.ToString(), "Waiting"), waitingSeconds, cancelText);
             ShowView(true);
         }

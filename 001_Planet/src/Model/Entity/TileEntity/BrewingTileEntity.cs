@@ -86,7 +86,7 @@ namespace Planet.Model.Entity.TileEntity
                 // throws IndexOutOfRangeException.
                 for (var i = 0; i < itemStacks.Count; i++)
                 {
-                    if (itemStacks[i].item.type != pItemType.NONE)
+                    if (itemStacks[i].item.type != (int)BlockIdEnum.Air)
                     {
                         _brewingContents[i] = _itemStackFactory.CreateItemStack(
                             itemStacks[i].item.type,

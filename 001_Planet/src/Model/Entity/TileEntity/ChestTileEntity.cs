@@ -68,7 +68,7 @@ namespace Planet.Model.Entity.TileEntity
                 // items or indexing throws.
                 for (var i = 0; i < ChestSize; i++)
                 {
-                    if (itemStacks[i].item.type != pItemType.NONE)
+                    if (itemStacks[i].item.type != (int)BlockIdEnum.Air)
                     {
                         _chestContents[i] = _itemStackFactory.CreateItemStack(
                             itemStacks[i].item.type,

@@ -128,7 +128,7 @@ namespace Planet.Model.Entity.TileEntity
                 // items, that first access throws before any slot changes.
                 for (var i = itemStacks.Count - 1; i >= 0; i--)
                 {
-                    if (itemStacks[i].item.type != pItemType.NONE)
+                    if (itemStacks[i].item.type != (int)BlockIdEnum.Air)
                     {
                         _furnaceContents[i] = _itemStackFactory.CreateItemStack(
                             itemStacks[i].item.type,

@@ -41,7 +41,7 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowBannedUserErrorDialog(long minutes, long seconds)
         {
-            Show(WindowTexts.Dialog("BannedUserError"), WindowTexts.Dialog("BannedUserErrorMessage", minutes, seconds), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("BannedUserError"), WindowTexts.Dialog("BannedUserErrorMessage", minutes, seconds), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowCancelFriendshipDialog()
@@ -51,12 +51,12 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowChunksWillExpireSoonDialog()
         {
-            Show(WindowTexts.Dialog("ChunksWillExpireSoon"), WindowTexts.Dialog("ChunksWillExpireSoonMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("ChunksWillExpireSoon"), WindowTexts.Dialog("ChunksWillExpireSoonMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowConfirmationSendReportWithoutEmailDialog(Couple<string, string> reportData)
         {
-            Show(WindowTexts.Dialog("ConfirmationSendReportWithoutEmail"), WindowTexts.Dialog("ConfirmationSendReportWithoutEmailMessage"), WindowTexts.Dialog("SendButton"), Windows.Cancel, reportData);
+            Show(WindowTexts.Dialog("ConfirmationSendReportWithoutEmail"), WindowTexts.Dialog("ConfirmationSendReportWithoutEmailMessage"), WindowTexts.Dialog("SendButton"), Planet.Enums.LangResources.Windows.Cancel, reportData);
         }
 
         public void ShowDeletePrivateChatHistory()
@@ -66,42 +66,42 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowDeviceBannedErrorDialog()
         {
-            Show(WindowTexts.Dialog("DeviceBannedError"), WindowTexts.Dialog("DeviceBannedErrorMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("DeviceBannedError"), WindowTexts.Dialog("DeviceBannedErrorMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowDoubleLoginErrorDialog()
         {
-            Show(WindowTexts.Dialog("DoubleLoginError"), WindowTexts.Dialog("DoubleLoginErrorMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("DoubleLoginError"), WindowTexts.Dialog("DoubleLoginErrorMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowExpiredChunksDialog()
         {
-            Show(WindowTexts.Dialog("ExpiredChunks"), WindowTexts.Dialog("ExpiredChunksMessage"), Windows.Ok, Windows.Cancel, null);
+            Show(WindowTexts.Dialog("ExpiredChunks"), WindowTexts.Dialog("ExpiredChunksMessage"), Planet.Enums.LangResources.Windows.Ok, Planet.Enums.LangResources.Windows.Cancel, null);
         }
 
         public void ShowInsufficientFundsDialog(long amountLack)
         {
-            Show(WindowTexts.Dialog("InsufficientFunds"), WindowTexts.Dialog("InsufficientFundsMessage", amountLack), WindowTexts.Dialog("StoreButton"), Windows.Cancel, amountLack);
+            Show(WindowTexts.Dialog("InsufficientFunds"), WindowTexts.Dialog("InsufficientFundsMessage", amountLack), WindowTexts.Dialog("StoreButton"), Planet.Enums.LangResources.Windows.Cancel, amountLack);
         }
 
         public void ShowInsufficientFundsMessage()
         {
-            Show(WindowTexts.Dialog("InsufficientFundsMessage"), WindowTexts.Dialog("InsufficientFundsMessageMessage"), WindowTexts.Dialog("StoreButton"), Windows.Cancel, null);
+            Show(WindowTexts.Dialog("InsufficientFundsMessage"), WindowTexts.Dialog("InsufficientFundsMessageMessage"), WindowTexts.Dialog("StoreButton"), Planet.Enums.LangResources.Windows.Cancel, null);
         }
 
         public void ShowInternalServerErrorDialog()
         {
-            Show(WindowTexts.Dialog("InternalServerError"), WindowTexts.Dialog("InternalServerErrorMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("InternalServerError"), WindowTexts.Dialog("InternalServerErrorMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowInvalidDeviceIdErrorDialog()
         {
-            Show(WindowTexts.Dialog("InvalidDeviceIdError"), WindowTexts.Dialog("InvalidDeviceIdErrorMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("InvalidDeviceIdError"), WindowTexts.Dialog("InvalidDeviceIdErrorMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowInviteFriendsWithoutFacebookDialog()
         {
-            Show(WindowTexts.Dialog("InviteFriendsWithoutFacebook"), WindowTexts.Dialog("InviteFriendsWithoutFacebookMessage"), WindowTexts.Dialog("FacebookButton"), Windows.Cancel, null);
+            Show(WindowTexts.Dialog("InviteFriendsWithoutFacebook"), WindowTexts.Dialog("InviteFriendsWithoutFacebookMessage"), WindowTexts.Dialog("FacebookButton"), Planet.Enums.LangResources.Windows.Cancel, null);
         }
 
         public void ShowLostConnectionDialog()
@@ -111,12 +111,12 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowNicknameCorrectedDialog(string oldNickname, string newNickname)
         {
-            Show(WindowTexts.Dialog("NicknameCorrected"), WindowTexts.Dialog("NicknameCorrectedMessage", oldNickname, newNickname), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("NicknameCorrected"), WindowTexts.Dialog("NicknameCorrectedMessage", oldNickname, newNickname), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowNotEnoughTeleportScrollDialog()
         {
-            Show(WindowTexts.Dialog("NotEnoughTeleportScroll"), WindowTexts.Dialog("NotEnoughTeleportScrollMessage"), WindowTexts.Dialog("StoreButton"), Windows.Cancel, null);
+            Show(WindowTexts.Dialog("NotEnoughTeleportScroll"), WindowTexts.Dialog("NotEnoughTeleportScrollMessage"), WindowTexts.Dialog("StoreButton"), Planet.Enums.LangResources.Windows.Cancel, null);
         }
 
         public void ShowOptionsRestoreDefaultsDialogWindow()
@@ -126,7 +126,7 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowPermanentlyBannedUserErrorDialog()
         {
-            Show(WindowTexts.Dialog("PermanentlyBannedUserError"), WindowTexts.Dialog("PermanentlyBannedUserErrorMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("PermanentlyBannedUserError"), WindowTexts.Dialog("PermanentlyBannedUserErrorMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowPortalActivateConfirmationDialog()
@@ -136,7 +136,7 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowPrivateChunkRestrictionOnTeleport()
         {
-            Show(WindowTexts.Dialog("PrivateChunkRestrictionOnTeleport"), WindowTexts.Dialog("PrivateChunkRestrictionOnTeleportMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("PrivateChunkRestrictionOnTeleport"), WindowTexts.Dialog("PrivateChunkRestrictionOnTeleportMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowQuitGameDialog()
@@ -151,7 +151,7 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowRecordingVideoWithoutFacebookDialog()
         {
-            Show(WindowTexts.Dialog("RecordingVideoWithoutFacebook"), WindowTexts.Dialog("RecordingVideoWithoutFacebookMessage"), WindowTexts.Dialog("FacebookButton"), Windows.Cancel, null);
+            Show(WindowTexts.Dialog("RecordingVideoWithoutFacebook"), WindowTexts.Dialog("RecordingVideoWithoutFacebookMessage"), WindowTexts.Dialog("FacebookButton"), Planet.Enums.LangResources.Windows.Cancel, null);
         }
 
         public void ShowRemoveAllExpiredChunksDialog()
@@ -171,7 +171,7 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowReportProblemIncorrectEmailDialog(Couple<string, string> reportData)
         {
-            Show(WindowTexts.Dialog("ReportProblemIncorrectEmail"), WindowTexts.Dialog("ReportProblemIncorrectEmailMessage"), WindowTexts.Dialog("SendButton"), Windows.Cancel, reportData);
+            Show(WindowTexts.Dialog("ReportProblemIncorrectEmail"), WindowTexts.Dialog("ReportProblemIncorrectEmailMessage"), WindowTexts.Dialog("SendButton"), Planet.Enums.LangResources.Windows.Cancel, reportData);
         }
 
         public void ShowRespawnDialog(string coordinate)
@@ -181,12 +181,12 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowScrollsAbsenseDialog()
         {
-            Show(WindowTexts.Dialog("ScrollsAbsense"), WindowTexts.Dialog("ScrollsAbsenseMessage"), WindowTexts.Dialog("StoreButton"), Windows.Cancel, null);
+            Show(WindowTexts.Dialog("ScrollsAbsense"), WindowTexts.Dialog("ScrollsAbsenseMessage"), WindowTexts.Dialog("StoreButton"), Planet.Enums.LangResources.Windows.Cancel, null);
         }
 
         public void ShowShareScreenshotWithoutFacebookDialog()
         {
-            Show(WindowTexts.Dialog("ShareScreenshotWithoutFacebook"), WindowTexts.Dialog("ShareScreenshotWithoutFacebookMessage"), WindowTexts.Dialog("FacebookButton"), Windows.Cancel, null);
+            Show(WindowTexts.Dialog("ShareScreenshotWithoutFacebook"), WindowTexts.Dialog("ShareScreenshotWithoutFacebookMessage"), WindowTexts.Dialog("FacebookButton"), Planet.Enums.LangResources.Windows.Cancel, null);
         }
 
         public void ShowSkipTutorialDialog()
@@ -196,7 +196,7 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowSuccessfullChunkRentDialog()
         {
-            Show(WindowTexts.Dialog("SuccessfullChunkRent"), WindowTexts.Dialog("SuccessfullChunkRentMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("SuccessfullChunkRent"), WindowTexts.Dialog("SuccessfullChunkRentMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowTeleportToChunkDialog(Vector2i position)
@@ -211,7 +211,7 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowTooManyRequestsErrorDialog()
         {
-            Show(WindowTexts.Dialog("TooManyRequestsError"), WindowTexts.Dialog("TooManyRequestsErrorMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("TooManyRequestsError"), WindowTexts.Dialog("TooManyRequestsErrorMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowUpdateAvailableDialog(string marketUrl)
@@ -221,12 +221,12 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
 
         public void ShowUserRemovedErrorDialog()
         {
-            Show(WindowTexts.Dialog("UserRemovedError"), WindowTexts.Dialog("UserRemovedErrorMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("UserRemovedError"), WindowTexts.Dialog("UserRemovedErrorMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         public void ShowWrongParentalPassword()
         {
-            Show(WindowTexts.Dialog("WrongParentalPassword"), WindowTexts.Dialog("WrongParentalPasswordMessage"), Windows.Ok, null, null);
+            Show(WindowTexts.Dialog("WrongParentalPassword"), WindowTexts.Dialog("WrongParentalPasswordMessage"), Planet.Enums.LangResources.Windows.Ok, null, null);
         }
 
         /// <summary>

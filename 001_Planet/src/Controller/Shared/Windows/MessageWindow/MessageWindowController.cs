@@ -338,7 +338,7 @@ namespace Planet.Controller.Shared.Windows.MessageWindow
         protected void Show(string windowName, string messageText, object argument)
         {
             _argument = argument;
-            _view.SetParameters(windowName, messageText, Windows.Ok);
+            _view.SetParameters(windowName, messageText, Planet.Enums.LangResources.Windows.Ok);
             ShowView();
         }
 

@@ -47,7 +47,7 @@ namespace Planet.Controller.Shared.Windows.SliderWindow
         {
             _minValue = minValue;
             _view.SetParameters(WindowTexts.Dialog("ChooseAmount"), WindowTexts.Dialog("ChooseAmountLeftMessage"),
-                WindowTexts.Dialog("ChooseAmountRightMessage"), currentValue, _account.Coins, Windows.Ok, Windows.Cancel,
+                WindowTexts.Dialog("ChooseAmountRightMessage"), currentValue, _account.Coins, Planet.Enums.LangResources.Windows.Ok, Planet.Enums.LangResources.Windows.Cancel,
                 minValue, maxValue, price);
             ShowView();
         }

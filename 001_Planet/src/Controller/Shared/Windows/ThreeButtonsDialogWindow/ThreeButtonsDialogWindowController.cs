@@ -51,7 +51,7 @@ namespace Planet.Controller.Shared.Windows.ThreeButtonsDialogWindow
             Show(ThreeButtonsDialogWindowView.Configuration.All,
                 WindowTexts.Dialog("ChangeInSpawnZone"),
                 WindowTexts.Dialog("ChangeInSpawnZoneWithRentableChunksAvailableMessage"),
-                Messages.NeverShown, ChunkRent.RentChunk, Windows.Cancel, WindowTexts.Dialog("ClosestChunkButton"));
+                Messages.NeverShown, ChunkRent.RentChunk, Planet.Enums.LangResources.Windows.Cancel, WindowTexts.Dialog("ClosestChunkButton"));
         }
 
         public void ShowModifyRentedChunkRestrictionDialog()
@@ -59,7 +59,7 @@ namespace Planet.Controller.Shared.Windows.ThreeButtonsDialogWindow
             Show(ThreeButtonsDialogWindowView.Configuration.NeutralButton,
                 WindowTexts.Dialog("ModifyRentedChunkRestriction"),
                 WindowTexts.Dialog("ModifyRentedChunkRestrictionMessage"),
-                string.Empty, ChunkRent.RentChunk, Windows.Cancel, WindowTexts.Dialog("ClosestChunkButton"));
+                string.Empty, ChunkRent.RentChunk, Planet.Enums.LangResources.Windows.Cancel, WindowTexts.Dialog("ClosestChunkButton"));
         }
 
         public void ShowSpawnZoneRestrictionDialog()
@@ -67,7 +67,7 @@ namespace Planet.Controller.Shared.Windows.ThreeButtonsDialogWindow
             Show(ThreeButtonsDialogWindowView.Configuration.Checkbox,
                 ChunkRent.SpawnZoneBuild,
                 WindowTexts.Dialog("SpawnZoneRestrictionMessage"),
-                Messages.NeverShown, ChunkRent.RentChunk, Windows.Cancel, null);
+                Messages.NeverShown, ChunkRent.RentChunk, Planet.Enums.LangResources.Windows.Cancel, null);
         }
 
         protected override void ViewOnClosed(WindowButtonType windowButtonType)

@@ -143,10 +143,19 @@ namespace Planet.Model.Map.Block.Builder
         protected void BuildFace(CubeFace face, Block block, Vector3 position, IMeshData mesh, Vector3[] vertices,
             byte metaData)
         {
+            BuildFace(face, block, position, mesh, vertices, metaData, CardinalDirections.North);
+        }
+
+        /// <summary>
+        /// Adds one quad, textured with the block's face for the given facing.
+        /// </summary>
+        protected void BuildFace(CubeFace face, Block block, Vector3 position, IMeshData mesh, Vector3[] vertices,
+            byte metaData, CardinalDirections direction)
+        {
             List<int> indices = mesh.GetIndices(AtlasResources.GetAtlas(block));
             BuildUtils.AddFaceIndices(mesh.Vertices.Count, indices);
             BuildUtils.AddVertices(mesh.Vertices, vertices, position);
-            BuildUtils.AddFaceUV(block.GetFace(face, CardinalDirections.North, metaData), mesh.Uv);
+            BuildUtils.AddFaceUV(block.GetFace(face, direction, metaData), mesh.Uv);
         }
 
         /// <summary>

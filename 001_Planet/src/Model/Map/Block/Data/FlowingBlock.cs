@@ -106,11 +106,21 @@ namespace Planet.Model.Map.Block.Data
                 }
 
                 Vector3i side = blockPos + direction;
-                if (CanFlowInto(map, side))
+                if (CanFlowInto(map, side) || IsThinnerFlow(map, side, next))
                 {
                     blockProcessService.PutBlockData(_flowingId, next, side, false);
                 }
             }
+        }
+
+        /// <summary>
+        /// Flowing liquid of this kind that is thinner than the given level is raised to it, so
+        /// each cell ends at its level from the nearest source whatever order the cells fill in.
+        /// </summary>
+        private bool IsThinnerFlow(IMap map, Vector3i position, byte level)
+        {
+            BlockData data = map.GetBlockData(position);
+            return data.Id == _flowingId && (data.Metadata & Falling) == 0 && (data.Metadata & MaxLevel) > level;
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Planet.Model.Map.Item.Data
 	/// </summary>
 	public class ItemCookedFish : ItemFish
 	{
-		public ItemCookedFish(short id, short healAmount, float saturationModifier, bool isWolfFavoriteMeat) : base(id, healAmount, saturationModifier, isWolfFavoriteMeat)
+		public ItemCookedFish(short id, short healAmount, float saturationModifier, bool isWolfFavoriteMeat = false) : base(id, healAmount, saturationModifier, isWolfFavoriteMeat)
 		{
 			ItemFishInfos = new Dictionary<int, FishInfo>
 			{

@@ -29,7 +29,7 @@ namespace Planet.Model.Map.Item.Data
 		public Dictionary<int, FishInfo> ItemFishInfos;
 
 
-		public ItemFish(short id, short healAmount, float saturationModifier, bool isWolfFavoriteMeat) : base(id, healAmount, saturationModifier, isWolfFavoriteMeat)
+		public ItemFish(short id, short healAmount, float saturationModifier, bool isWolfFavoriteMeat = false) : base(id, healAmount, saturationModifier, isWolfFavoriteMeat)
 		{
 			ItemFishInfos = new Dictionary<int, FishInfo>
 			{

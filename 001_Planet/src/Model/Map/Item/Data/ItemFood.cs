@@ -13,7 +13,7 @@ namespace Planet.Model.Map.Item.Data
   /// </summary>
   public class ItemFood : Item
   {
-    public ItemFood(short id, short healAmount, float saturationModifier, bool isWolfFavoriteMeat) 
+    public ItemFood(short id, short healAmount, float saturationModifier, bool isWolfFavoriteMeat = false) 
       : base(id)
     {
       IsWolfsFavoriteMeat = isWolfFavoriteMeat;

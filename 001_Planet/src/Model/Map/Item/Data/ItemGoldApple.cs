@@ -12,7 +12,7 @@ namespace Planet.Model.Map.Item.Data
     /// </summary>
     private readonly string[] _itemNames = new string[2];
 
-    public ItemGoldApple(short id, short healAmount, float saturationModifier, bool isWolfFavoriteMeat)
+    public ItemGoldApple(short id, short healAmount, float saturationModifier, bool isWolfFavoriteMeat = false)
       : base(id, healAmount, saturationModifier, isWolfFavoriteMeat)
     {
     }

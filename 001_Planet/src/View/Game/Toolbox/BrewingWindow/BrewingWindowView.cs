@@ -10,6 +10,7 @@ namespace Planet.View.Game.Toolbox.BrewingWindow {
     using Model.Map.Item;
     using Planet.View.Shared.ToolButton;
     using Tools;
+    using Tools.Extensions;
     using Tools.NGUIExtensions;
     using UIRootInheritor;
     using UnityEngine;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Planet.Model.Entity.TileEntity;
 using Planet.Model.Inventory;
 using Planet.Tools.Extensions;
+using Planet.Tools.NGUIExtensions;
 using Planet.View.Factory;
 using Planet.View.Game.HotbarView;
 using Planet.View.Shared.ToolButton;

@@ -1,0 +1,576 @@
+using System;
+using System.Collections.Generic;
+using Planet.Controller.Game.GameMenu;
+using Planet.Controller.Game.HUD.ChatMessagesWindow;
+using Planet.Controller.Game.HUD.FPS;
+using Planet.Controller.Game.HUD.MediaShare;
+using Planet.Controller.Game.HUD.Notifications;
+using Planet.Controller.Game.HUD.PositionInfo;
+using Planet.Controller.Game.HUD.SystemMessagesWindow;
+using Planet.Controller.Game.HUD.TopButtons;
+using Planet.Controller.Game.Toolbox;
+using Planet.Controller.Shared.ControlsHelp;
+using Planet.Controller.Shared.Windows.ChatInputWindow;
+using Planet.Enums;
+using Planet.Enums.View;
+using Planet.Model.Inventory;
+using Planet.Service.Options;
+using Planet.Tools.Map;
+using Planet.View.Game.HUD.MediaShare;
+using Planet.View.Shared.ToolButton;
+using Uniject.Interface;
+using UnityEngine;
+
+namespace Planet.Controller.Game.HUD
+{
+    /// <summary>
+    /// The HUD of every game mode: the toolbox with its hotbar, the top buttons, the chat log and
+    /// the chat input, system messages, notifications, the position, FPS and media share widgets,
+    /// and the game menu. It turns their clicks into the HUD's events for the game process, and
+    /// reports when a window covers the game (MainViewsStateChanged, UserInputStateChanged).
+    /// </summary>
+    public abstract class HUDController : IHUDController
+    {
+        private const int MaxSystemMessagesCount = 5;
+        private const int MaxSystemMessageLines = 2;
+        private const int SystemMessageShowTimeInSecs = 5;
+
+        protected readonly IToolboxController ToolboxController;
+        protected readonly ITopButtonsController TopButtonsController;
+        protected readonly IChatMessagesWindowController ChatMessagesWindowController;
+        protected readonly ISystemMessagesWindowController SystemMessagesWindowController;
+        protected readonly INotificationsController NotificationsController;
+        protected readonly IPositionInfoController PositionInfoController;
+        protected readonly IFPSController FPSController;
+        protected readonly IMediaShareController MediaShareController;
+        protected readonly IGameMenuController GameMenuController;
+        protected readonly IChatInputWindowController ChatInputWindowController;
+        protected readonly IControlsHelpController ControlsHelpController;
+        protected readonly IOptionsService OptionsService;
+
+        private bool _isShown;
+        private bool _initialized;
+        private bool _mainViewsShown = true;
+
+        protected HUDController(
+            IToolboxController toolboxController,
+            ITopButtonsController topButtonsController,
+            IChatMessagesWindowController chatMessagesWindowController,
+            ISystemMessagesWindowController systemMessagesWindowController,
+            INotificationsController notificationsController,
+            IPositionInfoController positionInfoController,
+            IFPSController fpsController,
+            IMediaShareController mediaShareController,
+            IGameMenuController gameMenuController,
+            IChatInputWindowController chatInputWindowController,
+            IControlsHelpController controlsHelpController,
+            IOptionsService optionsService)
+        {
+            ToolboxController = toolboxController;
+            TopButtonsController = topButtonsController;
+            ChatMessagesWindowController = chatMessagesWindowController;
+            SystemMessagesWindowController = systemMessagesWindowController;
+            NotificationsController = notificationsController;
+            PositionInfoController = positionInfoController;
+            FPSController = fpsController;
+            MediaShareController = mediaShareController;
+            GameMenuController = gameMenuController;
+            ChatInputWindowController = chatInputWindowController;
+            ControlsHelpController = controlsHelpController;
+            OptionsService = optionsService;
+
+            ToolboxController.Ready += ToolboxControllerOnReady;
+            ToolboxController.InventoryToolButtonClicked += ToolboxControllerOnInventoryToolButtonClicked;
+            ToolboxController.WindowStateChanged += ToolboxControllerOnWindowStateChanged;
+            TopButtonsController.ButtonClick += TopButtonsControllerOnButtonClick;
+            ChatMessagesWindowController.MessageClicked += ChatMessagesWindowControllerOnMessageClicked;
+            MediaShareController.ActionPerformed += MediaShareControllerOnActionPerformed;
+            GameMenuController.Closed += GameMenuControllerOnClosed;
+            ChatInputWindowController.Closed += ChatInputWindowControllerOnClosed;
+            ControlsHelpController.Closed += ControlsHelpControllerOnClosed;
+        }
+
+        public event Action<string> ChatMessageSent;
+
+        public event Action<bool> MainViewsStateChanged;
+
+        public event Action<MediaShareAction> MediaShareActionPerformed;
+
+        public event Action<OptionsItemType> OptionsWindowClosed;
+
+        public event Action PlayerRespawn;
+
+        public event Action QuitMenuItemPressed;
+
+        public event Action Ready;
+
+        public event Action<bool> StateChanged;
+
+        public event Action<IToolButton, bool> ToolButtonClicked;
+
+        public event Action<bool> UserInputStateChanged;
+
+        public event Action<long> TeleportToPlayer;
+
+        public Vector2i CurrentChunkPosition { get; set; }
+
+        public int HotbarSize
+        {
+            get { return ToolboxController.HotbarSize; }
+        }
+
+        public bool IsShown
+        {
+            get { return _isShown; }
+        }
+
+        public void AddChatMessage(ChatMessageType messageType, long playerId, string name, string message, MessageSpriteType messageSpriteType = MessageSpriteType.None, string lang = null)
+        {
+            ChatMessagesWindowController.Add(messageType, playerId, name, message, messageSpriteType);
+        }
+
+        public void AddSystemMessage(string message, SystemMessagesType messagesType = SystemMessagesType.Warning, MessageSpriteType messageSpriteType = MessageSpriteType.None)
+        {
+            SystemMessagesWindowController.Add(message, messagesType, messageSpriteType);
+        }
+
+        public void ClearChatMessages()
+        {
+            ChatMessagesWindowController.ClearChat();
+        }
+
+        public virtual void Close()
+        {
+            GameMenuController.Close();
+            ToolboxController.Close();
+            SetWidgetsShown(false);
+            SetShown(false);
+        }
+
+        public void EnableRecordingVideo()
+        {
+            MediaShareController.EnableRecordingVideo();
+        }
+
+        public virtual void Initialize(IInventoryPlayer inventory)
+        {
+            ToolboxController.Initialize(inventory);
+        }
+
+        public void ProcessEscapePressed(bool value)
+        {
+            if (value)
+            {
+                ProcessEscapePressed();
+            }
+        }
+
+        /// <summary>
+        /// Escape closes the window on top of the game; with none open it opens the game menu.
+        /// </summary>
+        public virtual void ProcessEscapePressed()
+        {
+            if (ChatInputWindowController.IsShown)
+            {
+                ChatInputWindowController.Close();
+                SetMainViewsShown(true);
+                return;
+            }
+
+            if (GameMenuController.IsShown)
+            {
+                GameMenuController.Close();
+                SetMainViewsShown(true);
+                return;
+            }
+
+            if (ControlsHelpController.IsShown)
+            {
+                ControlsHelpController.Close();
+                SetMainViewsShown(true);
+                return;
+            }
+
+            if (ToolboxController.WindowIsShowing)
+            {
+                ToolboxController.Close();
+                ToolboxController.Show();
+                return;
+            }
+
+            ShowGameMenu();
+        }
+
+        public void ResetVideoRecording()
+        {
+            MediaShareController.ResetVideoRecording();
+        }
+
+        public void ScrollChat(float value)
+        {
+            ChatMessagesWindowController.Scroll(value);
+        }
+
+        /// <summary>
+        /// Keys 1 to 9 pick the hotbar slots from the left.
+        /// </summary>
+        public void SelectHotbarItem(KeyCode keyCode)
+        {
+            var slot = keyCode - KeyCode.Alpha1;
+            if (slot < 0 || slot >= HotbarSize)
+            {
+                return;
+            }
+
+            var toolButton = ToolboxController.HotBarGetToolButtonByIndex(slot);
+            if (toolButton != null)
+            {
+                OnToolButtonClicked(toolButton, true);
+            }
+        }
+
+        public void SetChatMessageWindowState()
+        {
+            ChatMessagesWindowController.SetToggleState();
+        }
+
+        /// <summary>
+        /// Shows the HUD; the first time (initialize) the toolbox is laid out and Ready follows when
+        /// it is.
+        /// </summary>
+        public virtual void Show(bool initialize = false)
+        {
+            if (initialize && !_initialized)
+            {
+                _initialized = true;
+                SystemMessagesWindowController.Initialize(MaxSystemMessagesCount, MaxSystemMessageLines, SystemMessageShowTimeInSecs, UIWidget.Pivot.Center, ToolboxController.HotbarWidget);
+            }
+
+            ToolboxController.Show();
+            SetWidgetsShown(true);
+            SetMainViewsShown(true);
+            SetShown(true);
+        }
+
+        public void ShowChatWindow()
+        {
+            SetMainViewsShown(false);
+            ChatInputWindowController.ShowChatInput();
+        }
+
+        public void ShowControlsHelp()
+        {
+            SetMainViewsShown(false);
+            ControlsHelpController.Show(true);
+        }
+
+        public void ShowInventory()
+        {
+            ToolboxController.ShowInventory();
+        }
+
+        public void ShowNotification(string message)
+        {
+            NotificationsController.ShowTopLabelMessage(message);
+        }
+
+        public void ShowServerMessage(string message)
+        {
+            NotificationsController.ShowTopLabelMessage(message, false);
+            SystemMessagesWindowController.Add(message, SystemMessagesType.Message);
+        }
+
+        /// <summary>
+        /// The store has no window of its own here; the game goes on.
+        /// </summary>
+        public virtual void ShowStore()
+        {
+        }
+
+        public void ToggleControlsHelp()
+        {
+            if (ControlsHelpController.IsShown)
+            {
+                ControlsHelpController.Close();
+                SetMainViewsShown(true);
+            }
+            else
+            {
+                ShowControlsHelp();
+            }
+        }
+
+        public virtual void ToggleStore()
+        {
+            ShowStore();
+        }
+
+        public void UpdateHotBar()
+        {
+            ToolboxController.UpdateHotBar();
+        }
+
+        public void UpdateHotBar(int slot, bool isSelect = true)
+        {
+            ToolboxController.UpdateHotBar(slot, isSelect);
+        }
+
+        public void UpdatePositionInfo(float yaw, Vector2i centralMapChunkPosition, Vector2i chunkPosition, Vector3i localPosition, Vector3i position3I, ChunkRentStatus chunkRentStatus)
+        {
+            CurrentChunkPosition = chunkPosition;
+            PositionInfoController.Update(ToCardinalDirection(yaw), chunkPosition);
+            PositionInfoController.UpdateLocalAndWorldPosition(localPosition, position3I);
+        }
+
+        public virtual IList<IReleasable> Release()
+        {
+            ToolboxController.Ready -= ToolboxControllerOnReady;
+            ToolboxController.InventoryToolButtonClicked -= ToolboxControllerOnInventoryToolButtonClicked;
+            ToolboxController.WindowStateChanged -= ToolboxControllerOnWindowStateChanged;
+            TopButtonsController.ButtonClick -= TopButtonsControllerOnButtonClick;
+            ChatMessagesWindowController.MessageClicked -= ChatMessagesWindowControllerOnMessageClicked;
+            MediaShareController.ActionPerformed -= MediaShareControllerOnActionPerformed;
+            GameMenuController.Closed -= GameMenuControllerOnClosed;
+            ChatInputWindowController.Closed -= ChatInputWindowControllerOnClosed;
+            ControlsHelpController.Closed -= ControlsHelpControllerOnClosed;
+
+            return new List<IReleasable>
+            {
+                ToolboxController,
+                ChatMessagesWindowController,
+                SystemMessagesWindowController,
+                NotificationsController,
+                PositionInfoController,
+                FPSController,
+                MediaShareController,
+                GameMenuController
+            };
+        }
+
+        /// <summary>
+        /// The yaw in degrees: 0 looks along +z, the north, and 90 along +x, the east.
+        /// </summary>
+        protected static CardinalDirections ToCardinalDirection(float yaw)
+        {
+            var angle = ((yaw % 360f) + 360f) % 360f;
+            if (angle >= 315f || angle < 45f)
+            {
+                return CardinalDirections.North;
+            }
+
+            if (angle < 135f)
+            {
+                return CardinalDirections.East;
+            }
+
+            return angle < 225f ? CardinalDirections.South : CardinalDirections.West;
+        }
+
+        /// <summary>
+        /// The widgets shown with the HUD; the FPS counter only when the option asks for it.
+        /// </summary>
+        protected virtual void SetWidgetsShown(bool state)
+        {
+            SetViewShown(TopButtonsController, state);
+            SetViewShown(ChatMessagesWindowController, state);
+            SetViewShown(SystemMessagesWindowController, state);
+            SetViewShown(PositionInfoController, state);
+            SetViewShown(MediaShareController, state);
+            SetViewShown(FPSController, state && OptionsService.Options.EnableFPS);
+        }
+
+        protected static void SetViewShown(IViewController controller, bool state)
+        {
+            if (controller == null)
+            {
+                return;
+            }
+
+            if (state && !controller.IsShown)
+            {
+                controller.ShowView();
+            }
+            else if (!state && controller.IsShown)
+            {
+                controller.Close();
+            }
+        }
+
+        protected void ShowGameMenu()
+        {
+            SetMainViewsShown(false);
+            GameMenuController.ShowView();
+        }
+
+        /// <summary>
+        /// A window over the game hides the main widgets and takes the input from the player.
+        /// </summary>
+        protected void SetMainViewsShown(bool state)
+        {
+            if (_mainViewsShown == state)
+            {
+                return;
+            }
+
+            _mainViewsShown = state;
+            var mainViewsStateChanged = MainViewsStateChanged;
+            if (mainViewsStateChanged != null)
+            {
+                mainViewsStateChanged(state);
+            }
+
+            var userInputStateChanged = UserInputStateChanged;
+            if (userInputStateChanged != null)
+            {
+                userInputStateChanged(state);
+            }
+        }
+
+        protected virtual void OnGameMenuClosed(GameMenuButtonType buttonType)
+        {
+            switch (buttonType)
+            {
+                case GameMenuButtonType.Quit:
+                    Raise(QuitMenuItemPressed);
+                    break;
+                case GameMenuButtonType.Respawn:
+                    SetMainViewsShown(true);
+                    Raise(PlayerRespawn);
+                    break;
+                case GameMenuButtonType.Options:
+                    SetMainViewsShown(true);
+                    var optionsWindowClosed = OptionsWindowClosed;
+                    if (optionsWindowClosed != null)
+                    {
+                        optionsWindowClosed(OptionsItemType.None);
+                    }
+
+                    break;
+                default:
+                    SetMainViewsShown(true);
+                    break;
+            }
+        }
+
+        protected void OnToolButtonClicked(IToolButton toolButton, bool hotbarClicked)
+        {
+            var handler = ToolButtonClicked;
+            if (handler != null)
+            {
+                handler(toolButton, hotbarClicked);
+            }
+        }
+
+        protected void OnTeleportToPlayer(long playerId)
+        {
+            var handler = TeleportToPlayer;
+            if (handler != null)
+            {
+                handler(playerId);
+            }
+        }
+
+        protected static void Raise(Action action)
+        {
+            if (action != null)
+            {
+                action();
+            }
+        }
+
+        private void SetShown(bool state)
+        {
+            if (_isShown == state)
+            {
+                return;
+            }
+
+            _isShown = state;
+            var handler = StateChanged;
+            if (handler != null)
+            {
+                handler(state);
+            }
+        }
+
+        private void ToolboxControllerOnReady()
+        {
+            Raise(Ready);
+        }
+
+        private void ToolboxControllerOnInventoryToolButtonClicked(IToolButton toolButton, bool hotbarClicked)
+        {
+            OnToolButtonClicked(toolButton, hotbarClicked);
+        }
+
+        private void ToolboxControllerOnWindowStateChanged(bool shown)
+        {
+            SetMainViewsShown(!shown);
+        }
+
+        private void TopButtonsControllerOnButtonClick(TopButtonsButtonType buttonType)
+        {
+            switch (buttonType)
+            {
+                case TopButtonsButtonType.Menu:
+                    ShowGameMenu();
+                    break;
+                case TopButtonsButtonType.Chat:
+                    ShowChatWindow();
+                    break;
+                case TopButtonsButtonType.ToggleChat:
+                    SetChatMessageWindowState();
+                    break;
+                case TopButtonsButtonType.Store:
+                case TopButtonsButtonType.StoreStand:
+                    ToggleStore();
+                    break;
+                case TopButtonsButtonType.Help:
+                    ToggleControlsHelp();
+                    break;
+            }
+        }
+
+        private void ChatMessagesWindowControllerOnMessageClicked(long playerId, string name)
+        {
+            ShowChatWindow();
+        }
+
+        private void MediaShareControllerOnActionPerformed(MediaShareAction action)
+        {
+            var handler = MediaShareActionPerformed;
+            if (handler != null)
+            {
+                handler(action);
+            }
+        }
+
+        private void GameMenuControllerOnClosed(GameMenuButtonType buttonType)
+        {
+            OnGameMenuClosed(buttonType);
+        }
+
+        /// <summary>
+        /// The chat input sends its text when closed with the positive button.
+        /// </summary>
+        private void ChatInputWindowControllerOnClosed(WindowButtonType buttonType, string text, Color color)
+        {
+            SetMainViewsShown(true);
+            if (buttonType != WindowButtonType.Positive || string.IsNullOrEmpty(text))
+            {
+                return;
+            }
+
+            var handler = ChatMessageSent;
+            if (handler != null)
+            {
+                handler(text);
+            }
+        }
+
+        private void ControlsHelpControllerOnClosed()
+        {
+            SetMainViewsShown(true);
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using Planet.Model.Atlas;
+using Planet.Model.Options;
+using Planet.Service.Environment;
+using Planet.Service.Map;
+
+namespace Planet.Model.Map.Block.Builder
+{
+    /// <summary>
+    /// Builds a cobblestone wall as its post, the box of the block's size and offset.
+    /// </summary>
+    public class CobbleStoneWallBuilder : AsymmetricBlockBuilder, ICobbleStoneWallBuilder
+    {
+        public CobbleStoneWallBuilder(IAtlasResources atlasResources, ILightCalculationService lightCalcService,
+            ISunLightService sunLightService, IMeshDataFactory meshDataFactory, IOptions options)
+            : base(atlasResources, lightCalcService, sunLightService, meshDataFactory, options)
+        {
+        }
+    }
+}
