@@ -32,6 +32,7 @@ namespace Planet.Enums
         WoodenDoor = 64,
         Ladder = 65,
         IronDoor = 71,
+        HugeBrownMushroom = 99,
         Sensor = 132,
         Sunflower = 175,
         SpruceDoor = 193,

@@ -39,8 +39,8 @@ namespace Uniject
         }
     }
 
-    /// <summary>Makes a T on each Create call.</summary>
-    public interface IGenericFactory<T> : IFactory
+    /// <summary>Makes a T on each Create call; enumerates what it made, and releasing it hands those back.</summary>
+    public interface IGenericFactory<T> : IFactory, IReleasable, IEnumerable<T>
     {
         T Create();
         /// <summary>Makes the T of T's binding with that name (Bind&lt;T&gt;().To&lt;U&gt;().Named(name)).</summary>
@@ -50,10 +50,27 @@ namespace Uniject
     /// <summary>Resolves T from the kernel on each Create (new or shared as T's binding says; by name with Create(name)).</summary>
     public class GenericFactory<T> : Factory, IGenericFactory<T>
     {
+        readonly List<T> _made = new List<T>();
+
         public GenericFactory(IKernel kernel) : base(kernel) { }
 
-        public virtual T Create() => Kernel.Get<T>();
+        public virtual T Create() => Keep(Kernel.Get<T>());
 
-        public virtual T Create(string name) => Kernel.Get<T>(name);
+        public virtual T Create(string name) => Keep(Kernel.Get<T>(name));
+
+        T Keep(T item) { if (!_made.Contains(item)) _made.Add(item); return item; }
+
+        public IEnumerator<T> GetEnumerator() => _made.GetEnumerator();
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+        /// <summary>Forgets what it made and hands the releasable ones back to be released.</summary>
+        public IList<IReleasable> Release()
+        {
+            var owned = new List<IReleasable>();
+            foreach (var item in _made) if (item is IReleasable r) owned.Add(r);
+            _made.Clear();
+            return owned;
+        }
     }
 }

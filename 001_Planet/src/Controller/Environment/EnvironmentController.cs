@@ -196,6 +196,7 @@ namespace Planet.Controller.Environment
             SunController = EnvironmentControllersFactory.CreateSunController();
             StarsController = EnvironmentControllersFactory.CreateStarsController();
             MoonController = EnvironmentControllersFactory.CreateMoonController();
+            WeatherController = WeatherController ?? EnvironmentControllersFactory.CreateWeatherController();
             CurrentEnvironment = EnvironmentType.Unknown;
             CurrentCameraEnvironment = EnvironmentType.Unknown;
             // Since CurrentCameraEnvironment was just reset to Unknown, this call always applies

@@ -149,7 +149,7 @@ namespace Planet.Controller.Game
 
 		private void MapControllerOnHighlightPlayerRentedChunksChanged(bool highlighted)
 		{
-			_hudController.UpdateMyChunksDropDown(highlighted ? RentedChunksHighlightStatus.On : RentedChunksHighlightStatus.Off);
+			_hudController.UpdateMyChunksDropDown(highlighted ? RentedChunksHighlightStatus.HighlightShow : RentedChunksHighlightStatus.HighlightHide);
 		}
 
 		private void MapControllerOnRentedChunksInLookRadiusChanged(bool existRented)
@@ -240,8 +240,8 @@ namespace Planet.Controller.Game
 					if (closestChunk == null || closestChunk != PlayerController.ChunkPosition)
 					{
 						ConnectionService.ProcessSpinnerInterrupt();
-						TeleportService.TeleportToNearestRentableChunk(closestChunk, showSpinner: true,
-							wantToRentChunk: false);
+						TeleportService.TeleportToNearestRentableChunk(closestChunk,
+							needsModifiableChunk: false);
 					}
 					else
 					{
@@ -340,7 +340,7 @@ namespace Planet.Controller.Game
 				for (int j = Map.MinChunk.Z; j <= Map.MaxChunk.Z; ++j)
 				{
 					IChunk chunk = Map.GetChunk(new Vector2i(i, j));
-					if (chunk.RentStatus == ChunkRentStatus.None)
+					if (chunk.RentStatus == ChunkRentStatus.AvailableForRent)
 					{
 						return true;
 					}
@@ -364,7 +364,7 @@ namespace Planet.Controller.Game
 					break;
 				case WindowButtonType.Neutral:
 					Vector2i? closestChunkPosition = FindClosestRentableChunkPos();
-					TeleportService.TeleportToNearestRentableChunk(closestChunkPosition, showSpinner: true, wantToRentChunk: true);
+					TeleportService.TeleportToNearestRentableChunk(closestChunkPosition, needsModifiableChunk: true);
 					break;
 				default:
 					throw new ArgumentOutOfRangeException();
@@ -417,7 +417,7 @@ namespace Planet.Controller.Game
 					SetControlsState(true);
 					break;
 				case WindowButtonType.Neutral:
-					TeleportService.TeleportToNearestRentableChunk(null, showSpinner: true, wantToRentChunk: false);
+					TeleportService.TeleportToNearestRentableChunk(null, needsModifiableChunk: false);
 					break;
 				case WindowButtonType.Negative:
 					SetControlsState(true);
@@ -465,7 +465,7 @@ namespace Planet.Controller.Game
 				return;
 			}
 			IChunk currentChunk = Map.GetChunk(currentChunkPosition);
-			if (currentChunk.RentStatus == ChunkRentStatus.None || currentChunk.RentStatus == ChunkRentStatus.RentedByCurrentPlayer)
+			if (currentChunk.RentStatus == ChunkRentStatus.AvailableForRent || currentChunk.RentStatus == ChunkRentStatus.RentedByCurrentPlayer)
 			{
 				DirectionArrowController.Close(false);
 				_hudController.ShowNotification(ProtocolSettings.IsMapRentable
@@ -565,7 +565,7 @@ namespace Planet.Controller.Game
 					{
 						continue;
 					}
-					if (chunk.RentStatus != ChunkRentStatus.None && chunk.RentStatus != ChunkRentStatus.RentedByCurrentPlayer)
+					if (chunk.RentStatus != ChunkRentStatus.AvailableForRent && chunk.RentStatus != ChunkRentStatus.RentedByCurrentPlayer)
 					{
 						continue;
 					}

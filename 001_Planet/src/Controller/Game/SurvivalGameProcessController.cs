@@ -670,6 +670,7 @@ namespace Planet.Controller.Game
 
         private void ProcessEventServiceOnWeatherUpdated(pWeatherState weatherState)
         {
+            EnvironmentController.ToggleWeatherState(weatherState);
         }
 
         private void ProcessEventServiceOnExplosion(pExplosionEvent explosionEvent)

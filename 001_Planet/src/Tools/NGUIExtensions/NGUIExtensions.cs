@@ -1,4 +1,3 @@
-using Planet.Ads;
 using UnityEngine;
 
 namespace Planet.Tools.NGUIExtensions
@@ -7,7 +6,7 @@ namespace Planet.Tools.NGUIExtensions
     /// Helpers the views call on the kit's widgets: anchoring in one call, reading anchors back,
     /// moving a widget out of a banner's way, and sizes and positions.
     /// </summary>
-    public static class NGUIExtensions
+    public static partial class NGUIExtensions
     {
         /// <summary>
         /// Which point of the target each side of a widget follows: the named corner or edge.
@@ -153,49 +152,6 @@ namespace Planet.Tools.NGUIExtensions
                 BottomAbsolute = rect.bottomAnchor.absolute,
                 TopAbsolute = rect.topAnchor.absolute
             };
-        }
-
-        /// <summary>
-        /// Moves the widget from its original anchors away from a banner on the given side by
-        /// offset pixels. With allowStretch only the edge facing the banner moves (the widget
-        /// shrinks); without it both edges move.
-        /// </summary>
-        public static void SetVerticalOffset(this UIRect rect, AnchorAdvanced originalAnchors, int offset,
-            bool allowStretch = true, AdsManager.OffsetDirection offsetDirection = AdsManager.OffsetDirection.Top)
-        {
-            var anchor = new AnchorAdvanced(originalAnchors);
-            switch (offsetDirection)
-            {
-                case AdsManager.OffsetDirection.Top:
-                    anchor.TopAbsolute -= offset;
-                    if (!allowStretch)
-                    {
-                        anchor.BottomAbsolute -= offset;
-                    }
-                    break;
-                case AdsManager.OffsetDirection.Bottom:
-                    anchor.BottomAbsolute += offset;
-                    if (!allowStretch)
-                    {
-                        anchor.TopAbsolute += offset;
-                    }
-                    break;
-            }
-
-            // Sides without a target keep whatever the widget has now.
-            if (anchor.Left == null)
-            {
-                anchor.Left = rect.leftAnchor.target;
-                anchor.LeftRelative = rect.leftAnchor.relative;
-                anchor.LeftAbsolute = rect.leftAnchor.absolute;
-            }
-            if (anchor.Right == null)
-            {
-                anchor.Right = rect.rightAnchor.target;
-                anchor.RightRelative = rect.rightAnchor.relative;
-                anchor.RightAbsolute = rect.rightAnchor.absolute;
-            }
-            rect.SetAnchorAdvanced(anchor);
         }
 
         /// <summary>

@@ -127,10 +127,10 @@ namespace Planet.View.Entity
             // Maps each armour slot to every piece it shows: a chestplate also drives both
             // shoulders, boots and leggings drive a left and right part.
             var dictionary = new Dictionary<ArmorType, ArmorModel[]>();
-            dictionary.Add(ArmorType.BOOTS, new[] {LBoot, RBoot});
-            dictionary.Add(ArmorType.HELMET, new[] {Helmet});
-            dictionary.Add(ArmorType.CHESTPLATE, new[] {ChestPlate, LArm, RArm});
-            dictionary.Add(ArmorType.LEGGINGS, new[] {LLeggings, RLeggings});
+            dictionary.Add(ArmorType.Boots, new[] {LBoot, RBoot});
+            dictionary.Add(ArmorType.Helmet, new[] {Helmet});
+            dictionary.Add(ArmorType.ChestPlate, new[] {ChestPlate, LArm, RArm});
+            dictionary.Add(ArmorType.Leggins, new[] {LLeggings, RLeggings});
             ArmorModels = dictionary;
         }
 

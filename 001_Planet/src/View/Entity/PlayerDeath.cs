@@ -169,7 +169,7 @@ namespace Planet.View.Entity
                 {
                     PutOnPumpkin(enable);
                 }
-                else if (armorType == ArmorType.HELMET)
+                else if (armorType == ArmorType.Helmet)
                 {
                     PutOnPumpkin(false);
                 }
@@ -180,7 +180,7 @@ namespace Planet.View.Entity
             {
                 armorType = armorData.Type;
                 // A real helmet hides the pumpkin so both never show at once.
-                if (armorType == ArmorType.HELMET)
+                if (armorType == ArmorType.Helmet)
                 {
                     PutOnPumpkin(false);
                 }

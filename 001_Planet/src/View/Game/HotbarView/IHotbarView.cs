@@ -1,6 +1,5 @@
 using Planet.Model.Inventory;
 using Planet.Tools.NGUIExtensions;
-using Planet.View.Game.Shared.Icon;
 using Planet.View.Shared.ToolButton;
 using System;
 using UnityEngine;

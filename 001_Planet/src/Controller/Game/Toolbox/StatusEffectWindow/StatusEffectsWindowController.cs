@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Planet.Controller.Game.Toolbox.CraftWindow;
 using Planet.Controller.Shared.AdsTools;
 using Planet.Game.Toolbox.InventoryWindowView;
-using Planet.Model.Map.Actor;
 using Planet.Model.StatusEffects;
 using Planet.View;
 using UnityEngine;

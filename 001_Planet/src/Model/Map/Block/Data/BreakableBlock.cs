@@ -29,7 +29,7 @@ namespace Planet.Model.Map.Block.Data
 		/// <summary>
 		/// Ice lets light through partly. Its light opacity of 3 is less than that of a full block.
 		/// </summary>
-		public IceBlock(byte id) : base(id, Material.BlockMaterial.Ice)
+		public IceBlock(byte id) : base(id, Model.Map.Block.Material.BlockMaterial.Ice)
 		{
 			LightOpacity = 3;
 		}

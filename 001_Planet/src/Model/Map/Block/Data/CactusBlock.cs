@@ -19,7 +19,7 @@ namespace Planet.Model.Map.Block.Data
 		private Rect _textureSide;
 		private Rect _textureTop;
 
-		public CactusBlock(byte id) : base(id, Material.BlockMaterial.Cactus)
+		public CactusBlock(byte id) : base(id, Model.Map.Block.Material.BlockMaterial.Cactus)
 		{
 		}
 

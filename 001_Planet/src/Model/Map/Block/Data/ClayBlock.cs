@@ -5,7 +5,7 @@ namespace Planet.Model.Map.Block.Data
 	/// </summary>
 	public class ClayBlock : Block
 	{
-		public ClayBlock(byte id) : base(id, Material.BlockMaterial.Clay)
+		public ClayBlock(byte id) : base(id, Model.Map.Block.Material.BlockMaterial.Clay)
 		{
 		}
 	}

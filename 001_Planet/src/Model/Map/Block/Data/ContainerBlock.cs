@@ -33,7 +33,7 @@ namespace Planet.Model.Map.Block.Data
             byte metaData = 0)
         {
             face = TransformFace(face, dir);
-            return face == CubeFace.FrontZ ? _textureFront : face == CubeFace.Top ? _textureTop : _textureSide;
+            return face == CubeFace.Front ? _textureFront : face == CubeFace.Top ? _textureTop : _textureSide;
         }
     }
 }

@@ -22,7 +22,7 @@ public class HayBaleBlock : Block
     public override void InitBuilder(IBlockBuilderFactory blockBuilderFactory)
     {
         BlockBuilder = blockBuilderFactory.CreateHayBaleBlockBuilder();
-        Vertices = BlockBuilder.Bounds2Vertices(DefaultSize);
+        Vertices = Builder.BlockBuilder.Bounds2Vertices(DefaultSize);
     }
 
     public override Rect GetFace(CubeFace face, CardinalDirections dir = CardinalDirections.North, byte metaData = 0)

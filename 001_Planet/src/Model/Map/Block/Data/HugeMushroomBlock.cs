@@ -97,7 +97,7 @@ public class HugeMushroomBlock : Block
     public override void RegisterTexture(IAtlasResources atlasResources)
     {
         // Only the brown block id gets the brown cap; any other id gets the red one.
-        _textureHugeMushroomCap = Id == (byte) Model.Block.BrownMushroomBlock
+        _textureHugeMushroomCap = Id == (byte) BlockIdEnum.HugeBrownMushroom
                                       ? atlasResources.GetBlockTextureRect("mushroom_block_brown")
                                       : atlasResources.GetBlockTextureRect("mushroom_block_red");
         _textureStemHugeMushroom = atlasResources.GetBlockTextureRect("mushroom_block_stem");
@@ -112,7 +112,7 @@ public class HugeMushroomBlock : Block
     public override string GetName(byte metaData = 0)
     {
         // The name depends only on Id, so every metadata value shares one name.
-        return Id == (byte) Model.Block.BrownMushroomBlock
+        return Id == (byte) BlockIdEnum.HugeBrownMushroom
                    ? _nameBrownHugeMushroom : _nameRedHugeMushroom;
     }
 

@@ -28,7 +28,7 @@ public class LilyPadBlock : AsymmetricBlock
     public override void InitBuilder(IBlockBuilderFactory blockBuilderFactory)
     {
         BlockBuilder = blockBuilderFactory.CreateAsymmetricBuilder();
-        Vertices = BlockBuilder.Bounds2Vertices(_size);
+        Vertices = Builder.BlockBuilder.Bounds2Vertices(_size);
     }
 
     public override Vector3 BaseBuildToolOffset { get { return Vector3.zero; } }
@@ -67,7 +67,7 @@ public class LilyPadBlock : AsymmetricBlock
         // The pad goes into the cell above the water block that was clicked.
         var identifyPosition = hitPosition + (Vector3i)side + Vector3i.Up;
         var floorBlock = map.GetBlockData(hitPosition + (Vector3i)side);
-        bool isWater = floorBlock.Id == (byte)Model.Block.WaterBlock || floorBlock.Id == (byte)Model.Block.FlowWaterBlock;
+        bool isWater = floorBlock.Id == (byte)BlockIdEnum.Water || floorBlock.Id == (byte)BlockIdEnum.DynamicWater;
         // Needs metadata 0 (the water's level) and air above it.
         bool isFree = floorBlock.Metadata == 0 && ReferenceEquals(map.GetBlockMaterial(identifyPosition.X, identifyPosition.Y, identifyPosition.Z), BlockMaterial.Air);
         return isWater && isFree && base.CanBePlaced(map, side, identifyPosition);

@@ -35,7 +35,7 @@ public class LogBlock : Block
     public override void InitBuilder(IBlockBuilderFactory blockBuilderFactory)
     {
         BlockBuilder = blockBuilderFactory.CreateLogBlockBuilder();
-        Vertices = BlockBuilder.Bounds2Vertices(DefaultSize);
+        Vertices = Builder.BlockBuilder.Bounds2Vertices(DefaultSize);
     }
 
     public override Rect GetFace(CubeFace face, CardinalDirections dir = CardinalDirections.North, byte metaData = 0)

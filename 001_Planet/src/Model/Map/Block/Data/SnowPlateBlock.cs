@@ -122,10 +122,10 @@ namespace Planet.Model.Map.Block.Data
                 }
                 
                 // A neighbour with the non-build id never exposes a face.
-                if (neighborBlockData.Id == BlocksList.NonBuildBlockIndex)
+                if (neighborBlockData.Id == (byte)BlockIdEnum.Stub)
                     continue;
                 
-                if (neighborBlockData.Id == (int)BlockTypes.Air ||
+                if (neighborBlockData.Id == (int)BlockIdEnum.Air ||
                     (neighborBlockData.IsTransparentTexture && neighborBlockData.Id != blockData.Id) ||
                     (i == 4 && blockData.Metadata != 7) ||
                     (neighborBlockData.Id == Id && neighborBlockData.Metadata < blockData.Metadata))

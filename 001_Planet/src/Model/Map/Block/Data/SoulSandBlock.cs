@@ -7,7 +7,7 @@ namespace Planet.Model.Map.Block.Data
         /// <summary>
         /// Uses the plain cube behaviour of the base block, with sand material.
         /// </summary>
-        public SoulSandBlock(byte id) : base(id, Material.BlockMaterial.Sand)
+        public SoulSandBlock(byte id) : base(id, Model.Map.Block.Material.BlockMaterial.Sand)
         {
         }
     }

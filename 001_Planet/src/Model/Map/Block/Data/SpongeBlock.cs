@@ -21,7 +21,7 @@ namespace Planet.Model.Map.Block.Data
         /// </summary>
         public static string[] SpongeNames = new string[SpongeTypes.Length];
 
-        public SpongeBlock(byte id) : base(id, Material.BlockMaterial.Sponge)
+        public SpongeBlock(byte id) : base(id, Model.Map.Block.Material.BlockMaterial.Sponge)
         {
         }
         

@@ -20,7 +20,7 @@ namespace Planet.Model.Map.Block.Data
             LangResources.Blocks.StainedClayRed, LangResources.Blocks.StainedClayBlack
         };
 
-        public StainedClayBlock(byte id) : base(id, Material.BlockMaterial.Rock)
+        public StainedClayBlock(byte id) : base(id, Model.Map.Block.Material.BlockMaterial.Rock)
         {
             // The base class reads these keys for names and textures.
             BlockKeys = ClayTypes;

@@ -12,7 +12,7 @@ namespace Planet.Model.Map.Block.Data
         private Rect _textureScaleX;
         private Rect _textureScaleXY;
 
-        public StairsBlock(byte id) : base(id, Material.BlockMaterial.Stairs)
+        public StairsBlock(byte id) : base(id, Model.Map.Block.Material.BlockMaterial.Stairs)
         {
             IsCube = false;
             // Marked transparent and non-cube so neighbours keep drawing the faces it only partly
@@ -295,17 +295,17 @@ namespace Planet.Model.Map.Block.Data
                 }
                 var block = map.GetBlock(data2.Id);
                 
-                if (data2.Id == BlocksList.NonBuildBlockIndex) // 255
+                if (data2.Id == (byte)BlockIdEnum.Stub) // 255
                 {
                     result |= 128;
                     continue;
                 }
-                if (data2.Id == (int)BlockTypes.Air || data2.IsTransparent && data2.Id != blockData.Id) flag1 = true;
+                if (data2.Id == (int)BlockIdEnum.Air || data2.IsTransparent && data2.Id != blockData.Id) flag1 = true;
                 // Parts above the slab never draw the face that points toward the slab side.
                 if ((part > 0) && (i == 5 - upsideDown)) continue;
                 // flag1 means the neighbour is air, or a different transparent block. When neither
                 // holds and the neighbour is not a stair, hidden faces are culled per part.
-                if (!flag1 && block.Material != Material.BlockMaterial.Stairs)
+                if (!flag1 && block.Material != Model.Map.Block.Material.BlockMaterial.Stairs)
                 {
                     if (part == 0 && i != 4 && i != 5) continue; //осн лестница если не нижн не верхн грань
                     if (part == 0 && i == 5 - upsideDown) continue; //осн лестница если низ
@@ -373,7 +373,7 @@ namespace Planet.Model.Map.Block.Data
         public int CheckNeighborBlock(IMap map, Vector3i selfPosition, Vector3i otherPosition)
         {
             var block = map.GetBlock(otherPosition.X, otherPosition.Y, otherPosition.Z);
-            if (block != null && block.Material == Material.BlockMaterial.Stairs)
+            if (block != null && block.Material == Model.Map.Block.Material.BlockMaterial.Stairs)
             {
                 var neightborData = map.GetBlockData(otherPosition.X, otherPosition.Y, otherPosition.Z);
                 CardinalDirections neightborDirection = GetDirection(neightborData.Data);

@@ -34,7 +34,7 @@ namespace Planet.Model.Map.Block.Data
         /// </summary>
         public static string[] StoneNames = new string[StoneTypes.Length];
 
-        public StoneBlock(byte id) : base(id, Material.BlockMaterial.Rock)
+        public StoneBlock(byte id) : base(id, Model.Map.Block.Material.BlockMaterial.Rock)
         {
         }
         

@@ -31,7 +31,7 @@ namespace Planet.Model.Map.Block.Data
 
         private readonly Rect[] _textures = new Rect[4];
 
-        public StoneBrickBlock(byte id) : base(id, Material.BlockMaterial.Rock)
+        public StoneBrickBlock(byte id) : base(id, Model.Map.Block.Material.BlockMaterial.Rock)
         {
         }
 

@@ -4,7 +4,6 @@ using Planet.Model.Atlas;
 using Planet.Model.Map.Block;
 using Planet.Model.Map.Block.Builder;
 using Planet.Model.Map.Item;
-using Planet.Service.Entity;
 using Planet.Service.Map;
 using Planet.Tools.Map;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using Planet.Model.Inventory;
-using Planet.View.Shared.Icon;
 using Planet.Enums;
 using Planet.View.Shared.ToolButton;
 using System;
