@@ -11,8 +11,9 @@ namespace Planet.Model.Map
 {
     /// <summary>
     /// A 16 x SIZE_Y x 16 column of blocks. Blocks are stored flat with Z fastest, then Y, then X:
-    /// index = z + (y &lt;&lt; 4) + (x &lt;&lt; SIZE_YZ_BITS). A chunk without content (a stub, or one
-    /// not yet initialized) answers every cell with the stub block.
+    /// index = z + (y &lt;&lt; 4) + (x &lt;&lt; SIZE_YZ_BITS). A chunk not yet initialized answers every
+    /// cell with the stub block. The stub chunk keeps stub blocks of its own, so light written into
+    /// it stays written, as light spreading over the map's edge needs.
     /// </summary>
     public class Chunk : IChunk
     {
@@ -37,6 +38,7 @@ namespace Planet.Model.Map
         private readonly object[] _syncObjects;
         private IChunkContent _content;
         private BlockData[] _blocks;
+        private BlockData[] _stubBlocks;
 
         public Chunk(Vector2i position)
         {
@@ -236,7 +238,7 @@ namespace Planet.Model.Map
 
         public BlockData GetBlockData(int x, int y, int z)
         {
-            BlockData[] blocks = _blocks;
+            BlockData[] blocks = _blocks ?? StubBlocks();
             if (blocks == null || y < 0)
             {
                 return BlockDataFactory.StubBlockData;
@@ -310,7 +312,7 @@ namespace Planet.Model.Map
 
         public void SetBlockLite(BlockData blockData, int x, int y, int z)
         {
-            BlockData[] blocks = _blocks;
+            BlockData[] blocks = _blocks ?? StubBlocks();
             if (blocks == null || y < 0 || y >= SIZE_Y)
             {
                 return;
@@ -471,6 +473,31 @@ namespace Planet.Model.Map
                 Chunklets[i].EmptyBlocksCount = empty;
                 Chunklets[i].SolidBlocksCount = solid;
             }
+        }
+
+        /// <summary>
+        /// The stub chunk's own cells, all stub blocks, made again when the world height changes;
+        /// null for any other chunk.
+        /// </summary>
+        private BlockData[] StubBlocks()
+        {
+            if (!IsStub)
+            {
+                return null;
+            }
+
+            if (_stubBlocks == null || _stubBlocks.Length != BLOCKS_COUNT)
+            {
+                var blocks = new BlockData[BLOCKS_COUNT];
+                for (int i = 0; i < blocks.Length; i++)
+                {
+                    blocks[i] = BlockDataFactory.StubBlockData;
+                }
+
+                _stubBlocks = blocks;
+            }
+
+            return _stubBlocks;
         }
 
         private static short[][] StubHeightMap()

@@ -427,7 +427,6 @@ namespace Planet.Controller.Shared.Options
             switch (actionError)
             {
                 case ActionError.DUPLICATE_NICKNAME:
-                case ActionError.PAEAlreadyInUse:
                     WindowsService.MessageWindowController.ShowNicknameAlreadyInUseErrorMessage();
                     break;
                 case ActionError.BAD_WORD:
