@@ -1,9 +1,9 @@
 using System;
 
-namespace Planet
+namespace UnityEngine
 {
     /// <summary>
-    /// Math helpers used across the client in place of the engine's Mathf, with integer
+    /// The client's own math helpers beside the engine's Mathf, with integer
     /// overloads where callers pass integers.
     /// </summary>
     public static class MathU

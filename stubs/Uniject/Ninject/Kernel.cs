@@ -116,7 +116,7 @@ namespace Ninject
             made = new Binding(service);
             if (open != null)
             {
-                made.Method = open.Method; made.Singleton = open.Singleton; made.IsConstant = open.IsConstant; made.Constant = open.Constant; made.Name = open.Name;
+                made.Method = open.Method; made.Singleton = open.Singleton; made.Scope = open.Scope; made.IsConstant = open.IsConstant; made.Constant = open.Constant; made.Name = open.Name;
                 if (open.Implementation != null)
                     made.Implementation = open.Implementation.IsGenericTypeDefinition ? open.Implementation.MakeGenericType(service.GetGenericArguments()) : open.Implementation;
                 made.Parameters.AddRange(open.Parameters);
@@ -173,8 +173,11 @@ namespace Ninject
                     throw new ActivationException("Cyclical dependency on " + service.FullName + Chain(parent, target));
 
             var ctx = new Context(this, service, parent, target, (parameters ?? Enumerable.Empty<IParameter>()).Concat(binding.Parameters)) { Binding = binding };
+            object scope = binding.Scope?.Invoke(ctx);
+            if (scope != null && binding.ScopedInstances.TryGetValue(scope, out var scoped)) return scoped;
             object instance = binding.Method != null ? binding.Method(ctx) : Construct(binding.ImplementationOrSelf, ctx);
             if (binding.Singleton) { binding.Instance = instance; binding.HasInstance = true; }
+            if (scope != null) binding.ScopedInstances.AddOrUpdate(scope, instance);
             return instance;
         }
 

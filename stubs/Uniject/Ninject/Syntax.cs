@@ -37,6 +37,8 @@ namespace Ninject.Syntax
         IBindingOptionsSyntax<T> InSingletonScope();
         /// <summary>A new instance for every request (the default).</summary>
         IBindingOptionsSyntax<T> InTransientScope();
+        /// <summary>One instance per scope object that the callback returns (a new one once it returns another).</summary>
+        IBindingOptionsSyntax<T> InScope(Func<IContext, object> scope);
         IBindingOptionsSyntax<T> WithConstructorArgument(string name, object value);
         IBindingOptionsSyntax<T> WithConstructorArgument(string name, Func<IContext, object> valueCallback);
     }
@@ -50,6 +52,8 @@ namespace Ninject.Syntax
         public Func<IContext, object> Method;       // ...or call this...
         public bool IsConstant; public object Constant; // ...or hand out this
         public bool Singleton;
+        public Func<IContext, object> Scope;
+        public readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, object> ScopedInstances = new System.Runtime.CompilerServices.ConditionalWeakTable<object, object>();
         public string Name;                         // null: unnamed
         public readonly List<IParameter> Parameters = new List<IParameter>();
         public bool HasInstance; public object Instance;
@@ -89,7 +93,8 @@ namespace Ninject.Syntax
             return this;
         }
         public IBindingOptionsSyntax<T> InSingletonScope() { _b.Singleton = true; return this; }
-        public IBindingOptionsSyntax<T> InTransientScope() { _b.Singleton = _b.IsConstant; return this; }
+        public IBindingOptionsSyntax<T> InTransientScope() { _b.Singleton = _b.IsConstant; _b.Scope = null; return this; }
+        public IBindingOptionsSyntax<T> InScope(Func<IContext, object> scope) { _b.Singleton = false; _b.Scope = scope; return this; }
         public IBindingOptionsSyntax<T> WithConstructorArgument(string name, object value) { _b.Parameters.Add(new ConstructorArgument(name, value)); return this; }
         public IBindingOptionsSyntax<T> WithConstructorArgument(string name, Func<IContext, object> valueCallback) { _b.Parameters.Add(new ConstructorArgument(name, valueCallback)); return this; }
     }

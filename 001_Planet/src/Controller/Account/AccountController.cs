@@ -752,10 +752,6 @@ namespace Planet.Controller.Account
                     _windowsService.MessageWindowController.ShowBadWordErrorMessage();
                     _windowsService.MessageWindowController.Closed += ReturnToUsernameInputWindow;
                     break;
-                case protocol.ActionError.PAEAlreadyInUse:
-                    _windowsService.MessageWindowController.ShowNicknameAlreadyInUseErrorMessage();
-                    _windowsService.MessageWindowController.Closed += ReturnToUsernameInputWindow;
-                    break;
                 default:
                     _windowsService.DialogWindowController.ShowInternalServerErrorDialog();
                     _windowsService.DialogWindowController.Closed += DialogWindowControllerOnClosed;

@@ -247,7 +247,7 @@ namespace Planet.Controller.Game
             {
                 // Session or auth errors drop the connection, which starts the reconnect and
                 // restore flow.
-                case ActionError.INVALID_SESSION_SECRET:
+                case ActionError.BAD_CREDENTIALS:
                 case ActionError.USER_NOT_LOGGED_IN:
                     ConnectionService.Disconnect();
                     break;
@@ -1343,7 +1343,7 @@ namespace Planet.Controller.Game
             string messageKey = string.Empty;
             switch (actionError)
             {
-                case ActionError.BLOCK_LIMIT_ON_CHUNK_EXCEEDED:
+                case ActionError.PUT_BLOCK_FAILED:
                 case ActionError.BLOCK_DOESNT_EXIST:
                     messageKey = LangResources.ActionErrors.PutBlockFailed;
                     break;
@@ -1371,7 +1371,7 @@ namespace Planet.Controller.Game
                 case ActionError.INVALID_BASEMENT:
                     messageKey = LangResources.ActionErrors.IllegalBasement;
                     break;
-                case ActionError.BLOCK_REPLACEMENT:
+                case ActionError.INVALID_PLACEMENT:
                     messageKey = LangResources.ActionErrors.BlockReplacement;
                     break;
                 case ActionError.IMMUTABLE_BLOCK:
@@ -1719,7 +1719,7 @@ namespace Planet.Controller.Game
                     _hudController.Show(false);
                     _hudController.AddSystemMessage(LangResources.ActionErrors.InvalidTeleportPosition, SystemMessagesType.Warning, MessageSpriteType.None);
                     break;
-                case ActionError.TELEPORT_IN_FORBIDDEN_CHUNK:
+                case ActionError.FORBIDDEN_RENT_ZONE:
                     _hudController.Show(false);
                     // No message is needed for this error. Needed chunk can become allowed right after player teleports.
                     break;

@@ -720,17 +720,17 @@ namespace Planet.Controller.Game
                     WindowsService.MessageWindowController.ShowInventoryConstraintViolationMessage();
                     break;
 
-                case ActionError.IdleInUse:
-                case ActionError.IdleNotEnough:
+                case ActionError.ITEM_STACK_VALIDATION_FAILED:
+                case ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
                     break;
 
                 default:
                     WindowsService.MessageWindowController.ShowInternalServerOnMoveInventoryActionMessage();
                     break;
             }
-            // Every error except IdleNotEnough is reported, including IdleInUse, which shows no
-            // message.
-            if (actionError != ActionError.IdleNotEnough)
+            // Every error except NOT_ENOUGH_INVENTORY_ITEMS is reported, including
+            // ITEM_STACK_VALIDATION_FAILED, which shows no message.
+            if (actionError != ActionError.NOT_ENOUGH_INVENTORY_ITEMS)
                 ProblemReportSender.SendReportAProblem("MoveInventoryItemFailed: " + actionError);
         }
 
@@ -1671,7 +1671,7 @@ namespace Planet.Controller.Game
             }
 
             if (playerInfo.dig_speedSpecified)
-                PlayerController.BaseDigSpeed = playerInfo.dig_speed;
+                PlayerController.BaseDigSpeed = (float)playerInfo.dig_speed;
 
             if (playerInfo.absorptionSpecified)
             {
@@ -1680,13 +1680,13 @@ namespace Planet.Controller.Game
             }
 
             if (playerInfo.hit_speedSpecified)
-                PlayerController.HitSpeed = playerInfo.hit_speed;
+                PlayerController.HitSpeed = (float)playerInfo.hit_speed;
 
             if (playerInfo.movement_speedSpecified)
-                PlayerController.MovementSpeed = playerInfo.movement_speed;
+                PlayerController.MovementSpeed = (float)playerInfo.movement_speed;
 
             if (playerInfo.jump_velocitySpecified)
-                PlayerController.JumpVelocity = playerInfo.jump_velocity;
+                PlayerController.JumpVelocity = (float)playerInfo.jump_velocity;
 
             if (playerInfo.armor_pointsSpecified)
             {

@@ -38,7 +38,6 @@ using Planet.Model.DamageSource;
 using Planet.Model.Entity.TileEntity;
 using Planet.Model.Options;
 using Planet.Service.CrashWatcher;
-using Planet.Service.Map.Flowing;
 using Planet.Service.ModalWindowsService;
 using Uniject;
 using Uniject.Interface;

@@ -396,7 +396,7 @@ namespace Planet.Service.EntityPool
                 }
 
                 var rotation = new Vector3(0, pMapPosition.yaw * 1.4055399f);
-                enemyView.Enemy.IsSneaking = movementType == pMovementType.SNEAK;
+                enemyView.Enemy.IsSneaking = movementType == pMovementType.SNEAKING;
                 // Moves snap instantly while rendering is off, so avatars are in place when
                 // rendering resumes.
                 enemyView.MoveTo(position, rotation, isInstant || !EntityRenderersEnabled);

@@ -472,7 +472,7 @@ namespace Planet.Service.Friendship
 
                     break;
 
-                case pMessage.Type.FRIEND_TELEPORT:
+                case pMessage.Type.TELEPORT_ACTION:
 
                     action = FriendshipAction.Teleport;
 

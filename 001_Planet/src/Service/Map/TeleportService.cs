@@ -138,7 +138,7 @@ namespace Planet.Service.Map
 				StartTeleport();
 				// Queued on the main thread rather than called inline, so the failure arrives
 				// after StartTeleport has set up its state and after this method returns.
-				_threadController.AddTask(() => ProcessEventServiceOnTeleportFailed(ActionError._INVITATION_LIMIT_REACHED), Priority.MainThread);
+				_threadController.AddTask(() => ProcessEventServiceOnTeleportFailed(ActionError.TOO_MANY_REQUESTS), Priority.MainThread);
 			}
 			else
 			{
@@ -157,7 +157,7 @@ namespace Planet.Service.Map
 				ProblemReportSender.ReportAProblem("Try to teleport to chunk");
 
 				StartTeleport();
-				_threadController.AddTask(() => ProcessEventServiceOnTeleportFailed(ActionError._INVITATION_LIMIT_REACHED), Priority.MainThread);
+				_threadController.AddTask(() => ProcessEventServiceOnTeleportFailed(ActionError.TOO_MANY_REQUESTS), Priority.MainThread);
 			}
 			else
 			{
@@ -186,7 +186,7 @@ namespace Planet.Service.Map
 				ProblemReportSender.ReportAProblem("Try to teleport to spawn");
 
 				StartTeleport();
-				_threadController.AddTask(() => ProcessEventServiceOnTeleportFailed(ActionError._INVITATION_LIMIT_REACHED), Priority.MainThread);
+				_threadController.AddTask(() => ProcessEventServiceOnTeleportFailed(ActionError.TOO_MANY_REQUESTS), Priority.MainThread);
 			}
 			else
 			{

@@ -239,7 +239,7 @@ namespace Planet.Service.Network
         /// <summary>
         /// Shared first step for every failed-action event: log the failure, raise ActionFailed
         /// with the error and the message type, and maybe send a problem report. The return value
-        /// tells the caller whether to stop. True means the error is one of three session-level
+        /// tells the caller whether to stop. True means the error is one of two session-level
         /// errors that the specific failure event must not see.
         /// </summary>
         public bool ProcessActionFailedEvent(int actionType, ActionError error, bool sendProblemReport = false)
@@ -249,7 +249,7 @@ namespace Planet.Service.Network
             SLogger.LogError($"ActionFailedEvent: [error: {error}, actionType: {(pMessage.Type) actionType}]");
 
             // Handlers of ActionFailed run before the specific failure event, and also for the
-            // three errors that end processing early.
+            // two errors that end processing early.
             if (ActionFailed != null)
             {
                 ActionFailed(error, (pMessage.Type) actionType);
@@ -264,10 +264,10 @@ namespace Planet.Service.Network
                 ProblemReportSender.SendReportAProblem($"{(pMessage.Type) actionType}: [error: {error}]");
             }
 
-            // session_expired, action_duplicate and cannot_grant_bonus always produce exactly one
+            // BAD_CREDENTIALS and DUPLICATE_TRANSACTION always produce exactly one
             // report per call. It is sent here when the caller did not request one. When the
             // caller did request one, it was sent above, unless SkipAction filtered it.
-            if (error == ActionError.session_expired || error == ActionError.action_duplicate || error == ActionError.cannot_grant_bonus)
+            if (error == ActionError.BAD_CREDENTIALS || error == ActionError.DUPLICATE_TRANSACTION)
             {
                 if (!sendProblemReport)
                 {
@@ -275,7 +275,7 @@ namespace Planet.Service.Network
                 }
                 
                 // True makes the per-event handlers return before raising their own failure event.
-                // For these three errors, subscribers see only ActionFailed.
+                // For these two errors, subscribers see only ActionFailed.
                 return true;
             }
 
@@ -448,7 +448,7 @@ namespace Planet.Service.Network
 
         /// <summary>
         /// Unlike the other failure handlers, the result of the common step is ignored. The
-        /// hand-action report below is therefore sent even for the three errors that already
+        /// hand-action report below is therefore sent even for the two errors that already
         /// produced a report there. No specific failure event exists for hand actions.
         /// </summary>
         public void ProcessHandActionFailedEvent(HandActionFailedEvent protoEvent)
@@ -457,8 +457,8 @@ namespace Planet.Service.Network
 
             ProcessActionFailedEvent((int)protoEvent.Message.type, errorCode);
             
-            // wrong_weapon is the only hand-action error that does not produce a report.
-            if (errorCode == ActionError.wrong_weapon)
+            // INVALID_HAND_ITEM_CHANGE is the only hand-action error that does not produce a report.
+            if (errorCode == ActionError.INVALID_HAND_ITEM_CHANGE)
             {
                 return;
             }
@@ -795,7 +795,7 @@ namespace Planet.Service.Network
         }
 
         /// <summary>
-        /// session_expired is kept out of the common failure step entirely. It is not logged,
+        /// BAD_CREDENTIALS is kept out of the common failure step entirely. It is not logged,
         /// ActionFailed is not raised and no report is sent. It goes straight to
         /// RestoreSessionFailed, which the common step would otherwise suppress.
         /// </summary>
@@ -804,8 +804,8 @@ namespace Planet.Service.Network
             var errorCode = protoEvent.Message.restore_user_session_failed_event.error_code;
 
             // Order matters. The error check short-circuits, so ProcessActionFailedEvent runs only
-            // for errors other than session_expired.
-            if (errorCode != ActionError.session_expired
+            // for errors other than BAD_CREDENTIALS.
+            if (errorCode != ActionError.BAD_CREDENTIALS
                 && ProcessActionFailedEvent((int) protoEvent.Message.type, errorCode))
             {
                 return;
@@ -954,7 +954,7 @@ namespace Planet.Service.Network
         }
 
         /// <summary>
-        /// The sub-message is read only after the common step, so the three session-level errors
+        /// The sub-message is read only after the common step, so the two session-level errors
         /// never reach OnPurchaseFailed.
         /// </summary>
         public void ProcessPurchaseFailedEvent(PurchaseFailedEvent protoEvent)

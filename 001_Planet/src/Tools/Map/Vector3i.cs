@@ -21,9 +21,9 @@ namespace Planet.Tools.Map
         public static readonly Vector3i Back = new Vector3i(0, 0, -1);
 
         /// <summary>
-        /// The six face neighbours: left, right, down, up, back, forward.
+        /// The six face neighbours in CubeFace order: front, back, right, left, top, bottom.
         /// </summary>
-        public static readonly Vector3i[] Directions = { Left, Right, Down, Up, Back, Forward };
+        public static readonly Vector3i[] Directions = { Forward, Back, Right, Left, Up, Down };
 
         public int X;
         public int Y;

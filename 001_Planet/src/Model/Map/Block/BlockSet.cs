@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Planet.Model.Atlas;
+using Planet.Enums;
 using Planet.Model.Map.Block.Builder;
+using Planet.Model.Map.Block.Material;
 using Planet.Service.Localization;
 using Planet.Tools;
 using Uniject.Interface;
@@ -67,6 +69,10 @@ namespace Planet.Model.Map.Block
                 _blocks[block.Id] = block;
             }
 
+            Block stub = CreateStubBlock();
+            stub.RegisterTexture(atlasResources);
+            _blocks[stub.Id] = stub;
+
             if (_localizationService != null)
             {
                 _localizationService.LocalizationChanged += LocalizationServiceOnLocalizationChanged;
@@ -74,6 +80,20 @@ namespace Planet.Model.Map.Block
         }
 
         public IAtlasResources AtlasResources { get; private set; }
+
+        /// <summary>
+        /// The block of the cells of chunks that have not loaded: solid and dark, so nothing is
+        /// put there, faces toward it are not drawn and light does not spread into it. It is never
+        /// built and gets no item.
+        /// </summary>
+        public static Block CreateStubBlock()
+        {
+            return new Block((byte)BlockIdEnum.Stub, BlockMaterial.Rock)
+                .SetBlockUnbreakable()
+                .SetDontAddToPalette()
+                .SetKeyName("Stub")
+                .SetTextureName("missing_block");
+        }
 
         public int BlocksCount
         {

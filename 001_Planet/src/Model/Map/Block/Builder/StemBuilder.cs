@@ -5,6 +5,7 @@ using Planet.Model.Options;
 using Planet.Service.Environment;
 using Planet.Service.Map;
 using Planet.Tools;
+using Planet.Tools.AdditionalExtensions;
 using Planet.Tools.Map;
 using System.Collections.Generic;
 using UnityEngine;
