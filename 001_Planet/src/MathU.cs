@@ -48,6 +48,11 @@ namespace UnityEngine
             return value < min ? min : value > max ? max : value;
         }
 
+        public static float Clamp01(float value)
+        {
+            return value < 0f ? 0f : value > 1f ? 1f : value;
+        }
+
         public static float Cos(float value)
         {
             return (float) Math.Cos(value);
@@ -97,6 +102,11 @@ namespace UnityEngine
         public static float Max(float a, float b)
         {
             return a > b ? a : b;
+        }
+
+        public static int Max(int a, int b, int c)
+        {
+            return Max(Max(a, b), c);
         }
 
         public static int Min(int a, int b)

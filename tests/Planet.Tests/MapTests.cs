@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using GameServer;
 using Planet.Controller.Map;
 using Planet.Enums;
+using Planet.Extensions.Map;
 using Planet.Model.Atlas;
 using Planet.Model.Map;
 using Planet.Model.Map.Block;
@@ -150,6 +151,17 @@ namespace Planet.Tests
             Assert.True(_map.GetBlockData(position).IsEmpty);
             Assert.Equal(8, _chunk.HeightMap[5][5]);
             Assert.Equal(15, _map.GetSavedLight(LightType.Sky, 5, 8, 5));
+        }
+
+        [Fact]
+        public void WorldPositionSplitsIntoChunkAndPlaceInsideIt()
+        {
+            // Below zero a position lies in chunk -1, counted from that chunk's low corner.
+            var position = new Vector3i(17, 5, -1);
+
+            Assert.Equal(new Vector2i(1, -1), position.ToChunkPosition());
+            Assert.Equal(new Vector3i(1, 5, 15), position.ToLocalPosition());
+            Assert.Equal(position, Chunk.ToWorldPosition(position.ToChunkPosition(), position.ToLocalPosition()));
         }
 
         /// <summary>

@@ -113,8 +113,8 @@ namespace Planet.Controller.Entity
             _player.Enabled = false;
 
             var defPmode = _options.EnableThirdPersonCamera
-                ? PlayerViewMode.Third
-                : PlayerViewMode.First;
+                ? PlayerViewMode.ThirdPersonMode
+                : PlayerViewMode.FirstPersonMode;
 
             SetCameraMode(defPmode, true);
 
@@ -662,8 +662,8 @@ namespace Planet.Controller.Entity
 
 
             var defPmode = _options.EnableThirdPersonCamera
-                ? PlayerViewMode.Third
-                : PlayerViewMode.First;
+                ? PlayerViewMode.ThirdPersonMode
+                : PlayerViewMode.FirstPersonMode;
 
             // Switching camera mode may replace the view, and the new view copies the state set
             // above.

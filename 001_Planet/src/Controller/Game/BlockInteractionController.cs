@@ -8,6 +8,7 @@ using Planet.Controller.SFX;
 using Planet.Enums;
 using Planet.Enums.Thread;
 using Planet.Enums.View;
+using Planet.Extensions.Map;
 using Planet.Model.Map;
 using Planet.Model.Map.Block;
 using Planet.Model.Map.Item.Data;
@@ -195,7 +196,7 @@ namespace Planet.Controller.Game
             }
 
             _processActionService.HandAction(ActionType.HoldStart);
-            _playerController.DigStart();
+            _playerController.DigStart(false);
 
             OnDigStarted();
             // This is recorded after DigStarted fires, so handlers still see the previous dig
@@ -275,7 +276,7 @@ namespace Planet.Controller.Game
             // dropped.
             _threadController.AddTask(() =>
             {
-                _blockSfxController.DigStop();
+                _blockSfxController.DigStop(null);
                 _breakTime = 0;
                 _view.HideBlockHighlighting();
                 _playerController.DigStop();

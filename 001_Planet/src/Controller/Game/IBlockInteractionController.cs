@@ -62,6 +62,7 @@ namespace Planet.Controller.Game
   {
     Success,
     SpawnZone,
+    SpawnZoneWithBlock,
     Failed,
     RentedChunk,
     SuccessInMyChunk

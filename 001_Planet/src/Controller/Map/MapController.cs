@@ -14,7 +14,6 @@ using Planet.Controller.Entity;
 using Uniject.Interface;
 using Planet.Enums;
 using Planet.Enums.Thread;
-using Planet.Service.FeatureToggles;
 using protocol;
 using Planet.View.Game.SpawnZoneHighlighter;
 

@@ -31,7 +31,7 @@ namespace Planet.Model.DamageSource
 			_damageSourceTable.Add(protocol.pDamageType.FALL, new DamageSource("FALL"));
 			_damageSourceTable.Add(protocol.pDamageType.FIRE, new DamageSource("FIRE"));
 			_damageSourceTable.Add(protocol.pDamageType.HIT, new DamageSource("HIT"));
-			_damageSourceTable.Add(protocol.pDamageType.IN_WALL, new DamageSource("IN_WALL"));
+			_damageSourceTable.Add(protocol.pDamageType.WALLED, new DamageSource("IN_WALL"));
 			_damageSourceTable.Add(protocol.pDamageType.LAVA, new DamageSource("LAVA"));
 			_damageSourceTable.Add(protocol.pDamageType.POISONED, new DamageSource("POISONED"));
 			_damageSourceTable.Add(protocol.pDamageType.POTION, new DamageSource("POTION"));

@@ -110,15 +110,15 @@ namespace Planet.View.Entity
                     _sendingJumpMovement = false;
                 }
 
-                pMovementType?  currentMovementType = pMovementType.InAir;
+                pMovementType?  currentMovementType = pMovementType.NONE;
                 
                 if (_player.IsSneaking) 
                 {
-                    currentMovementType = pMovementType.Sneak;
+                    currentMovementType = pMovementType.SNEAKING;
                 }
                 else if (_player.IsInWater || _player.IsInLava)
                 {
-                    currentMovementType = pMovementType.InWater;
+                    currentMovementType = pMovementType.SWIMMING;
                 }
                 else if(_lastSentPosition.y + 0.05f < newPosition.y && !_player.IsOnLadderOrOnVines && !_sendingJumpMovement) 
                 {
@@ -127,11 +127,11 @@ namespace Planet.View.Entity
                     if (_player.GetBlockStandingOn().Id == 44 ||
                         _player.GetBlockStandingOn().Id == 126)
                     { 
-                        currentMovementType = pMovementType.OnGround;
+                        currentMovementType = pMovementType.WALKING;
                     }
                     else
                     {
-                        currentMovementType = pMovementType.Up;
+                        currentMovementType = pMovementType.JUMPING;
                         _sendingJumpMovement = true;
                     }
                 }
@@ -139,15 +139,15 @@ namespace Planet.View.Entity
                 {
                     if (_player.IsGrounded || _player.IsOnLadderOrOnVines)
                     {
-                        currentMovementType = pMovementType.OnGround;
+                        currentMovementType = pMovementType.WALKING;
                     }
                 }
 
-                // Any movement type other than InAir or Up ends the jump report, so the next rise
-                // can again be sent as Up.
-                if (currentMovementType != pMovementType.InAir || currentMovementType == null)
+                // Any movement type other than NONE or JUMPING ends the jump report, so the next rise
+                // can again be sent as JUMPING.
+                if (currentMovementType != pMovementType.NONE || currentMovementType == null)
                 {
-                    if (currentMovementType != pMovementType.Up || currentMovementType == null)
+                    if (currentMovementType != pMovementType.JUMPING || currentMovementType == null)
                     {
                         _sendingJumpMovement = false;
                     }

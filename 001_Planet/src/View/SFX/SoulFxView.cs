@@ -1,7 +1,6 @@
 using System;
 using DG.Tweening;
 using Planet.Controller;
-using Planet.Controller.Services;
 using Planet.Tools.Pool;
 using Planet.View.Entity;
 using Planet.View.Game.Shared;

@@ -1,7 +1,5 @@
 using Planet.Controller.Entity;
 using Planet.Controller.Shared;
-using Planet.Controller.Shared.Level;
-using Planet.Controller.Shared.WorldPortal;
 using Planet.Controller.Shared.Windows.DialogWindow;
 using Planet.Enums;
 using Planet.View.Background;

@@ -3,7 +3,6 @@ using Planet.Controller.Game.Survival;
 using Planet.View.Game.Survival;
 using UnityEngine;
 using Uniject.Interface;
-using Planet.Controller.Settings;
 
 namespace Planet.Controller.Game.Survival
 {

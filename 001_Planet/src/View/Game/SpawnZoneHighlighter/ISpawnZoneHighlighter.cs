@@ -1,6 +1,5 @@
 using Planet.Model.Map;
 using Planet.View.Game.Shared;
-using Planet.View.Shared.Icon;
 
 namespace Planet.View.Game.SpawnZoneHighlighter
 {

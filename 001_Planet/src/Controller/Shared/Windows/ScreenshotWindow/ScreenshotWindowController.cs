@@ -1,5 +1,4 @@
 using System;
-using Assets.Tools;
 using Planet.Controller.Shared.AdsTools;
 using Planet.Controller.Shared.Windows.InputWindow;
 using Planet.Enums.View;
