@@ -123,7 +123,7 @@ namespace Planet.Controller.MultipleInputWindow
 		{
 			// Only the positive button copies the three entries into the shared model; for other
 			// buttons the model keeps whatever it held before.
-			if (windowButtonType == WindowButtonType.PositiveButton)
+			if (windowButtonType == WindowButtonType.Positive)
 			{
 				_multipleInputWindowViewModel.Initialize(_view.FirstInput.value, _view.SecondInput.value, _view.ThirdInput.value, Errors.Ok);
 				Close(false);

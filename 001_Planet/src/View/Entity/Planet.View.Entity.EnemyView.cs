@@ -362,7 +362,7 @@ namespace Planet.View.Entity
 		{
 			// The friend state is read every update, so a friendship change recolours the tag
 			// without calling Init again.
-			if (Enemy.Info.FriendshipStatus == PlayerFriendshipStatus.Friend)
+			if (Enemy.Info.FriendshipStatus == FriendshipStatus.Approved)
 			{
 				_nickName.material = _playerNameFriendMaterial;
 				_nickName.color = Color.green;

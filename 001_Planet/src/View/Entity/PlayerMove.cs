@@ -261,7 +261,7 @@ namespace Planet.View.Entity
 
             if (_player.IsMoveDown && !_player.IsGravity && !_player.IsInLava && !_player.IsInWater)
             {
-                _player.Motion = new Vector3(_player.Motion.x, - _player.JumpVelocity * Player.MaxWalkSpeedMultiplier, _player.Motion.z);
+                _player.Motion = new Vector3(_player.Motion.x, - _player.JumpVelocity * Planet.Model.Entity.Player.MaxWalkSpeedMultiplier, _player.Motion.z);
             }
 
             MoveEntityWithHeading(_player.MoveStrafing, _player.MoveForward);
@@ -518,7 +518,7 @@ namespace Planet.View.Entity
         private void Jump()
         {
             _sendingJumpMovement = false;
-            _player.Motion = new Vector3(_player.Motion.x, _player.JumpVelocity * Player.MaxWalkSpeedMultiplier, _player.Motion.z);
+            _player.Motion = new Vector3(_player.Motion.x, _player.JumpVelocity * Planet.Model.Entity.Player.MaxWalkSpeedMultiplier, _player.Motion.z);
         }
 
         private void OnJumped()

@@ -252,7 +252,7 @@ namespace Planet.View.Friendship
         private void MessageInputOnChange()
         {
             // Enter inserts a newline into the input; seeing one there submits the message.
-            if (_messageInput.value.Contains(Environment.NewLine))
+            if (_messageInput.value.Contains(System.Environment.NewLine))
             {
                 _messageInput.SubmitInput();
             }
@@ -261,7 +261,7 @@ namespace Planet.View.Friendship
         private void MessageInputOnSubmit()
         {
             // Newlines are removed after trimming, so "hi\r\n" is sent as "hi".
-            _messageInput.value = _messageInput.value.Trim().Replace(Environment.NewLine, string.Empty);
+            _messageInput.value = _messageInput.value.Trim().Replace(System.Environment.NewLine, string.Empty);
             OnMessageInputSubmit(_messageInput.value);
         }
 

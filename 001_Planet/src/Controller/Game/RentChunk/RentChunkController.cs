@@ -168,7 +168,7 @@ namespace Planet.Controller.Game.RentChunk
             if (totalPrice > _account.Coins)
             {
                 _lackOfCoins = totalPrice - _account.Coins;
-                if (_storeService.CoinsStoreReady)
+                if (PlatformDependentConstants.StoreEnabled && _storeService.CoinsStoreReady)
                 {
                     _windowsService.DialogWindowController.Closed += InsufficientFundsDialogOnClosed;
                     _windowsService.DialogWindowController.ShowInsufficientFundsDialog(_lackOfCoins);

@@ -4,6 +4,7 @@ using Planet.Ads;
 using Planet.Enums.LangResources;
 using Planet.Enums.View;
 using Planet.Model.Options;
+using Planet.Tools;
 using Planet.Tools.NGUIExtensions;
 using Planet.View.Factory;
 using Planet.View.Shared.DropDown;
@@ -113,12 +114,12 @@ namespace Planet.View.MainMenu.MainMenuView
             foreach (var language in supportedLocalizations)
             {
                 var item = _languageItemFactory.Create();
-                item.Initialize(_languageDropDown.ItemsTransform, language, language.ToString());
+                item.Initialize(_languageDropDown.ItemsTransform, language, language.ToString(), language.ToCountryCode().Second);
                 items.Add(item);
             }
 
             _languageDropDown.Initialize(items, UIPopupList.Position.Above);
-            _languageDropDown.Update(current, null, current.ToString());
+            ShowLanguage(current);
         }
 
         /// <summary>
@@ -177,12 +178,20 @@ namespace Planet.View.MainMenu.MainMenuView
 
         private void LanguageDropDownOnClicked(SystemLanguage language)
         {
-            _languageDropDown.Update(language, null, language.ToString());
+            ShowLanguage(language);
             var handler = LocalizationChanged;
             if (handler != null)
             {
                 handler(language.ToString());
             }
+        }
+
+        /// <summary>
+        /// The drop-down's button shows the language with its country's flag.
+        /// </summary>
+        private void ShowLanguage(SystemLanguage language)
+        {
+            _languageDropDown.Update(language, language.ToCountryCode().Second, language.ToString());
         }
 
         private void OnButtonClicked(MainMenuButtonType buttonType)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Planet.Enums.View;
 using Planet.Tools;
 using Planet.Tools.Extensions;
 using Planet.View;
@@ -67,7 +68,7 @@ namespace Planet.Controller.Game.HUD.FilterChatWindow
             // Cleared before the result check, so closing any way other than success leaves the
             // selection empty.
             SelectedItems.Clear();
-            if (_view.Result == WindowResult.Succeeded)
+            if (_view.Result == WindowButtonType.Positive)
             {
                 foreach (var item in _dropDownItemFactory)
                 {

@@ -146,8 +146,9 @@ namespace Planet.Controller.Shared.Windows.ChatInputWindow
         /// <param name="message">The chat message</param>
         private void ViewOnClosed(WindowButtonType buttonType, string message, Color color)
         {
-            // The colour is saved even when the window is closed with the Close button.
-            if (buttonType == WindowButtonType.Close) Close();
+            // Positive closes the window here (Negative and Escape close it through the escape
+            // handling); the colour is saved whichever button closed it.
+            if (buttonType == WindowButtonType.Positive) Close();
             // The colour is persisted only when it changed, in the same "r;g;b" form that the
             // constructor parses.
             if(color != _lastColor)

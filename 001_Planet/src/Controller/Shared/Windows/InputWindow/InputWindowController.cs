@@ -107,9 +107,9 @@ IAdsToolsController adsToolsController)
 
         protected virtual void ViewOnClosed(WindowButtonType windowButtonType)
         {
-            // Only the Close button hides the modal here; other buttons still reach the listener
-            // below, and the typed text goes out with every button.
-            if (windowButtonType == WindowButtonType.Close)
+            // Only the Positive button hides the modal here (Negative and Escape close it through
+            // the escape handling); every button reaches the listener below with the typed text.
+            if (windowButtonType == WindowButtonType.Positive)
                 Close(false);
 
             _showAds = true;

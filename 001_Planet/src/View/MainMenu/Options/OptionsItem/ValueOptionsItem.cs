@@ -40,8 +40,8 @@ namespace Planet.View.MainMenu.Options.OptionsItem
 
 		public override void SetValue(object value)
 		{
-			// This checks the component's lowercase enabled, not the Enabled option state.
-			if (!enabled)
+			// This checks whether the item's object is active, not the Enabled option state.
+			if (!Obj.activeSelf)
 			{
 				return;
 			}
