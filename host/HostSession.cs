@@ -1,0 +1,146 @@
+// The host: builds the kernel with the client's composition root, points every server address
+// at the configured machine and turns typed commands into engine input.
+using System;
+using System.Linq;
+using System.Text;
+using Planet;
+using Planet.Enums;
+using Planet.Tools;
+using UnityEngine;
+
+namespace PlanetHost
+{
+    public class HostSession
+    {
+        public Planet.Application Application { get; private set; }
+
+        /// <summary>
+        /// Points the client at <paramref name="server"/> ("host:port", default 127.0.0.1:5055),
+        /// builds the kernel and starts the client.
+        /// </summary>
+        public static HostSession Start(string server)
+        {
+            var address = string.IsNullOrEmpty(server) ? "127.0.0.1:5055" : server;
+            int colon = address.LastIndexOf(':');
+            var host = address.Substring(0, colon);
+            int port = int.Parse(address.Substring(colon + 1));
+            foreach (GlobalGameType gameType in Enum.GetValues(typeof(GlobalGameType)))
+            {
+                Constants.SetServerAddress(new Couple<string, int>(host, port), gameType);
+            }
+
+            var kernel = UnityInjector.CreateKernel(new ApplicationModule());
+            var session = new HostSession { Application = kernel.Get<Planet.Application>() };
+            EngineLoop.Focus(true);
+            return session;
+        }
+
+        /// <summary>
+        /// Runs one typed command and returns what it prints.
+        /// </summary>
+        public string Execute(string line)
+        {
+            var parts = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length == 0)
+            {
+                return string.Empty;
+            }
+            switch (parts[0])
+            {
+                case "click":
+                    return Deliver(parts, go => UICamera.Click(go));
+                case "type":
+                    return Deliver(parts, go => UICamera.Type(go, parts.Length > 2 ? parts[2] : string.Empty));
+                case "key":
+                    KeyCode key;
+                    if (parts.Length < 2 || !Enum.TryParse(parts[1], true, out key))
+                    {
+                        return "unknown key\n";
+                    }
+                    EngineLoop.TapKey(key);
+                    return string.Empty;
+                case "frames":
+                    int count;
+                    EngineLoop.Frames(parts.Length > 1 && int.TryParse(parts[1], out count) ? count : 1);
+                    return string.Empty;
+                case "dump":
+                    return Dump();
+                case "quit":
+                    EngineLoop.Quit();
+                    return string.Empty;
+                default:
+                    return "commands: click <path>, type <path> <text>, key <KeyCode>, frames <n>, dump, quit\n";
+            }
+        }
+
+        private static string Deliver(string[] parts, Func<GameObject, bool> action)
+        {
+            var go = parts.Length > 1 ? Find(parts[1]) : null;
+            if (go == null)
+            {
+                return "no active object at that path\n";
+            }
+            return action(go) ? string.Empty : "the object takes no input\n";
+        }
+
+        /// <summary>
+        /// Finds an active object by its path from a root ("UI Root/Camera/MainMenu/Play").
+        /// </summary>
+        public static GameObject Find(string path)
+        {
+            var names = path.Split('/');
+            foreach (var root in EngineLoop.GetRootGameObjects())
+            {
+                if (root.activeInHierarchy && root.name == names[0])
+                {
+                    var t = names.Length == 1 ? root.transform : root.transform.Find(string.Join("/", names.Skip(1)));
+                    if (t != null && t.gameObject.activeInHierarchy)
+                    {
+                        return t.gameObject;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The active object tree that holds widgets, with label texts and sprite names.
+        /// </summary>
+        public static string Dump()
+        {
+            var text = new StringBuilder();
+            foreach (var root in EngineLoop.GetRootGameObjects())
+            {
+                if (root.activeInHierarchy && root.hideFlags == HideFlags.None)
+                {
+                    Dump(root.transform, 0, text);
+                }
+            }
+            return text.ToString();
+        }
+
+        private static void Dump(Transform t, int depth, StringBuilder text)
+        {
+            if (!t.gameObject.activeSelf || t.gameObject.GetComponentInChildren<UIWidget>() == null)
+            {
+                return;
+            }
+            text.Append(' ', depth * 2).Append(t.name);
+            var label = t.GetComponent<UILabel>();
+            if (label != null && label.enabled)
+            {
+                text.Append(" \"").Append(label.processedText).Append('"');
+            }
+            var sprite = t.GetComponent<UISprite>();
+            if (sprite != null && sprite.enabled && !string.IsNullOrEmpty(sprite.spriteName))
+            {
+                text.Append(" [").Append(sprite.spriteName).Append(']');
+            }
+            text.Append('\n');
+            for (int i = 0; i < t.childCount; i++)
+            {
+                Dump(t.GetChild(i), depth + 1, text);
+            }
+        }
+    }
+}
