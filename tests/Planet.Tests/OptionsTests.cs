@@ -58,7 +58,7 @@ namespace Planet.Tests
             PlayerPrefs.DeleteAll();
             try
             {
-                var optionsService = new OptionsService(Fake<IProcessActionService>(), Fake<IProcessEventService>());
+                var optionsService = new OptionsService(Fake<IProcessEventService>());
                 Assert.False(optionsService.Options.DisableNight);
                 var view = new OptionsViewStandIn();
                 var controller = new OptionsController(Fake<IViewStack>(), view, Fake<IWindowsService>(), optionsService,
@@ -76,7 +76,7 @@ namespace Planet.Tests
 
                 Restart();
 
-                var reloaded = new OptionsService(Fake<IProcessActionService>(), Fake<IProcessEventService>());
+                var reloaded = new OptionsService(Fake<IProcessEventService>());
                 Assert.True(reloaded.Options.DisableNight);
                 Assert.Equal(Options.MaxLookRadius, reloaded.Options.ChunkletLookRadius);
             }

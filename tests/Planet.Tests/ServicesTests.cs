@@ -191,7 +191,10 @@ namespace Planet.Tests
             processActionService.InitializeNetworkService(network);
             processActionService.SetGameState(GameState.MainMenu);
 
-            IOptionsService optionsService = new OptionsService(processActionService, processEventService);
+            var kernel = new Ninject.StandardKernel();
+            kernel.Bind<IProcessActionService>().ToConstant(processActionService);
+            UnityInjector.Kernel = kernel;
+            IOptionsService optionsService = new OptionsService(processEventService);
             IExchangeStoreItem chosen = skinService.GetSkinsBySkinPackId(defaultPack.Id).Single();
             Assert.Same(defaultPack, skinService.GetSkinPackBySkinId(chosen.Id));
 

@@ -49,6 +49,7 @@ namespace Ninject
         // Bindings made on first use: a closed service from an open generic binding (key: that binding), or a self-binding (key: null).
         readonly Dictionary<(Type, Binding), Binding> _implicit = new Dictionary<(Type, Binding), Binding>();
         readonly object _sync = new object();
+        readonly Stack<Binding> _activating = new Stack<Binding>();
 
         public StandardKernel(params INinjectModule[] modules)
         {
@@ -168,13 +169,21 @@ namespace Ninject
             if (binding.HasInstance) return binding.Instance;
             if (binding.IsConstant) return binding.Constant;
 
-            for (Context p = parent; p != null; p = p.Parent)
-                if (ReferenceEquals(p.Binding, binding))
-                    throw new ActivationException("Cyclical dependency on " + service.FullName + Chain(parent, target));
+            // Bindings being activated on this thread, across the nested Get calls that ToMethod makes too.
+            if (_activating.Contains(binding))
+                throw new ActivationException("Cyclical dependency on " + service.FullName + Chain(parent, target)
+                    + " [activating: " + string.Join(" <- ", _activating.Reverse().Select(b => b.Service.Name)) + "]");
 
             var ctx = new Context(this, service, parent, target, (parameters ?? Enumerable.Empty<IParameter>()).Concat(binding.Parameters)) { Binding = binding };
             object scope = binding.Scope?.Invoke(ctx);
-            if (scope != null && binding.ScopedInstances.TryGetValue(scope, out var scoped)) return scoped;
+            if (scope != null && binding.ScopedInstances.TryGetValue(scope, out var cached)) return cached;
+            _activating.Push(binding);
+            try { return Activate(binding, ctx, scope); }
+            finally { _activating.Pop(); }
+        }
+
+        object Activate(Binding binding, Context ctx, object scope)
+        {
             object instance = binding.Method != null ? binding.Method(ctx) : Construct(binding.ImplementationOrSelf, ctx);
             if (binding.Singleton) { binding.Instance = instance; binding.HasInstance = true; }
             if (scope != null) binding.ScopedInstances.AddOrUpdate(scope, instance);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Ninject;
 using Planet.Enums;
 using Planet.Model.Options;
 using Planet.Service.Network;
@@ -16,11 +17,8 @@ namespace Planet.Service.Options
     public class OptionsService : IOptionsService
     {
         private readonly Model.Options.Options _options = new Model.Options.Options();
-        private readonly IProcessActionService _processActionService;
-
-        public OptionsService(IProcessActionService processActionService, IProcessEventService processEventService)
+        public OptionsService(IProcessEventService processEventService)
         {
-            _processActionService = processActionService;
             _options.Load();
             // A new installation gets its own identifier, kept from then on.
             if (string.IsNullOrEmpty(_options.UniqueIdentifier))
@@ -43,9 +41,12 @@ namespace Planet.Service.Options
             get { return _options; }
         }
 
+        /// <summary>
+        /// The action service is looked up here, not injected: it is built on the options.
+        /// </summary>
         public void ChangeSkin(int skinId)
         {
-            _processActionService.ChangeSkinAction(skinId);
+            UnityInjector.Kernel.Get<IProcessActionService>().ChangeSkinAction(skinId);
         }
 
         public void LogOut()
