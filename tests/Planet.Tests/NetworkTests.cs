@@ -2,6 +2,7 @@
 // stand-in (stubs/GameServer) on loopback.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -180,7 +181,7 @@ namespace Planet.Tests
                 if (type.IsValueType) return Activator.CreateInstance(type);
                 if (type.IsInterface && !type.IsGenericType)
                 {
-                    return typeof(DispatchProxy).GetMethod(nameof(Create)).MakeGenericMethod(type, typeof(Stand)).Invoke(null, null);
+                    return typeof(DispatchProxy).GetMethods().Single(m => m.Name == nameof(Create) && m.IsGenericMethodDefinition).MakeGenericMethod(type, typeof(Stand)).Invoke(null, null);
                 }
                 return null;
             }

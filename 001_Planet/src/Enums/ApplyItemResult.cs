@@ -2,6 +2,7 @@ namespace Planet.Enums {
     public enum ApplyItemResult {
         Hit,
         Ignore,
-        Apply
+        Apply,
+        Full
     }
 }

@@ -165,6 +165,8 @@ namespace Planet.Enums
 
 	    public static bool IsUndergroundBuild { get; private set; }
 
+	    public static bool IsModeratorClientBuild { get; private set; }
+
 		#region Servers
 
 		/// <summary>

@@ -198,7 +198,7 @@ namespace Planet.Controller.Audio
 
             // Footsteps are scaled to 0.2 of the sound-volume option, play at normal speed and are
             // non-positional.
-            PlayMaterialRandomSound(blockId, 0.2F * _options.SoundVolume);
+            PlayMaterialRandomSound(blockId, 0.2F * _options.SoundVolume, 1F);
         }
 
         public void PlayStep(byte blockId, Vector3 position)

@@ -638,7 +638,7 @@ namespace Planet.Controller.Entity
         /// </summary>
         public void Initialize(bool setDefaultValue = false)
         {
-            LethalDamageType = pDamageType.Other;
+            LethalDamageType = pDamageType.UNKNOWN_DAMAGE2;
             KillerId = 0L;
             _player.FallDistance = 0;
 
@@ -1154,7 +1154,7 @@ namespace Planet.Controller.Entity
                     }
                     var coordinates = Vector3i.Unity2MapPosition(at);
 
-                    if (_player.Map.GetBlockMaterial(coordinates.X, coordinates.Y, coordinates.Z) == Material.BlockMaterial.Water)
+                    if (_player.Map.GetBlockMaterial(coordinates.X, coordinates.Y, coordinates.Z) == Model.Map.Block.Material.BlockMaterial.Water)
                     {
                         // Non-zero metadata on a water block means flowing water here. The flow
                         // sound starts once and is stopped only when the player leaves water.

@@ -1344,7 +1344,6 @@ namespace Planet.Controller.Game
             switch (actionError)
             {
                 case ActionError.PUT_BLOCK_FAILED:
-                case ActionError.BLOCK_DOESNT_EXIST:
                     messageKey = LangResources.ActionErrors.PutBlockFailed;
                     break;
                 case ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:

@@ -419,7 +419,7 @@ namespace Planet.Controller.Store
           FakePurchaseType type = ((IFakePurchaseStoreItem)storeItem).FakePurchaseType;
           switch (type)
           {
-            case FakePurchaseType.AddMoreCoins:
+            case FakePurchaseType.FreeCoins:
               SetStoreItems(StoreType.FreeCoins);
               break;
             default:

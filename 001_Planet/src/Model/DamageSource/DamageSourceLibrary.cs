@@ -20,7 +20,7 @@ namespace Planet.Model.DamageSource
 				// KeyNotFoundException.
 				if (_damageSourceTable.ContainsKey(damageType))
 					return _damageSourceTable[damageType];
-				return _damageSourceTable[protocol.pDamageType.PUNCH];
+				return _damageSourceTable[protocol.pDamageType.UNKNOWN_DAMAGE1];
 			}
 		}
 
@@ -39,12 +39,12 @@ namespace Planet.Model.DamageSource
 			_damageSourceTable.Add(protocol.pDamageType.STARVE, new DamageSource("STARVE"));
 			_damageSourceTable.Add(protocol.pDamageType.SUICIDE, new DamageSource("SUICIDE"));
 			_damageSourceTable.Add(protocol.pDamageType.EXPLOSION, new DamageSource("EXPLOSION"));
-			_damageSourceTable.Add(protocol.pDamageType.UNKNOWN_DAMAGE, new DamageSource("UNKNOWN_DAMAGE"));
+			_damageSourceTable.Add(protocol.pDamageType.UNKNOWN_DAMAGE2, new DamageSource("UNKNOWN_DAMAGE"));
 			// VOID, NIETO and PUNCH reuse the "UNKNOWN_DAMAGE" key rather than their own names.
 			// Each call still creates a separate DamageSource instance.
-			_damageSourceTable.Add(protocol.pDamageType.VOID, new DamageSource("UNKNOWN_DAMAGE"));
-			_damageSourceTable.Add(protocol.pDamageType.NIETO, new DamageSource("UNKNOWN_DAMAGE"));
-			_damageSourceTable.Add(protocol.pDamageType.PUNCH, new DamageSource("UNKNOWN_DAMAGE"));
+			_damageSourceTable.Add(protocol.pDamageType.UNKNOWN_DAMAGE3, new DamageSource("UNKNOWN_DAMAGE"));
+			_damageSourceTable.Add(protocol.pDamageType.UNKNOWN_DAMAGE4, new DamageSource("UNKNOWN_DAMAGE"));
+			_damageSourceTable.Add(protocol.pDamageType.UNKNOWN_DAMAGE1, new DamageSource("UNKNOWN_DAMAGE"));
 		}
 
 		public IList<IReleasable> Release()

@@ -109,6 +109,14 @@ namespace Planet.Model.Map
             return new Vector3i(worldPosition.X >> 4, worldPosition.Y >> 4, worldPosition.Z >> 4);
         }
 
+        /// <summary>
+        /// The chunklet that holds the world block at x, y, z.
+        /// </summary>
+        public static Vector3i ToChunkletPosition(int x, int y, int z)
+        {
+            return new Vector3i(x >> 4, y >> 4, z >> 4);
+        }
+
         public void CheckChunkletToBuild()
         {
             DirtyStatus status;

@@ -89,7 +89,7 @@ namespace Planet.Service.EntityPool
             if (EntitiesPool.ContainsKey(playerId))
             {
                 IEnemyView enemyView = EntitiesPool[playerId];
-                enemyView.DigAnimation();
+                enemyView.DigAnimation(true);
             }
         }
 

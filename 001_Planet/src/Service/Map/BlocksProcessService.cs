@@ -1,9 +1,11 @@
+using System.Collections.Generic;
 using Planet.Enums;
 using Planet.Model.Map;
 using Planet.Model.Map.Block;
 using Planet.Model.Map.Block.Data;
 using Planet.Service.Network;
 using Planet.Tools.Map;
+using Uniject.Interface;
 
 namespace Planet.Service.Map
 {
@@ -48,6 +50,14 @@ namespace Planet.Service.Map
         public void RemoveBlockData(Vector3i position, bool sendEvent = true)
         {
             PutBlockData((byte)BlockIdEnum.Air, 0, position, sendEvent);
+        }
+
+        /// <summary>
+        /// Holds nothing of its own to release.
+        /// </summary>
+        public IList<IReleasable> Release()
+        {
+            return new List<IReleasable>();
         }
 
         public void ApplyItemToBlock(Vector3i position)

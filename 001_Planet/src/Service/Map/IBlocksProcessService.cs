@@ -1,5 +1,6 @@
 using Planet.Model.Map.Block;
 using Planet.Tools.Map;
+using Uniject.Interface;
 
 namespace Planet.Service.Map
 {
@@ -7,7 +8,7 @@ namespace Planet.Service.Map
     /// Changes blocks of the map: the map, its light and its meshes follow at once, and the
     /// server is told when the change is the player's own.
     /// </summary>
-    public interface IBlocksProcessService
+    public interface IBlocksProcessService : IReleasable
     {
         /// <summary>
         /// Puts a block at a world position. With sendEvent set the server gets a put-block

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Planet.Enums;
 using Planet.Tools.Map;
 using protocol;
+using Uniject.Interface;
 using UnityEngine;
 
 namespace Planet.Service.Network
@@ -11,7 +12,7 @@ namespace Planet.Service.Network
     /// Sends the client's actions to the server. An action goes out only when the current game
     /// state is one its RequiredGameState allows; otherwise RequiredGameStateProblem is raised.
     /// </summary>
-    public interface IProcessActionService
+    public interface IProcessActionService : IReleasable
     {
         event Action RequiredGameStateProblem;
 

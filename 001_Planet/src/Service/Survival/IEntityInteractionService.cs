@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Planet.Model.Entity;
+using Uniject.Interface;
 using UnityEngine;
 
 namespace Planet.Service.Survival
@@ -7,7 +8,7 @@ namespace Planet.Service.Survival
     /// <summary>
     /// Finds the entities around the local player and the one a tap or a projectile reaches.
     /// </summary>
-    public interface IEntityInteractionService
+    public interface IEntityInteractionService : IReleasable
     {
         List<IEntity> GetDroppableItemEntitiesNearPlayer();
         /// <summary>

@@ -179,9 +179,35 @@ namespace Planet.Tools.NGUIExtensions
             widget.height = Mathf.RoundToInt(scale.y != 0f ? size.y / scale.y : size.y);
         }
 
-        public static void SetVector2Scale(this UIWidget widget, int width, int height)
+        public static void SetVector2Scale(this UIWidget widget, float width, float height)
         {
             widget.SetVector2Scale(new Vector2(width, height));
+        }
+
+        /// <summary>
+        /// The widget's scaled size (GetVector2Scale) once its anchors have set it, so an anchored
+        /// widget measures what its anchors make of it.
+        /// </summary>
+        public static Vector2 GetVector2WithAnchorsScale(this UIWidget widget)
+        {
+            if (widget.isAnchored)
+            {
+                widget.UpdateAnchors();
+            }
+            return widget.GetVector2Scale();
+        }
+
+        /// <summary>
+        /// Sizes the collider to size (x, y), keeping its depth.
+        /// </summary>
+        public static void SetSize(this BoxCollider collider, Vector2 size)
+        {
+            collider.SetSize(size.x, size.y);
+        }
+
+        public static void SetSize(this BoxCollider collider, float width, float height)
+        {
+            collider.size = new Vector3(width, height, collider.size.z);
         }
 
         public static bool HasAnchors(this UIRect rect)
@@ -200,6 +226,20 @@ namespace Planet.Tools.NGUIExtensions
             var topRight = camera != null ? camera.WorldToScreenPoint(corners[2]) : corners[2];
             return Rect.MinMaxRect(Mathf.Min(bottomLeft.x, topRight.x), Mathf.Min(bottomLeft.y, topRight.y),
                 Mathf.Max(bottomLeft.x, topRight.x), Mathf.Max(bottomLeft.y, topRight.y));
+        }
+
+        /// <summary>
+        /// The screen rectangle of a widget in a view drawn at worldScale: centred where the
+        /// widget's centre is on screen, its size the widget's own (GetVector2Scale) times
+        /// worldScale, in screen pixels.
+        /// </summary>
+        public static Rect GetWidgetRect(this UIWidget widget, float worldScale)
+        {
+            var centre = widget.GetWidgetRect().center;
+            var size = widget.GetVector2Scale() * worldScale;
+            var width = size.x.ToScreenPixels();
+            var height = size.y.ToScreenPixels();
+            return new Rect(centre.x - width * 0.5f, centre.y - height * 0.5f, width, height);
         }
 
         public static Rect GetRect(this UIWidget widget)

@@ -39,7 +39,7 @@ namespace Planet.View.Entity
             _gravityAcceleration = new Vector3(0, _protocolSettings.GravityAcceleration, 0);
             _shooterId = info.shooter_id;
             IsStuck = info.is_stuck;
-            TicksSinceShot = info.ticks_since_shot;
+            TicksSinceShot = (float)info.ticks_since_shot;
             // Client time restarts at the server's tick count so late joiners see the projectile
             // mid-flight.
             ElapseTime = TicksSinceShot;
@@ -48,7 +48,7 @@ namespace Planet.View.Entity
         public override void UpdateEntityInfo(long id, protocol.pMapEntity mapEntity)
         {
             IsStuck = mapEntity.projectile_entity.is_stuck;
-            TicksSinceShot = mapEntity.projectile_entity.ticks_since_shot;
+            TicksSinceShot = (float)mapEntity.projectile_entity.ticks_since_shot;
 
             // Only stuck projectiles take the server position, and only once client time reached
             // the server tick or the client already stuck it.

@@ -4,7 +4,6 @@ namespace Planet.View.Store
     using Enums.View.Store;
     using StoreItem;
     using Tools.NGUIExtensions;
-    using UI.Tween;
     using UIRootInheritor;
     using Uniject;
     using Uniject.Impl;

@@ -114,7 +114,7 @@ namespace Planet.Controller.Store.SkinList
             UpdateView(skinPack);
             // Clears the back label. The parameterless Show overload then sets it to Done right
             // after this returns.
-            _view.SetBackButtonLabelText(string.Empty);
+            _view.SetBackButtonLabelText(string.Empty, false);
             // Lets the spinner be interrupted again only once the screen is fully built. GoBack
             // sets the opposite state when leaving.
             _connectionService.ProcessSpinnerInterrupt(false);

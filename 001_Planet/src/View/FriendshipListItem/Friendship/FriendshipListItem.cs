@@ -1,5 +1,6 @@
 using System;
 using Planet.Enums;
+using Planet.Enums.View;
 using Planet.Model.View.Friendship;
 using Planet.Tools;
 using Planet.Tools.NGUIExtensions;

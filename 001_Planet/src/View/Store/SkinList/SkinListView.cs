@@ -11,7 +11,6 @@ namespace Planet.View.Store.SkinList
     using SkinListItem;
     using Tools.Extensions;
     using Tools.NGUIExtensions;
-    using UI.Tween;
     using UIRootInheritor;
     using Uniject;
     using Uniject.Impl;

@@ -2,7 +2,6 @@ using System;
 using Planet.Controller.Shared.AdsTools;
 using Planet.Controller.Shared.Windows.InputWindow;
 using Planet.Enums.View;
-using Planet.Model.Message;
 using Planet.Tools;
 using Planet.View;
 using Planet.View.Shared.Windows.InputWindow;
@@ -48,7 +47,7 @@ namespace Planet.Controller.Shared.Windows.ReportProblemWindow
 		{
 			// Only the positive button closes the window here; for every button the caller still
 			// gets the message and email.
-			if (windowButtonType == WindowButtonType.PositiveButton)
+			if (windowButtonType == WindowButtonType.Positive)
 			{
                 Close(false);
             }

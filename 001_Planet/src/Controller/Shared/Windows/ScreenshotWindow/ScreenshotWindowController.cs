@@ -2,7 +2,6 @@ using System;
 using Planet.Controller.Shared.AdsTools;
 using Planet.Controller.Shared.Windows.InputWindow;
 using Planet.Enums.View;
-using Planet.Model.Message;
 using Planet.Tools;
 using Planet.View;
 using Planet.View.Shared.Windows.InputWindow;

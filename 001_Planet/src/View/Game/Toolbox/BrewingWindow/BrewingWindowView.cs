@@ -187,7 +187,7 @@ namespace Planet.View.Game.Toolbox.BrewingWindow {
             backgroundInnerScale.y -= topStripHeight;
 
             // Width kept for the right section plus margins; the palette gets the rest.
-            var ratio = _rightSection.width + Tools.SmallMargin * 3;
+            float ratio = _rightSection.width + Tools.SmallMargin * 3;
             var paletteFreeWidth = backgroundInnerScale.x - (ratio + Tools.SmallMargin);
 
             var paletteScale = new Vector2(paletteFreeWidth, backgroundInnerScale.y);

@@ -4,7 +4,7 @@ using Uniject.Impl;
 
 namespace Planet.View.Shared.DropDown.DropDownItem
 {
-    internal interface IRentChunkButtonTypeDropDownItem : IDropDownItem<RentChunkButtonType>
+    public interface IRentChunkButtonTypeDropDownItem : IDropDownItem<RentChunkButtonType>
     {
     }
 

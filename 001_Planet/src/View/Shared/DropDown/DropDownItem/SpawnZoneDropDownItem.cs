@@ -4,7 +4,7 @@ using Uniject.Impl;
 
 namespace Planet.View.Shared.DropDown.DropDownItem
 {
-    internal interface ISpawnZoneDropDownItem : IColorDropDownItem<pSpawnZone>
+    public interface ISpawnZoneDropDownItem : IColorDropDownItem<pSpawnZone>
     {
     }
 

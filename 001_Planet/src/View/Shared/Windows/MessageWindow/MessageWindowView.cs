@@ -38,7 +38,7 @@ namespace Planet.View.Shared.Windows.MessageWindow
                 Background.onChange += BackgroundOnChange;
             }
             
-            SetParameters(windowName, negativeButton);
+            base.SetParameters(windowName, negativeButton);
         }
 
         protected virtual void BackgroundOnChange() {

@@ -211,7 +211,7 @@ namespace Planet.View.Game.HUD.OnScreenMessagesWindow.SystemMessagesWindowView
                 {
                     // Each message shown again gets a fresh full show time from the moment of
                     // enabling.
-                    _delayedStartLauncher.PerformAction(() => CacheMessage(msg), _showTimeInSecs * 1000, vibrate: false);
+                    _delayedStartLauncher.PerformAction(() => CacheMessage(msg), _showTimeInSecs * 1000, repeat: false);
                 }
             }
 
