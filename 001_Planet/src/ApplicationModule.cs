@@ -44,6 +44,10 @@ namespace Planet
             Bind(typeof(IPoolableFactory<>)).To(typeof(PoolableFactory<>));
 
             // <generated>
+            // Each game mode's game, by name.
+            BindGame<Controller.Game.CreativeGameProcessController>("creative");
+            BindGame<Controller.Game.SurvivalGameProcessController>("survival");
+            BindGame<Controller.Game.TutorialGameProcessController>("tutorial");
             // Services and the screens around the game: one for the program.
             BindSingle<Controller.BrewingRecipesService>(typeof(Controller.IBrewingRecipesService));
             BindSingle<Controller.CraftRecipesService>(typeof(Controller.ICraftRecipesService));
@@ -61,9 +65,12 @@ namespace Planet
             BindSingle<Controller.Shared.Windows.DialogWindow.DialogWindowController>(typeof(Controller.Shared.Windows.DialogWindow.IDialogWindowController));
             BindSingle<Controller.Shared.Windows.InputWindow.InputWindowController>(typeof(Controller.Shared.Windows.InputWindow.IInputWindowController));
             BindSingle<Controller.Shared.Windows.MessageWindow.MessageWindowController>(typeof(Controller.Shared.Windows.MessageWindow.IMessageWindowController));
+            BindSingle<Controller.Shared.Windows.ReportProblemWindow.ReportProblemWindowController>(typeof(Controller.Shared.Windows.ReportProblemWindow.IReportProblemWindowController));
+            BindSingle<Controller.Shared.Windows.ScreenshotWindow.ScreenshotWindowController>(typeof(Controller.Shared.Windows.ScreenshotWindow.IScreenshotWindowController));
             BindSingle<Controller.Shared.Windows.SliderWindow.SliderWindowController>(typeof(Controller.Shared.Windows.SliderWindow.ISliderWindowController));
             BindSingle<Controller.Shared.Windows.ThreeButtonsDialogWindow.ThreeButtonsDialogWindowController>(typeof(Controller.Shared.Windows.ThreeButtonsDialogWindow.IThreeButtonsDialogWindowController));
             BindSingle<Controller.TimeController>(typeof(Controller.ITimeController));
+            BindSingle<Controller.ViewControllerFactory>(typeof(Controller.IViewControllerFactory));
             BindSingle<Model.Audio.Audio>(typeof(Model.Audio.IAudio));
             BindSingle<Model.Network.Protobuf.Action.ActionFactory>(typeof(Model.Network.Protobuf.Action.IActionFactory));
             BindSingle<Model.Network.Protobuf.ProtoEventFactory>(typeof(Model.Network.Protobuf.IProtoEventFactory));
@@ -96,6 +103,7 @@ namespace Planet
             BindSingle<View.ViewStack>(typeof(View.IViewStack));
             // The parts of a game: one for each game.
             BindPerGame<Controller.Entity.EntityFactory>(typeof(Controller.Entity.IEntityFactory));
+            BindPerGame<Controller.Entity.PlayerController>(typeof(Controller.Entity.IPlayerController));
             BindPerGame<Controller.Environment.CloudsController>(typeof(Controller.Environment.ICloudsController));
             BindPerGame<Controller.Environment.EnvironmentController>(typeof(Controller.Environment.IEnvironmentController));
             BindPerGame<Controller.Environment.MoonController>(typeof(Controller.Environment.IMoonController));
@@ -128,11 +136,11 @@ namespace Planet
             BindPerGame<Controller.Game.HUD.TopButtons.CreativeTopButtonsController>(typeof(Controller.Game.HUD.TopButtons.ICreativeTopButtonsController));
             BindPerGame<Controller.Game.HUD.TopButtons.SurvivalTopButtonsController>(typeof(Controller.Game.HUD.TopButtons.ISurvivalTopButtonsController));
             BindPerGame<Controller.Game.HUD.TopButtons.TutorialTopButtonsController>(typeof(Controller.Game.HUD.TopButtons.ITutorialTopButtonsController));
+            BindPerGame<Controller.Game.HUD.TTL.TTLController>(typeof(Controller.Game.HUD.TTL.ITTLController));
             BindPerGame<Controller.Game.HUD.TutorialHUDController>(typeof(Controller.Game.HUD.ITutorialHUDController));
             BindPerGame<Controller.Game.RentChunk.RentChunkController>(typeof(Controller.Game.RentChunk.IRentChunkController));
             BindPerGame<Controller.Game.Survival.DamageSpriteController>(typeof(Controller.Game.Survival.IDamageSpriteController));
             BindPerGame<Controller.Game.Survival.DieWindowController>(typeof(Controller.Game.Survival.IDieWindowController));
-            BindPerGame<Controller.Game.Survival.DirectionArrowController>(typeof(Controller.Game.Survival.IDirectionArrowController));
             BindPerGame<Controller.Game.Toolbox.ArmorWindow.ArmorWindowController>(typeof(Controller.Game.Toolbox.ArmorWindow.IArmorWindowController));
             BindPerGame<Controller.Game.Toolbox.BrewingWindow.BrewingWindowController>(typeof(Controller.Game.Toolbox.BrewingWindow.IBrewingWindowController));
             BindPerGame<Controller.Game.Toolbox.ChestWindow.ChestWindowController>(typeof(Controller.Game.Toolbox.ChestWindow.IChestWindowController));
@@ -150,6 +158,8 @@ namespace Planet
             BindPerGame<Controller.Game.Toolbox.TutorialToolboxController>(typeof(Controller.Game.Toolbox.ITutorialToolboxController));
             BindPerGame<Controller.Game.Windows.ListWindows.PlayersList.PlayersListWindowController>(typeof(Controller.Game.Windows.ListWindows.PlayersList.IPlayersListWindowController));
             BindPerGame<Controller.Game.Windows.ListWindows.RentedChunksListWindow.RentedChunksListWindowController>(typeof(Controller.Game.Windows.ListWindows.RentedChunksListWindow.IRentedChunksListWindowController));
+            BindPerGame<Controller.Game.Windows.MapWindow.MapWindowController>(typeof(Controller.Game.Windows.MapWindow.IMapWindowController));
+            BindPerGame<Controller.Game.Windows.UserInfoWindow.UserInfoWindowController>(typeof(Controller.Game.Windows.UserInfoWindow.IUserInfoWindowController));
             BindPerGame<Controller.Inventory.CreativeInventoryController>();
             BindPerGame<Controller.Inventory.SurvivalInventoryController>();
             BindPerGame<Controller.Inventory.TutorialInventoryController>();
@@ -157,10 +167,21 @@ namespace Planet
             BindPerGame<Controller.Map.MapController>(typeof(Controller.Map.IMapController));
             BindPerGame<Game.Toolbox.InventoryWindowView.InventoryWindowView>(typeof(Game.Toolbox.InventoryWindowView.IInventoryWindowView));
             BindPerGame<Model.Entity.ArrowEntity>(typeof(Model.Entity.IArrowEntity));
+            BindPerGame<Model.Entity.CalfMob>(typeof(Model.Entity.ICalfMob));
+            BindPerGame<Model.Entity.ChickenMob>(typeof(Model.Entity.IChickenMob));
+            BindPerGame<Model.Entity.ChickMob>(typeof(Model.Entity.IChickMob));
+            BindPerGame<Model.Entity.CowMob>(typeof(Model.Entity.ICowMob));
+            BindPerGame<Model.Entity.CreeperMob>(typeof(Model.Entity.ICreeperMob));
             BindPerGame<Model.Entity.DroppableItem>(typeof(Model.Entity.IDroppableItem));
             BindPerGame<Model.Entity.EggEntity>(typeof(Model.Entity.IEggEntity));
             BindPerGame<Model.Entity.Enemy>(typeof(Model.Entity.IEnemy));
+            BindPerGame<Model.Entity.LambMob>(typeof(Model.Entity.ILambMob));
+            BindPerGame<Model.Entity.PigletMob>(typeof(Model.Entity.IPigletMob));
+            BindPerGame<Model.Entity.PigMob>(typeof(Model.Entity.IPigMob));
             BindPerGame<Model.Entity.Player>(typeof(Model.Entity.ILivingEntity), typeof(Model.Entity.IPlayer));
+            BindPerGame<Model.Entity.RabbitChildMob>(typeof(Model.Entity.IRabbitChildMob));
+            BindPerGame<Model.Entity.RabbitMob>(typeof(Model.Entity.IRabbitMob));
+            BindPerGame<Model.Entity.SheepMob>(typeof(Model.Entity.ISheepMob));
             BindPerGame<Model.Entity.SkeletonMob>(typeof(Model.Entity.ISkeletonMob));
             BindPerGame<Model.Entity.SlimeMob>(typeof(Model.Entity.ISlimeMob));
             BindPerGame<Model.Entity.SnowballEntity>(typeof(Model.Entity.ISnowballEntity));
@@ -218,13 +239,17 @@ namespace Planet
             BindPerGame<Model.Map.MeshData>(typeof(Model.Map.IMeshData));
             BindPerGame<Model.Map.MeshDataFactory>(typeof(Model.Map.IMeshDataFactory));
             BindPerGame<Model.Particles.ParticleFactory>(typeof(Model.Particles.IParticleFactory));
+            BindPerGame<Service.EntityPool.CreativeEntityPoolService>(typeof(Service.EntityPool.ICreativeEntityPoolService));
             BindPerGame<Service.EntityPool.DroppableItemPoolService>(typeof(Service.EntityPool.IDroppableItemPoolService));
+            BindPerGame<Service.EntityPool.EntityPoolService>(typeof(Service.EntityPool.IEntityPoolService));
+            BindPerGame<Service.EntityPool.SurvivalEntityPoolService>(typeof(Service.EntityPool.ISurvivalEntityPoolService));
             BindPerGame<Service.Environment.SunLightService>(typeof(Service.Environment.ISunLightService));
             BindPerGame<Service.Map.BlocksProcessService>(typeof(Service.Map.IBlocksProcessService));
             BindPerGame<Service.Map.FlowingService>(typeof(Service.Map.IFlowingService));
             BindPerGame<Service.Map.LightCalculationService>(typeof(Service.Map.ILightCalculationService));
             BindPerGame<Service.Map.TeleportService>(typeof(Service.Map.ITeleportService));
             BindPerGame<Service.ParticleGenerator.ParticleGeneratorService>(typeof(Service.ParticleGenerator.IParticleGeneratorService));
+            BindPerGame<Service.Survival.EntityInteractionService>(typeof(Service.Survival.IEntityInteractionService));
             BindPerGame<Service.Survival.PortalActivationService>(typeof(Service.Survival.IPortalActivationService));
             BindPerGame<Service.Tutorial.LocalServer>(typeof(Service.Tutorial.ILocalServer));
             BindPerGame<Service.Tutorial.TutorialService>(typeof(Service.Tutorial.ITutorialService));
@@ -237,6 +262,8 @@ namespace Planet
             BindPerGame<Tools.FingerGesturesWrapper>(typeof(Tools.IFingerGesturesWrapper));
             BindPerGame<Tools.RayBoxCollisionService>(typeof(Service.Map.IRayBoxCollisionService));
             BindPerGame<Tools.SkyCameraController>(typeof(Tools.ISkyCameraController));
+            BindPerGame<View.Entity.ArrowEntityView>(typeof(View.Entity.IArrowEntityView));
+            BindPerGame<View.Entity.EggEntityView>(typeof(View.Entity.IEggEntityView));
             BindPerGame<View.Entity.EnemyView>(typeof(View.Entity.IEnemyView));
             BindPerGame<View.Entity.Mobs.CalfMobView>(typeof(View.Entity.Mobs.ICalfMobView));
             BindPerGame<View.Entity.Mobs.ChickenMobView>(typeof(View.Entity.Mobs.IChickenMobView));
@@ -255,6 +282,7 @@ namespace Planet
             BindPerGame<View.Entity.PlayerHand>(typeof(View.Entity.IPlayerHand));
             BindPerGame<View.Entity.PlayerMove>(typeof(View.Entity.IPlayerMove));
             BindPerGame<View.Entity.SkeletonMobView>(typeof(View.Entity.ISkeletonMobView));
+            BindPerGame<View.Entity.SnowballEntityView>(typeof(View.Entity.ISnowballEntityView));
             BindPerGame<View.Entity.SpiderMobView>(typeof(View.Entity.ISpiderMobView));
             BindPerGame<View.Entity.TNTItemView>(typeof(View.Entity.ITNTItemView));
             BindPerGame<View.Entity.WeaponModelFactory>(typeof(View.Entity.IWeaponModelFactory));
@@ -282,9 +310,20 @@ namespace Planet
             BindPerGame<View.Game.HUD.FPS.FPSView>(typeof(View.Game.HUD.FPS.IFPSView));
             BindPerGame<View.Game.HUD.MediaShare.MediaShareView>(typeof(View.Game.HUD.MediaShare.IMediaShareView));
             BindPerGame<View.Game.HUD.Notifications.NotificationsView>(typeof(View.Game.HUD.Notifications.INotificationsView));
+            BindPerGame<View.Game.HUD.OnScreenMessagesWindow.ChatMessagesWindow.ChatMessagesWindowView>(typeof(View.Game.HUD.OnScreenMessagesWindow.ChatMessagesWindow.IChatMessagesWindowView));
+            BindPerGame<View.Game.HUD.OnScreenMessagesWindow.SystemMessagesWindowView.SystemMessagesWindowView>(typeof(View.Game.HUD.OnScreenMessagesWindow.SystemMessagesWindowView.ISystemMessagesWindowView));
             BindPerGame<View.Game.HUD.Position.CreativePositionInfoView>(typeof(View.Game.HUD.Position.ICreativePositionInfoView));
             BindPerGame<View.Game.HUD.Position.SurvivalPositionInfoView>(typeof(View.Game.HUD.Position.ISurvivalPositionInfoView));
+            BindPerGame<View.Game.HUD.Stats.AnimatingStatsBase>(typeof(View.Game.HUD.Stats.IAnimatingStatsBase));
+            BindPerGame<View.Game.HUD.Stats.ArmorStats.ArmorStatsView>(typeof(View.Game.HUD.Stats.ArmorStats.IArmorStatsView));
+            BindPerGame<View.Game.HUD.Stats.HungerStats.HungerStatsView>(typeof(View.Game.HUD.Stats.HungerStats.IHungerStatsView));
+            BindPerGame<View.Game.HUD.Stats.LivesStats.AbsorptionStatsView>(typeof(View.Game.HUD.Stats.LivesStats.IAbsorptionStatsView));
+            BindPerGame<View.Game.HUD.Stats.LivesStats.LivesStatsView>(typeof(View.Game.HUD.Stats.LivesStats.ILivesStatsView));
+            BindPerGame<View.Game.HUD.Stats.OxygenStats.OxygenStatsView>(typeof(View.Game.HUD.Stats.OxygenStats.IOxygenStatsView));
             BindPerGame<View.Game.HUD.StatusEffects.StatusEffectsView>(typeof(View.Game.HUD.StatusEffects.IStatusEffectsView));
+            BindPerGame<View.Game.HUD.TopButtons.CreativeTopButtonsView>(typeof(View.Game.HUD.TopButtons.ICreativeTopButtonsView));
+            BindPerGame<View.Game.HUD.TopButtons.SurvivalTopButtonsView>(typeof(View.Game.HUD.TopButtons.ISurvivalTopButtonsView));
+            BindPerGame<View.Game.HUD.TopButtons.TutorialTopButtonsView>(typeof(View.Game.HUD.TopButtons.ITutorialTopButtonsView));
             BindPerGame<View.Game.HUD.TTL.TTLView>(typeof(View.Game.HUD.TTL.ITTLView));
             BindPerGame<View.Game.MiscStats.MiscStatsView>(typeof(View.Game.MiscStats.IMiscStatsView));
             BindPerGame<View.Game.Shared.ListItem.ListItem>(typeof(View.Game.Shared.ListItem.IListItem));
@@ -294,12 +333,15 @@ namespace Planet
             BindPerGame<View.Game.Survival.DirectionArrowView>(typeof(View.Game.Survival.IDirectionArrowView));
             BindPerGame<View.Game.Survival.NauseaStatusEffectView>(typeof(View.Game.Survival.INauseaStatusEffectView));
             BindPerGame<View.Game.Survival.PumpkinBlurView>(typeof(View.Game.Survival.IPumpkinBlurView));
-            BindPerGame<View.Game.Toolbox.ChestWindow.ChestWindowView>(typeof(View.Game.Toolbox.ChestWindow.IChestWindowView), typeof(View.Game.Toolbox.ChestWindow.ITileEntityWindowView));
+            BindPerGame<View.Game.Toolbox.ArmorWindow.ArmorWindowView>(typeof(View.Game.Toolbox.ArmorWindow.IArmorWindowView));
+            BindPerGame<View.Game.Toolbox.BrewingWindow.BrewingWindowView>(typeof(View.Game.Toolbox.BrewingWindow.IBrewingWindowView));
+            BindPerGame<View.Game.Toolbox.ChestWindow.ChestWindowView>(typeof(View.Game.Toolbox.ChestWindow.IChestWindowView));
             BindPerGame<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CategoryCraftListItem>(typeof(View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICategoryCraftListItem));
             BindPerGame<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListItem>(typeof(View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListItem));
             BindPerGame<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListSubItem>(typeof(View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListSubItem));
             BindPerGame<View.Game.Toolbox.CraftWindow.CraftWindowView>(typeof(View.Game.Toolbox.CraftWindow.ICraftWindowView));
             BindPerGame<View.Game.Toolbox.CraftWindow.TutorialCraftWindowView>(typeof(View.Game.Toolbox.CraftWindow.ITutorialCraftWindowView));
+            BindPerGame<View.Game.Toolbox.FurnaceWindow.FurnaceWindowView>(typeof(View.Game.Toolbox.FurnaceWindow.IFurnaceWindowView));
             BindPerGame<View.Game.Toolbox.StatusEffectsWindow.StatusEffectsWindowView>(typeof(View.Game.Toolbox.StatusEffectsWindow.IStatusEffectsWindowView));
             BindPerGame<View.Game.Toolbox.SurvivalInventoryWindowView.SurvivalInventoryWindowView>(typeof(View.Game.Toolbox.SurvivalInventoryWindowView.ISurvivalInventoryWindowView));
             BindPerGame<View.Game.Toolbox.ToolboxView>(typeof(View.Game.Toolbox.IToolboxView));
@@ -324,8 +366,11 @@ namespace Planet
             BindByMode<View.Game.GameMenu.IGameMenuView>(typeof(View.Game.GameMenu.CreativeGameMenuView), typeof(View.Game.GameMenu.SurvivalGameMenuView), typeof(View.Game.GameMenu.TutorialGameMenuView));
             BindByMode<View.Game.HUD.Controls.ITouchControlsView>(typeof(View.Game.HUD.Controls.CreativeTouchControlsView), typeof(View.Game.HUD.Controls.SurvivalTouchControlsView), typeof(View.Game.HUD.Controls.SurvivalTouchControlsView));
             BindByMode<View.Game.HUD.Position.IPositionInfoView>(typeof(View.Game.HUD.Position.CreativePositionInfoView), typeof(View.Game.HUD.Position.SurvivalPositionInfoView), typeof(View.Game.HUD.Position.SurvivalPositionInfoView));
+            BindByMode<View.Game.HUD.TopButtons.ITopButtonsView>(typeof(View.Game.HUD.TopButtons.CreativeTopButtonsView), typeof(View.Game.HUD.TopButtons.SurvivalTopButtonsView), typeof(View.Game.HUD.TopButtons.TutorialTopButtonsView));
             // Screens, items and views that their factories make anew each time.
+            Bind<Controller.Audio.IAudioController>().To<Controller.Audio.AudioController>();
             Bind<Controller.IDelayedStartLauncher>().To<Controller.DelayedStartLauncher>();
+            Bind<Controller.Game.Survival.IDirectionArrowController>().To<Controller.Game.Survival.DirectionArrowController>();
             Bind<Controller.Game.Survival.IPumpkinBlurController>().To<Controller.Game.Survival.PumpkinBlurController>();
             Bind<Controller.MainMenu.Comics.IComicsController>().To<Controller.MainMenu.Comics.ComicsController>();
             Bind<Controller.MainMenu.GameMode.IGameModeController>().To<Controller.MainMenu.GameMode.GameModeController>();
@@ -333,9 +378,12 @@ namespace Planet
             Bind<Controller.MultipleInputWindow.IMultipleInputWindowController>().To<Controller.MultipleInputWindow.MultipleInputWindowController>();
             Bind<Controller.OnlineHelp.IOnlineHelpController>().To<Controller.OnlineHelp.OnlineHelpController>();
             Bind<Controller.ProgressBar.IProgressBarController>().To<Controller.ProgressBar.ProgressBarController>();
+            Bind<Controller.Store.SkinList.ISkinListController>().To<Controller.Store.SkinList.SkinListController>();
+            Bind<Controller.Store.IStoreController>().To<Controller.Store.StoreController>();
             Bind<Model.Craft.IRecipe>().To<Model.Craft.Recipe>();
             Bind<Model.Craft.IRecipeFactory>().To<Model.Craft.RecipeFactory>();
             Bind<Model.DamageSource.IDamageSource>().To<Model.DamageSource.DamageSource>();
+            Bind<Model.DamageSource.IDamageSourceLibrary>().To<Model.DamageSource.DamageSourceLibrary>();
             Bind<Model.Store.IExchangeStoreItem>().To<Model.Store.ExchangeStoreItem>();
             Bind<Model.Store.IFakePurchaseStoreItem>().To<Model.Store.FakePurchaseStoreItem>();
             Bind<Model.Store.IPurchaseStoreItem>().To<Model.Store.PurchaseStoreItem>();
@@ -348,6 +396,7 @@ namespace Planet
             Bind<Model.View.Game.Windows.ListWindows.RentedChunksListWindow.IRentedChunksListWindowViewModel>().To<Model.View.Game.Windows.ListWindows.RentedChunksListWindow.RentedChunksListWindowViewModel>();
             Bind<Model.View.IViewModelFactory>().To<Model.View.ViewModelFactory>();
             Bind<Model.View.Windows.IMultipleInputWindowViewModel>().To<Model.View.Windows.MultipleInputWindowViewModel>();
+            Bind<Service.Store.IStoreService>().To<Service.Store.StoreService>();
             Bind<View.AccountView.IAccountView>().To<View.AccountView.AccountView>();
             Bind<View.IBackgroundView>().To<View.Background.BackgroundView>();
             Bind<View.Entity.IPlayerDeath>().To<View.Entity.PlayerDeath>();
@@ -361,16 +410,17 @@ namespace Planet
             Bind<View.Friendship.FriendshipChatItemsList.IFriendshipChatItemsList>().To<View.Friendship.FriendshipChatItemsList.FriendshipChatItemsList>();
             Bind<View.Friendship.FriendshipItemsList.IFriendshipItemsList>().To<View.Friendship.FriendshipItemsList.FriendshipItemsList>();
             Bind<View.Friendship.IFriendshipView>().To<View.Friendship.FriendshipView>();
+            Bind<View.FriendshipListItem.Friendship.IFriendshipListItem>().To<View.FriendshipListItem.Friendship.FriendshipListItem>();
             Bind<View.Game.Shared.ListItem.IconListItem.IIconListItem>().To<View.Game.Shared.ListItem.IconListItem.IconListItem>();
             Bind<View.Game.Toolbox.StatusEffectsWindow.Components.IStatusEffectsListItem>().To<View.Game.Toolbox.StatusEffectsWindow.Components.StatusEffectsListItem>();
             Bind<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.IChunkListItem>().To<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.ChunkListItem>();
             Bind<View.MainMenu.Comics.IComicsView>().To<View.MainMenu.Comics.ComicsView>();
-            Bind<View.ProgressBar.ISliderView>().To<View.MainMenu.Comics.ComicsView>();
             Bind<View.MainMenu.GameModeView.IGameModeView>().To<View.MainMenu.GameModeView.GameModeView>();
             Bind<View.MainMenu.MainMenuView.IMainMenuView>().To<View.MainMenu.MainMenuView.MainMenuView>();
             Bind<View.MainMenu.MapSelect.MapSelectItem.IMapSelectListItem>().To<View.MainMenu.MapSelect.MapSelectItem.MapSelectListItem>();
             Bind<View.MainMenu.MapSelect.IMapSelectView>().To<View.MainMenu.MapSelectView.MapSelectView>();
             Bind<View.Map.IChunkletGameObject>().To<View.Map.ChunkletGameObject>();
+            Bind<View.ProgressBar.IProgressBarView>().To<View.ProgressBar.ProgressBarView>();
             Bind<View.Shared.AdsTools.IAdsToolsView>().To<View.Shared.AdsTools.AdsToolsView>();
             Bind<View.Shared.BlockingCollider.IBlockingCollider>().To<View.Shared.BlockingCollider.BlockingCollider>();
             Bind<View.Shared.DropDown.DropDownItem.IChatButtonTypeDropDownItem>().To<View.Shared.DropDown.DropDownItem.ChatButtonTypeDropDownItem>();
@@ -385,6 +435,7 @@ namespace Planet
             Bind<View.Shared.SpinnerView.ISpinnerView>().To<View.Shared.SpinnerView.SpinnerView>();
             Bind<View.Shared.StatusEffectItem.IStatusEffectItem>().To<View.Shared.StatusEffectItem.StatusEffectItem>();
             Bind<View.Shared.TopNotification.ITopNotificationView>().To<View.Shared.TopNotification.TopNotificationView>();
+            Bind<View.Shared.Windows.DialogCheckboxWindow.IDialogCheckboxWindowView>().To<View.Shared.Windows.DialogCheckboxWindow.DialogCheckboxWindowView>();
             Bind<View.Shared.Windows.DialogWindow.IDialogWindowView>().To<View.Shared.Windows.DialogWindow.DialogWindowView>();
             Bind<View.Shared.Windows.InputWindow.IInputWindowView>().To<View.Shared.Windows.InputWindow.InputWindowView>();
             Bind<View.Shared.Windows.MessageWindow.IMessageWindowView>().To<View.Shared.Windows.MessageWindow.MessageWindowView>();
@@ -399,7 +450,9 @@ namespace Planet
             Bind<View.Store.RewardItem.IRewardStoreItemView>().To<View.Store.RewardItem.RewardStoreItemView>();
             Bind<View.Store.SkinList.SkinListDropDown.SkinListDropDownItem.ISkinListDropDownItem>().To<View.Store.SkinList.SkinListDropDown.SkinListDropDownItem.SkinListDropDownItem>();
             Bind<View.Store.SkinList.SkinListItem.ISkinListItem>().To<View.Store.SkinList.SkinListItem.SkinListItem>();
+            Bind<View.Store.SkinList.ISkinListView>().To<View.Store.SkinList.SkinListView>();
             Bind<View.Store.StoreItem.IStoreItemView>().To<View.Store.StoreItem.StoreItemView>();
+            Bind<View.Store.IStoreView>().To<View.Store.StoreView>();
             Bind<View.UIRootInheritor.IUIRootInheritor>().To<View.UIRootInheritor.UIRootInheritor>();
             // </generated>
         }
