@@ -9,6 +9,8 @@ using Planet.Model.Options;
 using Planet.Service.LicenseVerification;
 using Planet.Service.Options;
 using Planet.View.Factory;
+using Planet.View.UIRootInheritor;
+using UnityEngine;
 using Uniject.Impl;
 
 namespace Planet
@@ -40,6 +42,13 @@ namespace Planet
                 return threadController;
             }).InSingletonScope();
 
+            // The scene's UI root carries the kit's root component.
+            Bind<IUIRootInheritor>().ToMethod(ctx =>
+            {
+                var root = GameObject.Find("UI Root") ?? new GameObject("UI Root");
+                return root.GetComponent<UIRootInheritor>() ?? root.AddComponent<UIRootInheritor>();
+            }).InSingletonScope();
+
             // Each pooled list makes its own pool.
             Bind(typeof(IPoolableFactory<>)).To(typeof(PoolableFactory<>));
 
@@ -49,11 +58,13 @@ namespace Planet
             BindGame<Controller.Game.SurvivalGameProcessController>("survival");
             BindGame<Controller.Game.TutorialGameProcessController>("tutorial");
             // Services and the screens around the game: one for the program.
+            BindSingle<Controller.Audio.AudioController>(typeof(Controller.Audio.IAudioController));
             BindSingle<Controller.BrewingRecipesService>(typeof(Controller.IBrewingRecipesService));
             BindSingle<Controller.CraftRecipesService>(typeof(Controller.ICraftRecipesService));
             BindSingle<Controller.FurnaceRecipesService>(typeof(Controller.IFurnaceRecipesService));
             BindSingle<Controller.Network.ConnectionService>(typeof(Controller.Network.IConnectionService));
             BindSingle<Controller.Network.PingController>(typeof(Controller.Network.IPingController));
+            BindSingle<Controller.ProgressBar.ProgressBarController>(typeof(Controller.ProgressBar.IProgressBarController));
             BindSingle<Controller.Shared.AdsTools.AdsToolsController>(typeof(Controller.Shared.AdsTools.IAdsToolsController));
             BindSingle<Controller.Shared.ControlsHelp.ControlsHelpController>(typeof(Controller.Shared.ControlsHelp.IControlsHelpController));
             BindSingle<Controller.Shared.Options.OptionsController>(typeof(Controller.Shared.Options.IOptionsController));
@@ -71,7 +82,12 @@ namespace Planet
             BindSingle<Controller.Shared.Windows.ThreeButtonsDialogWindow.ThreeButtonsDialogWindowController>(typeof(Controller.Shared.Windows.ThreeButtonsDialogWindow.IThreeButtonsDialogWindowController));
             BindSingle<Controller.TimeController>(typeof(Controller.ITimeController));
             BindSingle<Controller.ViewControllerFactory>(typeof(Controller.IViewControllerFactory));
+            BindSingle<Model.Atlas.Atlas>(typeof(Model.Atlas.IAtlas));
+            BindSingle<Model.Atlas.AtlasFactory>(typeof(Model.Atlas.IAtlasFactory));
+            BindSingle<Model.Atlas.AtlasResources>(typeof(Model.Atlas.IAtlasResources));
             BindSingle<Model.Audio.Audio>(typeof(Model.Audio.IAudio));
+            BindSingle<Model.Craft.RecipeFactory>(typeof(Model.Craft.IRecipeFactory));
+            BindSingle<Model.DamageSource.DamageSourceLibrary>(typeof(Model.DamageSource.IDamageSourceLibrary));
             BindSingle<Model.Network.Protobuf.Action.ActionFactory>(typeof(Model.Network.Protobuf.Action.IActionFactory));
             BindSingle<Model.Network.Protobuf.ProtoEventFactory>(typeof(Model.Network.Protobuf.IProtoEventFactory));
             BindSingle<Model.Network.Protobuf.ProtoEventParser>(typeof(Model.Network.Protobuf.IProtoEventParser));
@@ -79,6 +95,7 @@ namespace Planet
             BindSingle<Model.Options.Options>(typeof(Model.Options.IEditableOptions));
             BindSingle<Model.Options.RentedChunk>(typeof(Model.Options.IRentedChunk));
             BindSingle<Model.Options.SetupProtocolSettings>(typeof(Model.Options.ISetupProtocolSettings));
+            BindSingle<Model.View.ViewModelFactory>(typeof(Model.View.IViewModelFactory));
             BindSingle<Service.Audio.AudioListenerService>(typeof(Service.Audio.IAudioListenerService));
             BindSingle<Service.Audio.AudioService>(typeof(Service.Audio.IAudioService));
             BindSingle<Service.ChunkContent.ChunkContentFactory>(typeof(Service.ChunkContent.IChunkContentFactory));
@@ -98,7 +115,11 @@ namespace Planet
             BindSingle<Service.Options.OptionsService>(typeof(Service.Options.IOptionsService));
             BindSingle<Service.Rewards.RewardService>(typeof(Service.Rewards.IRewardService));
             BindSingle<Service.Skin.SkinService>(typeof(Service.Skin.ISkinService));
+            BindSingle<View.Background.BackgroundView>(typeof(View.IBackgroundView));
+            BindSingle<View.Factory.CraftListItemFactory.CraftListItemFactory>(typeof(View.Factory.CraftListItemFactory.ICraftListItemFactory));
+            BindSingle<View.Factory.ToolButtonFactory>(typeof(View.Factory.IToolButtonFactory));
             BindSingle<View.ModalViewStack>(typeof(View.IModalViewStack));
+            BindSingle<View.Shared.Options.OptionsView>(typeof(View.Shared.Options.IOptionsView));
             BindSingle<View.ViewFactory>(typeof(View.IViewFactory));
             BindSingle<View.ViewStack>(typeof(View.IViewStack));
             // The parts of a game: one for each game.
@@ -368,7 +389,6 @@ namespace Planet
             BindByMode<View.Game.HUD.Position.IPositionInfoView>(typeof(View.Game.HUD.Position.CreativePositionInfoView), typeof(View.Game.HUD.Position.SurvivalPositionInfoView), typeof(View.Game.HUD.Position.SurvivalPositionInfoView));
             BindByMode<View.Game.HUD.TopButtons.ITopButtonsView>(typeof(View.Game.HUD.TopButtons.CreativeTopButtonsView), typeof(View.Game.HUD.TopButtons.SurvivalTopButtonsView), typeof(View.Game.HUD.TopButtons.TutorialTopButtonsView));
             // Screens, items and views that their factories make anew each time.
-            Bind<Controller.Audio.IAudioController>().To<Controller.Audio.AudioController>();
             Bind<Controller.IDelayedStartLauncher>().To<Controller.DelayedStartLauncher>();
             Bind<Controller.Game.Survival.IDirectionArrowController>().To<Controller.Game.Survival.DirectionArrowController>();
             Bind<Controller.Game.Survival.IPumpkinBlurController>().To<Controller.Game.Survival.PumpkinBlurController>();
@@ -377,13 +397,10 @@ namespace Planet
             Bind<Controller.MainMenu.MapSelect.IMapSelectController>().To<Controller.MainMenu.MapSelect.MapSelectController>();
             Bind<Controller.MultipleInputWindow.IMultipleInputWindowController>().To<Controller.MultipleInputWindow.MultipleInputWindowController>();
             Bind<Controller.OnlineHelp.IOnlineHelpController>().To<Controller.OnlineHelp.OnlineHelpController>();
-            Bind<Controller.ProgressBar.IProgressBarController>().To<Controller.ProgressBar.ProgressBarController>();
             Bind<Controller.Store.SkinList.ISkinListController>().To<Controller.Store.SkinList.SkinListController>();
             Bind<Controller.Store.IStoreController>().To<Controller.Store.StoreController>();
             Bind<Model.Craft.IRecipe>().To<Model.Craft.Recipe>();
-            Bind<Model.Craft.IRecipeFactory>().To<Model.Craft.RecipeFactory>();
             Bind<Model.DamageSource.IDamageSource>().To<Model.DamageSource.DamageSource>();
-            Bind<Model.DamageSource.IDamageSourceLibrary>().To<Model.DamageSource.DamageSourceLibrary>();
             Bind<Model.Store.IExchangeStoreItem>().To<Model.Store.ExchangeStoreItem>();
             Bind<Model.Store.IFakePurchaseStoreItem>().To<Model.Store.FakePurchaseStoreItem>();
             Bind<Model.Store.IPurchaseStoreItem>().To<Model.Store.PurchaseStoreItem>();
@@ -394,18 +411,14 @@ namespace Planet
             Bind<Model.View.Game.Toolbox.CraftWindow.ICraftRecipesListViewModel>().To<Model.View.Game.Toolbox.CraftWindow.CraftRecipesListViewModel>();
             Bind<Model.View.Game.Windows.ListWindows.PlayersListWindow.IPlayersListWindowViewModel>().To<Model.View.Game.Windows.ListWindows.PlayersListWindow.PlayersListWindowViewModel>();
             Bind<Model.View.Game.Windows.ListWindows.RentedChunksListWindow.IRentedChunksListWindowViewModel>().To<Model.View.Game.Windows.ListWindows.RentedChunksListWindow.RentedChunksListWindowViewModel>();
-            Bind<Model.View.IViewModelFactory>().To<Model.View.ViewModelFactory>();
             Bind<Model.View.Windows.IMultipleInputWindowViewModel>().To<Model.View.Windows.MultipleInputWindowViewModel>();
             Bind<Service.Store.IStoreService>().To<Service.Store.StoreService>();
             Bind<View.AccountView.IAccountView>().To<View.AccountView.AccountView>();
-            Bind<View.IBackgroundView>().To<View.Background.BackgroundView>();
             Bind<View.Entity.IPlayerDeath>().To<View.Entity.PlayerDeath>();
             Bind<View.Factory.IChunkListItemFactory>().To<View.Factory.ChunkListItemFactory>();
-            Bind<View.Factory.CraftListItemFactory.ICraftListItemFactory>().To<View.Factory.CraftListItemFactory.CraftListItemFactory>();
             Bind<View.Factory.FriendshipChatItemFactory.IFriendshipChatItemFactory>().To<View.Factory.FriendshipChatItemFactory.FriendshipChatItemFactory>();
             Bind<View.Factory.FriendshipListItemFactory.IFriendshipListItemFactory>().To<View.Factory.FriendshipListItemFactory.FriendshipListItemFactory>();
             Bind<View.Factory.IconListItemFactory.IIconListItemFactory>().To<View.Factory.IconListItemFactory.IconListItemFactory>();
-            Bind<View.Factory.IToolButtonFactory>().To<View.Factory.ToolButtonFactory>();
             Bind<View.Friendship.FriendshipChatItem.IFriendshipChatItem>().To<View.Friendship.FriendshipChatItem.FriendshipChatItem>();
             Bind<View.Friendship.FriendshipChatItemsList.IFriendshipChatItemsList>().To<View.Friendship.FriendshipChatItemsList.FriendshipChatItemsList>();
             Bind<View.Friendship.FriendshipItemsList.IFriendshipItemsList>().To<View.Friendship.FriendshipItemsList.FriendshipItemsList>();
@@ -429,7 +442,6 @@ namespace Planet
             Bind<View.Shared.DropDown.DropDownItem.IStringDropDownItem>().To<View.Shared.DropDown.DropDownItem.StringDropDownItem>();
             Bind<View.Shared.MiscStatsItem.IMiscStatsItem>().To<View.Shared.MiscStatsItem.MiscStatsItem>();
             Bind<View.Shared.OnScreenMessage.IOnScreenMessage>().To<View.Shared.OnScreenMessage.OnScreenMessage>();
-            Bind<View.Shared.Options.IOptionsView>().To<View.Shared.Options.OptionsView>();
             Bind<View.Shared.Outline.IOutlineView>().To<View.Shared.Outline.OutlineView>();
             Bind<View.Shared.PlayerIcon.IPlayerIcon>().To<View.Shared.PlayerIcon.PlayerIcon>();
             Bind<View.Shared.SpinnerView.ISpinnerView>().To<View.Shared.SpinnerView.SpinnerView>();
@@ -453,7 +465,6 @@ namespace Planet
             Bind<View.Store.SkinList.ISkinListView>().To<View.Store.SkinList.SkinListView>();
             Bind<View.Store.StoreItem.IStoreItemView>().To<View.Store.StoreItem.StoreItemView>();
             Bind<View.Store.IStoreView>().To<View.Store.StoreView>();
-            Bind<View.UIRootInheritor.IUIRootInheritor>().To<View.UIRootInheritor.UIRootInheritor>();
             // </generated>
         }
 
