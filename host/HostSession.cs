@@ -40,20 +40,32 @@ namespace PlanetHost
         /// </summary>
         public string Execute(string line)
         {
-            var parts = line.Trim().Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            var parts = line.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 0)
             {
                 return string.Empty;
             }
+            string rest = parts.Length > 1 ? parts[1] : string.Empty;
             switch (parts[0])
             {
                 case "click":
-                    return Deliver(parts, go => UICamera.Click(go));
+                    return Deliver(Find(rest), go => UICamera.Click(go));
                 case "type":
-                    return Deliver(parts, go => UICamera.Type(go, parts.Length > 2 ? parts[2] : string.Empty));
+                    // Paths hold spaces ("UI Root/..."), so the path is the longest start of the
+                    // rest that names an active object; the text is what follows it.
+                    for (int end = rest.Length; end > 0; end = rest.LastIndexOf(' ', end - 1))
+                    {
+                        var target = Find(rest.Substring(0, end));
+                        if (target != null)
+                        {
+                            var text = end < rest.Length ? rest.Substring(end + 1) : string.Empty;
+                            return Deliver(target, go => UICamera.Type(go, text));
+                        }
+                    }
+                    return Deliver(null, null);
                 case "key":
                     KeyCode key;
-                    if (parts.Length < 2 || !Enum.TryParse(parts[1], true, out key))
+                    if (!Enum.TryParse(rest, true, out key))
                     {
                         return "unknown key\n";
                     }
@@ -61,7 +73,7 @@ namespace PlanetHost
                     return string.Empty;
                 case "frames":
                     int count;
-                    EngineLoop.Frames(parts.Length > 1 && int.TryParse(parts[1], out count) ? count : 1);
+                    EngineLoop.Frames(int.TryParse(rest, out count) ? count : 1);
                     return string.Empty;
                 case "dump":
                     return Dump();
@@ -73,9 +85,8 @@ namespace PlanetHost
             }
         }
 
-        private static string Deliver(string[] parts, Func<GameObject, bool> action)
+        private static string Deliver(GameObject go, Func<GameObject, bool> action)
         {
-            var go = parts.Length > 1 ? Find(parts[1]) : null;
             if (go == null)
             {
                 return "no active object at that path\n";
@@ -84,20 +95,35 @@ namespace PlanetHost
         }
 
         /// <summary>
-        /// Finds an active object by its path from a root ("UI Root/Camera/MainMenu/Play").
+        /// Finds an active object by its path from a root ("UI Root/MainMenu/MainMenu/Buttons/Play"),
+        /// taking at each step the active child of that name.
         /// </summary>
         public static GameObject Find(string path)
         {
             var names = path.Split('/');
             foreach (var root in EngineLoop.GetRootGameObjects())
             {
-                if (root.activeInHierarchy && root.name == names[0])
+                if (!root.activeInHierarchy || root.name != names[0])
                 {
-                    var t = names.Length == 1 ? root.transform : root.transform.Find(string.Join("/", names.Skip(1)));
-                    if (t != null && t.gameObject.activeInHierarchy)
+                    continue;
+                }
+                var t = root.transform;
+                for (int i = 1; i < names.Length && t != null; i++)
+                {
+                    Transform next = null;
+                    for (int c = 0; c < t.childCount && next == null; c++)
                     {
-                        return t.gameObject;
+                        var child = t.GetChild(c);
+                        if (child.name == names[i] && child.gameObject.activeSelf)
+                        {
+                            next = child;
+                        }
                     }
+                    t = next;
+                }
+                if (t != null)
+                {
+                    return t.gameObject;
                 }
             }
             return null;

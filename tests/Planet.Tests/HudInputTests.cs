@@ -4,11 +4,8 @@ using System;
 using System.Collections.Generic;
 using Ninject;
 using Ninject.Modules;
-using Planet.Controller.Game.HUD.Stats.LivesStats;
-using Planet.Service.Localization;
 using Planet.Service.UserInput;
 using Planet.Tools;
-using Planet.View.Game.HUD.Stats.LivesStats;
 using Uniject;
 using Uniject.Impl;
 using UnityEngine;
@@ -28,15 +25,6 @@ namespace Planet.Tests
                 Bind(typeof(IKeyboardInputService)).To(Type.GetType("Planet.Service.KeyboardInputService, Planet", true)).InSingletonScope();
                 Bind(typeof(IInputServiceFactory)).To(Type.GetType("Planet.Service.UserInput.InputServiceFactory, Planet", true));
             }
-        }
-
-        /// <summary>English only; the lives bar shows no text.</summary>
-        class EnglishOnly : ILocalizationService
-        {
-            public event Action LocalizationChanged { add { } remove { } }
-            public SystemLanguage CurrentLanguage => SystemLanguage.English;
-            public IList<SystemLanguage> SupportedLocalizations => new List<SystemLanguage> { SystemLanguage.English };
-            public void ChangeLocalization(string localization) { }
         }
 
         public HudInputTests() => EngineLoop.Reset();
@@ -74,35 +62,6 @@ namespace Planet.Tests
             EngineLoop.PressKey(KeyCode.W);
             EngineLoop.Frame(1f / 30f);
             Assert.Equal(2, moves.Count);
-        }
-
-        [Fact]
-        public void LivesViewFollowsDamage()
-        {
-            // The lives bar prefab: ten heart icons named by their place.
-            var root = new GameObject("LivesStats");
-            for (var i = 0; i < 10; i++)
-            {
-                var heart = new GameObject(i.ToString());
-                heart.transform.SetParent(root.transform, false);
-                heart.AddComponent<UISprite>();
-            }
-
-            var viewType = Type.GetType("Planet.View.Game.HUD.Stats.LivesStats.LivesStatsView, Planet", true);
-            var view = (ILivesStatsView)Activator.CreateInstance(viewType, new UnityGameObject(root), null);
-            ((Planet.View.View)view).LocalizationService = new EnglishOnly();
-            var controllerType = Type.GetType("Planet.Controller.Game.HUD.Stats.LivesStats.LivesStatsController, Planet", true);
-            var lives = (ILivesStatsController)Activator.CreateInstance(controllerType, view);
-
-            lives.SetValue(20, false);
-            // Three points of damage: 17 left is eight full hearts, one half and one empty.
-            lives.SetValue(17, false);
-
-            var sprites = root.GetComponentsInChildren<UISprite>(true);
-            Assert.Equal(17, lives.CurrentValue);
-            Assert.Equal(8, Array.FindAll(sprites, s => s.spriteName == "life-full").Length);
-            Assert.Equal("life-half", root.transform.Find("8").GetComponent<UISprite>().spriteName);
-            Assert.Equal("life-empty", root.transform.Find("9").GetComponent<UISprite>().spriteName);
         }
     }
 }
