@@ -31,6 +31,26 @@ namespace Planet.Tests
             Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
         }
 
+        [Fact]
+        public void LogOutFromTheMainMenuSignsInAgainAsGuestAfterTheFacebookLoginEndsCancelled()
+        {
+            PlayerPrefs.DeleteAll();
+            var session = HostSession.Start("127.0.0.1:" + _server.Port);
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+            string firstGuest = Nickname();
+
+            Assert.Equal(string.Empty, session.Execute("click UI Root/MainMenu/MainMenu/Buttons/LogOut"));
+
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null && HostSession.Find("UI Root/Shared/Spinner") == null
+                                       && Nickname() != firstGuest), HostSession.Dump());
+        }
+
+        private static string Nickname()
+        {
+            var label = HostSession.Find("UI Root/MainMenu/MainMenu/Info/Nickname");
+            return label == null ? null : label.GetComponent<UILabel>().text;
+        }
+
         private static bool RunUntil(Func<bool> condition)
         {
             var clock = Stopwatch.StartNew();

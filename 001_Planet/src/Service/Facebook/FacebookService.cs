@@ -2,6 +2,12 @@ using System;
 
 using System.Collections.Generic;
 
+using System.Linq;
+
+using Facebook.Unity;
+
+using Planet.Tools;
+
 using UnityEngine;
 
 
@@ -11,12 +17,19 @@ namespace Planet.Service.Facebook
 {
 
     /// <summary>
-    /// Every member is inert: properties report logged out with empty values, and only FeedShare
-    /// raises an event, always with false.
+    /// Sign-in through the Facebook SDK. The SDK answers on the main thread in a later frame; a
+    /// login that ends cancelled, with an error or without a token raises FacebookLoginFailed.
+    /// InviteFriends and FBFeed do nothing, and FeedShare always reports failure.
     /// </summary>
     public class FacebookService : IFacebookService
 
     {
+
+        private const string PublishPermission = "publish_actions";
+
+        private static readonly string[] ReadPermissions = { "public_profile", "email", "user_friends" };
+
+
 
         public event Action<bool> PublishPermissionGranted;
 
@@ -46,7 +59,7 @@ namespace Planet.Service.Facebook
 
             {
 
-                return false;
+                return FB.IsLoggedIn && AccessToken.CurrentAccessToken != null;
 
             }
 
@@ -62,7 +75,9 @@ namespace Planet.Service.Facebook
 
             {
 
-                return new List<string>();
+                var token = AccessToken.CurrentAccessToken;
+
+                return token != null && token.Permissions != null ? new List<string>(token.Permissions) : new List<string>();
 
             }
 
@@ -74,7 +89,7 @@ namespace Planet.Service.Facebook
 
         {
 
-            get { return false; }
+            get { return IsLoggedIn && Permissions.Contains(PublishPermission); }
 
         }
 
@@ -84,7 +99,7 @@ namespace Planet.Service.Facebook
 
         {
 
-            get { return string.Empty; }
+            get { return IsLoggedIn ? AccessToken.CurrentAccessToken.TokenString : string.Empty; }
 
         }
 
@@ -92,24 +107,48 @@ namespace Planet.Service.Facebook
 
         public string UserId
         {
-            get { return string.Empty; }
+            get { return IsLoggedIn ? AccessToken.CurrentAccessToken.UserId : string.Empty; }
         }
 
 
         public FacebookService()
         {
+            if (FB.IsInitialized)
+            {
+                FB.ActivateApp();
+            }
+            else
+            {
+                FB.Init(OnInitComplete, OnHideUnity);
+            }
         }
 
+        /// <summary>
+        /// The game stands still while an SDK dialog covers it.
+        /// </summary>
         private void OnHideUnity(bool isunityshown)
         {
+            Time.timeScale = isunityshown ? 1f : 0f;
         }
 
         private void OnInitComplete()
         {
+            if (FB.IsInitialized)
+            {
+                FB.ActivateApp();
+            }
+            else
+            {
+                SLogger.LogWarning(SLogger.LogComponents.Network, "Facebook SDK failed to initialize");
+            }
         }
 
+        /// <summary>
+        /// Asks for the publish permission; PublishPermissionGranted tells whether it was given.
+        /// </summary>
         public void CallFacebookLoginForPublish()
         {
+            FB.LogInWithPublishPermissions(new[] { PublishPermission }, OnPublishLoginResult);
         }
 
 
@@ -131,9 +170,25 @@ namespace Planet.Service.Facebook
 
 
 
+        /// <summary>
+        /// Raises FacebookAlreadyLogin at once when signed in; otherwise starts the SDK login,
+        /// whose result raises FacebookLoginSucceeded or FacebookLoginFailed.
+        /// </summary>
         public void Login()
 
         {
+
+            if (IsLoggedIn)
+
+            {
+
+                OnFacebookAlreadyLogin();
+
+                return;
+
+            }
+
+            FB.LogInWithReadPermissions(ReadPermissions, OnLoginResult);
 
         }
 
@@ -143,13 +198,29 @@ namespace Planet.Service.Facebook
 
         {
 
+            if (FB.IsLoggedIn)
+
+            {
+
+                FB.LogOut();
+
+            }
+
         }
 
 
 
+        /// <summary>
+        /// Posts the message to the user's photos; the outcome is only logged. The texture is not
+        /// attached: the engine gives no PNG encoding or binary form here.
+        /// </summary>
         public void PostScreenshotToFacebook(Texture2D texture, string message)
 
         {
+
+            var formData = new Dictionary<string, string> { { "message", message ?? string.Empty } };
+
+            FB.API("me/photos", HttpMethod.POST, OnScreenshotPosted, formData);
 
         }
 
@@ -176,6 +247,58 @@ namespace Planet.Service.Facebook
         public void FBFeed()
 
         {
+        }
+
+        private void OnLoginResult(ILoginResult result)
+        {
+            if (result == null || result.Cancelled || !string.IsNullOrEmpty(result.Error) || result.AccessToken == null)
+            {
+                SLogger.Log(SLogger.LogComponents.Network, "Facebook login failed: " + (result == null ? "no result" : result.Cancelled ? "cancelled" : result.Error ?? "no token"));
+                OnFacebookLoginFailed();
+                return;
+            }
+            OnFacebookLoginSucceeded();
+        }
+
+        private void OnPublishLoginResult(ILoginResult result)
+        {
+            OnPublishPermissionGranted(result != null && !result.Cancelled && string.IsNullOrEmpty(result.Error) && IsPublishPermissionsGranted);
+        }
+
+        private void OnScreenshotPosted(IGraphResult result)
+        {
+            if (result == null || result.Cancelled || !string.IsNullOrEmpty(result.Error))
+            {
+                SLogger.LogWarning(SLogger.LogComponents.Network, "Facebook screenshot post failed: " + (result == null ? "no result" : result.Cancelled ? "cancelled" : result.Error));
+            }
+        }
+
+        protected virtual void OnFacebookLoginSucceeded()
+        {
+            var handler = FacebookLoginSucceeded;
+
+            if (handler != null) handler();
+        }
+
+        protected virtual void OnFacebookLoginFailed()
+        {
+            var handler = FacebookLoginFailed;
+
+            if (handler != null) handler();
+        }
+
+        protected virtual void OnFacebookAlreadyLogin()
+        {
+            var handler = FacebookAlreadyLogin;
+
+            if (handler != null) handler();
+        }
+
+        protected virtual void OnPublishPermissionGranted(bool granted)
+        {
+            var handler = PublishPermissionGranted;
+
+            if (handler != null) handler(granted);
         }
 
         /// <summary>

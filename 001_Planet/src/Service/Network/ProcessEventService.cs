@@ -249,7 +249,7 @@ namespace Planet.Service.Network
             SLogger.LogError($"ActionFailedEvent: [error: {error}, actionType: {(pMessage.Type) actionType}]");
 
             // Handlers of ActionFailed run before the specific failure event, and also for the
-            // two errors that end processing early.
+            // error that ends processing early.
             if (ActionFailed != null)
             {
                 ActionFailed(error, (pMessage.Type) actionType);
@@ -264,10 +264,10 @@ namespace Planet.Service.Network
                 ProblemReportSender.SendReportAProblem($"{(pMessage.Type) actionType}: [error: {error}]");
             }
 
-            // BAD_CREDENTIALS and DUPLICATE_TRANSACTION always produce exactly one
-            // report per call. It is sent here when the caller did not request one. When the
-            // caller did request one, it was sent above, unless SkipAction filtered it.
-            if (error == ActionError.BAD_CREDENTIALS || error == ActionError.DUPLICATE_TRANSACTION)
+            // DUPLICATE_TRANSACTION always produces exactly one report per call. It is sent here
+            // when the caller did not request one. When the caller did request one, it was sent
+            // above, unless SkipAction filtered it.
+            if (error == ActionError.DUPLICATE_TRANSACTION)
             {
                 if (!sendProblemReport)
                 {
@@ -275,7 +275,7 @@ namespace Planet.Service.Network
                 }
                 
                 // True makes the per-event handlers return before raising their own failure event.
-                // For these two errors, subscribers see only ActionFailed.
+                // For this error, subscribers see only ActionFailed.
                 return true;
             }
 
@@ -448,7 +448,7 @@ namespace Planet.Service.Network
 
         /// <summary>
         /// Unlike the other failure handlers, the result of the common step is ignored. The
-        /// hand-action report below is therefore sent even for the two errors that already
+        /// hand-action report below is therefore sent even for the error that already
         /// produced a report there. No specific failure event exists for hand actions.
         /// </summary>
         public void ProcessHandActionFailedEvent(HandActionFailedEvent protoEvent)
