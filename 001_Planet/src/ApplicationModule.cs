@@ -369,6 +369,7 @@ namespace Planet
             BindPerGame<View.Game.Windows.FilterChatWindow.FilterChatWindowView>(typeof(View.Game.Windows.FilterChatWindow.IFilterChatWindowView));
             BindPerGame<View.Game.Windows.ListWindows.ItemsList.ChunksListItemsList>(typeof(View.Game.Windows.ListWindows.ItemsList.IChunksListItemsList));
             BindPerGame<View.Game.Windows.ListWindows.ItemsList.PlayersListItemsList>(typeof(View.Game.Windows.ListWindows.ItemsList.IPlayersListItemsList));
+            BindPerGame<View.Game.Windows.MapViewWindow.MapWindowView>(typeof(View.Game.Windows.MapViewWindow.IMapWindowView));
             BindPerGame<View.SFX.BlockCrashSfxView>(typeof(View.SFX.IBlockCrashSfxView));
             BindPerGame<View.SFX.EatingSfxView>(typeof(View.SFX.IEatingSfxView));
             BindPerGame<View.SFX.SoulFxView>(typeof(View.SFX.ISoulFxView));
@@ -428,10 +429,12 @@ namespace Planet
             Bind<View.Game.Toolbox.StatusEffectsWindow.Components.IStatusEffectsListItem>().To<View.Game.Toolbox.StatusEffectsWindow.Components.StatusEffectsListItem>();
             Bind<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.IChunkListItem>().To<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.ChunkListItem>();
             Bind<View.MainMenu.Comics.IComicsView>().To<View.MainMenu.Comics.ComicsView>();
+            Bind<View.MainMenu.ControlsHelpView.IControlsHelpView>().To<View.MainMenu.ControlsHelpView.ControlsHelpView>();
             Bind<View.MainMenu.GameModeView.IGameModeView>().To<View.MainMenu.GameModeView.GameModeView>();
             Bind<View.MainMenu.MainMenuView.IMainMenuView>().To<View.MainMenu.MainMenuView.MainMenuView>();
             Bind<View.MainMenu.MapSelect.MapSelectItem.IMapSelectListItem>().To<View.MainMenu.MapSelect.MapSelectItem.MapSelectListItem>();
             Bind<View.MainMenu.MapSelect.IMapSelectView>().To<View.MainMenu.MapSelectView.MapSelectView>();
+            Bind<View.MainMenu.OnlineHelpView.IOnlineHelpView>().To<View.MainMenu.OnlineHelpView.OnlineHelpView>();
             Bind<View.Map.IChunkletGameObject>().To<View.Map.ChunkletGameObject>();
             Bind<View.ProgressBar.IProgressBarView>().To<View.ProgressBar.ProgressBarView>();
             Bind<View.Shared.AdsTools.IAdsToolsView>().To<View.Shared.AdsTools.AdsToolsView>();
