@@ -249,7 +249,7 @@ namespace UnityEngine
         static Object Placeholder(string path, Type t)
         {
             string n = LastSegment(path);
-            if (t == typeof(GameObject)) return GameObject.CreateAsset(n);
+            if (t == typeof(GameObject)) return WithPrefabComponents(GameObject.CreateAsset(n), path);
             if (typeof(Component).IsAssignableFrom(t)) return GameObject.CreateAsset(n).AddComponent(t);
             Object o;
             if (t == typeof(Texture)) t = typeof(Texture2D);
@@ -263,6 +263,28 @@ namespace UnityEngine
             }
             o.name = n;
             return o;
+        }
+    }
+
+    public static partial class Resources
+    {
+        /// <summary>
+        /// A prefab the program ships as Resources/&lt;path&gt;.prefab (one component type's full name
+        /// a line) gets those components; other prefabs stay empty.
+        /// </summary>
+        static GameObject WithPrefabComponents(GameObject go, string path)
+        {
+            string file = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources", path + ".prefab");
+            if (!System.IO.File.Exists(file)) return go;
+            foreach (string line in System.IO.File.ReadAllLines(file))
+            {
+                string typeName = line.Trim();
+                if (typeName.Length == 0) continue;
+                Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(x => x != null)
+                    ?? throw new ArgumentException("Resources.Load: " + file + " names no known type " + typeName);
+                go.AddComponent(type);
+            }
+            return go;
         }
     }
 

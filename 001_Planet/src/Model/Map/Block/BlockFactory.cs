@@ -222,7 +222,7 @@ namespace Planet.Model.Map.Block
 
         public BookshelfBlock CreateBookshelfBlock()
         {
-            return (BookshelfBlock)new BookshelfBlock(47).SetHardness(1.5f).SetKeyName("Bookshelf").SetFuelTime(300);
+            return (BookshelfBlock)new BookshelfBlock(47).SetHardness(1.5f).SetKeyName("Bookshelf").SetTextureName("bookshelf").SetFuelTime(300);
         }
 
         public Block CreateMossStoneBlock()
@@ -347,7 +347,7 @@ namespace Planet.Model.Map.Block
 
         public SoulSandBlock CreateSoulSandBlock()
         {
-            return (SoulSandBlock)new SoulSandBlock(88).SetHardness(0.5f).SetKeyName("SoulSand");
+            return (SoulSandBlock)new SoulSandBlock(88).SetHardness(0.5f).SetKeyName("SoulSand").SetTextureName("soul_sand");
         }
 
         public GlowStoneBlock CreateGlowStoneBlock()
@@ -592,12 +592,12 @@ namespace Planet.Model.Map.Block
 
         public CauldronBlock CreateCauldronBlock()
         {
-            return (CauldronBlock)new CauldronBlock(118, BlockMaterial.Cauldron).SetHardness(2f).SetKeyName("Cauldron");
+            return (CauldronBlock)new CauldronBlock(118, BlockMaterial.Cauldron).SetHardness(2f).SetKeyName("Cauldron").SetTextureName("cauldron");
         }
 
         public HardenedClayBlock CreateHardenedClayBlock()
         {
-            return (HardenedClayBlock)new HardenedClayBlock(172).SetHardness(1.25f).SetResistance(7f).SetKeyName("HardenedClay");
+            return (HardenedClayBlock)new HardenedClayBlock(172).SetHardness(1.25f).SetResistance(7f).SetKeyName("HardenedClay").SetTextureName("hardened_clay");
         }
 
         public StainedClayBlock CreateStainedClayBlock()
