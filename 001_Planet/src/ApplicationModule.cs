@@ -80,6 +80,7 @@ namespace Planet
             BindSingle<Controller.Shared.Windows.ScreenshotWindow.ScreenshotWindowController>(typeof(Controller.Shared.Windows.ScreenshotWindow.IScreenshotWindowController));
             BindSingle<Controller.Shared.Windows.SliderWindow.SliderWindowController>(typeof(Controller.Shared.Windows.SliderWindow.ISliderWindowController));
             BindSingle<Controller.Shared.Windows.ThreeButtonsDialogWindow.ThreeButtonsDialogWindowController>(typeof(Controller.Shared.Windows.ThreeButtonsDialogWindow.IThreeButtonsDialogWindowController));
+            BindSingle<Controller.Store.BuyStoreItemWindow.BuyStoreItemWindowController>(typeof(Controller.Store.BuyStoreItemWindow.IBuyStoreItemWindowController));
             BindSingle<Controller.TimeController>(typeof(Controller.ITimeController));
             BindSingle<Controller.ViewControllerFactory>(typeof(Controller.IViewControllerFactory));
             BindSingle<Model.Atlas.Atlas>(typeof(Model.Atlas.IAtlas));
@@ -391,6 +392,7 @@ namespace Planet
             BindByMode<View.Game.HUD.TopButtons.ITopButtonsView>(typeof(View.Game.HUD.TopButtons.CreativeTopButtonsView), typeof(View.Game.HUD.TopButtons.SurvivalTopButtonsView), typeof(View.Game.HUD.TopButtons.TutorialTopButtonsView));
             // Screens, items and views that their factories make anew each time.
             Bind<Controller.IDelayedStartLauncher>().To<Controller.DelayedStartLauncher>();
+            Bind<Controller.Friendship.IFriendshipController>().To<Controller.Friendship.FriendshipController>();
             Bind<Controller.Game.Survival.IDirectionArrowController>().To<Controller.Game.Survival.DirectionArrowController>();
             Bind<Controller.Game.Survival.IPumpkinBlurController>().To<Controller.Game.Survival.PumpkinBlurController>();
             Bind<Controller.MainMenu.Comics.IComicsController>().To<Controller.MainMenu.Comics.ComicsController>();
@@ -398,6 +400,8 @@ namespace Planet
             Bind<Controller.MainMenu.MapSelect.IMapSelectController>().To<Controller.MainMenu.MapSelect.MapSelectController>();
             Bind<Controller.MultipleInputWindow.IMultipleInputWindowController>().To<Controller.MultipleInputWindow.MultipleInputWindowController>();
             Bind<Controller.OnlineHelp.IOnlineHelpController>().To<Controller.OnlineHelp.OnlineHelpController>();
+            Bind<Controller.Store.BuyStoreItemWindow.BuyQuantitativeStoreItemWindow.IBuyQuantitativeStoreItemWindowController>().To<Controller.Store.BuyStoreItemWindow.BuyQuantitativeStoreItemWindow.BuyQuantitativeStoreItemWindowController>();
+            Bind<Controller.Store.BuyStoreItemWindow.IBuySkinItemWindowController>().To<Controller.Store.BuyStoreItemWindow.BuySkinItemWindowController>();
             Bind<Controller.Store.SkinList.ISkinListController>().To<Controller.Store.SkinList.SkinListController>();
             Bind<Controller.Store.IStoreController>().To<Controller.Store.StoreController>();
             Bind<Model.Craft.IRecipe>().To<Model.Craft.Recipe>();
