@@ -61,6 +61,7 @@ namespace Planet
             BindSingle<Controller.Audio.AudioController>(typeof(Controller.Audio.IAudioController));
             BindSingle<Controller.BrewingRecipesService>(typeof(Controller.IBrewingRecipesService));
             BindSingle<Controller.CraftRecipesService>(typeof(Controller.ICraftRecipesService));
+            BindSingle<Controller.DelayedStartLauncher>(typeof(Controller.IDelayedStartLauncher));
             BindSingle<Controller.FurnaceRecipesService>(typeof(Controller.IFurnaceRecipesService));
             BindSingle<Controller.Network.ConnectionService>(typeof(Controller.Network.IConnectionService));
             BindSingle<Controller.Network.PingController>(typeof(Controller.Network.IPingController));
@@ -116,6 +117,7 @@ namespace Planet
             BindSingle<Service.Options.OptionsService>(typeof(Service.Options.IOptionsService));
             BindSingle<Service.Rewards.RewardService>(typeof(Service.Rewards.IRewardService));
             BindSingle<Service.Skin.SkinService>(typeof(Service.Skin.ISkinService));
+            BindSingle<Service.Store.StoreService>(typeof(Service.Store.IStoreService));
             BindSingle<View.Background.BackgroundView>(typeof(View.IBackgroundView));
             BindSingle<View.Factory.CraftListItemFactory.CraftListItemFactory>(typeof(View.Factory.CraftListItemFactory.ICraftListItemFactory));
             BindSingle<View.Factory.ToolButtonFactory>(typeof(View.Factory.IToolButtonFactory));
@@ -241,6 +243,7 @@ namespace Planet
             BindPerGame<Model.Map.Block.Builder.GridBuilder>(typeof(Model.Map.Block.Builder.IGridBuilder));
             BindPerGame<Model.Map.Block.Builder.HandBuilder>(typeof(Model.Map.Block.Builder.IHandBuilder));
             BindPerGame<Model.Map.Block.Builder.HayBaleBlockBuilder>(typeof(Model.Map.Block.Builder.IHayBaleBlockBuilder));
+            BindPerGame<Model.Map.Block.Builder.ItemBuilder>(typeof(Model.Map.Block.Builder.IItemBuilder));
             BindPerGame<Model.Map.Block.Builder.LogBuilder>(typeof(Model.Map.Block.Builder.ILogBuilder));
             BindPerGame<Model.Map.Block.Builder.SnowPlateBuilder>(typeof(Model.Map.Block.Builder.ISnowPlateBuilder));
             BindPerGame<Model.Map.Block.Builder.StairsBuilder>(typeof(Model.Map.Block.Builder.IStairsBuilder));
@@ -372,6 +375,7 @@ namespace Planet
             BindPerGame<View.Game.Windows.ListWindows.ItemsList.PlayersListItemsList>(typeof(View.Game.Windows.ListWindows.ItemsList.IPlayersListItemsList));
             BindPerGame<View.Game.Windows.MapViewWindow.MapWindowView>(typeof(View.Game.Windows.MapViewWindow.IMapWindowView));
             BindPerGame<View.SFX.BlockCrashSfxView>(typeof(View.SFX.IBlockCrashSfxView));
+            BindPerGame<View.SFX.BlockHitSfxView>(typeof(View.SFX.IBlockHitSfxView));
             BindPerGame<View.SFX.EatingSfxView>(typeof(View.SFX.IEatingSfxView));
             BindPerGame<View.SFX.SoulFxView>(typeof(View.SFX.ISoulFxView));
             // Each game mode's own part: one for each game.
@@ -391,7 +395,6 @@ namespace Planet
             BindByMode<View.Game.HUD.Position.IPositionInfoView>(typeof(View.Game.HUD.Position.CreativePositionInfoView), typeof(View.Game.HUD.Position.SurvivalPositionInfoView), typeof(View.Game.HUD.Position.SurvivalPositionInfoView));
             BindByMode<View.Game.HUD.TopButtons.ITopButtonsView>(typeof(View.Game.HUD.TopButtons.CreativeTopButtonsView), typeof(View.Game.HUD.TopButtons.SurvivalTopButtonsView), typeof(View.Game.HUD.TopButtons.TutorialTopButtonsView));
             // Screens, items and views that their factories make anew each time.
-            Bind<Controller.IDelayedStartLauncher>().To<Controller.DelayedStartLauncher>();
             Bind<Controller.Friendship.IFriendshipController>().To<Controller.Friendship.FriendshipController>();
             Bind<Controller.Game.Survival.IDirectionArrowController>().To<Controller.Game.Survival.DirectionArrowController>();
             Bind<Controller.Game.Survival.IPumpkinBlurController>().To<Controller.Game.Survival.PumpkinBlurController>();
@@ -400,6 +403,7 @@ namespace Planet
             Bind<Controller.MainMenu.MapSelect.IMapSelectController>().To<Controller.MainMenu.MapSelect.MapSelectController>();
             Bind<Controller.MultipleInputWindow.IMultipleInputWindowController>().To<Controller.MultipleInputWindow.MultipleInputWindowController>();
             Bind<Controller.OnlineHelp.IOnlineHelpController>().To<Controller.OnlineHelp.OnlineHelpController>();
+            Bind<Controller.SFX.IBlockSfxController>().To<Controller.SFX.BlockSfxController>();
             Bind<Controller.Store.BuyStoreItemWindow.BuyQuantitativeStoreItemWindow.IBuyQuantitativeStoreItemWindowController>().To<Controller.Store.BuyStoreItemWindow.BuyQuantitativeStoreItemWindow.BuyQuantitativeStoreItemWindowController>();
             Bind<Controller.Store.BuyStoreItemWindow.IBuySkinItemWindowController>().To<Controller.Store.BuyStoreItemWindow.BuySkinItemWindowController>();
             Bind<Controller.Store.SkinList.ISkinListController>().To<Controller.Store.SkinList.SkinListController>();
@@ -417,7 +421,6 @@ namespace Planet
             Bind<Model.View.Game.Windows.ListWindows.PlayersListWindow.IPlayersListWindowViewModel>().To<Model.View.Game.Windows.ListWindows.PlayersListWindow.PlayersListWindowViewModel>();
             Bind<Model.View.Game.Windows.ListWindows.RentedChunksListWindow.IRentedChunksListWindowViewModel>().To<Model.View.Game.Windows.ListWindows.RentedChunksListWindow.RentedChunksListWindowViewModel>();
             Bind<Model.View.Windows.IMultipleInputWindowViewModel>().To<Model.View.Windows.MultipleInputWindowViewModel>();
-            Bind<Service.Store.IStoreService>().To<Service.Store.StoreService>();
             Bind<View.AccountView.IAccountView>().To<View.AccountView.AccountView>();
             Bind<View.Entity.IPlayerDeath>().To<View.Entity.PlayerDeath>();
             Bind<View.Factory.IChunkListItemFactory>().To<View.Factory.ChunkListItemFactory>();

@@ -22,7 +22,10 @@ public class UIInput : MonoBehaviour
     /// <summary>The field that has the focus (typing goes to it).</summary>
     public static UIInput selection;
 
-    public UILabel label;
+    UILabel mLabel;
+
+    /// <summary>The kit makes inputs with a label; a placeholder input made without one gets it on first use.</summary>
+    public UILabel label { get => mLabel ?? (mLabel = NGUITools.AddPart<UILabel>(gameObject, "Label")); set => mLabel = value; }
     public InputType inputType = InputType.Standard;
     public KeyboardType keyboardType = KeyboardType.Default;
     public Validation validation = Validation.None;

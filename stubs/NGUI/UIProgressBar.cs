@@ -26,8 +26,9 @@ public class UIProgressBar : MonoBehaviour
 
     int mOwnerId;
 
-    public UIWidget foregroundWidget { get => mFG; set { mFG = value; ForceUpdate(); } }
-    public UIWidget backgroundWidget { get => mBG; set => mBG = value; }
+    /// <summary>The kit makes bars with both sprites; a placeholder bar made without them gets them on first use.</summary>
+    public UIWidget foregroundWidget { get => mFG ?? (mFG = NGUITools.AddPart<UISprite>(gameObject, "Foreground")); set { mFG = value; ForceUpdate(); } }
+    public UIWidget backgroundWidget { get => mBG ?? (mBG = NGUITools.AddPart<UISprite>(gameObject, "Background")); set => mBG = value; }
 
     public float value
     {

@@ -61,14 +61,14 @@ namespace Planet.Tools
         }
 
         /// <summary>
-        /// The language a saved language code stands for; the device's language when none is
-        /// saved or the code is unknown.
+        /// The language a saved language name (as the localization service saves it) or code
+        /// stands for; the device's language when none is saved or it is unknown.
         /// </summary>
         public static SystemLanguage GetSystemLanguage(string language)
         {
             foreach (SystemLanguage value in Enum.GetValues(typeof(SystemLanguage)))
             {
-                if (value != SystemLanguage.Unknown && value.ToCountryCode().First == language)
+                if (value != SystemLanguage.Unknown && !string.IsNullOrEmpty(language) && (value.ToString() == language || value.ToCountryCode().First == language))
                 {
                     return value;
                 }

@@ -1,74 +1,12 @@
-using Planet.Enums;
-using Planet.Model.Atlas;
-using Planet.Model.Map.Block.Builder;
-using Planet.Model.Map.Block.Material;
-using Planet.Service.Map;
-using Planet.Tools.Map;
-using UnityEngine;
-
 namespace Planet.Model.Map.Block.Data
 {
     /// <summary>
     /// Two stone slabs of one kind in one cell.
     /// </summary>
-    public class DoubleStoneSlabBlock : SlabBlock
+    public class DoubleStoneSlabBlock : StoneSlabBlock
     {
-        public static string[] BlockStepTypes =
+        public DoubleStoneSlabBlock(byte id) : base(id, true)
         {
-            "StoneSlab",
-            "SandstoneSlab",
-            "WoodenSlab",
-            "CobblestoneSlab",
-            "BrickSlab",
-            "StoneBrickSlab"
-        };
-
-        private static readonly string[] TextureNames = { "stone_slab_top", "sandstone_top", "planks_oak", "cobblestone", "brick", "stonebrick" };
-
-        private readonly string[] _blockStepNames = new string[BlockStepTypes.Length];
-        private readonly Rect[] _textures = new Rect[TextureNames.Length];
-        private readonly Rect[] _sideTextures = new Rect[TextureNames.Length];
-
-        public DoubleStoneSlabBlock(byte id) : base(id, true, BlockMaterial.Rock)
-        {
-        }
-
-        protected override string[] BlockStepNames
-        {
-            get { return _blockStepNames; }
-        }
-
-        public override int SubBlocksCount
-        {
-            get { return TextureNames.Length; }
-        }
-
-        public override bool IsValidMetadata(short metadata)
-        {
-            return metadata >= 0 && metadata < TextureNames.Length;
-        }
-
-        public override Rect GetFace(CubeFace face, CardinalDirections dir = CardinalDirections.North, byte metaData = 0)
-        {
-            int index = (metaData & 7) < TextureNames.Length ? metaData & 7 : 0;
-            return face != CubeFace.Top && face != CubeFace.Bottom ? _sideTextures[index] : _textures[index];
-        }
-
-        public override void RegisterTexture(IAtlasResources atlasResources)
-        {
-            for (int i = 0; i < TextureNames.Length; i++)
-            {
-                _textures[i] = atlasResources.GetBlockTextureRect(TextureNames[i]);
-                _sideTextures[i] = _textures[i];
-            }
-        }
-
-        public override void UpdateLocalization()
-        {
-            for (int i = 0; i < BlockStepTypes.Length; i++)
-            {
-                _blockStepNames[i] = LangResources.Get(BlockStepTypes[i], "Blocks");
-            }
         }
     }
 }

@@ -29,7 +29,11 @@ namespace Planet.Model.Map.Block.Data
         private readonly Rect[] _textures = new Rect[TextureNames.Length];
         private readonly Rect[] _sideTextures = new Rect[TextureNames.Length];
 
-        public StoneSlabBlock(byte id) : base(id, false, BlockMaterial.Rock)
+        public StoneSlabBlock(byte id) : this(id, false)
+        {
+        }
+
+        protected StoneSlabBlock(byte id, bool isDoubleSlab) : base(id, isDoubleSlab, BlockMaterial.Rock)
         {
         }
 
@@ -59,7 +63,7 @@ namespace Planet.Model.Map.Block.Data
             for (int i = 0; i < TextureNames.Length; i++)
             {
                 _textures[i] = atlasResources.GetBlockTextureRect(TextureNames[i]);
-                _sideTextures[i] = Tools.EnhancedMath.Scale(_textures[i], 1, 0.5f);
+                _sideTextures[i] = IsDoubleSlab ? _textures[i] : Tools.EnhancedMath.Scale(_textures[i], 1, 0.5f);
             }
         }
 

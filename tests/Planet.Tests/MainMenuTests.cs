@@ -1,0 +1,94 @@
+// The main menu as the host runs it: its screens open from their buttons and their back buttons
+// return to the menu; the language chosen in the menu is shown again after a restart.
+using System;
+using System.Diagnostics;
+using PlanetHost;
+using UnityEngine;
+using Xunit;
+
+namespace Planet.Tests
+{
+    [Collection("Engine")]
+    public class MainMenuTests : IDisposable
+    {
+        private const string Buttons = "UI Root/MainMenu/MainMenu/Buttons/";
+        private const string Language = "UI Root/MainMenu/MainMenu/Language";
+
+        private readonly StandInServer _server = new StandInServer();
+
+        public void Dispose()
+        {
+            EngineLoop.Quit();
+            _server.Dispose();
+            EngineLoop.Reset();
+        }
+
+        [Fact]
+        public void HelpAndControlsHelpOpenFromTheMenuAndTheirBackButtonsReturnToIt()
+        {
+            StartAtMainMenu(true);
+
+            Click(Buttons + "Help");
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/OnlineHelp/Buttons/Wiki") != null), HostSession.Dump());
+            Assert.Null(HostSession.Find("UI Root/MainMenu/MainMenu"));
+            Click("UI Root/MainMenu/OnlineHelp/BackButton");
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+
+            Click(Buttons + "ControlsHelp");
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/ControlsHelp/Items/Menu") != null), HostSession.Dump());
+            Click("UI Root/MainMenu/ControlsHelp/BackButton");
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+        }
+
+        [Fact]
+        public void LanguageChosenInTheMenuIsShownAgainAfterARestart()
+        {
+            StartAtMainMenu(true);
+            // With no language saved yet the menu shows the device's.
+            Assert.Equal("EN", HostSession.Find(Language + "/Icon").GetComponent<UISprite>().spriteName);
+            Click(Language);
+            Click(Language + "/Items/Background/Grey/LightGrey/List/English");
+
+            // The restart: the engine quits (prefs saved) and the program starts anew.
+            EngineLoop.Quit();
+            EngineLoop.Reset();
+            StartAtMainMenu(false);
+
+            Assert.Equal("English", PlayerPrefs.GetString("Language", string.Empty));
+            Assert.Equal("EN", HostSession.Find(Language + "/Icon").GetComponent<UISprite>().spriteName);
+        }
+
+        private void StartAtMainMenu(bool firstStart)
+        {
+            if (firstStart)
+            {
+                PlayerPrefs.DeleteAll();
+            }
+            HostSession.Start("127.0.0.1:" + _server.Port);
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+        }
+
+        private static void Click(string path)
+        {
+            var target = HostSession.Find(path);
+            Assert.True(target != null, path + "\n" + HostSession.Dump());
+            UICamera.Click(target);
+            EngineLoop.Frames(2);
+        }
+
+        private static bool RunUntil(Func<bool> condition)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (clock.Elapsed > TimeSpan.FromSeconds(20))
+                {
+                    return false;
+                }
+                EngineLoop.Frame(1f / 30f);
+                System.Threading.Thread.Sleep(5);
+            }
+            return true;
+        }
+    }
+}
