@@ -457,6 +457,7 @@ namespace Planet
             Bind<View.Shared.SpinnerView.ISpinnerView>().To<View.Shared.SpinnerView.SpinnerView>();
             Bind<View.Shared.StatusEffectItem.IStatusEffectItem>().To<View.Shared.StatusEffectItem.StatusEffectItem>();
             Bind<View.Shared.TopNotification.ITopNotificationView>().To<View.Shared.TopNotification.TopNotificationView>();
+            Bind<View.Shared.Windows.ChatInputWindow.IChatInputWindowView>().To<View.Shared.Windows.ChatInputWindow.ChatInputWindowView>();
             Bind<View.Shared.Windows.DialogCheckboxWindow.IDialogCheckboxWindowView>().To<View.Shared.Windows.DialogCheckboxWindow.DialogCheckboxWindowView>();
             Bind<View.Shared.Windows.DialogWindow.IDialogWindowView>().To<View.Shared.Windows.DialogWindow.DialogWindowView>();
             Bind<View.Shared.Windows.InputWindow.IInputWindowView>().To<View.Shared.Windows.InputWindow.InputWindowView>();
