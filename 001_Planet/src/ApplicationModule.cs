@@ -2,16 +2,21 @@ using System;
 using Ninject;
 using Ninject.Activation;
 using Ninject.Modules;
+using Ninject.Parameters;
 using Planet.Controller;
 using Planet.Controller.Account;
 using Planet.Controller.Game;
+using Planet.Enums.View;
 using Planet.Model.Options;
 using Planet.Service.LicenseVerification;
 using Planet.Service.Options;
+using Planet.View;
+using Planet.View.Entity;
 using Planet.View.Factory;
+using Planet.View.Game.HUD.Controls;
 using Planet.View.UIRootInheritor;
-using UnityEngine;
 using Uniject.Impl;
+using UnityEngine;
 
 namespace Planet
 {
@@ -48,6 +53,20 @@ namespace Planet
                 var root = GameObject.Find("UI Root") ?? new GameObject("UI Root");
                 return root.GetComponent<UIRootInheritor>() ?? root.AddComponent<UIRootInheritor>();
             }).InSingletonScope();
+
+            // The frame rate meter outside the Planet namespaces.
+            Bind<IAverageFPS>().To<AverageFPS>().InSingletonScope();
+
+            // The player's view by its mode's name: each mode has its own camera and animation.
+            Bind<IPlayerView>().ToMethod(ctx => ctx.Kernel.Get<FPPlayerView>(
+                new ConstructorArgument("cameraView", ctx.Kernel.Get<FPCameraView>()),
+                new ConstructorArgument("animationView", ctx.Kernel.Get<FpAnimationView>()))).Named(PlayerViewMode.FirstPersonMode.ToString());
+            Bind<IPlayerView>().ToMethod(ctx => ctx.Kernel.Get<TPPlayerView>(
+                new ConstructorArgument("cameraView", ctx.Kernel.Get<TPCameraView>()),
+                new ConstructorArgument("animationView", ctx.Kernel.Get<TpAnimationView>()))).Named(PlayerViewMode.ThirdPersonMode.ToString());
+
+            // The controls of the game mode being played are its touch controls.
+            Bind<IControlsView>().ToMethod(ctx => ctx.Kernel.Get<ITouchControlsView>());
 
             // Each pooled list makes its own pool.
             Bind(typeof(IPoolableFactory<>)).To(typeof(PoolableFactory<>));
@@ -449,11 +468,13 @@ namespace Planet
             Bind<View.Shared.DropDown.DropDownItem.IChatButtonTypeDropDownItem>().To<View.Shared.DropDown.DropDownItem.ChatButtonTypeDropDownItem>();
             Bind<View.Shared.DropDown.DropDownItem.IFilterChatItem>().To<View.Shared.DropDown.DropDownItem.FilterChatItem>();
             Bind<View.Shared.DropDown.DropDownItem.IRentChunkButtonTypeDropDownItem>().To<View.Shared.DropDown.DropDownItem.RentChunkButtonTypeDropDownItem>();
+            Bind<View.Shared.DropDown.DropDownItem.ISpawnZoneDropDownItem>().To<View.Shared.DropDown.DropDownItem.SpawnZoneDropDownItem>();
             Bind<View.Shared.DropDown.DropDownItem.IStringDropDownItem>().To<View.Shared.DropDown.DropDownItem.StringDropDownItem>();
             Bind<View.Shared.MiscStatsItem.IMiscStatsItem>().To<View.Shared.MiscStatsItem.MiscStatsItem>();
             Bind<View.Shared.OnScreenMessage.IOnScreenMessage>().To<View.Shared.OnScreenMessage.OnScreenMessage>();
             Bind<View.Shared.Outline.IOutlineView>().To<View.Shared.Outline.OutlineView>();
             Bind<View.Shared.PlayerIcon.IPlayerIcon>().To<View.Shared.PlayerIcon.PlayerIcon>();
+            Bind<View.Shared.SpinnerView.ISpinner>().To<View.Shared.SpinnerView.Spinner>();
             Bind<View.Shared.SpinnerView.ISpinnerView>().To<View.Shared.SpinnerView.SpinnerView>();
             Bind<View.Shared.StatusEffectItem.IStatusEffectItem>().To<View.Shared.StatusEffectItem.StatusEffectItem>();
             Bind<View.Shared.TopNotification.ITopNotificationView>().To<View.Shared.TopNotification.TopNotificationView>();

@@ -30,6 +30,8 @@ namespace GameServer
             settings.valid_block_types.AddRange(Enumerable.Range(1, 255));
             settings.valid_item_types.AddRange(Enumerable.Range(256, 256));
             settings.exchanges.AddRange(_world.Exchanges);
+            // One coin pack for the billing stand-in to offer; its receipts are never valid here.
+            settings.products.Add(new pProduct { id = 1, sku = "coins_1000", price = 0.99f, price_string = "$0.99", revenue_amount = 1000, is_visible = true });
             var spawn = new pSpawnZone
             {
                 name = "Spawn",
@@ -230,6 +232,24 @@ namespace GameServer
             if (quantitative && _world.Survival && Account.Inventory != null)
                 AddToInventory(exchange.inventory_item_type, amount);
             Send(Frames.Event(T.EXCHANGE_SUCCEEDED_EVENT, m => m.exchange_succeeded_event = new pExchangeSucceededEvent { exchange_id = exchange.id }));
+            SendAccountUpdated();
+        }
+
+        /// <summary>Pays a listed task's coins once per account; a task done before, or not listed, fails.</summary>
+        private void RewardTask(pRewardTaskAction action)
+        {
+            var task = _world.Tasks.FirstOrDefault(t => action != null && t.type == action.task_type);
+            ActionError? error = Account == null ? Err.NotLoggedIn
+                : task == null ? Err.InvalidRequest
+                : Account.RewardedTasks.Contains(task.type) ? Err.DuplicateTask : (ActionError?)null;
+            if (error != null)
+            {
+                Send(Failure(T.REWARD_TASK_ACTION, error.Value));
+                return;
+            }
+            Account.RewardedTasks.Add(task.type);
+            Account.Coins += task.reward_coins;
+            Send(Frames.Event(T.REWARD_TASK_SUCCEEDED_EVENT, m => m.reward_task_succeeded_event = new pRewardTaskSucceededEvent { reward_coins = task.reward_coins }));
             SendAccountUpdated();
         }
 

@@ -116,7 +116,7 @@ namespace GameServer
                 case T.GOOGLE_PLAY_PURCHASE_ACTION: PurchaseFailed(m.type, m.google_play_purchase_action?.receipt); break;
                 case T.APP_STORE_PURCHASE_ACTION: PurchaseFailed(m.type, m.app_store_purchase_action?.receipt); break;
                 case T.AMAZON_PURCHASE_ACTION: PurchaseFailed(m.type, m.amazon_purchase_action?.receipt); break;
-                case T.REWARD_TASK_ACTION: Send(Failure(m.type, Err.InvalidRequest)); break;
+                case T.REWARD_TASK_ACTION: RewardTask(m.reward_task_action); break;
 
                 // friends (SocialHandlers.cs)
                 case T.FIND_USER_ACTION: FindUser(m.find_user_action); break;

@@ -41,6 +41,7 @@ namespace GameServer
         public const ActionError TitleTooLong = (ActionError)83;       // CHUNK_TITLE_TOO_LONG
         public const ActionError NotRenter = (ActionError)84;          // IS_NOT_CHUNK_RENTER
         public const ActionError ApplyItemFailed = (ActionError)85;    // APPLY_ITEM_TO_BLOCK_FAILED
+        public const ActionError DuplicateTask = (ActionError)86;      // DUPLICATE_TASK_REWARDING
     }
 
     public class Account
@@ -62,6 +63,7 @@ namespace GameServer
         public readonly Dictionary<int, int> Exchanged = new Dictionary<int, int>();   // exchange id -> count
         public readonly HashSet<long> Friends = new HashSet<long>();
         public readonly HashSet<long> IncomingRequests = new HashSet<long>();
+        public readonly HashSet<pPayableTaskType> RewardedTasks = new HashSet<pPayableTaskType>();
     }
 
     public class Player
@@ -111,13 +113,23 @@ namespace GameServer
             Survival = survival;
             // A small store: ExchangeType 1 remove ads, 2 skin pack, 3 skin, 4 item (numbers as on the wire).
             Exchanges.Add(new pExchange { id = 1, key = "RemoveAds", price = 500, type = (ExchangeType)1 });
-            Exchanges.Add(new pExchange { id = 2, key = "Sensei", price = 100, type = (ExchangeType)3 });
-            Exchanges.Add(new pExchange { id = 3, key = "Pirate", price = 100, type = (ExchangeType)3 });
+            // A pack of two skins of its own (ids apart from the client's standard skins 0..23); the
+            // pack, or each skin alone, is bought with coins.
+            Exchanges.Add(new pExchange { id = 100, key = "Knights", price = 300, type = (ExchangeType)2 });
+            Exchanges.Add(new pExchange { id = 101, key = "Knight", price = 150, type = (ExchangeType)3, parent_id = 100 });
+            Exchanges.Add(new pExchange { id = 102, key = "Wizard", price = 150, type = (ExchangeType)3, parent_id = 100 });
             Exchanges.Add(new pExchange { id = 4, key = "Torch", price = 1, type = (ExchangeType)4, inventory_item_type = 50 });
         }
 
         /// <summary>Server ticks at 20 per second since start.</summary>
         public long Tick => _clock.ElapsedMilliseconds / 50;
+
+        /// <summary>Rewarded tasks each account may do once (type as on the wire: 1 sponsored video, 3 Twitter follow).</summary>
+        public readonly List<pPayableTask> Tasks = new List<pPayableTask>
+        {
+            new pPayableTask { type = (pPayableTaskType)1, reward_coins = 10 },
+            new pPayableTask { type = (pPayableTaskType)3, reward_coins = 50 }
+        };
 
         public long NewId() => ++_nextId;
 
@@ -226,6 +238,7 @@ namespace GameServer
             var info = new pUserAccountInfo { user_id = a.Id, nickname = a.Nickname, skin = a.Skin, coins = a.Coins };
             foreach (var e in a.Exchanged)
                 info.exchanged_items.Add(new pExchangedItem { exchange_id = e.Key, count = e.Value });
+            info.payable_tasks.AddRange(Tasks.Where(t => !a.RewardedTasks.Contains(t.type)));
             return info;
         }
 

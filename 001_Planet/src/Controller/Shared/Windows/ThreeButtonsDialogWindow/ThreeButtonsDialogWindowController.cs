@@ -43,7 +43,7 @@ namespace Planet.Controller.Shared.Windows.ThreeButtonsDialogWindow
             Show(ThreeButtonsDialogWindowView.Configuration.Default,
                 WindowTexts.Dialog("ApplicationCrashedLastTime"),
                 WindowTexts.Dialog("ApplicationCrashedLastTimeMessage", startLookRadius, finalLookRadius),
-                string.Empty, WindowTexts.Dialog("PlayButton"), WindowTexts.Dialog("ViewDistanceButton"), null);
+                string.Empty, WindowTexts.Dialog("PlayButton"), WindowTexts.Dialog("ViewDistanceButton"), string.Empty);
         }
 
         public void ShowChangeInSpawnZoneWithRentableChunksAvailableDialog()

@@ -1,0 +1,71 @@
+using System;
+using System.Diagnostics;
+using Planet.Service.Options;
+using PlanetHost;
+using UnityEngine;
+using Xunit;
+
+namespace Planet.Tests
+{
+    /// <summary>
+    /// Skins and the crash watcher, from the program's start against the server stand-in.
+    /// </summary>
+    [Collection("Engine")]
+    public class SocialStoreTests : IDisposable
+    {
+        private readonly StandInServer _server = new StandInServer();
+
+        public void Dispose()
+        {
+            EngineLoop.Quit();
+            _server.Dispose();
+            EngineLoop.Reset();
+        }
+
+        [Fact]
+        public void ChoosingAnOwnedSkinAndGoingBackChangesTheSkinOnTheServer()
+        {
+            PlayerPrefs.DeleteAll();
+            var session = HostSession.Start("127.0.0.1:" + _server.Port);
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+
+            session.Execute("click UI Root/MainMenu/MainMenu/Buttons/Skin");
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/Shared/SkinList/ListBackground/Items/1") != null), HostSession.Dump());
+            session.Execute("click UI Root/Shared/SkinList/ListBackground/Items/1");
+            session.Execute("click UI Root/Shared/SkinList/BackButton");
+
+            var options = UnityInjector.Kernel.Get<IOptionsService>().Options;
+            Assert.True(RunUntil(() => options.Skin == 1 && HostSession.Find("UI Root/Shared/SkinList") == null), HostSession.Dump());
+        }
+
+        [Fact]
+        public void AStartAfterAnUnendedRunShowsTheCrashRecoveryDialog()
+        {
+            PlayerPrefs.DeleteAll();
+            HostSession.Start("127.0.0.1:" + _server.Port);
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+            // The run ends without the engine's quit, as when the process is killed.
+            EngineLoop.Reset();
+
+            HostSession.Start("127.0.0.1:" + _server.Port);
+
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/ModalWindowsPanel/ThreeButtonsDialogWindow/NegativeButton") != null),
+                HostSession.Dump());
+        }
+
+        private static bool RunUntil(Func<bool> condition)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (clock.Elapsed > TimeSpan.FromSeconds(20))
+                {
+                    return false;
+                }
+                EngineLoop.Frame(1f / 30f);
+                System.Threading.Thread.Sleep(5);
+            }
+            return true;
+        }
+    }
+}
