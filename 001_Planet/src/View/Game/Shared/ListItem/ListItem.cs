@@ -130,6 +130,7 @@ namespace Planet.View.Game.Shared.ListItem
 
         public void OnGetFromPool()
         {
+            Enabled = true;
         }
 
         public virtual void OnPutToPool()
