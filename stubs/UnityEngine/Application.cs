@@ -270,7 +270,8 @@ namespace UnityEngine
     {
         /// <summary>
         /// A prefab the program ships as Resources/&lt;path&gt;.prefab (one component type's full name
-        /// a line) gets those components; other prefabs stay empty.
+        /// a line, optionally after a child path: "Child/Grandchild Type", the children created)
+        /// gets those components; other prefabs stay empty.
         /// </summary>
         static GameObject WithPrefabComponents(GameObject go, string path)
         {
@@ -280,9 +281,27 @@ namespace UnityEngine
             {
                 string typeName = line.Trim();
                 if (typeName.Length == 0) continue;
+                GameObject target = go;
+                int space = typeName.LastIndexOf(' ');
+                if (space > 0)
+                {
+                    foreach (string part in typeName.Substring(0, space).Trim().Split('/'))
+                    {
+                        if (part.Length == 0) continue;
+                        Transform child = target.transform.Find(part);
+                        if (child == null)
+                        {
+                            var created = new GameObject(part);
+                            created.transform.SetParent(target.transform, false);
+                            child = created.transform;
+                        }
+                        target = child.gameObject;
+                    }
+                    typeName = typeName.Substring(space + 1);
+                }
                 Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(x => x != null)
                     ?? throw new ArgumentException("Resources.Load: " + file + " names no known type " + typeName);
-                go.AddComponent(type);
+                target.AddComponent(type);
             }
             return go;
         }
