@@ -64,13 +64,45 @@ namespace PlanetHost
                     }
                     return Deliver(null, null);
                 case "key":
+                case "press":
+                case "release":
                     KeyCode key;
                     if (!Enum.TryParse(rest, true, out key))
                     {
                         return "unknown key\n";
                     }
-                    EngineLoop.TapKey(key);
+                    if (parts[0] == "key")
+                    {
+                        EngineLoop.TapKey(key);
+                    }
+                    else if (parts[0] == "press")
+                    {
+                        EngineLoop.PressKey(key);
+                    }
+                    else
+                    {
+                        EngineLoop.ReleaseKey(key);
+                    }
                     return string.Empty;
+                case "pointer":
+                    var xy = rest.Split(' ');
+                    float x, y;
+                    if (xy.Length != 2 || !float.TryParse(xy[0], out x) || !float.TryParse(xy[1], out y))
+                    {
+                        return "pointer <x> <y>\n";
+                    }
+                    EngineLoop.SetMousePosition(new Vector3(x, y, 0f));
+                    return string.Empty;
+                case "drag":
+                    // The path is all but the last two words, the pixels dragged across and up.
+                    var words = rest.Split(' ');
+                    float dx, dy;
+                    if (words.Length < 3 || !float.TryParse(words[words.Length - 2], out dx) || !float.TryParse(words[words.Length - 1], out dy))
+                    {
+                        return "drag <path> <dx> <dy>\n";
+                    }
+                    var dragged = Find(string.Join(" ", words, 0, words.Length - 2));
+                    return Deliver(dragged, go => UICamera.Drag(go, new Vector2(dx, dy)));
                 case "frames":
                     int count;
                     EngineLoop.Frames(int.TryParse(rest, out count) ? count : 1);
@@ -81,7 +113,7 @@ namespace PlanetHost
                     EngineLoop.Quit();
                     return string.Empty;
                 default:
-                    return "commands: click <path>, type <path> <text>, key <KeyCode>, frames <n>, dump, quit\n";
+                    return "commands: click <path>, type <path> <text>, key <KeyCode>, press <KeyCode>, release <KeyCode>, pointer <x> <y>, drag <path> <dx> <dy>, frames <n>, dump, quit\n";
             }
         }
 
