@@ -285,7 +285,6 @@ namespace Planet
             BindPerGame<Model.Particles.ParticleFactory>(typeof(Model.Particles.IParticleFactory));
             BindPerGame<Service.EntityPool.CreativeEntityPoolService>(typeof(Service.EntityPool.ICreativeEntityPoolService));
             BindPerGame<Service.EntityPool.DroppableItemPoolService>(typeof(Service.EntityPool.IDroppableItemPoolService));
-            BindPerGame<Service.EntityPool.EntityPoolService>(typeof(Service.EntityPool.IEntityPoolService));
             BindPerGame<Service.EntityPool.SurvivalEntityPoolService>(typeof(Service.EntityPool.ISurvivalEntityPoolService));
             BindPerGame<Service.Environment.SunLightService>(typeof(Service.Environment.ISunLightService));
             BindPerGame<Service.Map.BlocksProcessService>(typeof(Service.Map.IBlocksProcessService));
@@ -407,6 +406,7 @@ namespace Planet
             BindByMode<Controller.Inventory.IPlayerInventoryController>(typeof(Controller.Inventory.CreativeInventoryController), typeof(Controller.Inventory.SurvivalInventoryController), typeof(Controller.Inventory.TutorialInventoryController));
             BindByMode<Model.Inventory.IInventory>(typeof(Model.Inventory.InventoryCreative), typeof(Model.Inventory.InventorySurvival), typeof(Model.Inventory.InventorySurvival));
             BindByMode<Model.Inventory.IInventoryPlayer>(typeof(Model.Inventory.InventoryCreative), typeof(Model.Inventory.InventorySurvival), typeof(Model.Inventory.InventorySurvival));
+            BindByMode<Service.EntityPool.IEntityPoolService>(typeof(Service.EntityPool.CreativeEntityPoolService), typeof(Service.EntityPool.SurvivalEntityPoolService), typeof(Service.EntityPool.SurvivalEntityPoolService));
             BindByMode<Service.UserInput.ITouchInputController>(typeof(Service.UserInput.CreativeTouchInputController), typeof(Service.UserInput.SurvivalTouchInputController), typeof(Service.UserInput.SurvivalTouchInputController));
             BindByMode<Service.UserInput.IUserInputService>(typeof(Service.UserInput.CreativeUserInputService), typeof(Service.UserInput.SurvivalUserInputService), typeof(Service.UserInput.SurvivalUserInputService));
             BindByMode<View.Game.GameMenu.IGameMenuView>(typeof(View.Game.GameMenu.CreativeGameMenuView), typeof(View.Game.GameMenu.SurvivalGameMenuView), typeof(View.Game.GameMenu.TutorialGameMenuView));
@@ -478,6 +478,8 @@ namespace Planet
             Bind<View.Shared.SpinnerView.ISpinnerView>().To<View.Shared.SpinnerView.SpinnerView>();
             Bind<View.Shared.StatusEffectItem.IStatusEffectItem>().To<View.Shared.StatusEffectItem.StatusEffectItem>();
             Bind<View.Shared.TopNotification.ITopNotificationView>().To<View.Shared.TopNotification.TopNotificationView>();
+            Bind<View.Shared.ToolButton.IIconToolButton>().To<View.Shared.ToolButton.ToolButton>();
+            Bind<View.Shared.ToolButton.IToolButton>().To<View.Shared.ToolButton.ToolButton>();
             Bind<View.Shared.Windows.ChatInputWindow.IChatInputWindowView>().To<View.Shared.Windows.ChatInputWindow.ChatInputWindowView>();
             Bind<View.Shared.Windows.DialogCheckboxWindow.IDialogCheckboxWindowView>().To<View.Shared.Windows.DialogCheckboxWindow.DialogCheckboxWindowView>();
             Bind<View.Shared.Windows.DialogWindow.IDialogWindowView>().To<View.Shared.Windows.DialogWindow.DialogWindowView>();

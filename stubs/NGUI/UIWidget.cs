@@ -4,7 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// A rectangle of width x height pixels around its transform, placed by its pivot, with colour, alpha and depth.
-/// <see cref="onChange"/> fires when the size or the anchored position changes. Nothing is drawn.
+/// <see cref="onChange"/> fires on the widget's next frame update after the size or the anchored position changed,
+/// as the kit's geometry pass does. Nothing is drawn.
 /// </summary>
 public class UIWidget : UIRect
 {
@@ -13,7 +14,7 @@ public class UIWidget : UIRect
 
     public delegate void OnDimensionsChanged();
 
-    /// <summary>Called when the widget's size or anchored position changes.</summary>
+    /// <summary>Called on the frame after the widget's size or anchored position changed.</summary>
     public OnDimensionsChanged onChange;
 
     [SerializeField] protected Color mColor = Color.white;
@@ -89,10 +90,19 @@ public class UIWidget : UIRect
         OnDimensionsChangedInternal();
     }
 
+    bool mChanged;
+
     void OnDimensionsChangedInternal()
     {
         ResizeCollider();
         Invalidate(true);
+        mChanged = true;
+    }
+
+    protected override void OnUpdate()
+    {
+        if (!mChanged) return;
+        mChanged = false;
         onChange?.Invoke();
     }
 

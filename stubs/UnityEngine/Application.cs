@@ -270,8 +270,9 @@ namespace UnityEngine
     {
         /// <summary>
         /// A prefab the program ships as Resources/&lt;path&gt;.prefab (one component type's full name
-        /// a line, optionally after a child path: "Child/Grandchild Type", the children created)
-        /// gets those components; other prefabs stay empty.
+        /// a line, optionally after a child path: "Child/Grandchild Type", the children created, and
+        /// followed by the component's stored values: "Type width=700") gets those components;
+        /// other prefabs stay empty.
         /// </summary>
         static GameObject WithPrefabComponents(GameObject go, string path)
         {
@@ -279,7 +280,9 @@ namespace UnityEngine
             if (!System.IO.File.Exists(file)) return go;
             foreach (string line in System.IO.File.ReadAllLines(file))
             {
-                string typeName = line.Trim();
+                var words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                var settings = words.Where(w => w.Contains('=')).ToArray();
+                string typeName = string.Join(" ", words.Where(w => !w.Contains('=')));
                 if (typeName.Length == 0) continue;
                 GameObject target = go;
                 int space = typeName.LastIndexOf(' ');
@@ -301,7 +304,18 @@ namespace UnityEngine
                 }
                 Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(x => x != null)
                     ?? throw new ArgumentException("Resources.Load: " + file + " names no known type " + typeName);
-                target.AddComponent(type);
+                Component component = target.AddComponent(type);
+                foreach (string setting in settings)
+                {
+                    // "member=value": a field or property of the component, as the prefab stores it.
+                    string name = setting.Substring(0, setting.IndexOf('=')), value = setting.Substring(name.Length + 1);
+                    var property = type.GetProperty(name);
+                    var field = property == null ? type.GetField(name) : null;
+                    Type valueType = property != null ? property.PropertyType : field?.FieldType
+                        ?? throw new ArgumentException("Resources.Load: " + file + ": " + typeName + " has no member " + name);
+                    object converted = Convert.ChangeType(value, valueType, System.Globalization.CultureInfo.InvariantCulture);
+                    if (property != null) property.SetValue(component, converted); else field.SetValue(component, converted);
+                }
             }
             return go;
         }

@@ -16,6 +16,7 @@ using Planet.Enums.View;
 using Planet.Model.Inventory;
 using Planet.Service.Options;
 using Planet.Tools.Map;
+using Planet.Tools.NGUIExtensions;
 using Planet.View.Game.HUD.MediaShare;
 using Planet.View.Shared.ToolButton;
 using Uniject.Interface;
@@ -34,6 +35,11 @@ namespace Planet.Controller.Game.HUD
         private const int MaxSystemMessagesCount = 5;
         private const int MaxSystemMessageLines = 2;
         private const int SystemMessageShowTimeInSecs = 5;
+
+        /// <summary>
+        /// Left, right, bottom and top of the hotbar from the screen's edges, clear of the controls.
+        /// </summary>
+        private static readonly int[] HotbarAbsolutes = { 250, -250, 6, 76 };
 
         protected readonly IToolboxController ToolboxController;
         protected readonly ITopButtonsController TopButtonsController;
@@ -243,6 +249,10 @@ namespace Planet.Controller.Game.HUD
             if (initialize && !_initialized)
             {
                 _initialized = true;
+                // The hotbar spans the bottom of the screen between the controls; the block name
+                // shows above it. Ready follows once it has laid out its buttons.
+                var hotbar = ToolboxController.HotbarWidget.cachedTransform;
+                ToolboxController.CalculateHotbarSize(new AnchorAdvanced(hotbar.root, HotbarAbsolutes, NGUIExtensions.AnchorRelative.LeftRightBottom), hotbar);
                 SystemMessagesWindowController.Initialize(MaxSystemMessagesCount, MaxSystemMessageLines, SystemMessageShowTimeInSecs, UIWidget.Pivot.Center, ToolboxController.HotbarWidget);
             }
 

@@ -15,7 +15,7 @@ namespace Planet.View.Shared.ToolButton
 	{
 		event Action<IToolButton> Clicked;
 		/// <summary>
-		/// After a long press fires, call ResetLongPress before the next press can fire it again.
+		/// Raised once a press is held long enough; ResetLongPress starts that time over.
 		/// </summary>
 		event Action<IToolButton> LongPress;
 		/// <summary>
@@ -34,7 +34,7 @@ namespace Planet.View.Shared.ToolButton
 		void Clear();
 		void DisableBackground();
 		/// <summary>
-		/// A count of 0 shows no number; uiScrollView lets dragging the button scroll the list it
+		/// A count of 0 shows the stack's own size; uiScrollView lets dragging the button scroll the list it
 		/// sits in.
 		/// </summary>
 		void Initialize(ITransform parent, string name, InventorySlot inventorySlot, byte count = 0,
