@@ -24,9 +24,15 @@ namespace Planet.Controller
             get { return View != null && View.IsShown; }
         }
 
+        /// <summary>
+        /// A view that isn't shown, or never was, has nothing to close.
+        /// </summary>
         public virtual void Close(bool forcibly = false)
         {
-            View.Close();
+            if (View.IsShown)
+            {
+                View.Close();
+            }
         }
 
         public virtual void ShowView()
