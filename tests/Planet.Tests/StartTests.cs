@@ -51,7 +51,7 @@ namespace Planet.Tests
             return label == null ? null : label.GetComponent<UILabel>().text;
         }
 
-        private static bool RunUntil(Func<bool> condition)
+        internal static bool RunUntil(Func<bool> condition)
         {
             var clock = Stopwatch.StartNew();
             while (!condition())
