@@ -161,7 +161,15 @@ namespace Planet.Controller.Network
             _pingController.Stop();
             _processActionService.SetGameState(GameState.Init);
             _networkService.Close();
+            RaiseDisconnected();
+        }
 
+        /// <summary>
+        /// Disconnected on the main thread, then a new connection unless the service is stopped
+        /// by then, or a connect has begun.
+        /// </summary>
+        private void RaiseDisconnected()
+        {
             RaiseOnMainThread(() =>
             {
                 if (Disconnected != null)
@@ -183,14 +191,13 @@ namespace Planet.Controller.Network
         }
 
         /// <summary>
-        /// Closes the socket once the actions already sent have gone out. The service stops: no
-        /// reconnecting follows until Connect.
+        /// Closes the socket once the actions already sent have gone out; then it goes on as
+        /// Disconnect does.
         /// </summary>
         public void GracefulDisconnect()
         {
             lock (_lockObject)
             {
-                _stopped = true;
                 _connecting = false;
                 _connected = false;
                 _protocolSet = false;
@@ -200,6 +207,7 @@ namespace Planet.Controller.Network
 
             _pingController.Stop();
             _networkService.CloseWhenSent();
+            RaiseDisconnected();
         }
 
         public void ProcessSpinnerInterrupt(bool process = true)
