@@ -30,6 +30,8 @@ namespace GameServer
             settings.valid_block_types.AddRange(Enumerable.Range(1, 255));
             settings.valid_item_types.AddRange(Enumerable.Range(256, 256));
             settings.exchanges.AddRange(_world.Exchanges);
+            settings.craft_recipes.AddRange(_world.Recipes);
+            settings.furnace_recipes.AddRange(_world.FurnaceRecipes);
             // One coin pack for the billing stand-in to offer; its receipts are never valid here.
             settings.products.Add(new pProduct { id = 1, sku = "coins_1000", price = 0.99f, price_string = "$0.99", revenue_amount = 1000, is_visible = true });
             var spawn = new pSpawnZone

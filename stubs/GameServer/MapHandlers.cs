@@ -32,12 +32,13 @@ namespace GameServer
                 new pJoinMapSucceededEvent { player_info = _world.PlayerInfo(Account), tick = _world.Tick }));
             Broadcast(Frames.Event(T.PLAYER_UPDATED_EVENT, m => m.player_updated_event = _world.PlayerUpdated(Account, true)));
             SendOtherPlayers();
+            Send(_world.WeatherEvent());
         }
 
         private void SendOtherPlayers()
         {
             foreach (var other in _world.OnlineOnMap().Where(a => a != Account))
-                Send(Frames.Event(T.PLAYER_UPDATED_EVENT, m => m.player_updated_event = _world.PlayerUpdated(other, false)));
+                Send(Frames.Event(T.PLAYER_UPDATED_EVENT, m => m.player_updated_event = _world.PlayerUpdated(other, true)));
         }
 
         private void LeaveMap()
@@ -82,7 +83,11 @@ namespace GameServer
                 case T.SET_CHUNK_TITLE_ACTION: SetChunkTitle(m.set_chunk_title_action); break;
                 case T.CLEANUP_RENTED_CHUNKS_ACTION: CleanupRentedChunks(m.cleanup_rented_chunks_action); break;
                 case T.RESPAWN_ACTION:
-                    Player.Health = Player.Food = World.MaxHealth;
+                    Player.Health = Player.Food = Player.Oxygen = World.MaxHealth;
+                    Player.Absorption = 0;
+                    Player.BattleTill = 0;
+                    Player.HeadInWater = false;
+                    Player.Effects.Clear();
                     Player.Position = _world.SpawnPosition();
                     SendPlayerInfo();
                     Broadcast(Frames.Event(T.PLAYER_UPDATED_EVENT, e => e.player_updated_event = _world.PlayerUpdated(Account, false)));
@@ -93,36 +98,30 @@ namespace GameServer
                     Broadcast(Frames.Event(T.ENTITY_DAMAGED_EVENT, e => e.entity_damaged_event = new pEntityDamagedEvent
                         { entity_id = Account.Id, attacker_id = Account.Id, isFatal = true, damage_type = (pDamageType)10 }), true);
                     break;
-                case T.CONSUME_HAND_ITEM_ACTION:
-                    Player.Food = World.MaxHealth;
-                    SendPlayerInfo();
-                    break;
-                case T.DROP_ITEM_ACTION: DropItem(m.drop_item_action); break;
                 case T.CLOSE_BLOCK_ENTITY_ACTION:
+                    Player.Opened = null;
                     Send(Frames.Event(T.BLOCK_ENTITY_CLOSED_EVENT, e => e.block_entity_closed_event = new pBlockEntityClosedEvent()));
                     break;
                 case T.PLAYER_TEST_ACTION:
                     Send(Frames.Event(T.PLAYER_TEST_EVENT, e => e.player_test_event = new pPlayerTestEvent { message = m.player_test_action.message ?? "" }));
                     break;
                 case T.PLAYER_ACTIVATED_ACTION:
-                case T.FALL_DOWN_ACTION:
-                case T.SHOOT_ACTION:
-                    break;      // no fall damage, no projectiles: nothing to answer
-                // No block entities, map entities or recipes exist here, so these always fail.
+                    break;
+                // The survival actions on items and entities (ItemHandlers.cs).
                 case T.OPEN_BLOCK_ENTITY_ACTION:
                 case T.MOVE_INVENTORY_ITEM_ACTION:
+                case T.CRAFT_ITEM_ACTION:
+                case T.CHANGE_ARMOR_ACTION:
+                case T.CONSUME_HAND_ITEM_ACTION:
+                case T.DROP_ITEM_ACTION:
+                case T.PICK_ITEM_ACTION:
                 case T.HIT_ENTITY_ACTION:
                 case T.APPLY_ITEM_TO_ENTITY_ACTION:
-                    Send(Failure(m.type, Err.EntityNotFound));
+                case T.SHOOT_ACTION:
+                case T.FALL_DOWN_ACTION:
+                    OnItemAction(m);
                     break;
-                case T.PICK_ITEM_ACTION:
-                    var pickFailure = Failure(m.type, Err.EntityNotFound);
-                    pickFailure.pick_item_failed_event.entity_id = m.pick_item_action.entity_id;
-                    Send(pickFailure);
-                    break;
-                case T.CRAFT_ITEM_ACTION: Send(Failure(m.type, Err.CraftingFailed)); break;
                 case T.APPLY_ITEM_TO_BLOCK_ACTION: Send(Failure(m.type, Err.ApplyItemFailed)); break;
-                case T.CHANGE_ARMOR_ACTION:
                 case T.MOVE_PRIVATE_CHEST_ITEM_ACTION:
                     Send(Failure(m.type, Err.InvalidRequest));
                     break;
@@ -171,6 +170,8 @@ namespace GameServer
             {
                 Player.Subscribed.Add(c);
                 Send(Frames.Event(T.CHUNK_DATA_EVENT, m => m.chunk_data_event = ChunkData(c, true)));
+                foreach (var e in _world.Entities.Values.Where(e => World.ChunkOf(e.Position) == c))
+                    Send(_world.EntityUpdated(e));
             }
         }
 
@@ -184,6 +185,8 @@ namespace GameServer
                 return;
             }
             Player.Position = Account.LastPosition = action.player_position;
+            if (action.bodyContacts != null && action.bodyContacts.head_in_waterSpecified)
+                Player.HeadInWater = action.bodyContacts.head_in_water;
             var moved = new pPlayerMoveEvent { user_id = Account.Id, player_position = action.player_position };
             if (action.typeSpecified)
                 moved.type = action.type;
@@ -287,6 +290,8 @@ namespace GameServer
                 int d = (int)action.portal_direction;
                 target = _world.SurfacePosition((chunk.X + (d == 4 ? 64 : d == 2 ? -64 : 0), chunk.Z + (d == 1 ? 64 : d == 3 ? -64 : 0)));
             }
+            else
+                target = _world.SpawnPosition();    // home
             if (target == null)
             {
                 Send(Failure(T.TELEPORT_ACTION, action.target_user_idSpecified ? Err.UserNotFound : Err.InvalidRequest));
@@ -358,40 +363,5 @@ namespace GameServer
 
         private void SendPlayerInfo() =>
             Send(Frames.Event(T.PLAYER_INFO_UPDATED_EVENT, m => m.player_info_updated_event = new pPlayerInfoUpdatedEvent { player_info = _world.PlayerInfo(Account) }));
-
-        private void SendInventorySlot(int slot)
-        {
-            var updated = new pInventoryUpdatedEvent();
-            updated.slot.Add(slot);
-            updated.item_stack.Add(Account.Inventory[slot]);
-            Send(Frames.Event(T.INVENTORY_UPDATED_EVENT, m => m.inventory_updated_event = updated));
-        }
-
-        private void DropItem(pDropItemAction action)
-        {
-            var inventory = Account.Inventory;
-            if (inventory == null || action.slot < 0 || action.slot >= inventory.Length || inventory[action.slot].size < action.count || action.count <= 0)
-            {
-                Send(Failure(T.DROP_ITEM_ACTION, Err.InvalidRequest));
-                return;
-            }
-            var stack = inventory[action.slot];
-            inventory[action.slot] = World.Stack(stack.item.type, stack.size - action.count);
-            SendInventorySlot(action.slot);
-        }
-
-        /// <summary>Adds items to a stack of the same kind, or else to the first empty slot.</summary>
-        private void AddToInventory(int type, int count)
-        {
-            var inventory = Account.Inventory;
-            int slot = Array.FindIndex(inventory, s => s.size > 0 && s.item.type == type);
-            if (slot < 0)
-                slot = Array.FindIndex(inventory, s => s.size == 0);
-            if (slot < 0)
-                return;
-            inventory[slot] = World.Stack(type, inventory[slot].size + count);
-            if (Player != null)
-                SendInventorySlot(slot);
-        }
     }
 }

@@ -36,6 +36,11 @@ namespace GameServer
         public const ActionError DoubleSetup = (ActionError)57;        // DOUBLE_PROTOCOL_SETUP
         public const ActionError EntityNotFound = (ActionError)64;     // ENTITY_NOT_FOUND
         public const ActionError CraftingFailed = (ActionError)66;     // CRAFTING_FAILED
+        public const ActionError NotEnoughItems = (ActionError)67;     // NOT_ENOUGH_INVENTORY_ITEMS
+        public const ActionError NotEnoughSpace = (ActionError)68;     // NOT_ENOUGH_INVENTORY_SPACE
+        public const ActionError SlotConstraint = (ActionError)69;     // INVENTORY_CONSTRAINT_VIOLATION
+        public const ActionError VitalStatus = (ActionError)71;        // INVALID_VITAL_STATUS
+        public const ActionError FightingNotAllowed = (ActionError)74; // FIGHTING_IS_NOT_ALLOWED
         public const ActionError DuplicateNickname = (ActionError)76;  // DUPLICATE_NICKNAME
         public const ActionError UnknownSkin = (ActionError)81;        // UNKNOWN_STANDARD_SKIN_ID
         public const ActionError TitleTooLong = (ActionError)83;       // CHUNK_TITLE_TOO_LONG
@@ -58,7 +63,7 @@ namespace GameServer
         public Player Player;                   // set while on the map (kept over a dropped connection)
         public pMapPosition LastPosition;
         public List<int> Hotbar = new List<int>();
-        public pItemStack[] Inventory;          // survival only
+        public pItemStack[] Inventory;          // survival only: 36 main slots, then helmet, chest, leggings, boots
         public int HandSlot;
         public readonly Dictionary<int, int> Exchanged = new Dictionary<int, int>();   // exchange id -> count
         public readonly HashSet<long> Friends = new HashSet<long>();
@@ -72,7 +77,13 @@ namespace GameServer
         public readonly HashSet<(int X, int Z)> Subscribed = new HashSet<(int X, int Z)>();
         public int Health = World.MaxHealth;
         public int Food = World.MaxHealth;
+        public int Oxygen = World.MaxHealth;
+        public int Absorption;
+        public bool HeadInWater;
+        public long BattleTill;                 // tick the battle mode ends at; 0 when not in battle
+        public readonly List<pStatusEffect> Effects = new List<pStatusEffect>();
         public pItem HandItem;
+        public ((int X, int Z) Chunk, int Index)? Opened;   // the block entity whose window is open
     }
 
     public class Rent
@@ -82,7 +93,7 @@ namespace GameServer
         public DateTime Until;
     }
 
-    public class World
+    public partial class World
     {
         public const int ChunkHeight = 128;
         public const int BlocksCount = 16 * 16 * ChunkHeight;
@@ -90,7 +101,7 @@ namespace GameServer
         public const int MaxSubscribedChunks = 441;
         public const int MinNickname = 3, MaxNickname = 16, MaxChat = 100, MaxTitle = 32;
         public const long DailyRentPrice = 10, StartCoins = 1000;
-        public const int InventorySize = 36;
+        public const int InventorySize = 36, ArmorSlots = 4;
 
         // Block ids as the client's item/block set numbers them (0 air, 1 stone, 2 grass, 3 dirt, 7 bedrock).
         public const byte Air = 0, Stone = 1, Grass = 2, Dirt = 3, Bedrock = 7;
@@ -111,6 +122,7 @@ namespace GameServer
         public World(bool survival)
         {
             Survival = survival;
+            StartSteps();
             // A small store: ExchangeType 1 remove ads, 2 skin pack, 3 skin, 4 item (numbers as on the wire).
             Exchanges.Add(new pExchange { id = 1, key = "RemoveAds", price = 500, type = (ExchangeType)1 });
             // A pack of two skins of its own (ids apart from the client's standard skins 0..23); the
@@ -173,6 +185,7 @@ namespace GameServer
             data[BlocksCount + index] = metadata;
             data[2 * BlocksCount + index] = (byte)(type == Air ? 15 : 0);
             _packed.Remove(pos);
+            BlockChanged(pos, index);
         }
 
         /// <summary>The gzip of the three planes, as pChunkDataEvent.packed_tdls carries it.</summary>
@@ -247,12 +260,9 @@ namespace GameServer
 
         public pPlayerInfo PlayerInfo(Account a)
         {
-            var p = a.Player;
-            var info = new pPlayerInfo
-            {
-                position = p.Position, health = p.Health, food_points = p.Food,
-                oxygen_points = MaxHealth, hand_slot = a.HandSlot
-            };
+            var info = Stats(a);
+            info.position = a.Player.Position;
+            info.hand_slot = a.HandSlot;
             info.hotbar.AddRange(a.Hotbar);
             if (Survival)
             {
@@ -265,7 +275,12 @@ namespace GameServer
         public pPlayerUpdatedEvent PlayerUpdated(Account a, bool isNew) => new pPlayerUpdatedEvent
         {
             user_id = a.Id, player_position = a.Player.Position, player_nickname = a.Nickname,
-            player_skin = a.Skin, is_alive = a.Player.Health > 0, is_new = isNew, player_hand_item = a.Player.HandItem
+            player_skin = a.Skin, is_alive = a.Player.Health > 0, is_new = isNew, player_hand_item = a.Player.HandItem,
+            armor = a.Inventory == null ? null : new pArmor
+            {
+                helmet = a.Inventory[InventorySize].item.type, chest = a.Inventory[InventorySize + 1].item.type,
+                legging = a.Inventory[InventorySize + 2].item.type, boot = a.Inventory[InventorySize + 3].item.type
+            }
         };
 
         public static pItemStack Stack(int type, int size) =>
@@ -280,13 +295,27 @@ namespace GameServer
                 return;
             }
             a.Hotbar = Enumerable.Range(0, 9).ToList();
-            a.Inventory = new pItemStack[InventorySize];
-            for (int i = 0; i < InventorySize; i++)
+            a.Inventory = new pItemStack[InventorySize + ArmorSlots];
+            for (int i = 0; i < a.Inventory.Length; i++)
                 a.Inventory[i] = Stack(0, 0);
             a.Inventory[0] = Stack(Dirt, 32);
             a.Inventory[1] = Stack(5, 32);     // planks
             a.Inventory[2] = Stack(50, 16);    // torches
             a.Inventory[3] = Stack(58, 1);     // workbench
+            a.Inventory[4] = Stack(54, 1);     // chest
+            a.Inventory[5] = Stack(61, 1);     // furnace
+            a.Inventory[6] = Stack(379, 1);    // brewing stand
+            a.Inventory[7] = Stack(260, 4);    // apples
+            a.Inventory[8] = Stack(332, 16);   // snowballs
+            a.Inventory[9] = Stack(261, 1);    // bow
+            a.Inventory[10] = Stack(262, 16);  // arrows
+            a.Inventory[11] = Stack(296, 8);   // wheat
+            a.Inventory[12] = Stack(306, 1);   // iron helmet
+            a.Inventory[13] = Stack(307, 1);   // iron chestplate
+            a.Inventory[14] = Stack(367, 2);   // rotten flesh
+            a.Inventory[15] = Stack(322, 1);   // golden apple
+            a.Inventory[16] = Stack(17, 8);    // logs
+            a.Inventory[17] = Stack(4, 16);    // cobblestone
         }
     }
 }
