@@ -13,11 +13,12 @@ namespace Planet.Tests
     internal sealed class StandInServer : IDisposable
     {
         private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
-        private readonly World _world = new World(false);
+        private readonly World _world;
         private readonly List<Session> _sessions = new List<Session>();
 
-        public StandInServer()
+        public StandInServer(bool survival = false)
         {
+            _world = new World(survival);
             _listener.Start();
             Port = ((IPEndPoint) _listener.LocalEndpoint).Port;
             new Thread(AcceptLoop) { IsBackground = true, Name = "stand-in server" }.Start();
