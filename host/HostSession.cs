@@ -174,6 +174,17 @@ namespace PlanetHost
                     Dump(root.transform, 0, text);
                 }
             }
+            // The world has nothing to read, so each other active root shows what it holds: its
+            // active children and the meshes among them that have vertices.
+            foreach (var root in EngineLoop.GetRootGameObjects())
+            {
+                if (root.activeInHierarchy && root.hideFlags == HideFlags.None && root.GetComponentInChildren<UIWidget>() == null)
+                {
+                    var meshes = root.GetComponentsInChildren<MeshFilter>().Where(m => m.sharedMesh != null && m.sharedMesh.vertexCount > 0).ToArray();
+                    text.Append(root.name).Append(": ").Append(root.transform.childCount).Append(" children, ")
+                        .Append(meshes.Length).Append(" meshes, ").Append(meshes.Sum(m => m.sharedMesh.vertexCount)).Append(" vertices\n");
+                }
+            }
             return text.ToString();
         }
 

@@ -186,7 +186,8 @@ namespace UnityEngine
     /// <summary>Writes to the console: logs and warnings to stdout, errors and exceptions to stderr.</summary>
     public static partial class Debug
     {
-        public static bool isDebugBuild => false;
+        /// <summary>The host runs the client as the engine's development build: its debug views show.</summary>
+        public static bool isDebugBuild => true;
 
         static void Write(LogType type, string msg, string stack = "")
         {
@@ -271,7 +272,8 @@ namespace UnityEngine
         /// <summary>
         /// A prefab the program ships as Resources/&lt;path&gt;.prefab (one component type's full name
         /// a line, optionally after a child path: "Child/Grandchild Type", the children created, and
-        /// followed by the component's stored values: "Type width=700") gets those components;
+        /// followed by the component's stored values: "Type width=700", a vector as "x,y,z"; the
+        /// transform's values are set on the object's own) gets those components;
         /// other prefabs stay empty.
         /// </summary>
         static GameObject WithPrefabComponents(GameObject go, string path)
@@ -304,7 +306,7 @@ namespace UnityEngine
                 }
                 Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(x => x != null)
                     ?? throw new ArgumentException("Resources.Load: " + file + " names no known type " + typeName);
-                Component component = target.AddComponent(type);
+                Component component = type == typeof(Transform) ? target.transform : target.AddComponent(type);
                 foreach (string setting in settings)
                 {
                     // "member=value": a field or property of the component, as the prefab stores it.
@@ -313,7 +315,9 @@ namespace UnityEngine
                     var field = property == null ? type.GetField(name) : null;
                     Type valueType = property != null ? property.PropertyType : field?.FieldType
                         ?? throw new ArgumentException("Resources.Load: " + file + ": " + typeName + " has no member " + name);
-                    object converted = Convert.ChangeType(value, valueType, System.Globalization.CultureInfo.InvariantCulture);
+                    float[] xyz = valueType == typeof(Vector3) ? value.Split(',').Select(v => float.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray() : null;
+                    object converted = xyz != null ? new Vector3(xyz[0], xyz[1], xyz[2])
+                        : Convert.ChangeType(value, valueType, System.Globalization.CultureInfo.InvariantCulture);
                     if (property != null) property.SetValue(component, converted); else field.SetValue(component, converted);
                 }
             }

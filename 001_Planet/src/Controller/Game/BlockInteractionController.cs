@@ -595,8 +595,7 @@ namespace Planet.Controller.Game
             }
 
             var chunk = _map.GetChunk(blockCoordinates.ToChunkPosition());
-            // The spawn check comes before the rent check, and block items get their own result so
-            // the caller can report it differently.
+            // The spawn check comes before the rent check, and block items get their own result.
             if (chunk.IsSpawnChunk)
             {
                 return _playerController.CurrentItem.Item.IsBlock

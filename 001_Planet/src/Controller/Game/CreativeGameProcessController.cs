@@ -822,7 +822,7 @@ namespace Planet.Controller.Game
 			{
 				AverageFps.StartRecord();
 			}
-			PlayerController.Initialize();
+			PlayerController.Initialize(true);
 			base.MapControllerOnInitialBuildChunksCompleted();
 		}
 

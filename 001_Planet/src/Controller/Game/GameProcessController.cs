@@ -373,6 +373,15 @@ namespace Planet.Controller.Game
             AdsManager.RewardedAdFailedToLoad -= AdsManagerOnRewardedAdFailedToLoad;
 
             UserInputService.EscapePressed -= UserInputServiceOnEscapePressed;
+            UserInputService.AlphanumericKeyButtonPressed -= UserInputServiceOnAlphanumericKeyButtonPressed;
+            UserInputService.Scrolled -= UserInputServiceOnScrolled;
+            UserInputService.TButtonPressed -= UserInputServiceOnTButtonPressed;
+            UserInputService.HButtonPressed -= UserInputServiceOnHButtonPressed;
+            UserInputService.CButtonPressed -= UserInputServiceOnCButtonPressed;
+            UserInputService.ControlButtonPressed -= UserInputServiceOnControlButtonPressed;
+            UserInputService.EButtonPressed -= UserInputServiceOnEButtonPressed;
+            UserInputService.F2ButtonPressed -= UserInputServiceOnF2ButtonPressed;
+            UserInputService.F1ButtonPressed -= UserInputServiceOnF1ButtonPressed;
 
             TeleportService.TeleportSucceeded -= TeleportServiceOnTeleportSucceeded;
             TeleportService.TeleportFailed -= TeleportServiceOnTeleportFailed;
@@ -1504,6 +1513,15 @@ namespace Planet.Controller.Game
         protected virtual void Subscribe()
         {
             UserInputService.EscapePressed += UserInputServiceOnEscapePressed;
+            UserInputService.AlphanumericKeyButtonPressed += UserInputServiceOnAlphanumericKeyButtonPressed;
+            UserInputService.Scrolled += UserInputServiceOnScrolled;
+            UserInputService.TButtonPressed += UserInputServiceOnTButtonPressed;
+            UserInputService.HButtonPressed += UserInputServiceOnHButtonPressed;
+            UserInputService.CButtonPressed += UserInputServiceOnCButtonPressed;
+            UserInputService.ControlButtonPressed += UserInputServiceOnControlButtonPressed;
+            UserInputService.EButtonPressed += UserInputServiceOnEButtonPressed;
+            UserInputService.F2ButtonPressed += UserInputServiceOnF2ButtonPressed;
+            UserInputService.F1ButtonPressed += UserInputServiceOnF1ButtonPressed;
 
             TeleportService.TeleportSucceeded += TeleportServiceOnTeleportSucceeded;
             TeleportService.TeleportFailed += TeleportServiceOnTeleportFailed;
@@ -1826,6 +1844,7 @@ namespace Planet.Controller.Game
             switch (result)
             {
                 case ProcessBlockResult.SpawnZone:
+                case ProcessBlockResult.SpawnZoneWithBlock:
                     ShowSpawnZoneRestrictionMessage();
                     break;
                 case ProcessBlockResult.RentedChunk:

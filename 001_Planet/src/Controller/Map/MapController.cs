@@ -317,6 +317,7 @@ namespace Planet.Controller.Map
                 if (!lookBounds.Contains(chunklet.Position))
                     continue;
                 chunklet.Enable();
+                chunklet.NearPlayer = true;
                 if (buildSync)
                 {
                     chunklet.IsBuilding = true;

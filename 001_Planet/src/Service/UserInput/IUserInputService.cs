@@ -13,6 +13,33 @@ namespace Planet.Service.UserInput
         event Action EscapePressed;
 
         /// <summary>
+        /// A number key, Alpha1 to Alpha9, went down.
+        /// </summary>
+        event Action<KeyCode> AlphanumericKeyButtonPressed;
+
+        event Action CButtonPressed;
+
+        /// <summary>
+        /// true when Control goes down, false when it is let go.
+        /// </summary>
+        event Action<bool> ControlButtonPressed;
+
+        event Action EButtonPressed;
+
+        event Action F1ButtonPressed;
+
+        event Action F2ButtonPressed;
+
+        event Action HButtonPressed;
+
+        /// <summary>
+        /// The scroll wheel turned by that much.
+        /// </summary>
+        event Action<float> Scrolled;
+
+        event Action TButtonPressed;
+
+        /// <summary>
         /// Move direction, each axis in [-1, 1]; y is forward, x is right.
         /// </summary>
         event Action<Vector2> Move;

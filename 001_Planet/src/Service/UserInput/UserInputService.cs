@@ -12,8 +12,9 @@ namespace Planet.Service.UserInput
     /// <summary>
     /// Gathers a game's input into one set of events: the on-screen controls (the touch input
     /// controller each mode registers), the keyboard input service's gestures and Escape, and the
-    /// movement keys read every frame: W, A, S, D or the arrows move, Space jumps, Left Shift
-    /// sneaks. Nothing is raised while input is disabled.
+    /// keys read every frame: W, A, S, D or the arrows move, Space jumps, Left Shift sneaks, and
+    /// the number keys, E, T, H, C, F1, F2, Control and the scroll wheel are passed on. Nothing is
+    /// raised while input is disabled.
     /// </summary>
     public abstract class UserInputService : IUserInputService
     {
@@ -44,6 +45,15 @@ namespace Planet.Service.UserInput
         }
 
         public event Action EscapePressed;
+        public event Action<KeyCode> AlphanumericKeyButtonPressed;
+        public event Action CButtonPressed;
+        public event Action<bool> ControlButtonPressed;
+        public event Action EButtonPressed;
+        public event Action F1ButtonPressed;
+        public event Action F2ButtonPressed;
+        public event Action HButtonPressed;
+        public event Action<float> Scrolled;
+        public event Action TButtonPressed;
         public event Action<Vector2> Move;
         public event Action<Quaternion> Look;
         public event Action<bool> FlyUp;
@@ -303,6 +313,30 @@ namespace Planet.Service.UserInput
                 _sneakKeyHeld = sneak;
                 OnSneakModeSet(sneak);
             }
+
+            for (var key = KeyCode.Alpha1; key <= KeyCode.Alpha9; key++)
+            {
+                if (Input.GetKeyDown(key) && AlphanumericKeyButtonPressed != null) AlphanumericKeyButtonPressed(key);
+            }
+
+            RaiseOnKeyDown(KeyCode.C, CButtonPressed);
+            RaiseOnKeyDown(KeyCode.E, EButtonPressed);
+            RaiseOnKeyDown(KeyCode.F1, F1ButtonPressed);
+            RaiseOnKeyDown(KeyCode.F2, F2ButtonPressed);
+            RaiseOnKeyDown(KeyCode.H, HButtonPressed);
+            RaiseOnKeyDown(KeyCode.T, TButtonPressed);
+
+            var controlButtonPressed = ControlButtonPressed;
+            if (controlButtonPressed != null && Input.GetKeyDown(KeyCode.LeftControl)) controlButtonPressed(true);
+            if (controlButtonPressed != null && Input.GetKeyUp(KeyCode.LeftControl)) controlButtonPressed(false);
+
+            var scroll = Input.GetAxis("Mouse ScrollWheel");
+            if (scroll != 0f && Scrolled != null) Scrolled(scroll);
+        }
+
+        private static void RaiseOnKeyDown(KeyCode key, Action handler)
+        {
+            if (handler != null && Input.GetKeyDown(key)) handler();
         }
 
         private void ReleaseKeys()

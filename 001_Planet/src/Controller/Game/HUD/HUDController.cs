@@ -201,6 +201,7 @@ namespace Planet.Controller.Game.HUD
             {
                 ToolboxController.Close();
                 ToolboxController.Show();
+                SetMainViewsShown(true);
                 return;
             }
 
