@@ -240,7 +240,9 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
         }
 
         /// <summary>
-        /// The button pressed closes the window first, so listeners see it closed.
+        /// The button pressed closes the window first, so listeners see it closed. Each listener
+        /// hears one close: they are dropped before they run, so one that shows a dialog again
+        /// hears only that dialog's close.
         /// </summary>
         protected virtual void ViewOnClosed(WindowButtonType windowButtonType)
         {
@@ -249,12 +251,14 @@ namespace Planet.Controller.Shared.Windows.DialogWindow
             Close();
 
             var closed = Closed;
+            var closedWithArg = ClosedWithArg;
+            Closed = null;
+            ClosedWithArg = null;
             if (closed != null)
             {
                 closed(windowButtonType);
             }
 
-            var closedWithArg = ClosedWithArg;
             if (closedWithArg != null)
             {
                 closedWithArg(windowButtonType, argument);

@@ -24,10 +24,16 @@ namespace Planet.Controller.Shared.Windows.MessageWindow
             _view = view;
         }
 
+        /// <summary>
+        /// Each listener of Closed and ClosedWithArg hears one close.
+        /// </summary>
+        public new event Action Closed;
+
         public event Action<object> ClosedWithArg;
 
         public override System.Collections.Generic.IList<Uniject.Interface.IReleasable> Release()
         {
+            Closed = null;
             ClosedWithArg = null;
             return base.Release();
         }
@@ -347,7 +353,16 @@ namespace Planet.Controller.Shared.Windows.MessageWindow
             base.OnClosed();
             var argument = _argument;
             _argument = null;
+            // The listeners are dropped before they run, so one that shows a message again hears
+            // only that message's close.
+            var closed = Closed;
             var handler = ClosedWithArg;
+            Closed = null;
+            ClosedWithArg = null;
+            if (closed != null)
+            {
+                closed();
+            }
             if (handler != null)
             {
                 handler(argument);

@@ -31,7 +31,7 @@ namespace Planet.Controller.Shared.Windows.SliderWindow
 
         /// <summary>
         /// Adding a handler replaces the previous one, so only the caller that showed the window
-        /// hears its result.
+        /// hears its result, once.
         /// </summary>
         public new event Action<WindowButtonType, int> Closed
         {
@@ -61,6 +61,7 @@ namespace Planet.Controller.Shared.Windows.SliderWindow
             }
             base.ViewOnClosed(windowButtonType);
             var handler = _closed;
+            _closed = null;
             if (handler != null)
             {
                 handler(windowButtonType, amount);

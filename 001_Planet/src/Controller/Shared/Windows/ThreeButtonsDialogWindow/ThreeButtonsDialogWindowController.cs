@@ -26,7 +26,7 @@ namespace Planet.Controller.Shared.Windows.ThreeButtonsDialogWindow
 
         /// <summary>
         /// Adding a handler replaces the previous one, so only the caller that showed the dialog
-        /// hears its result.
+        /// hears its result, once.
         /// </summary>
         public new event Action<WindowButtonType, bool> Closed
         {
@@ -76,6 +76,7 @@ namespace Planet.Controller.Shared.Windows.ThreeButtonsDialogWindow
             var value = _view.Value;
             base.ViewOnClosed(windowButtonType);
             var handler = _closed;
+            _closed = null;
             if (handler != null)
             {
                 handler(windowButtonType, value);

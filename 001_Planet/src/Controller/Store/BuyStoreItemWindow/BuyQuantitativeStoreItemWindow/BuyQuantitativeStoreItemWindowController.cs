@@ -44,13 +44,15 @@ namespace Planet.Controller.Store.BuyStoreItemWindow.BuyQuantitativeStoreItemWin
         }
 
         /// <summary>
-        /// The button pressed closes the window first, so listeners see it closed.
+        /// The button pressed closes the window first, so listeners see it closed; each listener
+        /// hears one close.
         /// </summary>
         private void ViewOnClosedWithAmount(WindowButtonType windowButtonType, int amount)
         {
             Close();
 
             var closed = Closed;
+            Closed = null;
             if (closed != null)
             {
                 closed(windowButtonType, amount);
