@@ -108,6 +108,7 @@ namespace Planet.View.Shared.Windows.InputWindow
         /// </summary>
         public override void Close() {
             Input.inputType = UIInput.InputType.Standard;
+            Input.validation = UIInput.Validation.None;
             if (_validationSymbols != null) {
                 _validationSymbols = null;
                 Input.onValidate = null;
