@@ -40,6 +40,7 @@ namespace Planet.Controller.Network
         private readonly ISetupProtocolSettings _setupProtocolSettings;
         private readonly IOptions _options;
         private readonly IWindowsService _windowsService;
+        private readonly ISpinnerController _spinnerController;
         private readonly object _lockObject = new object();
 
         /// <summary>
@@ -69,6 +70,7 @@ namespace Planet.Controller.Network
             _setupProtocolSettings = setupProtocolSettings;
             _options = options;
             _windowsService = windowsService;
+            _spinnerController = spinnerController;
 
             GameWithFocus = true;
 
@@ -371,6 +373,8 @@ namespace Planet.Controller.Network
             }
 
             _networkService.Close();
+            // The dialog takes the place of the "Connecting" spinner.
+            _spinnerController.Close(false);
 
             if (ConnectingInterrupted != null)
             {
