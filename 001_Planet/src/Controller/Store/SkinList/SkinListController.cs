@@ -255,6 +255,8 @@ namespace Planet.Controller.Store.SkinList
 
         private void OptionsServiceOnChangeSkinSucceeded()
         {
+            // The account keeps the skin the server took, so the next pick compares with it.
+            _account.Skin = _optionsService.Options.Skin;
             GoBack();
         }
 
