@@ -27,6 +27,8 @@ namespace GameServer
             port = ((IPEndPoint)listener.LocalEndpoint).Port;
             Console.WriteLine("listening on 127.0.0.1:{0}", port);
             Console.Out.Flush();
+            // PLANET_WEB=127.0.0.1:PORT also answers the client's web hosts on that port.
+            WebStandIn.Start(Environment.GetEnvironmentVariable("PLANET_WEB"));
 
             while (true)
             {

@@ -1,11 +1,13 @@
 using System.Text;
+using Planet.Enums;
+using UnityEngine;
 
 namespace Planet.Tools
 {
     /// <summary>
-    /// Sends problem reports: the message, the player's e-mail when given, and the lines kept by
-    /// <see cref="SLogger.LogToReport"/>. There is no report server here, so the report goes to the
-    /// engine log.
+    /// Sends problem reports to <see cref="Constants.ProblemReportServerUrl"/> as a form (message,
+    /// email, log): the message, the player's e-mail when given, and the lines kept by
+    /// <see cref="SLogger.LogToReport"/>. The report also goes to the engine log.
     /// </summary>
     public static class ProblemReportSender
     {
@@ -19,16 +21,19 @@ namespace Planet.Tools
         /// </summary>
         public static void SendReportAProblem(string message)
         {
-            SendReportAProblem(message, null);
+            SendReportAProblem(null, message);
         }
 
         /// <summary>
         /// A report the player wrote, with the e-mail to answer to (may be empty).
         /// </summary>
-        public static void SendReportAProblem(string message, string email)
+        public static void SendReportAProblem(string email, string message)
         {
             LastReport = BuildReport(message, email);
             UnityEngine.Debug.LogWarning(LastReport);
+            string form = string.Format("message={0}&email={1}&log={2}", WWW.EscapeURL(message),
+                WWW.EscapeURL(email), WWW.EscapeURL(string.Join("\n", SLogger.GetReportLines())));
+            new WWW(Constants.ProblemReportServerUrl, Encoding.UTF8.GetBytes(form));
         }
 
         /// <summary>
