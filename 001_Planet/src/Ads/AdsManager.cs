@@ -795,6 +795,8 @@ namespace Planet.Ads
         {
             switch (adName)
             {
+                case "appodeal":
+                    return new AppodealAdsProvider();
                 default:
                     SLogger.LogError(SLogger.LogComponents.Ads, string.Format("There is no provider for such adName: {0}", adName));
                     return null;
