@@ -15,6 +15,7 @@ using Planet.Service.ModalWindowsService;
 using Planet.Service.Network;
 using Planet.Tools;
 using Planet.View;
+using Planet.View.MainMenu.SelectServerView;
 using Uniject;
 using Uniject.Impl;
 using UnityEngine;
@@ -35,6 +36,7 @@ namespace Planet
         private readonly IThreadController _threadController;
         private readonly IGenericFactory<IAccountController> _accountControllerFactory;
         private readonly ILicenseVerification _licenseVerification;
+        private readonly ISelectServerView _selectServerView;
 
         /// <summary>
         /// Substrings of stack traces. An exception whose trace contains any of these is neither
@@ -52,7 +54,7 @@ namespace Planet
             ISpinnerController spinnerController, IWindowsService windowsService, IProcessActionService processActionService,
             IThreadController threadController, IBackgroundView backgroundView, IUnityEventService eventService,
             IGenericFactory<IAccountController> accountControllerFactory, ILicenseVerification licenseVerification,
-            ICrashWatcherService crashWatcherService, IFriendshipService friendshipService) : base(obj)
+            ICrashWatcherService crashWatcherService, IFriendshipService friendshipService, ISelectServerView selectServerView) : base(obj)
         {
             AnalyticsWrapper.StartSession();
             UnityEngine.Application.targetFrameRate = 30;
@@ -64,6 +66,8 @@ namespace Planet
             _threadController = threadController;
             _accountControllerFactory = accountControllerFactory;
             _licenseVerification = licenseVerification;
+            _selectServerView = selectServerView;
+            _selectServerView.ServerSelectionCompleted += SelectServerViewOnServerSelectionCompleted;
 
             eventService.ApplicationFocus += EventsServiceOnApplicationFocus;
             _connectionService.NetworkErrorHappened += ConnectionServiceOnNetworkErrorHappened;
@@ -93,6 +97,7 @@ namespace Planet
                     _accountController = _accountControllerFactory.Create();
                     _accountController.EscapePressed += AccountControllerOnEscapePressed;
                     _accountController.QuitGame += AccountControllerOnQuitGame;
+                    _accountController.ChangeServer += _selectServerView.Show;
                 }
                 return _accountController;
             }

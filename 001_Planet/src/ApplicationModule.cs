@@ -140,6 +140,7 @@ namespace Planet
             BindSingle<View.Background.BackgroundView>(typeof(View.IBackgroundView));
             BindSingle<View.Factory.CraftListItemFactory.CraftListItemFactory>(typeof(View.Factory.CraftListItemFactory.ICraftListItemFactory));
             BindSingle<View.Factory.ToolButtonFactory>(typeof(View.Factory.IToolButtonFactory));
+            BindSingle<View.MainMenu.SelectServerView.SelectServerView>(typeof(View.MainMenu.SelectServerView.ISelectServerView));
             BindSingle<View.ModalViewStack>(typeof(View.IModalViewStack));
             BindSingle<View.Shared.Options.OptionsView>(typeof(View.Shared.Options.IOptionsView));
             BindSingle<View.ViewFactory>(typeof(View.IViewFactory));

@@ -55,6 +55,7 @@ namespace Planet.Controller.Account
         private readonly IViewStack _viewStack;
         private readonly IWindowsService _windowsService;
         private bool _reloginWithFacebook;
+        private bool _changingServer;
         private bool _showSkinList;
         private Couple<string, string> _correctedNicknameValues;
         private IMainMenuController _mainMenuController;
@@ -437,6 +438,7 @@ namespace Planet.Controller.Account
             {
                 _spinnerController.Show(WaitingType.None);
             }
+            _changingServer = changeServer;
             _processActionService.LogoutAction();
             _optionsService.LogOut();
         }
@@ -495,6 +497,15 @@ namespace Planet.Controller.Account
             _facebookService.FacebookLoginSucceeded -= OnFacebookLoginSucceeded;
             _facebookService.FacebookAlreadyLogin -= OnFacebookLoginSucceeded;
             _account.ClearSession();
+            // Changing server: the menu closes for the server choice; signing in follows the
+            // connection to the chosen server.
+            if (_changingServer)
+            {
+                _changingServer = false;
+                MainMenuController.CloseToChangeServer();
+                OnChangeServer();
+                return;
+            }
             // Normal logout also signs out of Facebook. When _reloginWithFacebook is set, the
             // Facebook login that set it is reused to register the new account, and the
             // guest/Facebook fallback below is skipped.
