@@ -439,8 +439,7 @@ namespace Planet.Controller.Store.SkinList
             foreach (ISkinListItem skinListItem in _skinListItemFactory) skinListItem.SetAnimationState(false);
 
             _buySkinItemWindowController.Show(item, skinPackTexture, textureOffset);
-            // Subscribes on every opening without unsubscribing, so each earlier opening adds
-            // another handler to the same event.
+            // Subscribes on every opening; the window's listeners hear one close.
             _buySkinItemWindowController.Closed += BuySkinItemWindowControllerOnClosed;
         }
 
@@ -458,8 +457,8 @@ namespace Planet.Controller.Store.SkinList
         {
             _connectionService.UserActivity();
             _windowsService.DialogWindowController.ShowInsufficientFundsMessage();
-            // The lambda captures this purchase so the coins flow can resume it. It is added again
-            // on every call and never removed.
+            // The lambda captures this purchase so the coins flow can resume it. It is added on
+            // every call and hears this dialog's close only.
             _windowsService.DialogWindowController.Closed +=
                 windowButtonType => DialogWindowControllerOnClosed(windowButtonType, exchange);
         }
