@@ -23,7 +23,7 @@ namespace Planet.Tests
         }
 
         [Fact]
-        public void ChoosingAnOwnedSkinAndGoingBackChangesTheSkinOnTheServer()
+        public void ChoosingAnOwnedSkinAndGoingBackChangesTheSkinOnTheServerAndSoDoesChoosingTheFirstAgain()
         {
             PlayerPrefs.DeleteAll();
             var session = HostSession.Start("127.0.0.1:" + _server.Port);
@@ -36,6 +36,13 @@ namespace Planet.Tests
 
             var options = UnityInjector.Kernel.Get<IOptionsService>().Options;
             Assert.True(RunUntil(() => options.Skin == 1 && HostSession.Find("UI Root/Shared/SkinList") == null), HostSession.Dump());
+
+            // The skin chosen back is sent too.
+            session.Execute("click UI Root/MainMenu/MainMenu/Buttons/Skin");
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/Shared/SkinList/ListBackground/Items/0") != null), HostSession.Dump());
+            session.Execute("click UI Root/Shared/SkinList/ListBackground/Items/0");
+            session.Execute("click UI Root/Shared/SkinList/BackButton");
+            Assert.True(RunUntil(() => options.Skin == 0 && HostSession.Find("UI Root/Shared/SkinList") == null), HostSession.Dump());
         }
 
         [Fact]
