@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using PlanetHost;
 using UnityEngine;
 using Xunit;
@@ -42,6 +43,65 @@ namespace Planet.Tests
                 Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null
                                                       && HostSession.Find("UI Root/Shared/Spinner") == null), HostSession.Dump());
             }
+        }
+
+        [Fact]
+        public void InACreativeGameTheWorldIsBuiltAHeldKeyWalksATapPutsABlockAndAHoldDigsItOut()
+        {
+            PlayerPrefs.DeleteAll();
+            _session = HostSession.Start("127.0.0.1:" + _server.Port);
+            Click("UI Root/MainMenu/MainMenu/Buttons/Play");
+            Click("UI Root/MainMenu/GameMode/Creative");
+            Click("UI Root/MainMenu/MapSelect/List/Original");
+            Click("UI Root/Shared/MapWindow/BackgroundInner/TeleportButton");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/Toolbox/Hotbar/InnerBackground/0008") != null
+                                                  && WorldVertices() > 0), HostSession.Dump());
+
+            // Out of the spawn chunk, where nothing may be built.
+            string position = Label("UI Root/Game/HUD/PositionInfo/PositionLabel");
+            Input("press W", 3f, "release W");
+            Assert.NotEqual(position, Label("UI Root/Game/HUD/PositionInfo/PositionLabel"));
+            Assert.Equal("17", Label("UI Root/Game/HUD/PositionInfo/Position/LabelZ"));
+
+            // Looks down at the ground ahead, then taps it and holds on what was put:
+            // each changes the world's meshes once the server confirms it.
+            Input("pointer 640 360", 0f, "press Mouse0");
+            Input("pointer 640 280", 0.2f, "pointer 640 200");
+            Input("release Mouse0", 0.2f, "pointer 640 360");
+            int ground = WorldVertices();
+            Input("press Mouse0", 0f, "release Mouse0");
+            Assert.True(StartTests.RunUntil(() => WorldVertices() != ground));
+            int built = WorldVertices();
+            Click("UI Root/ModalWindowsPanel/DialogCheckboxWindow/NegativeButton");
+            Input("press Mouse0", 3f, "release Mouse0");
+            Assert.True(StartTests.RunUntil(() => WorldVertices() != built));
+        }
+
+        private static int WorldVertices()
+        {
+            var map = GameObject.Find("Map");
+            return map == null ? 0 : map.GetComponentsInChildren<MeshFilter>().Sum(m => m.sharedMesh == null ? 0 : m.sharedMesh.vertexCount);
+        }
+
+        private static string Label(string path)
+        {
+            return HostSession.Find(path).GetComponent<UILabel>().text;
+        }
+
+        /// <summary>
+        /// A command, the given seconds of frames, then the next command.
+        /// </summary>
+        private void Input(string first, float seconds, string then)
+        {
+            _session.Execute(first);
+            // The player's moves follow the clock, so frames run in real time as the host runs them.
+            for (var frame = 0; frame < Math.Max(1, seconds * 30); frame++)
+            {
+                EngineLoop.Frame(1f / 30f);
+                System.Threading.Thread.Sleep(33);
+            }
+            _session.Execute(then);
+            EngineLoop.Frame(1f / 30f);
         }
 
         private void Click(string path)
