@@ -301,8 +301,9 @@ namespace Planet.Controller.Friendship
             var selected = _itemsListViewModel.SelectedUser;
             if (selected != null && selected.Id == userId)
             {
-                _chatListViewModel.Initialize(_friendshipService.GetChatHistory(userId, true), _friendshipService.GetFriendshipStatus(userId));
-                _view.AddLastChatMessage();
+                // The chat is built again from the history; appending to the shown page would
+                // show its earlier lines twice.
+                UpdateModel(false);
             }
             else if (!isMine)
             {
@@ -312,9 +313,10 @@ namespace Planet.Controller.Friendship
 
         private void FriendshipServiceOnFindUserSucceeded(Dictionary<long, UserInfo> users)
         {
-            // Every user carries the default flag, so the found ones are all listed.
+            // Every user carries the default flag, so the found ones are all listed; the search
+            // flag makes an empty result read "users not found".
             _itemsListViewModel.SelectedUser = null;
-            _itemsListViewModel.Initialize(users, FriendshipFilter.Default);
+            _itemsListViewModel.Initialize(users, FriendshipFilter.Default | FriendshipFilter.Search);
             UpdateModel(true);
         }
 
