@@ -4,8 +4,8 @@ using UnityEngine;
 
 /// <summary>
 /// A rectangle of width x height pixels around its transform, placed by its pivot, with colour, alpha and depth.
-/// <see cref="onChange"/> fires on the widget's next frame update after the size or the anchored position changed,
-/// as the kit's geometry pass does. Nothing is drawn.
+/// <see cref="onChange"/> fires on the widget's next frame update after the size or the anchored position changed
+/// or the widget was enabled, as the kit's geometry pass does. Nothing is drawn.
 /// </summary>
 public class UIWidget : UIRect
 {
@@ -96,6 +96,13 @@ public class UIWidget : UIRect
     {
         ResizeCollider();
         Invalidate(true);
+        mChanged = true;
+    }
+
+    /// <summary>An enabled widget is laid out again, so its onChange fires on the next frame too.</summary>
+    protected override void OnEnable()
+    {
+        base.OnEnable();
         mChanged = true;
     }
 

@@ -48,6 +48,8 @@ namespace Planet.View
             // event.
             if (Input.GetKeyUp(KeyCode.Escape))
                 OnEscapePressed();
+            else if (Input.GetKeyUp(KeyCode.Return))
+                OnKeyPressed(KeyCode.Return);
         }
 
         protected virtual void OnEscapePressed() {

@@ -36,6 +36,7 @@ namespace Planet.View.Shared.Windows.InputWindow
             _unityFont = unityFont;
             _nguiFont = nguiFont;
             _eventService = eventService;
+            EventDelegate.Add(_input.onSubmit, OnSubmit);
         }
 
         public UIInputAdvanced Input {
