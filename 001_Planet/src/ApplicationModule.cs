@@ -389,9 +389,11 @@ namespace Planet
             BindPerGame<View.Game.Toolbox.SurvivalInventoryWindowView.SurvivalInventoryWindowView>(typeof(View.Game.Toolbox.SurvivalInventoryWindowView.ISurvivalInventoryWindowView));
             BindPerGame<View.Game.Toolbox.ToolboxView>(typeof(View.Game.Toolbox.IToolboxView));
             BindPerGame<View.Game.Windows.FilterChatWindow.FilterChatWindowView>(typeof(View.Game.Windows.FilterChatWindow.IFilterChatWindowView));
-            BindPerGame<View.Game.Windows.ListWindows.ItemsList.ChunksListItemsList>(typeof(View.Game.Windows.ListWindows.ItemsList.IChunksListItemsList));
-            BindPerGame<View.Game.Windows.ListWindows.ItemsList.PlayersListItemsList>(typeof(View.Game.Windows.ListWindows.ItemsList.IPlayersListItemsList));
+            BindPerGame<View.Game.Windows.ListWindows.PlayersListWindowView.PlayersListWindowView>(typeof(View.Game.Windows.ListWindows.PlayersListWindowView.IPlayersListWindowView));
             BindPerGame<View.Game.Windows.MapViewWindow.MapWindowView>(typeof(View.Game.Windows.MapViewWindow.IMapWindowView));
+            BindPerGame<View.Game.Windows.RentedChunksListWindow.RentedChunksListWindowView>(typeof(View.Game.Windows.RentedChunksListWindow.IRentedChunksListWindowView));
+            BindPerGame<View.Game.Windows.TeleportToPlayerWindow.UserInfoWindowView>(typeof(View.Game.Windows.TeleportToPlayerWindow.IUserInfoWindowView));
+            BindPerGame<View.RentChunkView.RentChunkView>(typeof(View.RentChunkView.IRentChunkView));
             BindPerGame<View.SFX.BlockCrashSfxView>(typeof(View.SFX.IBlockCrashSfxView));
             BindPerGame<View.SFX.BlockHitSfxView>(typeof(View.SFX.IBlockHitSfxView));
             BindPerGame<View.SFX.EatingSfxView>(typeof(View.SFX.IEatingSfxView));
@@ -453,6 +455,8 @@ namespace Planet
             Bind<View.FriendshipListItem.Friendship.IFriendshipListItem>().To<View.FriendshipListItem.Friendship.FriendshipListItem>();
             Bind<View.Game.Shared.ListItem.IconListItem.IIconListItem>().To<View.Game.Shared.ListItem.IconListItem.IconListItem>();
             Bind<View.Game.Toolbox.StatusEffectsWindow.Components.IStatusEffectsListItem>().To<View.Game.Toolbox.StatusEffectsWindow.Components.StatusEffectsListItem>();
+            Bind<View.Game.Windows.ListWindows.ItemsList.IChunksListItemsList>().To<View.Game.Windows.ListWindows.ItemsList.ChunksListItemsList>();
+            Bind<View.Game.Windows.ListWindows.ItemsList.IPlayersListItemsList>().To<View.Game.Windows.ListWindows.ItemsList.PlayersListItemsList>();
             Bind<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.IChunkListItem>().To<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.ChunkListItem>();
             Bind<View.MainMenu.Comics.IComicsView>().To<View.MainMenu.Comics.ComicsView>();
             Bind<View.MainMenu.ControlsHelpView.IControlsHelpView>().To<View.MainMenu.ControlsHelpView.ControlsHelpView>();

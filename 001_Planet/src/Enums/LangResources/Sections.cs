@@ -211,7 +211,10 @@ namespace Planet.Enums.LangResources
         {
         }
 
+        public static string AddFriend { get { return LangTable.Get("AddFriend", "Friendship"); } }
+        public static string Approve { get { return LangTable.Get("Approve", "Friendship"); } }
         public static string ApproveInfo { get { return LangTable.Get("ApproveInfo", "Friendship"); } }
+        public static string Deny { get { return LangTable.Get("Deny", "Friendship"); } }
         public static string ChatDisabled { get { return LangTable.Get("ChatDisabled", "Friendship"); } }
         public static string ChatIsEmpty { get { return LangTable.Get("ChatIsEmpty", "Friendship"); } }
         public static string DenyInfo { get { return LangTable.Get("DenyInfo", "Friendship"); } }
@@ -229,6 +232,7 @@ namespace Planet.Enums.LangResources
         public static string RequestInfo { get { return LangTable.Get("RequestInfo", "Friendship"); } }
         public static string SelectFriend { get { return LangTable.Get("SelectFriend", "Friendship"); } }
         public static string SelectFriendParentalControl { get { return LangTable.Get("SelectFriendParentalControl", "Friendship"); } }
+        public static string Teleport { get { return LangTable.Get("Teleport", "Friendship"); } }
         public static string UserAcceptedFriendship { get { return LangTable.Get("UserAcceptedFriendship", "Friendship"); } }
         public static string UserDeniedFriendship { get { return LangTable.Get("UserDeniedFriendship", "Friendship"); } }
         public static string UserInfo { get { return LangTable.Get("UserInfo", "Friendship"); } }
