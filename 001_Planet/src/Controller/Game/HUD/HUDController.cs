@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using Planet.Controller.Game.DebugPanel;
 using Planet.Controller.Game.GameMenu;
 using Planet.Controller.Game.HUD.ChatMessagesWindow;
+using Planet.Controller.Game.HUD.FilterChatWindow;
 using Planet.Controller.Game.HUD.FPS;
 using Planet.Controller.Game.HUD.MediaShare;
 using Planet.Controller.Game.HUD.Notifications;
@@ -9,16 +11,23 @@ using Planet.Controller.Game.HUD.PositionInfo;
 using Planet.Controller.Game.HUD.SystemMessagesWindow;
 using Planet.Controller.Game.HUD.TopButtons;
 using Planet.Controller.Game.Toolbox;
+using Planet.Controller.Game.Windows.ListWindows.PlayersList;
+using Planet.Controller.Game.Windows.UserInfoWindow;
 using Planet.Controller.Shared.ControlsHelp;
 using Planet.Controller.Shared.Windows.ChatInputWindow;
 using Planet.Enums;
 using Planet.Enums.View;
 using Planet.Model.Inventory;
+using Planet.Model.Network.Multiplayer;
+using Planet.Service.EntityPool;
 using Planet.Service.Options;
+using Planet.Tools;
 using Planet.Tools.Map;
 using Planet.Tools.NGUIExtensions;
+using Planet.View.Entity;
 using Planet.View.Game.HUD.MediaShare;
 using Planet.View.Shared.ToolButton;
+using Ninject;
 using Uniject.Interface;
 using UnityEngine;
 
@@ -41,6 +50,12 @@ namespace Planet.Controller.Game.HUD
         /// </summary>
         private static readonly int[] HotbarAbsolutes = { 250, -250, 6, 76 };
 
+        /// <summary>
+        /// Left, right, bottom and top of the chat log from the screen's top left corner, under the
+        /// top buttons; it may be dragged to twice its size.
+        /// </summary>
+        private static readonly int[] ChatAbsolutes = { 10, 410, -330, -90 };
+
         protected readonly IToolboxController ToolboxController;
         protected readonly ITopButtonsController TopButtonsController;
         protected readonly IChatMessagesWindowController ChatMessagesWindowController;
@@ -57,6 +72,9 @@ namespace Planet.Controller.Game.HUD
         private bool _isShown;
         private bool _initialized;
         private bool _mainViewsShown = true;
+        private IFilterChatWindowController _filterChatWindowController;
+        private IPlayersListWindowController _playersListWindowController;
+        private IUserInfoWindowController _userInfoWindowController;
 
         protected HUDController(
             IToolboxController toolboxController,
@@ -89,6 +107,7 @@ namespace Planet.Controller.Game.HUD
             ToolboxController.InventoryToolButtonClicked += ToolboxControllerOnInventoryToolButtonClicked;
             ToolboxController.WindowStateChanged += ToolboxControllerOnWindowStateChanged;
             TopButtonsController.ButtonClick += TopButtonsControllerOnButtonClick;
+            TopButtonsController.DropDownItemClicked += TopButtonsControllerOnDropDownItemClicked;
             ChatMessagesWindowController.MessageClicked += ChatMessagesWindowControllerOnMessageClicked;
             MediaShareController.ActionPerformed += MediaShareControllerOnActionPerformed;
             GameMenuController.Closed += GameMenuControllerOnClosed;
@@ -130,8 +149,77 @@ namespace Planet.Controller.Game.HUD
             get { return _isShown; }
         }
 
+        /// <summary>
+        /// Makes the game's windows: the chat filter, the players list and the user info.
+        /// </summary>
+        [Inject]
+        public IViewControllerFactory ViewControllerFactory { get; set; }
+
+        /// <summary>
+        /// The other players on the map, whose info the players list shows.
+        /// </summary>
+        [Inject]
+        public IEntityPoolService EntityPoolService { get; set; }
+
+        /// <summary>
+        /// The debug builds' panel over the hotbar, shown with the HUD.
+        /// </summary>
+        [Inject]
+        public IDebugPanelController DebugPanelController { get; set; }
+
+        /// <summary>
+        /// The game type that picks the players list and user info windows.
+        /// </summary>
+        protected virtual string GameType
+        {
+            get { return "creative"; }
+        }
+
+        private IFilterChatWindowController FilterChatWindowController
+        {
+            get
+            {
+                if (_filterChatWindowController == null)
+                {
+                    _filterChatWindowController = ViewControllerFactory.CreateFilterChatWindowController();
+                    _filterChatWindowController.Closed += FilterChatWindowControllerOnClosed;
+                }
+
+                return _filterChatWindowController;
+            }
+        }
+
+        private IPlayersListWindowController PlayersListWindowController
+        {
+            get
+            {
+                if (_playersListWindowController == null)
+                {
+                    _playersListWindowController = ViewControllerFactory.CreatePlayersListViewController(GameType);
+                    _playersListWindowController.Closed += PlayersListWindowControllerOnClosed;
+                }
+
+                return _playersListWindowController;
+            }
+        }
+
+        private IUserInfoWindowController UserInfoWindowController
+        {
+            get { return _userInfoWindowController ?? (_userInfoWindowController = ViewControllerFactory.CreateUserInfoWindowController(GameType)); }
+        }
+
+        /// <summary>
+        /// A line in a language the chat filter leaves out is not shown; a filter left without a
+        /// choice shows every line.
+        /// </summary>
         public void AddChatMessage(ChatMessageType messageType, long playerId, string name, string message, MessageSpriteType messageSpriteType = MessageSpriteType.None, string lang = null)
         {
+            var filter = _filterChatWindowController != null ? _filterChatWindowController.SelectedItems : null;
+            if (lang != null && filter != null && filter.Count > 0 && !filter.Contains(lang))
+            {
+                return;
+            }
+
             ChatMessagesWindowController.Add(messageType, playerId, name, message, messageSpriteType);
         }
 
@@ -254,6 +342,11 @@ namespace Planet.Controller.Game.HUD
                 var hotbar = ToolboxController.HotbarWidget.cachedTransform;
                 ToolboxController.CalculateHotbarSize(new AnchorAdvanced(hotbar.root, HotbarAbsolutes, NGUIExtensions.AnchorRelative.LeftRightBottom), hotbar);
                 SystemMessagesWindowController.Initialize(MaxSystemMessagesCount, MaxSystemMessageLines, SystemMessageShowTimeInSecs, UIWidget.Pivot.Center, ToolboxController.HotbarWidget);
+                var chatWidth = ChatAbsolutes[1] - ChatAbsolutes[0];
+                var chatHeight = ChatAbsolutes[3] - ChatAbsolutes[2];
+                ChatMessagesWindowController.Initialize(chatWidth, chatWidth, new Vector2(chatWidth * 2, chatHeight * 2), chatHeight,
+                    new AnchorAdvanced(hotbar.root, ChatAbsolutes, NGUIExtensions.AnchorRelative.TopLeft));
+                UpdateChatDropDown();
             }
 
             ToolboxController.Show();
@@ -338,13 +431,14 @@ namespace Planet.Controller.Game.HUD
             ToolboxController.InventoryToolButtonClicked -= ToolboxControllerOnInventoryToolButtonClicked;
             ToolboxController.WindowStateChanged -= ToolboxControllerOnWindowStateChanged;
             TopButtonsController.ButtonClick -= TopButtonsControllerOnButtonClick;
+            TopButtonsController.DropDownItemClicked -= TopButtonsControllerOnDropDownItemClicked;
             ChatMessagesWindowController.MessageClicked -= ChatMessagesWindowControllerOnMessageClicked;
             MediaShareController.ActionPerformed -= MediaShareControllerOnActionPerformed;
             GameMenuController.Closed -= GameMenuControllerOnClosed;
             ChatInputWindowController.Closed -= ChatInputWindowControllerOnClosed;
             ControlsHelpController.Closed -= ControlsHelpControllerOnClosed;
 
-            return new List<IReleasable>
+            var releasables = new List<IReleasable>
             {
                 ToolboxController,
                 ChatMessagesWindowController,
@@ -353,8 +447,28 @@ namespace Planet.Controller.Game.HUD
                 PositionInfoController,
                 FPSController,
                 MediaShareController,
-                GameMenuController
+                GameMenuController,
+                DebugPanelController
             };
+
+            if (_filterChatWindowController != null)
+            {
+                _filterChatWindowController.Closed -= FilterChatWindowControllerOnClosed;
+                releasables.Add(_filterChatWindowController);
+            }
+
+            if (_playersListWindowController != null)
+            {
+                _playersListWindowController.Closed -= PlayersListWindowControllerOnClosed;
+                releasables.Add(_playersListWindowController);
+            }
+
+            if (_userInfoWindowController != null)
+            {
+                releasables.Add(_userInfoWindowController);
+            }
+
+            return releasables;
         }
 
         /// <summary>
@@ -387,6 +501,7 @@ namespace Planet.Controller.Game.HUD
             SetViewShown(PositionInfoController, state);
             SetViewShown(MediaShareController, state);
             SetViewShown(FPSController, state && OptionsService.Options.EnableFPS);
+            SetViewShown(DebugPanelController, state);
         }
 
         protected static void SetViewShown(IViewController controller, bool state)
@@ -410,6 +525,12 @@ namespace Planet.Controller.Game.HUD
         {
             SetMainViewsShown(false);
             GameMenuController.ShowView();
+        }
+
+        protected void ShowPlayersList()
+        {
+            SetMainViewsShown(false);
+            PlayersListWindowController.Show();
         }
 
         /// <summary>
@@ -446,6 +567,9 @@ namespace Planet.Controller.Game.HUD
                 case GameMenuButtonType.Respawn:
                     SetMainViewsShown(true);
                     Raise(PlayerRespawn);
+                    break;
+                case GameMenuButtonType.PlayerList:
+                    ShowPlayersList();
                     break;
                 case GameMenuButtonType.Options:
                     SetMainViewsShown(true);
@@ -538,12 +662,88 @@ namespace Planet.Controller.Game.HUD
                 case TopButtonsButtonType.Help:
                     ToggleControlsHelp();
                     break;
+                case TopButtonsButtonType.PlayersList:
+                    ShowPlayersList();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The chat drop-down shows or hides the chat log, clears it, or opens the chat filter.
+        /// </summary>
+        private void TopButtonsControllerOnDropDownItemClicked(ChatButtonType chatButtonType)
+        {
+            switch (chatButtonType)
+            {
+                case ChatButtonType.Show:
+                case ChatButtonType.Hide:
+                    ChatMessagesWindowController.Toggle = chatButtonType == ChatButtonType.Show;
+                    UpdateChatDropDown();
+                    break;
+                case ChatButtonType.Clear:
+                    ClearChatMessages();
+                    break;
+                case ChatButtonType.Filter:
+                    SetMainViewsShown(false);
+                    FilterChatWindowController.ShowView();
+                    break;
+            }
+        }
+
+        private void UpdateChatDropDown()
+        {
+            TopButtonsController.UpdateChatDropDown(ChatMessagesWindowController.Toggle ? ChatButtonType.Hide : ChatButtonType.Show);
+        }
+
+        private void FilterChatWindowControllerOnClosed()
+        {
+            SetMainViewsShown(true);
+        }
+
+        /// <summary>
+        /// A player picked in the list is shown in the user info window; its positive button
+        /// teleports to that player.
+        /// </summary>
+        private void PlayersListWindowControllerOnClosed(WindowButtonType buttonType, Couple<EnemyInfo, Vector2i> player)
+        {
+            if (buttonType != WindowButtonType.Positive || player == null)
+            {
+                SetMainViewsShown(true);
+                return;
+            }
+
+            PlayersListWindowController.Close(true);
+            IEnemyView enemy;
+            if (!EntityPoolService.EntitiesPool.TryGetValue(player.First.Id, out enemy))
+            {
+                ShowUserInfo(player.First.Id, player.First.Name, UserInfoShowSource.PlayersListWindow);
+                return;
+            }
+
+            SetMainViewsShown(false);
+            UserInfoWindowController.Closed += UserInfoWindowControllerOnClosed;
+            UserInfoWindowController.Show(enemy.Enemy, UserInfoShowSource.PlayersListWindow);
+        }
+
+        private void ShowUserInfo(long playerId, string name, UserInfoShowSource showSource)
+        {
+            SetMainViewsShown(false);
+            UserInfoWindowController.Closed += UserInfoWindowControllerOnClosed;
+            UserInfoWindowController.Show(playerId, name, showSource);
+        }
+
+        private void UserInfoWindowControllerOnClosed(WindowButtonType buttonType, long playerId, string name, UserInfoShowSource showSource)
+        {
+            SetMainViewsShown(true);
+            if (buttonType == WindowButtonType.Positive)
+            {
+                OnTeleportToPlayer(playerId);
             }
         }
 
         private void ChatMessagesWindowControllerOnMessageClicked(long playerId, string name)
         {
-            ShowChatWindow();
+            ShowUserInfo(playerId, name, UserInfoShowSource.Chat);
         }
 
         private void MediaShareControllerOnActionPerformed(MediaShareAction action)

@@ -4,6 +4,7 @@ using Planet.Controller.Game.GameMenu;
 using Planet.Controller.Game.HUD.ChatMessagesWindow;
 using Planet.Controller.Game.HUD.FPS;
 using Planet.Controller.Game.HUD.MediaShare;
+using Planet.Controller.Game.HUD.MicsStats;
 using Planet.Controller.Game.HUD.Notifications;
 using Planet.Controller.Game.HUD.PositionInfo;
 using Planet.Controller.Game.HUD.Stats.ArmorStats;
@@ -16,12 +17,14 @@ using Planet.Controller.Game.HUD.TopButtons;
 using Planet.Controller.Game.Toolbox;
 using Planet.Controller.Shared.ControlsHelp;
 using Planet.Controller.Shared.Windows.ChatInputWindow;
+using Planet.Enums.View;
 using Planet.Model.Entity.TileEntity;
 using Planet.Model.Map.Item;
 using Planet.Model.StatusEffects;
 using Planet.Service.Options;
 using Planet.View.Game.HUD.Controls;
 using Planet.View.Shared.ToolButton;
+using Ninject;
 using Uniject.Interface;
 
 namespace Planet.Controller.Game.HUD
@@ -85,6 +88,17 @@ namespace Planet.Controller.Game.HUD
             _toolboxController.InventoryToolButtonLongPressed += ToolboxControllerOnInventoryToolButtonLongPressed;
         }
 
+        /// <summary>
+        /// The timed indicators over the HUD: the time left in battle.
+        /// </summary>
+        [Inject]
+        public IMiscStatsController MiscStatsController { get; set; }
+
+        protected override string GameType
+        {
+            get { return "survival"; }
+        }
+
         public event Action<IToolButton> ArmorChanged;
 
         public event Action<ItemStack, int> DropItem;
@@ -128,6 +142,14 @@ namespace Planet.Controller.Game.HUD
         {
             _inBattle = inBattle;
             _livesStatsController.SetValue(_livesStatsController.CurrentValue, _inBattle, _isPoisoned);
+            if (inBattle)
+            {
+                MiscStatsController.Add(MiscStatsType.BattleMode, tillClick);
+            }
+            else
+            {
+                MiscStatsController.Remove(MiscStatsType.BattleMode);
+            }
         }
 
         public void SetHealth(int health, bool isPoisoned = false)
@@ -228,6 +250,7 @@ namespace Planet.Controller.Game.HUD
             releasables.Add(_oxygenStatsController);
             releasables.Add(_armorStatsController);
             releasables.Add(_statusEffectsController);
+            releasables.Add(MiscStatsController);
             return releasables;
         }
 
@@ -240,6 +263,7 @@ namespace Planet.Controller.Game.HUD
             SetViewShown(_absorptionStatsController, state && _absorptionStatsController.CurrentValue > 0);
             SetViewShown(_oxygenStatsController, state && _isOxygenShown);
             SetViewShown(_statusEffectsController, state);
+            SetViewShown(MiscStatsController, state);
             if (state && !_controlsView.IsShown)
             {
                 _controlsView.Show();
