@@ -82,7 +82,19 @@ namespace Planet.View.ProgressBar
         public void SetNextTip(int nextTip, GlobalGameType[] gameType, bool showTipsCount)
         {
             CurrentTip = nextTip;
-            var path = string.Format("{0}/{1}/{2}", TipsPath, gameType != null && gameType.Length > 0 ? gameType[0] : GlobalGameType.Original, nextTip);
+            var folder = string.Format("{0}/{1}", TipsPath, gameType != null && gameType.Length > 0 ? gameType[0] : GlobalGameType.Original);
+            if (showTipsCount)
+            {
+                // While the count is not known, it is the number of pictures shipped in the
+                // folder; with none shipped it stays unknown.
+                var count = Resources.LoadAll<Texture2D>(folder).Length;
+                if (count > 0)
+                {
+                    OnTipsCountGot(count);
+                }
+            }
+
+            var path = string.Format("{0}/{1}", folder, nextTip);
             _slide.mainTexture = Resources.Load<Texture2D>(path);
             _webView.url = path;
             var counter = BottomWidget as UILabel;
