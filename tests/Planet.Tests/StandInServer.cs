@@ -25,6 +25,11 @@ namespace Planet.Tests
 
         public int Port { get; }
 
+        public World World
+        {
+            get { return _world; }
+        }
+
         public int Accepted
         {
             get { lock (_sessions) return _sessions.Count; }
