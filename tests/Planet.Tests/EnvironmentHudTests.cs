@@ -77,14 +77,8 @@ namespace Planet.Tests
         [Fact]
         public void LivesViewFollowsDamageThroughTheSurvivalHud()
         {
-            // The lives bar prefab: ten heart icons named by their place.
-            var root = new GameObject("LivesStats");
-            for (var i = 0; i < 10; i++)
-            {
-                var heart = new GameObject(i.ToString());
-                heart.transform.SetParent(root.transform, false);
-                heart.AddComponent<UISprite>();
-            }
+            // The lives bar prefab the client ships: ten heart icons named by their place.
+            var root = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Prefabs/View/Game/HUD/Stats/LivesStats"));
 
             var viewType = Type.GetType("Planet.View.Game.HUD.Stats.LivesStats.LivesStatsView, Planet", true);
             var view = (ILivesStatsView)Activator.CreateInstance(viewType, new UnityGameObject(root), null);
