@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Ninject;
 using Planet.Controller.Game.DebugPanel;
 using Planet.Controller.Game.GameMenu;
 using Planet.Controller.Game.HUD.ChatMessagesWindow;
@@ -27,7 +28,6 @@ using Planet.Tools.NGUIExtensions;
 using Planet.View.Entity;
 using Planet.View.Game.HUD.MediaShare;
 using Planet.View.Shared.ToolButton;
-using Ninject;
 using Uniject.Interface;
 using UnityEngine;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Ninject;
 using Planet.Controller.Game.GameMenu;
 using Planet.Controller.Game.HUD.ChatMessagesWindow;
 using Planet.Controller.Game.HUD.FPS;
@@ -24,7 +25,6 @@ using Planet.Model.StatusEffects;
 using Planet.Service.Options;
 using Planet.View.Game.HUD.Controls;
 using Planet.View.Shared.ToolButton;
-using Ninject;
 using Uniject.Interface;
 
 namespace Planet.Controller.Game.HUD
