@@ -289,6 +289,7 @@ namespace Planet.Controller.Game.HUD
             {
                 ToolboxController.Close();
                 ToolboxController.Show();
+                SetMainViewsShown(true);
                 return;
             }
 
