@@ -24,9 +24,13 @@ namespace Planet.Controller
             get { return View != null && View.IsShown; }
         }
 
+        /// <summary>
+        /// A view that is not shown has nothing to close.
+        /// </summary>
         public virtual void Close(bool forcibly = false)
         {
-            View.Close();
+            if (IsShown)
+                View.Close();
         }
 
         public virtual void ShowView()
