@@ -131,7 +131,7 @@ namespace Planet
             BindSingle<Service.MediaShare.ScreenshotMakerWindowView.ScreenshotMakerService>(typeof(Service.MediaShare.ScreenshotMakerWindowView.IScreenshotMakerService));
             BindSingle<Service.ModalWindowsService.WindowsService>(typeof(Service.ModalWindowsService.IWindowsService));
             BindSingle<Service.Network.NetworkService>(typeof(Service.Network.INetworkService));
-            BindSingle<Service.Network.ProcessActionService>(typeof(Service.Network.IProcessActionService));
+            BindSingle<Service.Network.ProcessActionService>();
             BindSingle<Service.Network.ProcessEventService>(typeof(Service.Network.IProcessEventService));
             BindSingle<Service.Options.OptionsService>(typeof(Service.Options.IOptionsService));
             BindSingle<Service.Rewards.RewardService>(typeof(Service.Rewards.IRewardService));
@@ -407,6 +407,7 @@ namespace Planet
             BindByMode<Model.Inventory.IInventory>(typeof(Model.Inventory.InventoryCreative), typeof(Model.Inventory.InventorySurvival), typeof(Model.Inventory.InventorySurvival));
             BindByMode<Model.Inventory.IInventoryPlayer>(typeof(Model.Inventory.InventoryCreative), typeof(Model.Inventory.InventorySurvival), typeof(Model.Inventory.InventorySurvival));
             BindByMode<Service.EntityPool.IEntityPoolService>(typeof(Service.EntityPool.CreativeEntityPoolService), typeof(Service.EntityPool.SurvivalEntityPoolService), typeof(Service.EntityPool.SurvivalEntityPoolService));
+            BindByMode<Service.Network.IProcessActionService>(typeof(Service.Network.ProcessActionService), typeof(Service.Network.ProcessActionService), typeof(Service.Tutorial.LocalServer));
             BindByMode<Service.UserInput.ITouchInputController>(typeof(Service.UserInput.CreativeTouchInputController), typeof(Service.UserInput.SurvivalTouchInputController), typeof(Service.UserInput.SurvivalTouchInputController));
             BindByMode<Service.UserInput.IUserInputService>(typeof(Service.UserInput.CreativeUserInputService), typeof(Service.UserInput.SurvivalUserInputService), typeof(Service.UserInput.SurvivalUserInputService));
             BindByMode<View.Game.GameMenu.IGameMenuView>(typeof(View.Game.GameMenu.CreativeGameMenuView), typeof(View.Game.GameMenu.SurvivalGameMenuView), typeof(View.Game.GameMenu.TutorialGameMenuView));

@@ -52,9 +52,10 @@ namespace Planet.Model.Tutorial
             }
         }
 
-        private void LocalServerOnActionSent(pMessage message)
+        private void LocalServerOnActionSent(ProtoAction protoAction)
         {
-            if (message == null || message.type != pMessage.Type.PUT_BLOCK_ACTION || message.put_block_action == null)
+            pMessage message = protoAction.Msg;
+            if (message.type != pMessage.Type.PUT_BLOCK_ACTION || message.put_block_action == null)
             {
                 return;
             }

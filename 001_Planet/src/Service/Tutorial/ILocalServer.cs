@@ -1,20 +1,15 @@
 using System;
-using protocol;
+using Planet.Service.Network;
 using Uniject.Interface;
 
 namespace Planet.Service.Tutorial
 {
     /// <summary>
-    /// The tutorial's own end of the connection: every action the tutorial sends passes through it,
-    /// so the tutorial can follow what the player does, and it keeps the tutorial's look radius.
+    /// The tutorial's own server, inside the client: the network end of the tutorial's action
+    /// service, which answers every action itself. It keeps the tutorial's look radius.
     /// </summary>
-    public interface ILocalServer : IReleasable
+    public interface ILocalServer : INetworkService, IReleasable
     {
-        /// <summary>
-        /// An action went out to the server.
-        /// </summary>
-        event Action<pMessage> ActionSent;
-
         /// <summary>
         /// The player asked to respawn.
         /// </summary>
