@@ -25,12 +25,14 @@ namespace Planet.Controller
         }
 
         /// <summary>
-        /// A view that is not shown has nothing to close.
+        /// A view that isn't shown, or never was, has nothing to close.
         /// </summary>
         public virtual void Close(bool forcibly = false)
         {
-            if (IsShown)
+            if (View.IsShown)
+            {
                 View.Close();
+            }
         }
 
         public virtual void ShowView()
