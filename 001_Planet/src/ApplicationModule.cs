@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Ninject;
 using Ninject.Activation;
 using Ninject.Modules;
@@ -9,7 +10,9 @@ using Planet.Controller.Game;
 using Planet.Enums.View;
 using Planet.Model.Options;
 using Planet.Service.LicenseVerification;
+using Planet.Service.Network;
 using Planet.Service.Options;
+using Planet.Service.Tutorial;
 using Planet.View;
 using Planet.View.Entity;
 using Planet.View.Factory;
@@ -30,6 +33,7 @@ namespace Planet
     {
         private object _game = new object();
         private string _mode = "creative";
+        private readonly HashSet<Type> _programWide = new HashSet<Type>();
 
         public override void Load()
         {
@@ -67,6 +71,12 @@ namespace Planet
 
             // The controls of the game mode being played are its touch controls.
             Bind<IControlsView>().ToMethod(ctx => ctx.Kernel.Get<ITouchControlsView>());
+
+            // The tutorial game's parts send through its own local server; what lives as long as the
+            // program, and a look-up from outside injection, keep the program's action service.
+            Bind<IProcessActionService>().ToMethod(ctx => _mode == "tutorial" && ctx.Request.ParentContext != null
+                && !_programWide.Contains(ctx.Request.ParentContext.Implementation)
+                ? (IProcessActionService) ctx.Kernel.Get<LocalServer>() : ctx.Kernel.Get<ProcessActionService>());
 
             // Each pooled list makes its own pool.
             Bind(typeof(IPoolableFactory<>)).To(typeof(PoolableFactory<>));
@@ -360,7 +370,6 @@ namespace Planet
             BindByMode<Model.Inventory.IInventory>(typeof(Model.Inventory.InventoryCreative), typeof(Model.Inventory.InventorySurvival), typeof(Model.Inventory.InventorySurvival));
             BindByMode<Model.Inventory.IInventoryPlayer>(typeof(Model.Inventory.InventoryCreative), typeof(Model.Inventory.InventorySurvival), typeof(Model.Inventory.InventorySurvival));
             BindByMode<Service.EntityPool.IEntityPoolService>(typeof(Service.EntityPool.CreativeEntityPoolService), typeof(Service.EntityPool.SurvivalEntityPoolService), typeof(Service.EntityPool.SurvivalEntityPoolService));
-            BindByMode<Service.Network.IProcessActionService>(typeof(Service.Network.ProcessActionService), typeof(Service.Network.ProcessActionService), typeof(Service.Tutorial.LocalServer));
             BindByMode<Service.UserInput.ITouchInputController>(typeof(Service.UserInput.CreativeTouchInputController), typeof(Service.UserInput.SurvivalTouchInputController), typeof(Service.UserInput.SurvivalTouchInputController));
             BindByMode<Service.UserInput.IUserInputService>(typeof(Service.UserInput.CreativeUserInputService), typeof(Service.UserInput.SurvivalUserInputService), typeof(Service.UserInput.SurvivalUserInputService));
             BindByMode<View.Game.GameMenu.IGameMenuView>(typeof(View.Game.GameMenu.CreativeGameMenuView), typeof(View.Game.GameMenu.SurvivalGameMenuView), typeof(View.Game.GameMenu.TutorialGameMenuView));
@@ -530,6 +539,7 @@ namespace Planet
         private void BindSingle<T>(params Type[] interfaces)
         {
             Bind<T>().ToSelf().InSingletonScope();
+            _programWide.Add(typeof(T));
             foreach (var service in interfaces)
             {
                 Bind(service).ToMethod(ctx => ctx.Kernel.Get<T>());
