@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Ninject;
 using Ninject.Activation;
 using Ninject.Modules;
@@ -9,7 +10,9 @@ using Planet.Controller.Game;
 using Planet.Enums.View;
 using Planet.Model.Options;
 using Planet.Service.LicenseVerification;
+using Planet.Service.Network;
 using Planet.Service.Options;
+using Planet.Service.Tutorial;
 using Planet.View;
 using Planet.View.Entity;
 using Planet.View.Factory;
@@ -30,6 +33,7 @@ namespace Planet
     {
         private object _game = new object();
         private string _mode = "creative";
+        private readonly HashSet<Type> _programWide = new HashSet<Type>();
 
         public override void Load()
         {
@@ -67,6 +71,12 @@ namespace Planet
 
             // The controls of the game mode being played are its touch controls.
             Bind<IControlsView>().ToMethod(ctx => ctx.Kernel.Get<ITouchControlsView>());
+
+            // The tutorial game's parts send through its own local server; what lives as long as the
+            // program, and a look-up from outside injection, keep the program's action service.
+            Bind<IProcessActionService>().ToMethod(ctx => _mode == "tutorial" && ctx.Request.ParentContext != null
+                && !_programWide.Contains(ctx.Request.ParentContext.Implementation)
+                ? (IProcessActionService) ctx.Kernel.Get<LocalServer>() : ctx.Kernel.Get<ProcessActionService>());
 
             // Each pooled list makes its own pool.
             Bind(typeof(IPoolableFactory<>)).To(typeof(PoolableFactory<>));
@@ -131,7 +141,7 @@ namespace Planet
             BindSingle<Service.MediaShare.ScreenshotMakerWindowView.ScreenshotMakerService>(typeof(Service.MediaShare.ScreenshotMakerWindowView.IScreenshotMakerService));
             BindSingle<Service.ModalWindowsService.WindowsService>(typeof(Service.ModalWindowsService.IWindowsService));
             BindSingle<Service.Network.NetworkService>(typeof(Service.Network.INetworkService));
-            BindSingle<Service.Network.ProcessActionService>(typeof(Service.Network.IProcessActionService));
+            BindSingle<Service.Network.ProcessActionService>();
             BindSingle<Service.Network.ProcessEventService>(typeof(Service.Network.IProcessEventService));
             BindSingle<Service.Options.OptionsService>(typeof(Service.Options.IOptionsService));
             BindSingle<Service.Rewards.RewardService>(typeof(Service.Rewards.IRewardService));
@@ -534,6 +544,7 @@ namespace Planet
         private void BindSingle<T>(params Type[] interfaces)
         {
             Bind<T>().ToSelf().InSingletonScope();
+            _programWide.Add(typeof(T));
             foreach (var service in interfaces)
             {
                 Bind(service).ToMethod(ctx => ctx.Kernel.Get<T>());
