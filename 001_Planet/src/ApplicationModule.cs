@@ -130,7 +130,6 @@ namespace Planet
             BindSingle<Service.Audio.AudioListenerService>(typeof(Service.Audio.IAudioListenerService));
             BindSingle<Service.Audio.AudioService>(typeof(Service.Audio.IAudioService));
             BindSingle<Service.ChunkContent.ChunkContentFactory>(typeof(Service.ChunkContent.IChunkContentFactory));
-            BindSingle<Service.ChunkContent.ChunkContentProvider>(typeof(Service.ChunkContent.IChunkContentProvider));
             BindSingle<Service.CrashWatcher.CrashWatcherService>(typeof(Service.CrashWatcher.ICrashWatcherService));
             BindSingle<Service.Facebook.FacebookService>(typeof(Service.Facebook.IFacebookService));
             BindSingle<Service.Friendship.FriendshipService>(typeof(Service.Friendship.IFriendshipService));
@@ -268,6 +267,7 @@ namespace Planet
             BindPerGame<Model.Map.Map>(typeof(Model.Map.IMap));
             BindPerGame<Model.Map.MeshDataFactory>(typeof(Model.Map.IMeshDataFactory));
             BindPerGame<Model.Particles.ParticleFactory>(typeof(Model.Particles.IParticleFactory));
+            BindPerGame<Service.ChunkContent.ChunkContentProvider>(typeof(Service.ChunkContent.IChunkContentProvider));
             BindPerGame<Service.EntityPool.CreativeEntityPoolService>(typeof(Service.EntityPool.ICreativeEntityPoolService));
             BindPerGame<Service.EntityPool.DroppableItemPoolService>(typeof(Service.EntityPool.IDroppableItemPoolService));
             BindPerGame<Service.EntityPool.SurvivalEntityPoolService>(typeof(Service.EntityPool.ISurvivalEntityPoolService));

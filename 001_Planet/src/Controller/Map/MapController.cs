@@ -1194,8 +1194,8 @@ namespace Planet.Controller.Map
             _chunkletsController.ChunkletNearPlayerStateChanged -= ChunkletsControllerOnChunkletNearPlayerStateChanged;
             _timeController.Tick -= TimeControllerOnTick;
 
-            // Nothing else needs releasing. This only removes the constructor's subscriptions.
-            return null;
+            // The game's chunk content provider goes with it.
+            return new List<IReleasable> { _chunkContentProvider };
         }
         #endregion
 

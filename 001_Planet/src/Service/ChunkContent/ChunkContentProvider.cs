@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using ICSharpCode.SharpZipLib.GZip;
 using Planet.Controller.Map;
@@ -8,6 +9,7 @@ using Planet.Service.Network;
 using Planet.Tools;
 using Planet.Tools.Map;
 using protocol;
+using Uniject.Interface;
 
 namespace Planet.Service.ChunkContent
 {
@@ -65,6 +67,8 @@ namespace Planet.Service.ChunkContent
         /// The light array shift.
         /// </summary>
         private int LightArrayShift;
+
+        private readonly IProcessEventService _processEventService;
   
         /// <summary>
         /// Initializes a new instance of the <see cref="Planet.Service.ChunkContent.ChunkContentProvider"/> class.
@@ -85,7 +89,17 @@ namespace Planet.Service.ChunkContent
             _blockDataFactory = blockDataFactory;
             _chunkletsController = chunkletsController;
             _map = map;
+            _processEventService = processEventService;
             processEventService.ChunkDataEvent += ProcessEventServiceOnChunkDataEvent;
+        }
+
+        /// <summary>
+        /// Stops taking chunk data, when its game ends.
+        /// </summary>
+        public IList<IReleasable> Release()
+        {
+            _processEventService.ChunkDataEvent -= ProcessEventServiceOnChunkDataEvent;
+            return null;
         }
 
         #region IChunkContentProvider implementation

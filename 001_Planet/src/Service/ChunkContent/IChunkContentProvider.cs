@@ -2,13 +2,15 @@ using System;
 using Planet.Model.Map;
 using Planet.Tools.Map;
 using protocol;
+using Uniject.Interface;
 
 namespace Planet.Service.ChunkContent
 {
     /// <summary>
     /// Turns chunk data from the server into chunk contents and hands them to the map's chunks.
+    /// One serves each game; released, it stops taking chunk data.
     /// </summary>
-    public interface IChunkContentProvider
+    public interface IChunkContentProvider : IReleasable
     {
         /// <summary>
         /// Raised when a chunk got its blocks.
