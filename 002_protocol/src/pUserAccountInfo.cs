@@ -65,6 +65,12 @@ namespace protocol
     {
       get { return _payable_tasks; }
     }
+    private readonly global::System.Collections.Generic.List<pRentedChunk> _rented_chunks = new global::System.Collections.Generic.List<pRentedChunk>();
+    [global::ProtoBuf.ProtoMember(8, Name=@"rented_chunks", DataFormat = global::ProtoBuf.DataFormat.Default)]
+    public global::System.Collections.Generic.List<pRentedChunk> rented_chunks
+    {
+      get { return _rented_chunks; }
+    }
     private global::ProtoBuf.IExtension extensionObject;
     global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
       { return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -3153,6 +3153,13 @@ public sealed partial class LorleTix : TypeModel
             Write(item, writer);
             ProtoWriter.EndSubItem(token, writer);
         }
+        foreach (var item in obj.rented_chunks)
+        {
+            ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
+            SubItemToken token = ProtoWriter.StartSubItem(item, writer);
+            Write(item, writer);
+            ProtoWriter.EndSubItem(token, writer);
+        }
         ProtoWriter.AppendExtensionData(obj, writer);
     }
 
@@ -3205,6 +3212,14 @@ public sealed partial class LorleTix : TypeModel
                     protocol.pPayableTask value = Read((protocol.pPayableTask)null, reader);
                     ProtoReader.EndSubItem(token, reader);
                     obj.payable_tasks.Add(value);
+                    break;
+                }
+                case 8:
+                {
+                    SubItemToken token = ProtoReader.StartSubItem(reader);
+                    protocol.pRentedChunk value = Read((protocol.pRentedChunk)null, reader);
+                    ProtoReader.EndSubItem(token, reader);
+                    obj.rented_chunks.Add(value);
                     break;
                 }
                 default:

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Planet.Tools.Map;
 using protocol;
 
 namespace Planet.Model.Options
@@ -8,8 +9,7 @@ namespace Planet.Model.Options
     /// The signed-in player as the server last described him: id, nickname, skin, coins, bonus
     /// time, exchanged items and rewarded tasks. Init starts a session (its secret lets a lost
     /// connection restore it); ClearSession ends it. Updated follows every change of the server's
-    /// description. The server's account description carries no rented chunks, so the list
-    /// stays empty and ChunkExpiring is not raised.
+    /// description, rented chunks included; ChunkExpiring relays each rented chunk's Expiring.
     /// </summary>
     public class Account : IAccount
     {
@@ -114,7 +114,26 @@ namespace Planet.Model.Options
             ExchangedItems = new List<pExchangedItem>(userAccountInfo.exchanged_items);
             RewardedActivities = new List<pPayableTask>(userAccountInfo.payable_tasks);
 
+            _rentedChunks.ForEach(c => c.Expiring -= OnChunkExpiring);
+            _rentedChunks.Clear();
+            foreach (pRentedChunk rentedChunk in userAccountInfo.rented_chunks)
+            {
+                var chunk = new RentedChunk((Vector2i) rentedChunk.position, rentedChunk.rent_time_left,
+                    rentedChunk.daily_rent_price, rentedChunk.title);
+                chunk.Expiring += OnChunkExpiring;
+                _rentedChunks.Add(chunk);
+            }
+
             OnUpdated();
+        }
+
+        private void OnChunkExpiring(IRentedChunk rentedChunk, bool expired)
+        {
+            var handler = ChunkExpiring;
+            if (handler != null)
+            {
+                handler(rentedChunk, expired);
+            }
         }
 
         private void OnUpdated()
