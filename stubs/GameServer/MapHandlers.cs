@@ -342,21 +342,26 @@ namespace GameServer
             }
             rent.Title = action.title ?? "";
             Send(Frames.Event(T.SET_CHUNK_TITLE_SUCCEEDED_EVENT, m => m.set_chunk_title_succeeded_event = new pSetChunkTitleSucceededEvent()));
+            SendAccountUpdated();
         }
 
-        /// <summary>Puts the named rented chunks (all of the player's when none are named) back to fresh ground.</summary>
+        /// <summary>Gives up the named rented chunks (all of the player's when none are named), expired ones included, and puts them back to fresh ground.</summary>
         private void CleanupRentedChunks(pCleanupRentedChunksAction action)
         {
             var chunks = action.chunk_positions.Count > 0 ? action.chunk_positions.Select(Pos).Distinct().ToList()
                 : _world.Rents.Where(r => r.Value.RenterId == Account.Id).Select(r => r.Key).ToList();
-            if (chunks.Any(c => _world.RentOf(c)?.RenterId != Account.Id))
+            if (chunks.Any(c => !_world.Rents.TryGetValue(c, out var r) || r.RenterId != Account.Id))
             {
                 Send(Failure(T.CLEANUP_RENTED_CHUNKS_ACTION, Err.NotRenter));
                 return;
             }
             foreach (var c in chunks)
+            {
+                _world.Rents.Remove(c);
                 _world.ResetChunk(c);
+            }
             Send(Frames.Event(T.CLEANUP_RENTED_CHUNKS_SUCCEEDED_EVENT, m => m.cleanup_rented_chunks_succeeded_event = new pCleanupRentedChunksSucceededEvent()));
+            SendAccountUpdated();
             foreach (var c in chunks)
                 BroadcastChunk(c, true);
         }

@@ -226,15 +226,9 @@ namespace GameServer
             return data;
         }
 
-        public Rent RentOf((int X, int Z) pos)
-        {
-            if (Rents.TryGetValue(pos, out var rent) && rent.Until <= DateTime.UtcNow)
-            {
-                Rents.Remove(pos);
-                rent = null;
-            }
-            return rent;
-        }
+        /// <summary>The rent in force on the chunk; an expired one stays in its renter's list until cleaned up or rented again.</summary>
+        public Rent RentOf((int X, int Z) pos) =>
+            Rents.TryGetValue(pos, out var rent) && rent.Until > DateTime.UtcNow ? rent : null;
 
         // ---- message parts built from state ----
 
@@ -252,6 +246,12 @@ namespace GameServer
             foreach (var e in a.Exchanged)
                 info.exchanged_items.Add(new pExchangedItem { exchange_id = e.Key, count = e.Value });
             info.payable_tasks.AddRange(Tasks.Where(t => !a.RewardedTasks.Contains(t.type)));
+            foreach (var r in Rents.Where(r => r.Value.RenterId == a.Id))
+                info.rented_chunks.Add(new pRentedChunk
+                {
+                    position = new pChunkPosition { x = r.Key.X, z = r.Key.Z }, title = r.Value.Title, daily_rent_price = DailyRentPrice,
+                    rent_time_left = Math.Max(0, (long)(r.Value.Until - DateTime.UtcNow).TotalMilliseconds)
+                });
             return info;
         }
 
