@@ -364,8 +364,12 @@ namespace Planet.Controller.Game.HUD
         /// </summary>
         private void RentedChunksListWindowControllerOnClosed(RentedChunksListWindowActionType actionType, List<Vector2i> positions, int days, long price, string title)
         {
-            RentedChunksListWindowController.Closed -= RentedChunksListWindowControllerOnClosed;
-            SetMainViewsShown(true);
+            // A title, a renewal or a removal leaves the list open; closing it or a teleport gives the game back.
+            if (actionType == RentedChunksListWindowActionType.Close || actionType == RentedChunksListWindowActionType.TeleportToChunk)
+            {
+                RentedChunksListWindowController.Closed -= RentedChunksListWindowControllerOnClosed;
+                SetMainViewsShown(true);
+            }
             switch (actionType)
             {
                 case RentedChunksListWindowActionType.RenewChunkRent:

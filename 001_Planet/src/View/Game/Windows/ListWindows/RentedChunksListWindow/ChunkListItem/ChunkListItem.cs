@@ -114,6 +114,15 @@ namespace Planet.View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListI
             base.SetWidth(newTextSpace);
         }
 
+        public override void OnPutToPool() {
+            // A row taken from the pool again is subscribed afresh by its list.
+            RenewRentClicked = null;
+            ChangeTitleClicked = null;
+            RemoveButtonClicked = null;
+
+            base.OnPutToPool();
+        }
+
         protected override void SetFontType(FontType type) {
             base.SetFontType(type);
 
