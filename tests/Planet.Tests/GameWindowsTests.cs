@@ -1,5 +1,6 @@
 // The game's windows and the friends window as the host runs them against the server stand-in:
-// chat lines, Return and the chat filter in a game; a find that matches nobody and friend chat.
+// chat lines, Return and the chat filter in a game; a rented chunk listed with its title; a find
+// that matches nobody and friend chat.
 using System;
 using System.Diagnostics;
 using System.Linq;
@@ -30,14 +31,7 @@ namespace Planet.Tests
         [Fact]
         public void ReturnPostsAChatLineAndTheLanguageFilterHidesTheNextOne()
         {
-            Start();
-            Click("UI Root/MainMenu/MainMenu/Buttons/Play");
-            Click("UI Root/MainMenu/GameMode/Creative");
-            Click("UI Root/MainMenu/MapSelect/List/Original");
-            Click("UI Root/Shared/MapWindow/BackgroundInner/TeleportButton");
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/Game/HUD/ChatMessagesWindow/Corner") != null
-                                       && HostSession.Find("UI Root/Shared/ProgressBar") == null), HostSession.Dump());
-
+            JoinCreative();
             Post("hello");
             Assert.True(RunUntil(() => ChatLines().Contains("Guest1001> hello")), HostSession.Dump());
 
@@ -49,6 +43,27 @@ namespace Planet.Tests
             RunUntil(() => false, 2);
 
             Assert.Equal(new[] { "Guest1001> hello" }, ChatLines());
+        }
+
+        [Fact]
+        public void ARentedChunkShowsInTheChunkListWithItsTitle()
+        {
+            const string rows = "UI Root/Game/Windows/RentedChunksListWindow/BackgroundInner/List/ScrollView/Container/";
+            JoinCreative();
+            Click("UI Root/Game/HUD/TopButtons/MenuButton");
+            Click("UI Root/Game/Windows/GameMenu/Content/3.BuyChunkButton");
+            Click("UI Root/Game/Windows/RentChunkWindow/BackgroundInner/Map/17,16");
+            Click("UI Root/Game/Windows/RentChunkWindow/BackgroundInner/RentButton");
+            Click("UI Root/ModalWindowsPanel/SliderWindow/PositiveButton");
+            Click("UI Root/ModalWindowsPanel/MessageWindow/NegativeButton");
+            Click("UI Root/Game/HUD/TopButtons/MenuButton");
+            Click("UI Root/Game/Windows/GameMenu/Content/2.RentedChunksButton");
+            Click(rows + "17:16/Rename");
+            _session.Execute("type UI Root/ModalWindowsPanel/InputWindow/TextInput My garden");
+            Click("UI Root/ModalWindowsPanel/InputWindow/PositiveButton");
+
+            Assert.True(RunUntil(() => Label(rows + "My garden/Teleport/Label") == "My garden"), HostSession.Dump());
+            Assert.Equal("29 d 23 h", Label(rows + "My garden/Teleport/TimeLeftLabel"));
         }
 
         [Fact]
@@ -92,6 +107,17 @@ namespace Planet.Tests
         {
             _session = HostSession.Start("127.0.0.1:" + _server.Port);
             Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+        }
+
+        private void JoinCreative()
+        {
+            Start();
+            Click("UI Root/MainMenu/MainMenu/Buttons/Play");
+            Click("UI Root/MainMenu/GameMode/Creative");
+            Click("UI Root/MainMenu/MapSelect/List/Original");
+            Click("UI Root/Shared/MapWindow/BackgroundInner/TeleportButton");
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/Game/HUD/ChatMessagesWindow/Corner") != null
+                                       && HostSession.Find("UI Root/Shared/ProgressBar") == null), HostSession.Dump());
         }
 
         private void Post(string text)
