@@ -333,9 +333,6 @@ namespace Planet
             BindPerGame<View.Game.Toolbox.ArmorWindow.ArmorWindowView>(typeof(View.Game.Toolbox.ArmorWindow.IArmorWindowView));
             BindPerGame<View.Game.Toolbox.BrewingWindow.BrewingWindowView>(typeof(View.Game.Toolbox.BrewingWindow.IBrewingWindowView));
             BindPerGame<View.Game.Toolbox.ChestWindow.ChestWindowView>(typeof(View.Game.Toolbox.ChestWindow.IChestWindowView));
-            BindPerGame<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CategoryCraftListItem>(typeof(View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICategoryCraftListItem));
-            BindPerGame<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListItem>(typeof(View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListItem));
-            BindPerGame<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListSubItem>(typeof(View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListSubItem));
             BindPerGame<View.Game.Toolbox.CraftWindow.CraftWindowView>(typeof(View.Game.Toolbox.CraftWindow.ICraftWindowView));
             BindPerGame<View.Game.Toolbox.CraftWindow.TutorialCraftWindowView>(typeof(View.Game.Toolbox.CraftWindow.ITutorialCraftWindowView));
             BindPerGame<View.Game.Toolbox.FurnaceWindow.FurnaceWindowView>(typeof(View.Game.Toolbox.FurnaceWindow.IFurnaceWindowView));
@@ -453,6 +450,9 @@ namespace Planet
             Bind<View.Friendship.IFriendshipView>().To<View.Friendship.FriendshipView>();
             Bind<View.FriendshipListItem.Friendship.IFriendshipListItem>().To<View.FriendshipListItem.Friendship.FriendshipListItem>();
             Bind<View.Game.Shared.ListItem.IconListItem.IIconListItem>().To<View.Game.Shared.ListItem.IconListItem.IconListItem>();
+            Bind<View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICategoryCraftListItem>().To<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CategoryCraftListItem>();
+            Bind<View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListItem>().To<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListItem>();
+            Bind<View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListSubItem>().To<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListSubItem>();
             Bind<View.Game.Toolbox.StatusEffectsWindow.Components.IStatusEffectsListItem>().To<View.Game.Toolbox.StatusEffectsWindow.Components.StatusEffectsListItem>();
             Bind<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.IChunkListItem>().To<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.ChunkListItem>();
             Bind<View.MainMenu.Comics.IComicsView>().To<View.MainMenu.Comics.ComicsView>();

@@ -64,7 +64,8 @@ namespace Planet.Model.Craft
         {
             get
             {
-                return LangResources.Get(_descriptionKey, "Recipes");
+                // A recipe without its own text reads as the name of what it makes.
+                return LanguageWrapper.Exist(_descriptionKey, "Recipes") ? LangResources.Get(_descriptionKey, "Recipes") : _craftingResult.ItemName;
             }
         }
 
