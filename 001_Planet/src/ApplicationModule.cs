@@ -419,6 +419,7 @@ namespace Planet
             Bind<Model.View.Windows.IMultipleInputWindowViewModel>().To<Model.View.Windows.MultipleInputWindowViewModel>();
             Bind<View.AccountView.IAccountView>().To<View.AccountView.AccountView>();
             Bind<View.Entity.IArrowEntityView>().To<View.Entity.ArrowEntityView>();
+            Bind<View.Entity.IDroppableItemView>().To<View.Entity.DroppableItemView>();
             Bind<View.Entity.IEggEntityView>().To<View.Entity.EggEntityView>();
             Bind<View.Entity.IEnemyView>().To<View.Entity.EnemyView>();
             Bind<View.Entity.IPlayerDeath>().To<View.Entity.PlayerDeath>();
