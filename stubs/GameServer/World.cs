@@ -266,6 +266,9 @@ namespace GameServer
             info.hotbar.AddRange(a.Hotbar);
             if (Survival)
             {
+                // The survival client walks and jumps at the speeds the server gives it.
+                info.movement_speed = 6.28;
+                info.jump_velocity = 0.42;
                 info.inventory = new pInventory();
                 info.inventory.item_stacks.AddRange(a.Inventory);
             }
