@@ -69,7 +69,9 @@ namespace PlanetHost
                     KeyCode key;
                     if (!Enum.TryParse(rest, true, out key))
                     {
-                        return "unknown key\n";
+                        // A held finger on a widget: press <path>, then release <path>.
+                        bool down = parts[0] == "press";
+                        return parts[0] == "key" ? "unknown key\n" : Deliver(Find(rest), go => UICamera.Press(go, down));
                     }
                     if (parts[0] == "key")
                     {
@@ -113,7 +115,7 @@ namespace PlanetHost
                     EngineLoop.Quit();
                     return string.Empty;
                 default:
-                    return "commands: click <path>, type <path> <text>, key <KeyCode>, press <KeyCode>, release <KeyCode>, pointer <x> <y>, drag <path> <dx> <dy>, frames <n>, dump, quit\n";
+                    return "commands: click <path>, type <path> <text>, key <KeyCode>, press <KeyCode|path>, release <KeyCode|path>, pointer <x> <y>, drag <path> <dx> <dy>, frames <n>, dump, quit\n";
             }
         }
 
