@@ -19,8 +19,8 @@ namespace Planet.View.Shared.ToolButton
 		/// </summary>
 		event Action<IToolButton> LongPress;
 		/// <summary>
-		/// The float is the press duration reported while the button is held; this is only raised
-		/// when processPressedEvent is set.
+		/// The float is the share of the press time the button was held, reported when it is let
+		/// go; this is only raised when processPressedEvent is set.
 		/// </summary>
 		event Action<IToolButton, float> Pressed;
 		int Index { get; }

@@ -14,8 +14,8 @@ namespace Planet.View.Shared.ToolButton
     /// <summary>
     /// A slot of the hotbar, an inventory or a toolbox window. It shows the stack's item as a
     /// sprite named after the item, with its count, and a selection frame while selected. A press
-    /// held for LongPressTime raises LongPress once; while held, Pressed reports how long, when the
-    /// slot was made to report it. The extra icon (an empty armor slot's outline) is hidden until
+    /// held for LongPressTime raises LongPress once; when let go, Pressed reports the share of
+    /// LongPressTime it was held (at most 1), when the slot was made to report it. The extra icon (an empty armor slot's outline) is hidden until
     /// shown.
     /// </summary>
     public class ToolButton : RuntimeInstantiatedItem, IIconToolButton
@@ -206,8 +206,7 @@ namespace Planet.View.Shared.ToolButton
         }
 
         /// <summary>
-        /// While the press is held: how long, when asked for, and the long press once its time is
-        /// reached.
+        /// While the press is held: the long press once its time is reached.
         /// </summary>
         public override void Update()
         {
@@ -217,11 +216,6 @@ namespace Planet.View.Shared.ToolButton
             }
 
             var duration = Time.time - _pressStartTime;
-            if (_processPressedEvent && Pressed != null)
-            {
-                Pressed(this, duration);
-            }
-
             if (!_longPressFired && duration >= LongPressTime)
             {
                 _longPressFired = true;
@@ -242,6 +236,11 @@ namespace Planet.View.Shared.ToolButton
 
         private void ButtonOnPressed(bool isPressed)
         {
+            if (_isPressed && !isPressed && _processPressedEvent && Pressed != null)
+            {
+                Pressed(this, Mathf.Clamp01((Time.time - _pressStartTime) / LongPressTime));
+            }
+
             _isPressed = isPressed;
             if (isPressed)
             {
