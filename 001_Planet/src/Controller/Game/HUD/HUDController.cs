@@ -424,6 +424,7 @@ namespace Planet.Controller.Game.HUD
             }
 
             _mainViewsShown = state;
+            SetWidgetsShown(state);
             var mainViewsStateChanged = MainViewsStateChanged;
             if (mainViewsStateChanged != null)
             {
