@@ -179,8 +179,8 @@ namespace Planet.Service.UserInput
 
             if (!_isDigging)
             {
-                // Items used by holding are used with a tap instead of digging.
-                if (_isUsingMode || Time.time - _fingerStartTime < HoldTime)
+                // Items used by holding (food, the bow) are used from the moment the finger rests.
+                if (!_isUsingMode && Time.time - _fingerStartTime < HoldTime)
                 {
                     return;
                 }
