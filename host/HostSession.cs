@@ -185,6 +185,16 @@ namespace PlanetHost
                     var meshes = root.GetComponentsInChildren<MeshFilter>().Where(m => m.sharedMesh != null && m.sharedMesh.vertexCount > 0).ToArray();
                     text.Append(root.name).Append(": ").Append(root.transform.childCount).Append(" children, ")
                         .Append(meshes.Length).Append(" meshes, ").Append(meshes.Sum(m => m.sharedMesh.vertexCount)).Append(" vertices\n");
+                    // A root of a few groups (the entities: mobs, players, items) shows how many each holds.
+                    for (int i = 0; i < root.transform.childCount && root.transform.childCount <= 8; i++)
+                    {
+                        var group = root.transform.GetChild(i);
+                        int active = Enumerable.Range(0, group.childCount).Count(c => group.GetChild(c).gameObject.activeSelf);
+                        if (group.gameObject.activeSelf && active > 0)
+                        {
+                            text.Append("  ").Append(group.name).Append(": ").Append(active).Append('\n');
+                        }
+                    }
                 }
             }
             return text.ToString();
