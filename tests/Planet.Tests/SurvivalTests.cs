@@ -1,0 +1,207 @@
+// A survival game from the main menu, as the host plays it against the server stand-in (jobs 10 to
+// 13): the toolbox windows, the vital stats and the entities.
+using System;
+using System.Linq;
+using Planet.Controller.Entity;
+using PlanetHost;
+using UnityEngine;
+using Xunit;
+
+namespace Planet.Tests
+{
+    [Collection("Engine")]
+    public class SurvivalTests : IDisposable
+    {
+        private const string Toolbox = "UI Root/Game/Toolbox/";
+        private const string Inventory = Toolbox + "SurvivalInventoryWindow/BackgroundInner/";
+        private readonly StandInServer _server = new StandInServer(true);
+        private HostSession _session;
+
+        public void Dispose()
+        {
+            // Leaving the game releases its windows, which the program's ads tools would call on.
+            const string quit = "UI Root/Game/Windows/GameMenu/Content/8.QuitButton";
+            _session.Execute("key Escape");
+            Run(0.5f);
+            if (HostSession.Find(quit) == null)
+            {
+                _session.Execute("click UI Root/Game/HUD/TopButtons/MenuButton");
+                Run(0.5f);
+            }
+            _session.Execute("click " + quit);
+            StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null);
+            EngineLoop.Quit();
+            _server.Dispose();
+            EngineLoop.Reset();
+        }
+
+        private static IPlayerController Player
+        {
+            get { return UnityInjector.Kernel.Get<IPlayerController>(); }
+        }
+
+        [Fact]
+        public void NumberKeyPicksTheHandItemAndAnInventorySlotClickedTakesItsPlace()
+        {
+            StartSurvival();
+            Do("key Alpha2");
+            Assert.True(StartTests.RunUntil(() => Player.CurrentItem.ItemName == "Wood oak planks"));
+
+            Do("key E", "click " + Inventory + "Palette/ScrollView/ItemsGrid/0014");
+            Assert.True(StartTests.RunUntil(() => Player.CurrentItemSlot == 14 && Player.CurrentItem.ItemName == "Rotten flesh"));
+        }
+
+        [Fact]
+        public void CraftWindowCraftsPlanksArmorGoesOnAndAChestTakesAHeldStack()
+        {
+            StartSurvival();
+            Do("key E", "click " + Inventory + "Buttons/CraftButton");
+            const string list = Toolbox + "CraftWindow/BackgroundInner/CraftRecipesList/ScrollView/Items/";
+            Do("click " + list + "0000:StubBlocks", "click " + list + "0002:StubBlocks:Wood oak planks");
+            Assert.Equal("Wood oak planks", Label(Toolbox + "CraftWindow/BackgroundInner/CraftDescriptionSection/Label"));
+            Do("click " + Toolbox + "CraftWindow/BackgroundInner/CraftButton");
+            Assert.True(StartTests.RunUntil(() => Count(1) == 36 && Count(16) == 7));
+
+            Do("key Escape", "key E", "click " + Inventory + "Buttons/ArmorButton",
+               "click " + Toolbox + "ArmorWindow/BackgroundInner/Palette/ScrollView/ItemsGrid/0000");
+            Assert.True(StartTests.RunUntil(() => Player.ArmorValue == 2));
+            Do("key Escape");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/HUD/ArmorStats/0") != null), HostSession.Dump());
+
+            // Out of the spawn zone a chest is put in front and opened; planks held on go in whole.
+            Walk(2.5f);
+            Do("key Alpha5");
+            LookDown(160);
+            Tap();
+            Tap();
+            const string palette = Toolbox + "ChestWindow/BackgroundInner/Palette/ScrollView/ItemsGrid/0001";
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(palette) != null), HostSession.Dump());
+            Do("press " + palette);
+            Run(0.6f);
+            Do("release " + palette);
+            Assert.True(StartTests.RunUntil(() => Count(1) == 0 && Label(Toolbox + "ChestWindow/BackgroundInner/RightSection/ChestSlots/0000/Background/Count") == "36"));
+        }
+
+        [Fact]
+        public void FallCostsHealthTheGoldenAppleGivesAbsorptionAndSuicideRespawnsAtTheSpawn()
+        {
+            StartSurvival();
+            Walk(2.5f);
+            LookDown(360);
+            // A pillar of six blocks, each put under the feet at the top of a jump.
+            for (int i = 0; i < 6; i++)
+            {
+                _session.Execute("press Space");
+                Run(0.3f);
+                _session.Execute("release Space");
+                Tap();
+            }
+            LookDown(-360);
+            Walk(1f);
+            Assert.True(StartTests.RunUntil(() => Player.Health == 17 && HostSession.Find("UI Root/Game/HUD/LivesStats/8").GetComponent<UISprite>().spriteName == "life-half"),
+                Player.Health + " " + Player.Position);
+
+            Do("key E", "click " + Inventory + "Palette/ScrollView/ItemsGrid/0015", "key Escape");
+            Run(0.5f);
+            Do("press Mouse0");
+            Run(2.5f);
+            Do("release Mouse0");
+            Assert.True(StartTests.RunUntil(() => Player.Absorption == 4 && HostSession.Find("UI Root/Game/HUD/AbsorptionStats/1") != null), HostSession.Dump());
+
+            Do("click UI Root/Game/HUD/TopButtons/MenuButton", "click UI Root/Game/Windows/GameMenu/Content/7.RespawnButton",
+               "click UI Root/ModalWindowsPanel/DialogWindow/PositiveButton");
+            Assert.True(StartTests.RunUntil(() => Player.Health == 20 && Player.Position3I.Z == 264 && HostSession.Find("UI Root/Game/HUD/LivesStats") != null), HostSession.Dump());
+        }
+
+        [Fact]
+        public void MobsAppearAHeldHotbarSlotDropsItsItemsWhichArePickedUpAndASnowballIsThrown()
+        {
+            StartSurvival();
+            Assert.True(StartTests.RunUntil(() => HostSession.Dump().Contains("  Mobs: ")), HostSession.Dump());
+
+            Do("press UI Root/Game/Toolbox/Hotbar/InnerBackground/0000");
+            Run(0.6f);
+            Do("release UI Root/Game/Toolbox/Hotbar/InnerBackground/0000");
+            Assert.True(StartTests.RunUntil(() => Count(0) == 0 && HostSession.Dump().Contains("  DroppableItems: 1")), HostSession.Dump());
+
+            Walk(0.6f);
+            Assert.True(StartTests.RunUntil(() => Count(0) == 32 && !HostSession.Dump().Contains("DroppableItems")), HostSession.Dump());
+
+            Do("key Alpha9");
+            Run(0.3f);
+            Tap();
+            Assert.True(StartTests.RunUntil(() => Count(8) == 15));
+        }
+
+        private void StartSurvival()
+        {
+            PlayerPrefs.DeleteAll();
+            _session = HostSession.Start("127.0.0.1:" + _server.Port);
+            Do("click UI Root/MainMenu/MainMenu/Buttons/Options", "click UI Root/Shared/Options/GroupButtons/Controls",
+               "click UI Root/Shared/Options/Groups/Controls/EnableTutorial", "key Escape");
+            Run(0.3f);
+            Do("click UI Root/MainMenu/MainMenu/Buttons/Play", "click UI Root/MainMenu/GameMode/Survival");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(Toolbox + "Hotbar/InnerBackground/0008") != null
+                                                  && HostSession.Find("UI Root/Shared/ProgressBar") == null), HostSession.Dump());
+            Run(1f);
+        }
+
+        /// <summary>
+        /// Each command once its object is there, with a few frames after it.
+        /// </summary>
+        private void Do(params string[] commands)
+        {
+            foreach (string command in commands)
+            {
+                string path = command.StartsWith("click ") || command.StartsWith("press UI") ? command.Substring(command.IndexOf(' ') + 1) : null;
+                Assert.True(path == null || StartTests.RunUntil(() => HostSession.Find(path) != null), command + "\n" + HostSession.Dump());
+                Assert.Equal(string.Empty, _session.Execute(command));
+                Run(0.2f);
+            }
+        }
+
+        private static void Run(float seconds)
+        {
+            for (int i = 0; i < seconds * 30; i++)
+            {
+                EngineLoop.Frame(1f / 30f);
+                System.Threading.Thread.Sleep(5);
+            }
+        }
+
+        private void Walk(float seconds)
+        {
+            Do("press W");
+            Run(seconds);
+            Do("release W");
+        }
+
+        /// <summary>
+        /// A drag down the screen by that many pixels (a quarter degree each) looks down.
+        /// </summary>
+        private void LookDown(int pixels)
+        {
+            Do("pointer 640 360", "press Mouse0", "pointer 640 " + (360 - pixels), "release Mouse0", "pointer 640 360");
+        }
+
+        private void Tap()
+        {
+            _session.Execute("press Mouse0");
+            Run(0.05f);
+            _session.Execute("release Mouse0");
+            Run(0.8f);
+        }
+
+        private static int Count(int slot)
+        {
+            var stack = Player.InventoryController.Inventory.MainInventory[slot];
+            return stack == null ? 0 : stack.StackSize;
+        }
+
+        private static string Label(string path)
+        {
+            var label = HostSession.Find(path);
+            return label == null ? null : label.GetComponent<UILabel>().text;
+        }
+    }
+}
