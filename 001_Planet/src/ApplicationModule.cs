@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Ninject;
 using Ninject.Activation;
 using Ninject.Modules;
@@ -9,7 +10,9 @@ using Planet.Controller.Game;
 using Planet.Enums.View;
 using Planet.Model.Options;
 using Planet.Service.LicenseVerification;
+using Planet.Service.Network;
 using Planet.Service.Options;
+using Planet.Service.Tutorial;
 using Planet.View;
 using Planet.View.Entity;
 using Planet.View.Factory;
@@ -30,6 +33,7 @@ namespace Planet
     {
         private object _game = new object();
         private string _mode = "creative";
+        private readonly HashSet<Type> _programWide = new HashSet<Type>();
 
         public override void Load()
         {
@@ -67,6 +71,12 @@ namespace Planet
 
             // The controls of the game mode being played are its touch controls.
             Bind<IControlsView>().ToMethod(ctx => ctx.Kernel.Get<ITouchControlsView>());
+
+            // The tutorial game's parts send through its own local server; what lives as long as the
+            // program, and a look-up from outside injection, keep the program's action service.
+            Bind<IProcessActionService>().ToMethod(ctx => _mode == "tutorial" && ctx.Request.ParentContext != null
+                && !_programWide.Contains(ctx.Request.ParentContext.Implementation)
+                ? (IProcessActionService) ctx.Kernel.Get<LocalServer>() : ctx.Kernel.Get<ProcessActionService>());
 
             // Each pooled list makes its own pool.
             Bind(typeof(IPoolableFactory<>)).To(typeof(PoolableFactory<>));
@@ -120,7 +130,6 @@ namespace Planet
             BindSingle<Service.Audio.AudioListenerService>(typeof(Service.Audio.IAudioListenerService));
             BindSingle<Service.Audio.AudioService>(typeof(Service.Audio.IAudioService));
             BindSingle<Service.ChunkContent.ChunkContentFactory>(typeof(Service.ChunkContent.IChunkContentFactory));
-            BindSingle<Service.ChunkContent.ChunkContentProvider>(typeof(Service.ChunkContent.IChunkContentProvider));
             BindSingle<Service.CrashWatcher.CrashWatcherService>(typeof(Service.CrashWatcher.ICrashWatcherService));
             BindSingle<Service.Facebook.FacebookService>(typeof(Service.Facebook.IFacebookService));
             BindSingle<Service.Friendship.FriendshipService>(typeof(Service.Friendship.IFriendshipService));
@@ -131,7 +140,7 @@ namespace Planet
             BindSingle<Service.MediaShare.ScreenshotMakerWindowView.ScreenshotMakerService>(typeof(Service.MediaShare.ScreenshotMakerWindowView.IScreenshotMakerService));
             BindSingle<Service.ModalWindowsService.WindowsService>(typeof(Service.ModalWindowsService.IWindowsService));
             BindSingle<Service.Network.NetworkService>(typeof(Service.Network.INetworkService));
-            BindSingle<Service.Network.ProcessActionService>(typeof(Service.Network.IProcessActionService));
+            BindSingle<Service.Network.ProcessActionService>();
             BindSingle<Service.Network.ProcessEventService>(typeof(Service.Network.IProcessEventService));
             BindSingle<Service.Options.OptionsService>(typeof(Service.Options.IOptionsService));
             BindSingle<Service.Rewards.RewardService>(typeof(Service.Rewards.IRewardService));
@@ -258,6 +267,7 @@ namespace Planet
             BindPerGame<Model.Map.Map>(typeof(Model.Map.IMap));
             BindPerGame<Model.Map.MeshDataFactory>(typeof(Model.Map.IMeshDataFactory));
             BindPerGame<Model.Particles.ParticleFactory>(typeof(Model.Particles.IParticleFactory));
+            BindPerGame<Service.ChunkContent.ChunkContentProvider>(typeof(Service.ChunkContent.IChunkContentProvider));
             BindPerGame<Service.EntityPool.CreativeEntityPoolService>(typeof(Service.EntityPool.ICreativeEntityPoolService));
             BindPerGame<Service.EntityPool.DroppableItemPoolService>(typeof(Service.EntityPool.IDroppableItemPoolService));
             BindPerGame<Service.EntityPool.SurvivalEntityPoolService>(typeof(Service.EntityPool.ISurvivalEntityPoolService));
@@ -340,9 +350,11 @@ namespace Planet
             BindPerGame<View.Game.Toolbox.SurvivalInventoryWindowView.SurvivalInventoryWindowView>(typeof(View.Game.Toolbox.SurvivalInventoryWindowView.ISurvivalInventoryWindowView));
             BindPerGame<View.Game.Toolbox.ToolboxView>(typeof(View.Game.Toolbox.IToolboxView));
             BindPerGame<View.Game.Windows.FilterChatWindow.FilterChatWindowView>(typeof(View.Game.Windows.FilterChatWindow.IFilterChatWindowView));
-            BindPerGame<View.Game.Windows.ListWindows.ItemsList.ChunksListItemsList>(typeof(View.Game.Windows.ListWindows.ItemsList.IChunksListItemsList));
-            BindPerGame<View.Game.Windows.ListWindows.ItemsList.PlayersListItemsList>(typeof(View.Game.Windows.ListWindows.ItemsList.IPlayersListItemsList));
+            BindPerGame<View.Game.Windows.ListWindows.PlayersListWindowView.PlayersListWindowView>(typeof(View.Game.Windows.ListWindows.PlayersListWindowView.IPlayersListWindowView));
             BindPerGame<View.Game.Windows.MapViewWindow.MapWindowView>(typeof(View.Game.Windows.MapViewWindow.IMapWindowView));
+            BindPerGame<View.Game.Windows.RentedChunksListWindow.RentedChunksListWindowView>(typeof(View.Game.Windows.RentedChunksListWindow.IRentedChunksListWindowView));
+            BindPerGame<View.Game.Windows.TeleportToPlayerWindow.UserInfoWindowView>(typeof(View.Game.Windows.TeleportToPlayerWindow.IUserInfoWindowView));
+            BindPerGame<View.RentChunkView.RentChunkView>(typeof(View.RentChunkView.IRentChunkView));
             BindPerGame<View.SFX.BlockCrashSfxView>(typeof(View.SFX.IBlockCrashSfxView));
             BindPerGame<View.SFX.BlockHitSfxView>(typeof(View.SFX.IBlockHitSfxView));
             BindPerGame<View.SFX.EatingSfxView>(typeof(View.SFX.IEatingSfxView));
@@ -455,6 +467,8 @@ namespace Planet
             Bind<View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListItem>().To<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListItem>();
             Bind<View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListSubItem>().To<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListSubItem>();
             Bind<View.Game.Toolbox.StatusEffectsWindow.Components.IStatusEffectsListItem>().To<View.Game.Toolbox.StatusEffectsWindow.Components.StatusEffectsListItem>();
+            Bind<View.Game.Windows.ListWindows.ItemsList.IChunksListItemsList>().To<View.Game.Windows.ListWindows.ItemsList.ChunksListItemsList>();
+            Bind<View.Game.Windows.ListWindows.ItemsList.IPlayersListItemsList>().To<View.Game.Windows.ListWindows.ItemsList.PlayersListItemsList>();
             Bind<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.IChunkListItem>().To<View.Game.Windows.ListWindows.RentedChunksListWindow.ChunkListItem.ChunkListItem>();
             Bind<View.MainMenu.Comics.IComicsView>().To<View.MainMenu.Comics.ComicsView>();
             Bind<View.MainMenu.ControlsHelpView.IControlsHelpView>().To<View.MainMenu.ControlsHelpView.ControlsHelpView>();
@@ -531,6 +545,7 @@ namespace Planet
         private void BindSingle<T>(params Type[] interfaces)
         {
             Bind<T>().ToSelf().InSingletonScope();
+            _programWide.Add(typeof(T));
             foreach (var service in interfaces)
             {
                 Bind(service).ToMethod(ctx => ctx.Kernel.Get<T>());
