@@ -121,7 +121,7 @@ namespace GameServer
                 case T.FALL_DOWN_ACTION:
                     OnItemAction(m);
                     break;
-                case T.APPLY_ITEM_TO_BLOCK_ACTION: Send(Failure(m.type, Err.ApplyItemFailed)); break;
+                case T.APPLY_ITEM_TO_BLOCK_ACTION: ApplyItemToBlock(m.apply_item_to_block_action); break;
                 case T.MOVE_PRIVATE_CHEST_ITEM_ACTION:
                     Send(Failure(m.type, Err.InvalidRequest));
                     break;
@@ -218,6 +218,20 @@ namespace GameServer
             if (!CheckBlock(T.PUT_BLOCK_ACTION, action.chunk_position, action.block_index, true))
                 return;
             SetBlock(Pos(action.chunk_position), action.block_index, (byte)(action.block_tdl & 0xFFFF), (byte)((action.block_tdl >> 16) & 0xFF));
+        }
+
+        /// <summary>A hoe in the hand tills grass or dirt into farmland; anything else is refused.</summary>
+        private void ApplyItemToBlock(pApplyItemToBlockAction action)
+        {
+            if (!CheckBlock(T.APPLY_ITEM_TO_BLOCK_ACTION, action.chunk_position, action.block_index, true))
+                return;
+            var c = Pos(action.chunk_position);
+            byte type = _world.Chunk(c)[action.block_index];
+            int hand = Account.Inventory == null ? 0 : HandStack.item.type;
+            if (hand < 290 || hand > 294 || (type != World.Grass && type != World.Dirt))
+                Send(Failure(T.APPLY_ITEM_TO_BLOCK_ACTION, Err.ApplyItemFailed));
+            else
+                SetBlock(c, action.block_index, 60, 0);
         }
 
         private void UseBlock(pUseBlockAction action)

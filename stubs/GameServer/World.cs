@@ -319,6 +319,7 @@ namespace GameServer
             a.Inventory[15] = Stack(322, 1);   // golden apple
             a.Inventory[16] = Stack(17, 8);    // logs
             a.Inventory[17] = Stack(4, 16);    // cobblestone
+            a.Inventory[18] = Stack(290, 1);   // wooden hoe
         }
     }
 }
