@@ -249,6 +249,14 @@ namespace Planet.Controller.Game.HUD
         public virtual void Initialize(IInventoryPlayer inventory)
         {
             ToolboxController.Initialize(inventory);
+            // The hotbar shows each slot's stack as the inventory changes.
+            inventory.InventorySlotChanged -= InventoryOnInventorySlotChanged;
+            inventory.InventorySlotChanged += InventoryOnInventorySlotChanged;
+        }
+
+        private void InventoryOnInventorySlotChanged(Model.Map.Item.ItemStack itemStack, int slot)
+        {
+            ToolboxController.UpdateHotBar(slot, false);
         }
 
         public void ProcessEscapePressed(bool value)
