@@ -130,7 +130,7 @@ namespace Planet.Tests
             Do("key Alpha9");
             Run(0.3f);
             Tap();
-            Assert.True(StartTests.RunUntil(() => Count(8) == 15));
+            Assert.True(StartTests.RunUntil(() => Count(8) == 15 && Label(Toolbox + "Hotbar/InnerBackground/0008/Background/Count") == "15"), HostSession.Dump());
         }
 
         private void StartSurvival()
