@@ -69,7 +69,9 @@ namespace PlanetHost
                     KeyCode key;
                     if (!Enum.TryParse(rest, true, out key))
                     {
-                        return "unknown key\n";
+                        // A held finger on a widget: press <path>, then release <path>.
+                        bool down = parts[0] == "press";
+                        return parts[0] == "key" ? "unknown key\n" : Deliver(Find(rest), go => UICamera.Press(go, down));
                     }
                     if (parts[0] == "key")
                     {
@@ -113,7 +115,7 @@ namespace PlanetHost
                     EngineLoop.Quit();
                     return string.Empty;
                 default:
-                    return "commands: click <path>, type <path> <text>, key <KeyCode>, press <KeyCode>, release <KeyCode>, pointer <x> <y>, drag <path> <dx> <dy>, frames <n>, dump, quit\n";
+                    return "commands: click <path>, type <path> <text>, key <KeyCode>, press <KeyCode|path>, release <KeyCode|path>, pointer <x> <y>, drag <path> <dx> <dy>, frames <n>, dump, quit\n";
             }
         }
 
@@ -183,6 +185,16 @@ namespace PlanetHost
                     var meshes = root.GetComponentsInChildren<MeshFilter>().Where(m => m.sharedMesh != null && m.sharedMesh.vertexCount > 0).ToArray();
                     text.Append(root.name).Append(": ").Append(root.transform.childCount).Append(" children, ")
                         .Append(meshes.Length).Append(" meshes, ").Append(meshes.Sum(m => m.sharedMesh.vertexCount)).Append(" vertices\n");
+                    // A root of a few groups (the entities: mobs, players, items) shows how many each holds.
+                    for (int i = 0; i < root.transform.childCount && root.transform.childCount <= 8; i++)
+                    {
+                        var group = root.transform.GetChild(i);
+                        int active = Enumerable.Range(0, group.childCount).Count(c => group.GetChild(c).gameObject.activeSelf);
+                        if (group.gameObject.activeSelf && active > 0)
+                        {
+                            text.Append("  ").Append(group.name).Append(": ").Append(active).Append('\n');
+                        }
+                    }
                 }
             }
             return text.ToString();

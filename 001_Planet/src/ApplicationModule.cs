@@ -343,9 +343,6 @@ namespace Planet
             BindPerGame<View.Game.Toolbox.ArmorWindow.ArmorWindowView>(typeof(View.Game.Toolbox.ArmorWindow.IArmorWindowView));
             BindPerGame<View.Game.Toolbox.BrewingWindow.BrewingWindowView>(typeof(View.Game.Toolbox.BrewingWindow.IBrewingWindowView));
             BindPerGame<View.Game.Toolbox.ChestWindow.ChestWindowView>(typeof(View.Game.Toolbox.ChestWindow.IChestWindowView));
-            BindPerGame<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CategoryCraftListItem>(typeof(View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICategoryCraftListItem));
-            BindPerGame<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListItem>(typeof(View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListItem));
-            BindPerGame<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListSubItem>(typeof(View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListSubItem));
             BindPerGame<View.Game.Toolbox.CraftWindow.CraftWindowView>(typeof(View.Game.Toolbox.CraftWindow.ICraftWindowView));
             BindPerGame<View.Game.Toolbox.CraftWindow.TutorialCraftWindowView>(typeof(View.Game.Toolbox.CraftWindow.ITutorialCraftWindowView));
             BindPerGame<View.Game.Toolbox.FurnaceWindow.FurnaceWindowView>(typeof(View.Game.Toolbox.FurnaceWindow.IFurnaceWindowView));
@@ -434,6 +431,7 @@ namespace Planet
             Bind<Model.View.Windows.IMultipleInputWindowViewModel>().To<Model.View.Windows.MultipleInputWindowViewModel>();
             Bind<View.AccountView.IAccountView>().To<View.AccountView.AccountView>();
             Bind<View.Entity.IArrowEntityView>().To<View.Entity.ArrowEntityView>();
+            Bind<View.Entity.IDroppableItemView>().To<View.Entity.DroppableItemView>();
             Bind<View.Entity.IEggEntityView>().To<View.Entity.EggEntityView>();
             Bind<View.Entity.IEnemyView>().To<View.Entity.EnemyView>();
             Bind<View.Entity.IPlayerDeath>().To<View.Entity.PlayerDeath>();
@@ -465,6 +463,9 @@ namespace Planet
             Bind<View.Friendship.IFriendshipView>().To<View.Friendship.FriendshipView>();
             Bind<View.FriendshipListItem.Friendship.IFriendshipListItem>().To<View.FriendshipListItem.Friendship.FriendshipListItem>();
             Bind<View.Game.Shared.ListItem.IconListItem.IIconListItem>().To<View.Game.Shared.ListItem.IconListItem.IconListItem>();
+            Bind<View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICategoryCraftListItem>().To<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CategoryCraftListItem>();
+            Bind<View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListItem>().To<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListItem>();
+            Bind<View.Game.Toolbox.CraftWindow.Components.CraftListItem.ICraftListSubItem>().To<View.Game.Toolbox.CraftWindow.Components.CraftListItem.CraftListSubItem>();
             Bind<View.Game.Toolbox.StatusEffectsWindow.Components.IStatusEffectsListItem>().To<View.Game.Toolbox.StatusEffectsWindow.Components.StatusEffectsListItem>();
             Bind<View.Game.Windows.ListWindows.ItemsList.IChunksListItemsList>().To<View.Game.Windows.ListWindows.ItemsList.ChunksListItemsList>();
             Bind<View.Game.Windows.ListWindows.ItemsList.IPlayersListItemsList>().To<View.Game.Windows.ListWindows.ItemsList.PlayersListItemsList>();

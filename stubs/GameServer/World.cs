@@ -266,6 +266,9 @@ namespace GameServer
             info.hotbar.AddRange(a.Hotbar);
             if (Survival)
             {
+                // The survival client walks and jumps at the speeds the server gives it.
+                info.movement_speed = 6.28;
+                info.jump_velocity = 0.42;
                 info.inventory = new pInventory();
                 info.inventory.item_stacks.AddRange(a.Inventory);
             }
@@ -316,6 +319,7 @@ namespace GameServer
             a.Inventory[15] = Stack(322, 1);   // golden apple
             a.Inventory[16] = Stack(17, 8);    // logs
             a.Inventory[17] = Stack(4, 16);    // cobblestone
+            a.Inventory[18] = Stack(290, 1);   // wooden hoe
         }
     }
 }
