@@ -58,7 +58,7 @@ namespace Planet.Tests
             Do("key E", "click " + Inventory + "Buttons/CraftButton");
             const string list = Toolbox + "CraftWindow/BackgroundInner/CraftRecipesList/ScrollView/Items/";
             Do("click " + list + "0000:StubBlocks", "click " + list + "0002:StubBlocks:Wood oak planks");
-            Assert.Equal("Wood oak planks", Label(Toolbox + "CraftWindow/BackgroundInner/CraftDescriptionSection/Label"));
+            Assert.Equal("Planks from a log", Label(Toolbox + "CraftWindow/BackgroundInner/CraftDescriptionSection/Label"));
             Do("click " + Toolbox + "CraftWindow/BackgroundInner/CraftButton");
             Assert.True(StartTests.RunUntil(() => Count(1) == 36 && Count(16) == 7));
 

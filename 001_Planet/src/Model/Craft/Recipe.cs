@@ -64,8 +64,7 @@ namespace Planet.Model.Craft
         {
             get
             {
-                // A recipe without its own text reads as the name of what it makes.
-                return LanguageWrapper.Exist(_descriptionKey, "Recipes") ? LangResources.Get(_descriptionKey, "Recipes") : _craftingResult.ItemName;
+                return LangResources.Get(_descriptionKey, "Recipes");
             }
         }
 

@@ -54,7 +54,7 @@ namespace Planet.Model.Craft
                         (byte)ingredients[j].size, ingredients[j].item.metadata);
                 }
                 var resultItemStack = _itemStackFactory.CreateItemStack(resultItem.item.type, (byte)resultItem.size, resultItem.item.metadata);
-                // Invalid results or ingredients remove the whole recipe.
+                // Invalid results, ingredients, or missing localization remove the whole recipe.
                 if (!ValidateItemStack(resultItemStack, false, componentsStack)) continue;
                 CraftGroup craftGroup;
                 switch (craftingRecipe.category)
@@ -133,6 +133,13 @@ namespace Planet.Model.Craft
             if (!itemStack.Item.IsValidMetadata(itemStack.ItemDamage))
             {
                 SLogger.LogWarning(SLogger.LogComponents.Blocks, "Item metadata not found. Item: " + itemStack.ItemName + "; metadata: " + itemStack.ItemDamage);
+                return false;
+            }
+
+            // check localization
+            if (!LanguageWrapper.Exist((isFurnaceRecipe ? FurnaceDescriptionPrefix : CraftDescriptionPrefix) + "_" + itemStack.Item.Id, "Recipes"))
+            {
+                SLogger.LogError("Missing localization for: " + (isFurnaceRecipe ? FurnaceDescriptionPrefix : CraftDescriptionPrefix) + "_" + itemStack.Item.Id);
                 return false;
             }
 
