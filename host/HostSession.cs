@@ -185,14 +185,16 @@ namespace PlanetHost
                     var meshes = root.GetComponentsInChildren<MeshFilter>().Where(m => m.sharedMesh != null && m.sharedMesh.vertexCount > 0).ToArray();
                     text.Append(root.name).Append(": ").Append(root.transform.childCount).Append(" children, ")
                         .Append(meshes.Length).Append(" meshes, ").Append(meshes.Sum(m => m.sharedMesh.vertexCount)).Append(" vertices\n");
-                    // A root of a few groups (the entities: mobs, players, items) shows how many each holds.
+                    // A root of a few groups (the entities: mobs, players, items) shows how many each
+                    // holds and where they stand.
                     for (int i = 0; i < root.transform.childCount && root.transform.childCount <= 8; i++)
                     {
                         var group = root.transform.GetChild(i);
-                        int active = Enumerable.Range(0, group.childCount).Count(c => group.GetChild(c).gameObject.activeSelf);
-                        if (group.gameObject.activeSelf && active > 0)
+                        var members = Enumerable.Range(0, group.childCount).Select(c => group.GetChild(c)).Where(c => c.gameObject.activeSelf).ToArray();
+                        if (group.gameObject.activeSelf && members.Length > 0)
                         {
-                            text.Append("  ").Append(group.name).Append(": ").Append(active).Append('\n');
+                            text.Append("  ").Append(group.name).Append(": ").Append(members.Length).Append(" at ")
+                                .Append(string.Join(" ", members.Select(m => string.Format("({0:0}, {1:0}, {2:0})", m.position.x, m.position.y, m.position.z)))).Append('\n');
                         }
                     }
                 }
