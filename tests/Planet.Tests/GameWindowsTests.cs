@@ -2,7 +2,6 @@
 // chat lines, Return and the chat filter in a game; a rented chunk listed with its title; a find
 // that matches nobody and friend chat.
 using System;
-using System.Diagnostics;
 using System.Linq;
 using GameServer;
 using Planet.Model.Options;
@@ -33,14 +32,14 @@ namespace Planet.Tests
         {
             JoinCreative();
             Post("hello");
-            Assert.True(RunUntil(() => ChatLines().Contains("Guest1001> hello")), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => ChatLines().Contains("Guest1001> hello")), HostSession.Dump());
 
             Click("UI Root/Game/HUD/TopButtons/ToggleChatButton");
             Click("UI Root/Game/HUD/TopButtons/ToggleChatButton/Items/Background/Grey/LightGrey/List/Filter");
             Click("UI Root/Game/Windows/FilterChatWindow/BackgroundInner/ScrollView/ItemsGrid/English");
             Click("UI Root/Game/Windows/FilterChatWindow/BackgroundInner/ActionButton");
             Post("hidden");
-            RunUntil(() => false, 2);
+            StartTests.RunUntil(() => false, 2);
 
             Assert.Equal(new[] { "Guest1001> hello" }, ChatLines());
         }
@@ -62,7 +61,7 @@ namespace Planet.Tests
             _session.Execute("type UI Root/ModalWindowsPanel/InputWindow/TextInput My garden");
             Click("UI Root/ModalWindowsPanel/InputWindow/PositiveButton");
 
-            Assert.True(RunUntil(() => Label(rows + "My garden/Teleport/Label") == "My garden"), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => Label(rows + "My garden/Teleport/Label") == "My garden"), HostSession.Dump());
             Assert.Equal("29 d 23 h", Label(rows + "My garden/Teleport/TimeLeftLabel"));
         }
 
@@ -87,7 +86,7 @@ namespace Planet.Tests
             Click("UI Root/MainMenu/MainMenu/Buttons/Friendship");
             _session.Execute("type " + Friends + "Players/SearchInput nobody here");
             _session.Execute("key Return");
-            Assert.True(RunUntil(() => Label(Friends + "Players/List/Label") == "Users not found"), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => Label(Friends + "Players/List/Label") == "Users not found"), HostSession.Dump());
 
             Click(Friends + "Players/Filters/Friends");
             Click(Friends + "Players/List/ScrollView/Container/Pal");
@@ -95,7 +94,7 @@ namespace Planet.Tests
             {
                 _session.Execute("type " + Friends + "Chat/Input " + line);
                 _session.Execute("key Return");
-                RunUntil(() => false, 0.3);
+                StartTests.RunUntil(() => false, 0.3);
             }
 
             var rows = HostSession.Find(Friends + "Chat/List/ScrollView/Container").transform;
@@ -106,7 +105,7 @@ namespace Planet.Tests
         private void Start()
         {
             _session = HostSession.Start("127.0.0.1:" + _server.Port);
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
         }
 
         private void JoinCreative()
@@ -116,7 +115,7 @@ namespace Planet.Tests
             Click("UI Root/MainMenu/GameMode/Creative");
             Click("UI Root/MainMenu/MapSelect/List/Original");
             Click("UI Root/Shared/MapWindow/BackgroundInner/TeleportButton");
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/Game/HUD/ChatMessagesWindow/Corner") != null
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/HUD/ChatMessagesWindow/Corner") != null
                                        && HostSession.Find("UI Root/Shared/ProgressBar") == null), HostSession.Dump());
         }
 
@@ -129,7 +128,7 @@ namespace Planet.Tests
 
         private void Click(string path)
         {
-            Assert.True(RunUntil(() => HostSession.Find(path) != null), path + "\n" + HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(path) != null), path + "\n" + HostSession.Dump());
             Assert.Equal(string.Empty, _session.Execute("click " + path));
             EngineLoop.Frames(2);
         }
@@ -147,19 +146,5 @@ namespace Planet.Tests
             return label == null ? null : label.GetComponent<UILabel>().text;
         }
 
-        private static bool RunUntil(Func<bool> condition, double seconds = 20)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (clock.Elapsed > TimeSpan.FromSeconds(seconds))
-                {
-                    return false;
-                }
-                EngineLoop.Frame(1f / 30f);
-                System.Threading.Thread.Sleep(5);
-            }
-            return true;
-        }
     }
 }

@@ -1,7 +1,6 @@
 // The main menu as the host runs it: its screens open from their buttons and their back buttons
 // return to the menu; the language chosen in the menu is shown again after a restart.
 using System;
-using System.Diagnostics;
 using PlanetHost;
 using UnityEngine;
 using Xunit;
@@ -29,15 +28,15 @@ namespace Planet.Tests
             StartAtMainMenu(true);
 
             Click(Buttons + "Help");
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/OnlineHelp/Buttons/Wiki") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/OnlineHelp/Buttons/Wiki") != null), HostSession.Dump());
             Assert.Null(HostSession.Find("UI Root/MainMenu/MainMenu"));
             Click("UI Root/MainMenu/OnlineHelp/BackButton");
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
 
             Click(Buttons + "ControlsHelp");
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/ControlsHelp/Items/Menu") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/ControlsHelp/Items/Menu") != null), HostSession.Dump());
             Click("UI Root/MainMenu/ControlsHelp/BackButton");
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
         }
 
         [Fact]
@@ -65,7 +64,7 @@ namespace Planet.Tests
                 PlayerPrefs.DeleteAll();
             }
             HostSession.Start("127.0.0.1:" + _server.Port);
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
         }
 
         private static void Click(string path)
@@ -76,19 +75,5 @@ namespace Planet.Tests
             EngineLoop.Frames(2);
         }
 
-        private static bool RunUntil(Func<bool> condition)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (clock.Elapsed > TimeSpan.FromSeconds(20))
-                {
-                    return false;
-                }
-                EngineLoop.Frame(1f / 30f);
-                System.Threading.Thread.Sleep(5);
-            }
-            return true;
-        }
     }
 }

@@ -1,7 +1,6 @@
 // Change server, report a problem, a Buy in the store, ads, the input prompts and a lost
 // connection, from the program's start against the server stand-in and the web stand-in.
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -49,7 +48,7 @@ namespace Planet.Tests
                 Click(Menu + "/Buttons/ChangeServer");
                 Click("UI Root/MainMenu/SelectServer/Servers/127.0.0.1:" + other.Port);
 
-                Assert.True(RunUntil(() => other.Accepted == 1 && HostSession.Find(Menu) != null), HostSession.Dump());
+                Assert.True(StartTests.RunUntil(() => other.Accepted == 1 && HostSession.Find(Menu) != null), HostSession.Dump());
                 Assert.Equal(1, _server.Accepted);
             }
         }
@@ -63,7 +62,7 @@ namespace Planet.Tests
             SendReport("No e-mail", string.Empty, true);
             SendReport("Again", string.Empty, true);
 
-            Assert.True(RunUntil(() => _output.ToString().Contains("message: Again")), _output.ToString());
+            Assert.True(StartTests.RunUntil(() => _output.ToString().Contains("message: Again")), _output.ToString());
             Assert.Contains("message: Door sticks\n  email: player@mail.example\n", _output.ToString().Replace("\r", string.Empty));
             Assert.Equal(3, Regex.Matches(_output.ToString(), "web: problem report").Count);
         }
@@ -80,7 +79,7 @@ namespace Planet.Tests
             Click(knight);
             Click("UI Root/ModalWindowsPanel/BuySkinItemWindow/PositiveButton");
 
-            Assert.True(RunUntil(() => _output.ToString().Contains("Knight purchased")), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => _output.ToString().Contains("Knight purchased")), HostSession.Dump());
             EngineLoop.Frames(30);
             // A second exchange would be refused as a duplicate.
             Assert.DoesNotContain("DUPLICATE_TRANSACTION", _output.ToString());
@@ -90,13 +89,13 @@ namespace Planet.Tests
         public void TheAdsConfigurationNamesAppodealWhoseRewardedVideoFailsAndTheStoreSaysSo()
         {
             Start(true);
-            Assert.True(RunUntil(() => AdsManager.AdsAvailable && UnityInjector.Kernel.Get<IStoreService>().CoinsStoreReady), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => AdsManager.AdsAvailable && UnityInjector.Kernel.Get<IStoreService>().CoinsStoreReady), HostSession.Dump());
             Click(Menu + "/Buttons/Store");
             Click("UI Root/Shared/Store/Header/Coins");
             Click("UI Root/Shared/Store/Items/Grid/-1");
             Click("UI Root/Shared/Store/Items/1");
 
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/ModalWindowsPanel/MessageWindow") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/ModalWindowsPanel/MessageWindow") != null), HostSession.Dump());
         }
 
         [Fact]
@@ -121,7 +120,7 @@ namespace Planet.Tests
             Start(true);
             _server.Dispose();
 
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/ModalWindowsPanel/DialogWindow/PositiveButton") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/ModalWindowsPanel/DialogWindow/PositiveButton") != null), HostSession.Dump());
             Assert.Null(HostSession.Find("UI Root/Shared/Spinner"));
         }
 
@@ -150,7 +149,7 @@ namespace Planet.Tests
             typeof(AdsManager).GetField("_delayedStartLauncher", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(AdsManager).GetField("_isSessionStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             _session = HostSession.Start("127.0.0.1:" + _server.Port);
-            Assert.True(RunUntil(() => HostSession.Find(Menu) != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(Menu) != null), HostSession.Dump());
         }
 
         private static string StartWeb()
@@ -165,24 +164,10 @@ namespace Planet.Tests
 
         private static void Click(string path)
         {
-            Assert.True(RunUntil(() => HostSession.Find(path) != null), path + "\n" + HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(path) != null), path + "\n" + HostSession.Dump());
             UICamera.Click(HostSession.Find(path));
             EngineLoop.Frames(2);
         }
 
-        private static bool RunUntil(Func<bool> condition)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (clock.Elapsed > TimeSpan.FromSeconds(20))
-                {
-                    return false;
-                }
-                EngineLoop.Frame(1f / 30f);
-                System.Threading.Thread.Sleep(5);
-            }
-            return true;
-        }
     }
 }

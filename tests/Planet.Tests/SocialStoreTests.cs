@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using Planet.Service.Options;
 using PlanetHost;
 using UnityEngine;
@@ -27,22 +26,22 @@ namespace Planet.Tests
         {
             PlayerPrefs.DeleteAll();
             var session = HostSession.Start("127.0.0.1:" + _server.Port);
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
 
             session.Execute("click UI Root/MainMenu/MainMenu/Buttons/Skin");
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/Shared/SkinList/ListBackground/Items/1") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Shared/SkinList/ListBackground/Items/1") != null), HostSession.Dump());
             session.Execute("click UI Root/Shared/SkinList/ListBackground/Items/1");
             session.Execute("click UI Root/Shared/SkinList/BackButton");
 
             var options = UnityInjector.Kernel.Get<IOptionsService>().Options;
-            Assert.True(RunUntil(() => options.Skin == 1 && HostSession.Find("UI Root/Shared/SkinList") == null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => options.Skin == 1 && HostSession.Find("UI Root/Shared/SkinList") == null), HostSession.Dump());
 
             // The skin chosen back is sent too.
             session.Execute("click UI Root/MainMenu/MainMenu/Buttons/Skin");
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/Shared/SkinList/ListBackground/Items/0") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Shared/SkinList/ListBackground/Items/0") != null), HostSession.Dump());
             session.Execute("click UI Root/Shared/SkinList/ListBackground/Items/0");
             session.Execute("click UI Root/Shared/SkinList/BackButton");
-            Assert.True(RunUntil(() => options.Skin == 0 && HostSession.Find("UI Root/Shared/SkinList") == null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => options.Skin == 0 && HostSession.Find("UI Root/Shared/SkinList") == null), HostSession.Dump());
         }
 
         [Fact]
@@ -50,29 +49,15 @@ namespace Planet.Tests
         {
             PlayerPrefs.DeleteAll();
             HostSession.Start("127.0.0.1:" + _server.Port);
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
             // The run ends without the engine's quit, as when the process is killed.
             EngineLoop.Reset();
 
             HostSession.Start("127.0.0.1:" + _server.Port);
 
-            Assert.True(RunUntil(() => HostSession.Find("UI Root/ModalWindowsPanel/ThreeButtonsDialogWindow/NegativeButton") != null),
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/ModalWindowsPanel/ThreeButtonsDialogWindow/NegativeButton") != null),
                 HostSession.Dump());
         }
 
-        private static bool RunUntil(Func<bool> condition)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (clock.Elapsed > TimeSpan.FromSeconds(20))
-                {
-                    return false;
-                }
-                EngineLoop.Frame(1f / 30f);
-                System.Threading.Thread.Sleep(5);
-            }
-            return true;
-        }
     }
 }

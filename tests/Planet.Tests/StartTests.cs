@@ -51,12 +51,15 @@ namespace Planet.Tests
             return label == null ? null : label.GetComponent<UILabel>().text;
         }
 
-        internal static bool RunUntil(Func<bool> condition)
+        /// <summary>
+        /// Runs host frames until the condition holds; false once the seconds have passed.
+        /// </summary>
+        internal static bool RunUntil(Func<bool> condition, double seconds = 20)
         {
             var clock = Stopwatch.StartNew();
             while (!condition())
             {
-                if (clock.Elapsed > TimeSpan.FromSeconds(20))
+                if (clock.Elapsed > TimeSpan.FromSeconds(seconds))
                 {
                     return false;
                 }

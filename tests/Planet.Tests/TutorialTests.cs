@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using PlanetHost;
 using UnityEngine;
 using Xunit;
@@ -31,10 +30,10 @@ namespace Planet.Tests
             Click("UI Root/MainMenu/MainMenu/Buttons/Play");
             Click("UI Root/MainMenu/GameMode/Survival");
             Click("UI Root/ModalWindowsPanel/MessageWindow/NegativeButton");
-            Assert.True(RunUntil(() => GoalText().Contains("GOAL 1/10")), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => GoalText().Contains("GOAL 1/10"), 30), HostSession.Dump());
 
             _session.Execute("press W");
-            Assert.True(RunUntil(() => GoalText().Contains("GOAL 2/10")), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => GoalText().Contains("GOAL 2/10"), 30), HostSession.Dump());
         }
 
         private static string GoalText()
@@ -45,23 +44,9 @@ namespace Planet.Tests
 
         private void Click(string path)
         {
-            Assert.True(RunUntil(() => HostSession.Find(path) != null), path + "\n" + HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(path) != null, 30), path + "\n" + HostSession.Dump());
             Assert.Equal(string.Empty, _session.Execute("click " + path));
         }
 
-        private static bool RunUntil(Func<bool> condition)
-        {
-            var clock = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (clock.Elapsed > TimeSpan.FromSeconds(30))
-                {
-                    return false;
-                }
-                EngineLoop.Frame(1f / 30f);
-                System.Threading.Thread.Sleep(5);
-            }
-            return true;
-        }
     }
 }
