@@ -240,9 +240,22 @@ namespace UnityEngine
             s_cache[(path, t)] = o;
             return o;
         }
-        public static Object[] LoadAll(string path) => new Object[0];
-        public static Object[] LoadAll(string path, Type systemTypeInstance) => (Object[])Array.CreateInstance(systemTypeInstance, 0);
-        public static T[] LoadAll<T>(string path) where T : Object => new T[0];
+        public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
+        /// <summary>One placeholder for each file the program ships under Resources/&lt;path&gt;.</summary>
+        public static Object[] LoadAll(string path, Type systemTypeInstance)
+        {
+            string folder = System.IO.Path.Combine(AppContext.BaseDirectory, "Resources", path ?? "");
+            string[] files = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder, "*", System.IO.SearchOption.AllDirectories) : new string[0];
+            Array.Sort(files, StringComparer.Ordinal);
+            var all = (Object[])Array.CreateInstance(systemTypeInstance, files.Length);
+            for (int i = 0; i < files.Length; i++)
+            {
+                string relative = System.IO.Path.GetRelativePath(folder, files[i]).Replace('\\', '/');
+                all[i] = Load(path + "/" + relative.Substring(0, relative.Length - System.IO.Path.GetExtension(relative).Length), systemTypeInstance);
+            }
+            return all;
+        }
+        public static T[] LoadAll<T>(string path) where T : Object => (T[])LoadAll(path, typeof(T));
         public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation();
 
         static string LastSegment(string path) { int i = path.LastIndexOf('/'); return i >= 0 ? path.Substring(i + 1) : path; }

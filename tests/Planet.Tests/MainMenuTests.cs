@@ -1,5 +1,6 @@
 // The main menu as the host runs it: its screens open from their buttons and their back buttons
-// return to the menu; the language chosen in the menu is shown again after a restart.
+// return to the menu; the comics count their pages; the language chosen in the menu is shown
+// again after a restart.
 using System;
 using PlanetHost;
 using UnityEngine;
@@ -37,6 +38,22 @@ namespace Planet.Tests
             Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/ControlsHelp/Items/Menu") != null), HostSession.Dump());
             Click("UI Root/MainMenu/ControlsHelp/BackButton");
             Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+        }
+
+        [Fact]
+        public void ComicsCountTheShippedPagesAndNextWrapsToTheFirst()
+        {
+            StartAtMainMenu(true);
+
+            Click(Buttons + "Comics");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/Comics/Background/CountLabel") != null), HostSession.Dump());
+            var count = HostSession.Find("UI Root/MainMenu/Comics/Background/CountLabel").GetComponent<UILabel>();
+            Assert.Equal("1/3", count.text);
+            for (var i = 0; i < 3; i++)
+            {
+                Click("UI Root/MainMenu/Comics/Background/NextButton");
+            }
+            Assert.Equal("1/3", count.text);
         }
 
         [Fact]
