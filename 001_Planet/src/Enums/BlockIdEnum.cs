@@ -31,6 +31,7 @@ namespace Planet.Enums
         Chest = 54,
         WoodenDoor = 64,
         Ladder = 65,
+        Portal = 90,
         IronDoor = 71,
         HugeBrownMushroom = 99,
         Sensor = 132,

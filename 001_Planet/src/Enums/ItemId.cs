@@ -7,7 +7,7 @@ namespace Planet.Enums
     {
         public const short WoodenPlank = 5;
         public const short Log = 17;
-        public const short Torch = 50;
+        public const short Workbench = 58;
         public const short WoodenLadder = 65;
         public const short Bow = 261;
         public const short Stick = 280;

@@ -35,16 +35,20 @@ namespace Planet.Service.Map
 
         public void PutBlockData(byte blockId, byte data, Vector3i position, bool sendEvent = true)
         {
-            if (!SetBlock(blockId, data, position))
+            if (!IsLoaded(position))
             {
                 return;
             }
 
+            // The server hears of the change while the map still holds the block it replaces: the
+            // tutorial's own server reads from the map what was dug.
             if (sendEvent)
             {
                 _processActionService.PutBlockAction(Chunk.ToLocalPosition(position), Chunk.ToChunkPosition(position),
                     blockId, data);
             }
+
+            SetBlock(blockId, data, position);
         }
 
         public void RemoveBlockData(Vector3i position, bool sendEvent = true)
@@ -85,22 +89,16 @@ namespace Planet.Service.Map
         }
 
         /// <summary>
-        /// False when the cell is not in a loaded chunk, so nothing was changed.
+        /// Nothing changes when the cell is not in a loaded chunk.
         /// </summary>
-        private bool SetBlock(byte blockId, byte data, Vector3i position)
+        private void SetBlock(byte blockId, byte data, Vector3i position)
         {
-            if (position.Y < 0 || position.Y >= Chunk.SIZE_Y)
+            if (!IsLoaded(position))
             {
-                return false;
+                return;
             }
 
-            Vector2i chunkPosition = Chunk.ToChunkPosition(position);
-            if (!_map.IsChunkPresent(chunkPosition))
-            {
-                return false;
-            }
-
-            IChunk chunk = _map.GetChunk(chunkPosition);
+            IChunk chunk = _map.GetChunk(Chunk.ToChunkPosition(position));
             Vector3i local = Chunk.ToLocalPosition(position);
             BlockData old = chunk.GetBlockData(local.X, local.Y, local.Z);
             BlockData blockData = _blockDataFactory.CreateBlockData(blockId, (byte)(data & 0x1F), old.SkyLight, old.BlockLight);
@@ -117,8 +115,11 @@ namespace Planet.Service.Map
             {
                 liquid.Spread(this, _map, position, blockData.Metadata);
             }
+        }
 
-            return true;
+        private bool IsLoaded(Vector3i position)
+        {
+            return position.Y >= 0 && position.Y < Chunk.SIZE_Y && _map.IsChunkPresent(Chunk.ToChunkPosition(position));
         }
 
         /// <summary>

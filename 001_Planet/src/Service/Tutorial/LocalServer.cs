@@ -49,6 +49,7 @@ namespace Planet.Service.Tutorial
         private readonly IProcessEventService _processEventService;
         private readonly IProtoEventFactory _protoEventFactory;
         private readonly ICraftRecipesService _craftRecipesService;
+        private readonly IMap _map;
         private readonly IThreadController _threadController;
         private readonly Dictionary<Vector2i, byte[]> _chunks = new Dictionary<Vector2i, byte[]>();
         private readonly pItemStack[] _inventory = new pItemStack[InventorySize];
@@ -58,13 +59,14 @@ namespace Planet.Service.Tutorial
         private bool _lookRadiusRestored;
 
         public LocalServer(IActionFactory actionFactory, IThreadController threadController, IOptionsService optionsService,
-            IProcessEventService processEventService, IProtoEventFactory protoEventFactory, ICraftRecipesService craftRecipesService)
+            IProcessEventService processEventService, IProtoEventFactory protoEventFactory, ICraftRecipesService craftRecipesService, IMap map)
             : base(actionFactory, threadController)
         {
             _optionsService = optionsService;
             _processEventService = processEventService;
             _protoEventFactory = protoEventFactory;
             _craftRecipesService = craftRecipesService;
+            _map = map;
             _threadController = threadController;
 
             for (int i = 0; i < InventorySize; i++)
@@ -285,13 +287,14 @@ namespace Planet.Service.Tutorial
 
         /// <summary>
         /// A put takes the block from the inventory; a dig (air put) gives the block that was
-        /// there.
+        /// there, as the player's map holds it (the tutorial lays blocks on the map alone).
         /// </summary>
         private void PutBlock(pPutBlockAction action)
         {
-            byte[] blocks = Blocks(new Vector2i(action.chunk_position.x, action.chunk_position.z));
+            var chunkPosition = new Vector2i(action.chunk_position.x, action.chunk_position.z);
+            byte[] blocks = Blocks(chunkPosition);
             byte type = TDLBlockParser.ExtractType(action.block_tdl);
-            byte old = blocks[action.block_index];
+            byte old = _map.GetBlockData(Chunk.ToWorldPosition(chunkPosition, TDLBlockParser.ExtractPosition(action.block_index))).Id;
             if (type == Air ? old == Air : Count(type) == 0)
             {
                 return;

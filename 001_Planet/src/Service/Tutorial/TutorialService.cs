@@ -61,8 +61,8 @@ namespace Planet.Service.Tutorial
             _tutorialGoals.Add(new CraftTutorialGoal(processEventService, LangResources.Tutorial.Craft1, playerController, threadController, ItemId.WoodenPlank, 16));
 
             _tutorialGoals.Add(new CraftTutorialGoal(processEventService, LangResources.Tutorial.Craft2, playerController, threadController, ItemId.Stick, 8));
-            _tutorialGoals.Add(new CraftTutorialGoal(processEventService, LangResources.Tutorial.Craft3, playerController, threadController, ItemId.Torch, 1));
-            _tutorialGoals.Add(new PutBlockTutorialGoal(processActionService, blockSet, ItemId.Torch));
+            _tutorialGoals.Add(new CraftTutorialGoal(processEventService, LangResources.Tutorial.Craft3, playerController, threadController, ItemId.Workbench, 1));
+            _tutorialGoals.Add(new PutBlockTutorialGoal(processActionService, blockSet, ItemId.Workbench));
             _tutorialGoals.Add(new CraftTutorialGoal(processEventService, LangResources.Tutorial.Craft4, playerController, threadController, ItemId.WoodenLadder, 1));
 
             _tutorialGoals.Add(new FinishTutorialGoal(playerController, map));

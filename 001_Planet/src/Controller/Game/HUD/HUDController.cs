@@ -72,6 +72,7 @@ namespace Planet.Controller.Game.HUD
         private bool _isShown;
         private bool _initialized;
         private bool _mainViewsShown = true;
+        private bool _processEscape = true;
         private IFilterChatWindowController _filterChatWindowController;
         private IPlayersListWindowController _playersListWindowController;
         private IUserInfoWindowController _userInfoWindowController;
@@ -259,12 +260,17 @@ namespace Planet.Controller.Game.HUD
             ToolboxController.UpdateHotBar(slot, false);
         }
 
+        /// <summary>
+        /// Whether Escape is handled: off while a block entity's window is being opened.
+        /// </summary>
         public void ProcessEscapePressed(bool value)
         {
-            if (value)
-            {
-                ProcessEscapePressed();
-            }
+            _processEscape = value;
+        }
+
+        protected bool EscapeProcessed
+        {
+            get { return _processEscape; }
         }
 
         /// <summary>
@@ -272,6 +278,11 @@ namespace Planet.Controller.Game.HUD
         /// </summary>
         public virtual void ProcessEscapePressed()
         {
+            if (!_processEscape)
+            {
+                return;
+            }
+
             if (ChatInputWindowController.IsShown)
             {
                 ChatInputWindowController.Close();

@@ -268,7 +268,7 @@ namespace Planet.Controller.Game.HUD
         /// </summary>
         public override void ProcessEscapePressed()
         {
-            if (_hudBlocked)
+            if (_hudBlocked || !EscapeProcessed)
             {
                 return;
             }

@@ -168,8 +168,8 @@ namespace Planet.Model.Map.Block
         {
             get
             {
-                // TNT is only passable with metadata 0.
-                return !(IsEmpty || IsFluid || IsCrossBlock || IsLadder || (Id == (byte) BlockIdEnum.TNT && Metadata == 0) || Id == (byte)BlockIdEnum.Fire);
+                // TNT is only passable with metadata 0; a portal is stepped into.
+                return !(IsEmpty || IsFluid || IsCrossBlock || IsLadder || (Id == (byte) BlockIdEnum.TNT && Metadata == 0) || Id == (byte)BlockIdEnum.Fire || Id == (byte)BlockIdEnum.Portal);
             }
         }
     }
