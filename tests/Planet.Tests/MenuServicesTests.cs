@@ -25,7 +25,13 @@ namespace Planet.Tests
         private readonly StandInServer _server = new StandInServer();
         private readonly TextWriter _console = Console.Out;
         private readonly StringWriter _output = new StringWriter();
+        private readonly TextWriter _synchronizedOutput;
         private HostSession _session;
+
+        public MenuServicesTests()
+        {
+            _synchronizedOutput = TextWriter.Synchronized(_output);
+        }
 
         public void Dispose()
         {
@@ -62,9 +68,9 @@ namespace Planet.Tests
             SendReport("No e-mail", string.Empty, true);
             SendReport("Again", string.Empty, true);
 
-            Assert.True(StartTests.RunUntil(() => _output.ToString().Contains("message: Again")), _output.ToString());
-            Assert.Contains("message: Door sticks\n  email: player@mail.example\n", _output.ToString().Replace("\r", string.Empty));
-            Assert.Equal(3, Regex.Matches(_output.ToString(), "web: problem report").Count);
+            Assert.True(StartTests.RunUntil(() => Output().Contains("message: Again")), Output());
+            Assert.Contains("message: Door sticks\n  email: player@mail.example\n", Output().Replace("\r", string.Empty));
+            Assert.Equal(3, Regex.Matches(Output(), "web: problem report").Count);
         }
 
         [Fact]
@@ -79,10 +85,10 @@ namespace Planet.Tests
             Click(knight);
             Click("UI Root/ModalWindowsPanel/BuySkinItemWindow/PositiveButton");
 
-            Assert.True(StartTests.RunUntil(() => _output.ToString().Contains("Knight purchased")), HostSession.Dump());
+            Assert.True(StartTests.RunUntil(() => Output().Contains("Knight purchased")), HostSession.Dump());
             EngineLoop.Frames(30);
             // A second exchange would be refused as a duplicate.
-            Assert.DoesNotContain("DUPLICATE_TRANSACTION", _output.ToString());
+            Assert.DoesNotContain("DUPLICATE_TRANSACTION", Output());
         }
 
         [Fact]
@@ -136,13 +142,24 @@ namespace Planet.Tests
             }
         }
 
+        /// <summary>
+        /// What was written so far; the web stand-in writes from its own threads.
+        /// </summary>
+        private string Output()
+        {
+            lock (_synchronizedOutput)
+            {
+                return _output.ToString();
+            }
+        }
+
         private void Start(bool firstStart)
         {
             if (firstStart)
             {
                 PlayerPrefs.DeleteAll();
             }
-            Console.SetOut(TextWriter.Synchronized(_output));
+            Console.SetOut(_synchronizedOutput);
             WWW.WebHost = Web;
             // A new program starts the ads manager's session anew; its static state outlives the
             // engine here.
