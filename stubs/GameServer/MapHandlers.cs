@@ -83,7 +83,8 @@ namespace GameServer
                 case T.SET_CHUNK_TITLE_ACTION: SetChunkTitle(m.set_chunk_title_action); break;
                 case T.CLEANUP_RENTED_CHUNKS_ACTION: CleanupRentedChunks(m.cleanup_rented_chunks_action); break;
                 case T.RESPAWN_ACTION:
-                    Player.Health = Player.Food = Player.Oxygen = World.MaxHealth;
+                    Player.Health = Player.Food = World.MaxHealth;
+                    Player.Oxygen = World.MaxOxygen;
                     Player.Absorption = 0;
                     Player.BattleTill = 0;
                     Player.HeadInWater = false;

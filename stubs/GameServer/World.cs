@@ -77,7 +77,7 @@ namespace GameServer
         public readonly HashSet<(int X, int Z)> Subscribed = new HashSet<(int X, int Z)>();
         public int Health = World.MaxHealth;
         public int Food = World.MaxHealth;
-        public int Oxygen = World.MaxHealth;
+        public int Oxygen = World.MaxOxygen;
         public int Absorption;
         public bool HeadInWater;
         public long BattleTill;                 // tick the battle mode ends at; 0 when not in battle
@@ -98,13 +98,15 @@ namespace GameServer
         public const int ChunkHeight = 128;
         public const int BlocksCount = 16 * 16 * ChunkHeight;
         public const int MaxHealth = 20;
+        /// <summary>Air under water: one a second, the client showing each as a bubble.</summary>
+        public const int MaxOxygen = 10;
         public const int MaxSubscribedChunks = 441;
         public const int MinNickname = 3, MaxNickname = 16, MaxChat = 100, MaxTitle = 32;
         public const long DailyRentPrice = 10, StartCoins = 1000;
         public const int InventorySize = 36, ArmorSlots = 4;
 
         // Block ids as the client's item/block set numbers them (0 air, 1 stone, 2 grass, 3 dirt, 7 bedrock).
-        public const byte Air = 0, Stone = 1, Grass = 2, Dirt = 3, Bedrock = 7;
+        public const byte Air = 0, Stone = 1, Grass = 2, Dirt = 3, Bedrock = 7, Water = 9;
         public const int GroundHeight = 8;      // bedrock at y 0, stone 1-4, dirt 5-6, grass 7
         public static readonly (int X, int Z) SpawnChunk = (16, 16);
 
@@ -168,7 +170,7 @@ namespace GameServer
         public byte[] Chunk((int X, int Z) pos)
         {
             if (!_chunks.TryGetValue(pos, out var data))
-                _chunks[pos] = data = Generate();
+                _chunks[pos] = data = Generate(Survival && pos == (SpawnChunk.X - 1, SpawnChunk.Z));
             return data;
         }
 
@@ -211,7 +213,8 @@ namespace GameServer
             return GroundHeight;
         }
 
-        private static byte[] Generate()
+        /// <summary>Flat ground; with a pond, a pool two blocks deep (3 by 3) by the chunk's east side, a head under water in it.</summary>
+        private static byte[] Generate(bool pond)
         {
             var data = new byte[BlocksCount * 3];
             for (int x = 0; x < 16; x++)
@@ -220,8 +223,10 @@ namespace GameServer
             {
                 int i = Index(x, y, z);
                 byte type = y == 0 ? Bedrock : y <= 4 ? Stone : y <= 6 ? Dirt : y == 7 ? Grass : Air;
+                if (pond && x >= 12 && x <= 14 && z >= 7 && z <= 9 && (y == 6 || y == 7))
+                    type = Water;
                 data[i] = type;
-                data[2 * BlocksCount + i] = (byte)(type == Air ? 15 : 0);
+                data[2 * BlocksCount + i] = (byte)(type == Air || type == Water ? 15 : 0);
             }
             return data;
         }

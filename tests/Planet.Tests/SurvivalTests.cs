@@ -133,6 +133,18 @@ namespace Planet.Tests
             Assert.True(StartTests.RunUntil(() => Count(8) == 15 && Label(Toolbox + "Hotbar/InnerBackground/0008/Background/Count") == "15"), HostSession.Dump());
         }
 
+        [Fact]
+        public void UnderWaterTheOxygenBarShowsAndLosesABubbleASecond()
+        {
+            StartSurvival();
+            // A quarter turn left, then on into the pond a chunk west of the spawn.
+            Do("pointer 640 360", "press Mouse0", "pointer 280 360", "release Mouse0", "pointer 640 360");
+            Walk(2.5f);
+            // Eight full bubbles, the ninth bursting.
+            Assert.True(StartTests.RunUntil(() => Player.OxygenValue == 8 && HostSession.Find("UI Root/Game/HUD/OxygenStats/1") != null
+                && HostSession.Find("UI Root/Game/HUD/OxygenStats/1").GetComponent<UISprite>().spriteName == "oxygen-half"), Player.OxygenValue + " " + HostSession.Dump());
+        }
+
         private void StartSurvival()
         {
             PlayerPrefs.DeleteAll();
