@@ -213,12 +213,29 @@ namespace GameServer
                 { chunk_position = Pos(c), block_index = index, block_tdl = type | metadata << 16, user_id = Account.Id }), true, c);
         }
 
-        /// <summary>Places (or, with type 0, digs) one block; everyone holding the chunk sees it, the builder too.</summary>
+        /// <summary>
+        /// Places (or, with type 0, digs) one block; everyone holding the chunk sees it, the builder too.
+        /// In survival a put takes one from the hand's stack, and a dug block falls where it stood as an item.
+        /// </summary>
         private void PutBlock(pPutBlockAction action)
         {
             if (!CheckBlock(T.PUT_BLOCK_ACTION, action.chunk_position, action.block_index, true))
                 return;
-            SetBlock(Pos(action.chunk_position), action.block_index, (byte)(action.block_tdl & 0xFFFF), (byte)((action.block_tdl >> 16) & 0xFF));
+            var c = Pos(action.chunk_position);
+            byte type = (byte)(action.block_tdl & 0xFFFF), old = _world.Chunk(c)[action.block_index];
+            if (_world.Survival && type != World.Air && HandStack.size > 0)
+            {
+                _sentInventory = (pItemStack[])Account.Inventory.Clone();
+                Take(Account.HandSlot, 1);
+                SendInventoryChanges();
+            }
+            SetBlock(c, action.block_index, type, (byte)((action.block_tdl >> 16) & 0xFF));
+            if (_world.Survival && type == World.Air && old != World.Air)
+                _world.AddEntity(pMapEntityType.ITEM_ENTITY, new pMapPosition
+                {
+                    chunk_position = action.chunk_position, x = action.block_index / World.ChunkHeight / 16 + 0.5f,
+                    y = action.block_index % World.ChunkHeight, z = action.block_index / World.ChunkHeight % 16 + 0.5f
+                }, World.Stack(old == World.Grass ? World.Dirt : old, 1));
         }
 
         /// <summary>A hoe in the hand tills grass or dirt into farmland; anything else is refused.</summary>

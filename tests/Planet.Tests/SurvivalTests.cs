@@ -68,11 +68,12 @@ namespace Planet.Tests
             Do("key Escape");
             Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/HUD/ArmorStats/0") != null), HostSession.Dump());
 
-            // Out of the spawn zone a chest is put in front and opened; planks held on go in whole.
+            // Out of the spawn zone the chest in hand is put in front and opened; planks held on go in whole.
             Walk(2.5f);
             Do("key Alpha5");
             LookDown(160);
             Tap();
+            Assert.True(StartTests.RunUntil(() => Count(4) == 0), HostSession.Dump());
             Tap();
             const string palette = Toolbox + "ChestWindow/BackgroundInner/Palette/ScrollView/ItemsGrid/0001";
             Assert.True(StartTests.RunUntil(() => HostSession.Find(palette) != null), HostSession.Dump());
