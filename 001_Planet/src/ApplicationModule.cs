@@ -119,6 +119,8 @@ namespace Planet
             BindSingle<Model.Audio.Audio>(typeof(Model.Audio.IAudio));
             BindSingle<Model.Craft.RecipeFactory>(typeof(Model.Craft.IRecipeFactory));
             BindSingle<Model.DamageSource.DamageSourceLibrary>(typeof(Model.DamageSource.IDamageSourceLibrary));
+            // The chunklet objects' pool outlives a game, so the next game takes them up again.
+            BindSingle<Model.Map.ChunkletGameObjectFactory>(typeof(Model.Map.IChunkletGameObjectFactory));
             BindSingle<Model.Network.Protobuf.Action.ActionFactory>(typeof(Model.Network.Protobuf.Action.IActionFactory));
             BindSingle<Model.Network.Protobuf.ProtoEventFactory>(typeof(Model.Network.Protobuf.IProtoEventFactory));
             BindSingle<Model.Network.Protobuf.ProtoEventParser>(typeof(Model.Network.Protobuf.IProtoEventParser));
@@ -259,7 +261,6 @@ namespace Planet
             BindPerGame<Model.Map.ChunkContent>(typeof(Model.Map.IChunkContent));
             BindPerGame<Model.Map.Chunklet>(typeof(Model.Map.IChunklet));
             BindPerGame<Model.Map.ChunkletFactory>(typeof(Model.Map.IChunkletFactory));
-            BindPerGame<Model.Map.ChunkletGameObjectFactory>(typeof(Model.Map.IChunkletGameObjectFactory));
             BindPerGame<Model.Map.ChunkletMeshData.ChunkletBuilder>(typeof(Model.Map.Block.Builder.IChunkletBuilder));
             BindPerGame<Model.Map.Item.ItemFactory>(typeof(Model.Map.Item.IItemFactory));
             BindPerGame<Model.Map.Item.ItemSet>(typeof(Model.Map.Item.IItemSet));

@@ -27,6 +27,7 @@ namespace Planet.Tests
         {
             PlayerPrefs.DeleteAll();
             _session = HostSession.Start("127.0.0.1:" + _server.Port);
+            var chunkletObjects = new int[2];
             for (int join = 0; join < 2; join++)
             {
                 Click("UI Root/MainMenu/MainMenu/Buttons/Play");
@@ -37,12 +38,16 @@ namespace Planet.Tests
                 // Ready: the progress bar is gone and the hotbar holds its buttons.
                 Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/Toolbox/Hotbar/InnerBackground/0008") != null
                                                       && HostSession.Find("UI Root/Shared/ProgressBar") == null), HostSession.Dump());
+                StartTests.RunUntil(() => false, 1);
+                chunkletObjects[join] = HostSession.Find("Map").transform.childCount;
 
                 Click("UI Root/Game/HUD/TopButtons/MenuButton");
                 Click("UI Root/Game/Windows/GameMenu/Content/8.QuitButton");
                 Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null
                                                       && HostSession.Find("UI Root/Shared/Spinner") == null), HostSession.Dump());
             }
+            // The next game takes up the chunklet objects the first one left.
+            Assert.True(chunkletObjects[1] < chunkletObjects[0] * 3 / 2, chunkletObjects[0] + " then " + chunkletObjects[1]);
         }
 
         [Fact]
