@@ -154,6 +154,9 @@ namespace Planet
             BindSingle<View.MainMenu.SelectServerView.SelectServerView>(typeof(View.MainMenu.SelectServerView.ISelectServerView));
             BindSingle<View.ModalViewStack>(typeof(View.IModalViewStack));
             BindSingle<View.Shared.Options.OptionsView>(typeof(View.Shared.Options.IOptionsView));
+            // The blocks' particle emitters stand in the scene once, for every game.
+            BindSingle<View.SFX.BlockCrashSfxView>(typeof(View.SFX.IBlockCrashSfxView));
+            BindSingle<View.SFX.BlockHitSfxView>(typeof(View.SFX.IBlockHitSfxView));
             BindSingle<View.ViewFactory>(typeof(View.IViewFactory));
             BindSingle<View.ViewStack>(typeof(View.IViewStack));
             // The parts of a game: one for each game.
@@ -356,8 +359,6 @@ namespace Planet
             BindPerGame<View.Game.Windows.RentedChunksListWindow.RentedChunksListWindowView>(typeof(View.Game.Windows.RentedChunksListWindow.IRentedChunksListWindowView));
             BindPerGame<View.Game.Windows.TeleportToPlayerWindow.UserInfoWindowView>(typeof(View.Game.Windows.TeleportToPlayerWindow.IUserInfoWindowView));
             BindPerGame<View.RentChunkView.RentChunkView>(typeof(View.RentChunkView.IRentChunkView));
-            BindPerGame<View.SFX.BlockCrashSfxView>(typeof(View.SFX.IBlockCrashSfxView));
-            BindPerGame<View.SFX.BlockHitSfxView>(typeof(View.SFX.IBlockHitSfxView));
             BindPerGame<View.SFX.EatingSfxView>(typeof(View.SFX.IEatingSfxView));
             BindPerGame<View.SFX.SoulFxView>(typeof(View.SFX.ISoulFxView));
             // Each game mode's own part: one for each game.
