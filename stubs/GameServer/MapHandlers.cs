@@ -231,11 +231,7 @@ namespace GameServer
             }
             SetBlock(c, action.block_index, type, (byte)((action.block_tdl >> 16) & 0xFF));
             if (_world.Survival && type == World.Air && old != World.Air)
-                _world.AddEntity(pMapEntityType.ITEM_ENTITY, new pMapPosition
-                {
-                    chunk_position = action.chunk_position, x = action.block_index / World.ChunkHeight / 16 + 0.5f,
-                    y = action.block_index % World.ChunkHeight, z = action.block_index / World.ChunkHeight % 16 + 0.5f
-                }, World.Stack(old == World.Grass ? World.Dirt : old, 1));
+                _world.AddEntity(pMapEntityType.ITEM_ENTITY, World.BlockPlace(c, action.block_index), World.Stack(old == World.Grass ? World.Dirt : old, 1));
         }
 
         /// <summary>A hoe in the hand tills grass or dirt into farmland; anything else is refused.</summary>
