@@ -71,13 +71,12 @@ namespace Planet.Service.Map
 
         public void ProcessModifiedBlockEvent(BlockInfo blockInfo)
         {
-            var chunkPosition = new Vector2i(blockInfo.chunkX, blockInfo.chunkZ);
-            if (!_map.IsChunkPresent(chunkPosition))
+            Vector3i position = Chunk.ToWorldPosition(new Vector2i(blockInfo.chunkX, blockInfo.chunkZ), blockInfo.x, blockInfo.y, blockInfo.z);
+            if (!IsLoaded(position))
             {
                 return;
             }
 
-            Vector3i position = Chunk.ToWorldPosition(chunkPosition, blockInfo.x, blockInfo.y, blockInfo.z);
             BlockData current = _map.GetBlockData(position);
             // The server also reports the player's own changes, which are already in the map.
             if (current.Id == blockInfo.blockType && current.Metadata == (blockInfo.BlockData & 0x1F))
@@ -89,15 +88,10 @@ namespace Planet.Service.Map
         }
 
         /// <summary>
-        /// Nothing changes when the cell is not in a loaded chunk.
+        /// The cell must be in a loaded chunk (IsLoaded).
         /// </summary>
         private void SetBlock(byte blockId, byte data, Vector3i position)
         {
-            if (!IsLoaded(position))
-            {
-                return;
-            }
-
             IChunk chunk = _map.GetChunk(Chunk.ToChunkPosition(position));
             Vector3i local = Chunk.ToLocalPosition(position);
             BlockData old = chunk.GetBlockData(local.X, local.Y, local.Z);
