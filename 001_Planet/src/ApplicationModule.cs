@@ -163,7 +163,9 @@ namespace Planet
             BindPerGame<Controller.Entity.EntityFactory>(typeof(Controller.Entity.IEntityFactory));
             BindPerGame<Controller.Entity.PlayerController>(typeof(Controller.Entity.IPlayerController));
             BindPerGame<Controller.Environment.CloudsController>(typeof(Controller.Environment.ICloudsController));
-            BindPerGame<Controller.Environment.EnvironmentController>(typeof(Controller.Environment.IEnvironmentController));
+            BindPerGame<Controller.Environment.CreativeEnvironmentController>();
+            BindPerGame<Controller.Environment.EnvironmentController>();
+            BindPerGame<Controller.Environment.TutorialEnvironmentController>();
             BindPerGame<Controller.Environment.MoonController>(typeof(Controller.Environment.IMoonController));
             BindPerGame<Controller.Environment.StarsController>(typeof(Controller.Environment.IStarsController));
             BindPerGame<Controller.Environment.SunController>(typeof(Controller.Environment.ISunController));
@@ -362,6 +364,7 @@ namespace Planet
             BindPerGame<View.SFX.EatingSfxView>(typeof(View.SFX.IEatingSfxView));
             BindPerGame<View.SFX.SoulFxView>(typeof(View.SFX.ISoulFxView));
             // Each game mode's own part: one for each game.
+            BindByMode<Controller.Environment.IEnvironmentController>(typeof(Controller.Environment.CreativeEnvironmentController), typeof(Controller.Environment.EnvironmentController), typeof(Controller.Environment.TutorialEnvironmentController));
             BindByMode<Controller.Game.GameMenu.IGameMenuController>(typeof(Controller.Game.GameMenu.CreativeGameMenuController), typeof(Controller.Game.GameMenu.SurvivalGameMenuController), typeof(Controller.Game.GameMenu.TutorialGameMenuController));
             BindByMode<Controller.Game.HUD.IHUDController>(typeof(Controller.Game.HUD.CreativeHUDController), typeof(Controller.Game.HUD.SurvivalHUDController), typeof(Controller.Game.HUD.TutorialHUDController));
             BindByMode<Controller.Game.HUD.PositionInfo.IPositionInfoController>(typeof(Controller.Game.HUD.PositionInfo.CreativePositionInfoController), typeof(Controller.Game.HUD.PositionInfo.SurvivalPositionInfoController), typeof(Controller.Game.HUD.PositionInfo.SurvivalPositionInfoController));

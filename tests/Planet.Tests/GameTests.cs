@@ -48,6 +48,76 @@ namespace Planet.Tests
             }
             // The next game takes up the chunklet objects the first one left.
             Assert.True(chunkletObjects[1] < chunkletObjects[0] * 3 / 2, chunkletObjects[0] + " then " + chunkletObjects[1]);
+            // The games leave no HUD behind, and one player object between them.
+            Assert.Null(HostSession.Find("UI Root/Game/HUD/Notifications"));
+            Assert.Equal(1, EngineLoop.GetRootGameObjects().Count(root => root.name == "Player"));
+        }
+
+        [Fact]
+        public void TheGameMenusOptionsApplyAtOnceEscapeClosesThemAndTheMainMenusOptionsStayWhole()
+        {
+            const string options = "UI Root/Shared/Options/";
+            JoinCreative();
+            Click("UI Root/Game/HUD/TopButtons/MenuButton");
+            Click("UI Root/Game/Windows/GameMenu/Content/6.OptionsButton");
+            Click(options + "GroupButtons/GraphicsAndSound");
+            Click(options + "Groups/GraphicsAndSound/DisableNight");
+            Assert.NotNull(HostSession.Find("Sky/Sun"));
+            _session.Execute("key Escape");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("Sky/Sun") == null && HostSession.Find("UI Root/Game/HUD/TopButtons/MenuButton") != null), HostSession.Dump());
+            Assert.Null(HostSession.Find("UI Root/Game/Windows/GameMenu"));
+
+            Click("UI Root/Game/HUD/TopButtons/MenuButton");
+            Click("UI Root/Game/Windows/GameMenu/Content/8.QuitButton");
+            Click("UI Root/MainMenu/MainMenu/Buttons/Options");
+            Click(options + "GroupButtons/GraphicsAndSound");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(options + "Groups/GraphicsAndSound/DisableNight") != null), HostSession.Dump());
+        }
+
+        [Fact]
+        public void F1TogglesTheHelpTurningChangesTheDirectionAndEscapeClosesThePlayersListAlone()
+        {
+            const string help = "UI Root/MainMenu/ControlsHelp";
+            const string playersList = "UI Root/Game/Windows/PlayersListWindow";
+            JoinCreative();
+            _session.Execute("key F1");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(help) != null), HostSession.Dump());
+            _session.Execute("key F1");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(help) == null), HostSession.Dump());
+
+            Input("pointer 100 360", 0f, "press Mouse0");
+            for (int x = 160; x < 700; x += 60)
+            {
+                Input("pointer " + x + " 360", 0.05f, "pointer " + x + " 360");
+            }
+            Input("release Mouse0", 0f, "pointer 640 360");
+            Assert.True(StartTests.RunUntil(() => Label("UI Root/Game/HUD/PositionInfo/Direction/Label") != "North"), HostSession.Dump());
+
+            // Escape closes the list without opening the game menu, and the list stays closed
+            // when the options opened after it close.
+            Click("UI Root/Game/HUD/TopButtons/MenuButton");
+            Click("UI Root/Game/Windows/GameMenu/Content/5.PlayersListButton");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(playersList) != null), HostSession.Dump());
+            _session.Execute("key Escape");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/HUD/TopButtons/MenuButton") != null), HostSession.Dump());
+            Assert.Null(HostSession.Find("UI Root/Game/Windows/GameMenu"));
+            Click("UI Root/Game/HUD/TopButtons/MenuButton");
+            Click("UI Root/Game/Windows/GameMenu/Content/6.OptionsButton");
+            _session.Execute("key Escape");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/HUD/TopButtons/MenuButton") != null), HostSession.Dump());
+            Assert.Null(HostSession.Find(playersList));
+        }
+
+        private void JoinCreative()
+        {
+            PlayerPrefs.DeleteAll();
+            _session = HostSession.Start("127.0.0.1:" + _server.Port);
+            Click("UI Root/MainMenu/MainMenu/Buttons/Play");
+            Click("UI Root/MainMenu/GameMode/Creative");
+            Click("UI Root/MainMenu/MapSelect/List/Original");
+            Click("UI Root/Shared/MapWindow/BackgroundInner/TeleportButton");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/Toolbox/Hotbar/InnerBackground/0008") != null
+                                                  && HostSession.Find("UI Root/Shared/ProgressBar") == null), HostSession.Dump());
         }
 
         [Fact]

@@ -84,7 +84,7 @@ namespace Planet.Tests
         }
 
         [Fact]
-        public void FallCostsHealthTheGoldenAppleGivesAbsorptionAndSuicideRespawnsAtTheSpawn()
+        public void FallCostsHealthTheGoldenAppleGivesAbsorptionAndRespawnFromTheGameMenuGivesTheKeysBack()
         {
             StartSurvival();
             Walk(2.5f);
@@ -109,9 +109,15 @@ namespace Planet.Tests
             Do("release Mouse0");
             Assert.True(StartTests.RunUntil(() => Player.Absorption == 4 && HostSession.Find("UI Root/Game/HUD/AbsorptionStats/1") != null), HostSession.Dump());
 
+            // The game menu's options open here too, and Escape closes them.
+            Do("click UI Root/Game/HUD/TopButtons/MenuButton", "click UI Root/Game/Windows/GameMenu/Content/6.OptionsButton", "key Escape");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/HUD/TopButtons/MenuButton") != null), HostSession.Dump());
+
             Do("click UI Root/Game/HUD/TopButtons/MenuButton", "click UI Root/Game/Windows/GameMenu/Content/7.RespawnButton",
                "click UI Root/ModalWindowsPanel/DialogWindow/PositiveButton");
             Assert.True(StartTests.RunUntil(() => Player.Health == 20 && Player.Position3I.Z == 264 && HostSession.Find("UI Root/Game/HUD/LivesStats") != null), HostSession.Dump());
+            Do("key E");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find(Toolbox + "SurvivalInventoryWindow") != null), HostSession.Dump());
         }
 
         [Fact]

@@ -281,6 +281,9 @@ namespace Planet.Service.UserInput
         /// </summary>
         private void EventServiceOnUpdate()
         {
+            // The help (F1) and F2 toggle their windows, so they are read while input is off, as Escape is.
+            RaiseOnKeyDown(KeyCode.F1, F1ButtonPressed);
+            RaiseOnKeyDown(KeyCode.F2, F2ButtonPressed);
             if (!Enabled)
             {
                 return;
@@ -321,8 +324,6 @@ namespace Planet.Service.UserInput
 
             RaiseOnKeyDown(KeyCode.C, CButtonPressed);
             RaiseOnKeyDown(KeyCode.E, EButtonPressed);
-            RaiseOnKeyDown(KeyCode.F1, F1ButtonPressed);
-            RaiseOnKeyDown(KeyCode.F2, F2ButtonPressed);
             RaiseOnKeyDown(KeyCode.H, HButtonPressed);
             RaiseOnKeyDown(KeyCode.T, TButtonPressed);
 

@@ -24,7 +24,7 @@ namespace Planet.View.Entity
         [Specify("Head/Camera/Main Camera")] private TweenRotation _tweenRotationCamera;
         private readonly INauseaStatusEffectView _nauseaStatusEffectView;
 
-        public PlayerEntity([Resource("Prefabs/Entity/Player")] TestableGameObject obj,
+        public PlayerEntity([Resource("Prefabs/Entity/Player", DontCreateDuplicates = true)] TestableGameObject obj,
             IPlayer player, IUnityEventService eventService, INauseaStatusEffectView nauseaStatusEffectView) : base(obj,
             player, eventService)
         {

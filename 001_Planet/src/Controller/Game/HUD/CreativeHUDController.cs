@@ -14,7 +14,6 @@ using Planet.Controller.Game.Toolbox;
 using Planet.Controller.Game.Windows.ListWindows.RentedChunksListWindow;
 using Planet.Controller.Game.Windows.MapWindow;
 using Planet.Controller.Shared.ControlsHelp;
-using Planet.Controller.Shared.Options;
 using Planet.Controller.Shared.Windows.ChatInputWindow;
 using Planet.Enums;
 using Planet.Enums.View;
@@ -45,7 +44,6 @@ namespace Planet.Controller.Game.HUD
         private IRentChunkController _rentChunkController;
         private IRentedChunksListWindowController _rentedChunksListWindowController;
         private IMapWindowController _mapWindowController;
-        private IOptionsController _optionsController;
         private bool _chunkRentEnabled;
         private bool _flyMode;
 
@@ -143,20 +141,6 @@ namespace Planet.Controller.Game.HUD
                 }
 
                 return _mapWindowController;
-            }
-        }
-
-        private IOptionsController OptionsController
-        {
-            get
-            {
-                if (_optionsController == null)
-                {
-                    _optionsController = _viewControllerFactory.CreateOptionsController("creative");
-                    _optionsController.Closed += OptionsControllerOnClosed;
-                }
-
-                return _optionsController;
             }
         }
 
@@ -260,12 +244,6 @@ namespace Planet.Controller.Game.HUD
                 releasables.Add(_mapWindowController);
             }
 
-            if (_optionsController != null)
-            {
-                _optionsController.Closed -= OptionsControllerOnClosed;
-                releasables.Add(_optionsController);
-            }
-
             return releasables;
         }
 
@@ -295,9 +273,6 @@ namespace Planet.Controller.Game.HUD
                     break;
                 case GameMenuButtonType.ChunkList:
                     ShowRentedChunksList();
-                    break;
-                case GameMenuButtonType.Options:
-                    OptionsController.Show(true);
                     break;
                 default:
                     base.OnGameMenuClosed(buttonType);
@@ -427,11 +402,6 @@ namespace Planet.Controller.Game.HUD
                     Raise(TeleportToSpawn);
                     break;
             }
-        }
-
-        private void OptionsControllerOnClosed(OptionsItemType optionsItemType, bool inGame)
-        {
-            base.OnGameMenuClosed(GameMenuButtonType.Options);
         }
 
         private void OnHighlightChunkClicked(bool enable)

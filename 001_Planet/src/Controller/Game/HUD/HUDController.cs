@@ -15,6 +15,7 @@ using Planet.Controller.Game.Toolbox;
 using Planet.Controller.Game.Windows.ListWindows.PlayersList;
 using Planet.Controller.Game.Windows.UserInfoWindow;
 using Planet.Controller.Shared.ControlsHelp;
+using Planet.Controller.Shared.Options;
 using Planet.Controller.Shared.Windows.ChatInputWindow;
 using Planet.Enums;
 using Planet.Enums.View;
@@ -76,6 +77,7 @@ namespace Planet.Controller.Game.HUD
         private IFilterChatWindowController _filterChatWindowController;
         private IPlayersListWindowController _playersListWindowController;
         private IUserInfoWindowController _userInfoWindowController;
+        private IOptionsController _optionsController;
 
         protected HUDController(
             IToolboxController toolboxController,
@@ -210,6 +212,23 @@ namespace Planet.Controller.Game.HUD
         }
 
         /// <summary>
+        /// The game type's options screen, opened from the game menu.
+        /// </summary>
+        protected IOptionsController OptionsController
+        {
+            get
+            {
+                if (_optionsController == null)
+                {
+                    _optionsController = ViewControllerFactory.CreateOptionsController(GameType);
+                    _optionsController.Closed += OptionsControllerOnClosed;
+                }
+
+                return _optionsController;
+            }
+        }
+
+        /// <summary>
         /// A line in a language the chat filter leaves out is not shown; a filter left without a
         /// choice shows every line.
         /// </summary>
@@ -239,6 +258,7 @@ namespace Planet.Controller.Game.HUD
             GameMenuController.Close();
             ToolboxController.Close();
             SetWidgetsShown(false);
+            _mainViewsShown = false;
             SetShown(false);
         }
 
@@ -304,6 +324,12 @@ namespace Planet.Controller.Game.HUD
                 return;
             }
 
+            if (_optionsController != null && _optionsController.IsShown)
+            {
+                _optionsController.Close();
+                return;
+            }
+
             if (ToolboxController.WindowIsShowing)
             {
                 ToolboxController.Close();
@@ -312,7 +338,11 @@ namespace Planet.Controller.Game.HUD
                 return;
             }
 
-            ShowGameMenu();
+            // Any other window over the game closes on its own Escape.
+            if (_mainViewsShown)
+            {
+                ShowGameMenu();
+            }
         }
 
         public void ResetVideoRecording()
@@ -441,7 +471,7 @@ namespace Planet.Controller.Game.HUD
         public void UpdatePositionInfo(float yaw, Vector2i centralMapChunkPosition, Vector2i chunkPosition, Vector3i localPosition, Vector3i position3I, ChunkRentStatus chunkRentStatus)
         {
             CurrentChunkPosition = chunkPosition;
-            PositionInfoController.Update(ToCardinalDirection(yaw), chunkPosition);
+            PositionInfoController.Update(yaw.GetCardinalDirectionByRotation(), chunkPosition);
             PositionInfoController.UpdateLocalAndWorldPosition(localPosition, position3I);
         }
 
@@ -488,26 +518,13 @@ namespace Planet.Controller.Game.HUD
                 releasables.Add(_userInfoWindowController);
             }
 
+            if (_optionsController != null)
+            {
+                _optionsController.Closed -= OptionsControllerOnClosed;
+                releasables.Add(_optionsController);
+            }
+
             return releasables;
-        }
-
-        /// <summary>
-        /// The yaw in degrees: 0 looks along +z, the north, and 90 along +x, the east.
-        /// </summary>
-        protected static CardinalDirections ToCardinalDirection(float yaw)
-        {
-            var angle = ((yaw % 360f) + 360f) % 360f;
-            if (angle >= 315f || angle < 45f)
-            {
-                return CardinalDirections.North;
-            }
-
-            if (angle < 135f)
-            {
-                return CardinalDirections.East;
-            }
-
-            return angle < 225f ? CardinalDirections.South : CardinalDirections.West;
         }
 
         /// <summary>
@@ -593,13 +610,7 @@ namespace Planet.Controller.Game.HUD
                     ShowPlayersList();
                     break;
                 case GameMenuButtonType.Options:
-                    SetMainViewsShown(true);
-                    var optionsWindowClosed = OptionsWindowClosed;
-                    if (optionsWindowClosed != null)
-                    {
-                        optionsWindowClosed(OptionsItemType.None);
-                    }
-
+                    OptionsController.Show(true);
                     break;
                 default:
                     SetMainViewsShown(true);
@@ -733,7 +744,10 @@ namespace Planet.Controller.Game.HUD
                 return;
             }
 
-            PlayersListWindowController.Close(true);
+            // Closed as the user closes it, so it leaves the window stack, without its Negative answer.
+            PlayersListWindowController.Closed -= PlayersListWindowControllerOnClosed;
+            PlayersListWindowController.Close();
+            PlayersListWindowController.Closed += PlayersListWindowControllerOnClosed;
             IEnemyView enemy;
             if (!EntityPoolService.EntitiesPool.TryGetValue(player.First.Id, out enemy))
             {
@@ -802,6 +816,19 @@ namespace Planet.Controller.Game.HUD
         private void ControlsHelpControllerOnClosed()
         {
             SetMainViewsShown(true);
+        }
+
+        /// <summary>
+        /// The game applies what was changed in the options.
+        /// </summary>
+        private void OptionsControllerOnClosed(OptionsItemType changedItems, bool inGame)
+        {
+            SetMainViewsShown(true);
+            var handler = OptionsWindowClosed;
+            if (handler != null)
+            {
+                handler(changedItems);
+            }
         }
     }
 }

@@ -172,8 +172,8 @@ namespace Planet.Controller.Shared.Options
             ProcessEventService = null;
             Closed = null;
 
+            // The options view is the program's one, shared by the main menu's and each game's screen.
             var releasables = base.Release();
-            releasables.Add(OptionsView);
             if (StoreControllerBackingField != null)
             {
                 releasables.Add(StoreControllerBackingField);

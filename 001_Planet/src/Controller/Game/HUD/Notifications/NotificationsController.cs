@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using Planet.Controller.Audio;
 using Planet.Enums.LangResources;
 using Planet.Tools.NGUIExtensions;
 using Planet.View.Game.HUD.Notifications;
+using Uniject.Interface;
 
 namespace Planet.Controller.Game.HUD.Notifications {
     /// <inheritdoc cref="INotificationsController" />
@@ -24,6 +26,15 @@ namespace Planet.Controller.Game.HUD.Notifications {
         public NotificationsController(INotificationsView view, IAudioController audioController) : base(view) {
             _view = view;
             _audioController = audioController;
+        }
+
+        /// <summary>
+        /// The view is the game's own and goes with it.
+        /// </summary>
+        public override IList<IReleasable> Release() {
+            var releasables = base.Release();
+            releasables.Add(_view);
+            return releasables;
         }
 
         /// <inheritdoc />
