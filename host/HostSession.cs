@@ -50,6 +50,8 @@ namespace PlanetHost
             {
                 case "click":
                     return Deliver(Find(rest), go => UICamera.Click(go));
+                case "dclick":
+                    return Deliver(Find(rest), go => UICamera.DoubleClick(go));
                 case "type":
                     // Paths hold spaces ("UI Root/..."), so the path is the longest start of the
                     // rest that names an active object; the text is what follows it.
@@ -115,7 +117,7 @@ namespace PlanetHost
                     EngineLoop.Quit();
                     return string.Empty;
                 default:
-                    return "commands: click <path>, type <path> <text>, key <KeyCode>, press <KeyCode|path>, release <KeyCode|path>, pointer <x> <y>, drag <path> <dx> <dy>, frames <n>, dump, quit\n";
+                    return "commands: click <path>, dclick <path>, type <path> <text>, key <KeyCode>, press <KeyCode|path>, release <KeyCode|path>, pointer <x> <y>, drag <path> <dx> <dy>, frames <n>, dump, quit\n";
             }
         }
 
@@ -209,6 +211,12 @@ namespace PlanetHost
                 return;
             }
             text.Append(' ', depth * 2).Append(t.name);
+            // A widget made clear (colour alpha 0) is there but not seen.
+            var widget = t.GetComponent<UIWidget>();
+            if (widget != null && widget.color.a == 0f)
+            {
+                text.Append(" (clear)");
+            }
             var label = t.GetComponent<UILabel>();
             if (label != null && label.enabled)
             {

@@ -12,6 +12,7 @@ namespace GameServer
         // Blocks whose "open" bit (4) flips on use: doors, trapdoors and fence gates, by the client's ids.
         private static readonly HashSet<byte> Openable = new HashSet<byte> { 64, 71, 96, 107, 167, 183, 184, 185, 186, 187, 193, 194, 195, 196, 197 };
         private static readonly HashSet<byte> Doors = new HashSet<byte> { 64, 71, 193, 194, 195, 196, 197 };
+        private const byte DoorUpperHalf = 0x10;    // the metadata bit of a door's upper half, as the client's door block sets it
 
         private static (int X, int Z) Pos(pChunkPosition p) => (p.x, p.z);
         private static pChunkPosition Pos((int X, int Z) c) => new pChunkPosition { x = c.X, z = c.Z };
@@ -136,7 +137,7 @@ namespace GameServer
             var data = new pChunkDataEvent
             {
                 chunk_position = Pos(c), is_spawn = c == World.SpawnChunk,
-                is_rentable = !_world.Survival && c != World.SpawnChunk && rent == null,
+                is_rentable = !_world.Survival && c != World.SpawnChunk,
                 daily_rent_price = World.DailyRentPrice, permits_pvp = false,
                 permits_hostile_mobs = _world.Survival, permits_passive_mobs = true
             };
@@ -215,6 +216,8 @@ namespace GameServer
 
         /// <summary>
         /// Places (or, with type 0, digs) one block; everyone holding the chunk sees it, the builder too.
+        /// A door's lower half brings its upper half, as the client's door puts it on its own map, and
+        /// digging either half clears the other.
         /// In survival a put takes one from the hand's stack, and a dug block falls where it stood as an item.
         /// </summary>
         private void PutBlock(pPutBlockAction action)
@@ -222,14 +225,22 @@ namespace GameServer
             if (!CheckBlock(T.PUT_BLOCK_ACTION, action.chunk_position, action.block_index, true))
                 return;
             var c = Pos(action.chunk_position);
-            byte type = (byte)(action.block_tdl & 0xFFFF), old = _world.Chunk(c)[action.block_index];
+            var data = _world.Chunk(c);
+            byte type = (byte)(action.block_tdl & 0xFFFF), old = data[action.block_index], oldMetadata = data[World.BlocksCount + action.block_index];
+            byte metadata = (byte)((action.block_tdl >> 16) & 0xFF);
             if (_world.Survival && type != World.Air && HandStack.size > 0)
             {
                 _sentInventory = (pItemStack[])Account.Inventory.Clone();
                 Take(Account.HandSlot, 1);
                 SendInventoryChanges();
             }
-            SetBlock(c, action.block_index, type, (byte)((action.block_tdl >> 16) & 0xFF));
+            SetBlock(c, action.block_index, type, metadata);
+            bool top = action.block_index % World.ChunkHeight == World.ChunkHeight - 1;
+            if (Doors.Contains(type) && (metadata & DoorUpperHalf) == 0 && !top)
+                SetBlock(c, action.block_index + 1, type, (byte)(metadata | DoorUpperHalf));
+            int other = action.block_index + ((oldMetadata & DoorUpperHalf) != 0 ? -1 : 1);
+            if (type == World.Air && Doors.Contains(old) && other / World.ChunkHeight == action.block_index / World.ChunkHeight && data[other] == old)
+                SetBlock(c, other, World.Air, 0);
             if (_world.Survival && type == World.Air && old != World.Air)
                 _world.AddEntity(pMapEntityType.ITEM_ENTITY, World.BlockPlace(c, action.block_index), World.Stack(old == World.Grass ? World.Dirt : old, 1));
         }
@@ -314,6 +325,19 @@ namespace GameServer
                 target = _world.SurfacePosition(Pos(action.target_chunk_position));
             else if (action.portal_directionSpecified)
             {
+                // In survival a portal takes a teleport scroll from the inventory.
+                if (Account.Inventory != null)
+                {
+                    int scroll = Array.FindIndex(Account.Inventory, 0, World.InventorySize, s => s.size > 0 && s.item.type == World.TeleportScroll);
+                    if (scroll < 0)
+                    {
+                        Send(Failure(T.TELEPORT_ACTION, Err.NotEnoughItems));
+                        return;
+                    }
+                    _sentInventory = (pItemStack[])Account.Inventory.Clone();
+                    Take(scroll, 1);
+                    SendInventoryChanges();
+                }
                 // pDirection: 1 north, 2 west, 3 south, 4 east; a portal leads 64 chunks that way.
                 int d = (int)action.portal_direction;
                 target = _world.SurfacePosition((chunk.X + (d == 4 ? 64 : d == 2 ? -64 : 0), chunk.Z + (d == 1 ? 64 : d == 3 ? -64 : 0)));

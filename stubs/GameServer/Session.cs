@@ -70,7 +70,17 @@ namespace GameServer
             }
         }
 
-        public void Send(pMessage message) => _outgoing.TryAdd(Frames.Encode(message));
+        public void Send(pMessage message)
+        {
+            try
+            {
+                _outgoing.TryAdd(Frames.Encode(message));
+            }
+            catch (InvalidOperationException)
+            {
+                // Closed already (two players leaving at once): the connection takes nothing more.
+            }
+        }
 
         public void Close()
         {

@@ -106,7 +106,8 @@ namespace GameServer
         public const int InventorySize = 36, ArmorSlots = 4;
 
         // Block ids as the client's item/block set numbers them (0 air, 1 stone, 2 grass, 3 dirt, 7 bedrock).
-        public const byte Air = 0, Stone = 1, Grass = 2, Dirt = 3, Bedrock = 7, Water = 9;
+        public const byte Air = 0, Stone = 1, Grass = 2, Dirt = 3, Bedrock = 7, Water = 9, Portal = 90;
+        public const int TeleportScroll = 6000;
         public const int GroundHeight = 8;      // bedrock at y 0, stone 1-4, dirt 5-6, grass 7
         public static readonly (int X, int Z) SpawnChunk = (16, 16);
 
@@ -132,7 +133,8 @@ namespace GameServer
             Exchanges.Add(new pExchange { id = 100, key = "Knights", price = 300, type = (ExchangeType)2 });
             Exchanges.Add(new pExchange { id = 101, key = "Knight", price = 150, type = (ExchangeType)3, parent_id = 100 });
             Exchanges.Add(new pExchange { id = 102, key = "Wizard", price = 150, type = (ExchangeType)3, parent_id = 100 });
-            Exchanges.Add(new pExchange { id = 4, key = "Torch", price = 1, type = (ExchangeType)4, inventory_item_type = 50 });
+            // The store's one item: teleport scrolls, which a portal takes (the client counts them beside it).
+            Exchanges.Add(new pExchange { id = 4, key = "TeleportScroll", price = 50, type = (ExchangeType)4, inventory_item_type = TeleportScroll });
         }
 
         /// <summary>Server ticks at 20 per second since start.</summary>
@@ -166,11 +168,11 @@ namespace GameServer
         /// <summary>Index in the chunk payload: y fastest, then z, then x (as the client's TDL parsing reads it).</summary>
         public static int Index(int x, int y, int z) => (x * 16 + z) * ChunkHeight + y;
 
-        /// <summary>Three planes of BlocksCount bytes: type ids, metadata, light. Made on first use.</summary>
+        /// <summary>Three planes of BlocksCount bytes: type ids, metadata, light. Made on first use; in survival the pond is a chunk west of the spawn, the portal a chunk south.</summary>
         public byte[] Chunk((int X, int Z) pos)
         {
             if (!_chunks.TryGetValue(pos, out var data))
-                _chunks[pos] = data = Generate(Survival && pos == (SpawnChunk.X - 1, SpawnChunk.Z));
+                _chunks[pos] = data = Generate(Survival && pos == (SpawnChunk.X - 1, SpawnChunk.Z), Survival && pos == (SpawnChunk.X, SpawnChunk.Z - 1));
             return data;
         }
 
@@ -213,8 +215,12 @@ namespace GameServer
             return GroundHeight;
         }
 
-        /// <summary>Flat ground; with a pond, a pool two blocks deep (3 by 3) by the chunk's east side, a head under water in it.</summary>
-        private static byte[] Generate(bool pond)
+        /// <summary>
+        /// Flat ground; with a pond, a pool two blocks deep (3 by 3) by the chunk's east side, a head under water in it;
+        /// with a portal, two portal blocks in a bedrock frame by the chunk's north side, entered walking south;
+        /// their metadata 2 the client reads as east, and it pushes a player who declines back north.
+        /// </summary>
+        private static byte[] Generate(bool pond, bool portal)
         {
             var data = new byte[BlocksCount * 3];
             for (int x = 0; x < 16; x++)
@@ -225,8 +231,11 @@ namespace GameServer
                 byte type = y == 0 ? Bedrock : y <= 4 ? Stone : y <= 6 ? Dirt : y == 7 ? Grass : Air;
                 if (pond && x >= 12 && x <= 14 && z >= 7 && z <= 9 && (y == 6 || y == 7))
                     type = Water;
+                if (portal && z == 11 && x >= 7 && x <= 9 && y >= GroundHeight && y <= GroundHeight + 2)
+                    type = x == 8 && y < GroundHeight + 2 ? Portal : Bedrock;
                 data[i] = type;
-                data[2 * BlocksCount + i] = (byte)(type == Air || type == Water ? 15 : 0);
+                data[BlocksCount + i] = (byte)(type == Portal ? 2 : 0);
+                data[2 * BlocksCount + i] = (byte)(type == Air || type == Water || type == Portal ? 15 : 0);
             }
             return data;
         }
@@ -325,6 +334,7 @@ namespace GameServer
             a.Inventory[16] = Stack(17, 8);    // logs
             a.Inventory[17] = Stack(4, 16);    // cobblestone
             a.Inventory[18] = Stack(290, 1);   // wooden hoe
+            a.Inventory[19] = Stack(TeleportScroll, 1);    // for the portal
         }
     }
 }

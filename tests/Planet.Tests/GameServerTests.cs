@@ -171,6 +171,64 @@ namespace Planet.Tests
             Assert.Equal(Spawn.Z, home.chunk_position.z);
         }
 
+        [Fact]
+        public void ADoorsLowerHalfBringsItsUpperHalfToAnotherPlayerAndDiggingOneHalfClearsBoth()
+        {
+            Client alice = Join(false);
+            Client bob = Join(false);
+            var seen = new List<(short, byte, byte)>();
+            bool held = false;
+            bob.Events.ChunkDataEvent += (position, data) => held = true;
+            bob.Events.ModifiedBlock += (block, by) => seen.Add((block.y, block.blockType, block.BlockData));
+            bob.Actions.SubscribeChunksAction(new List<Vector2i> { Spawn });
+            bob.Pump(() => held);
+            alice.Actions.SubscribeChunksAction(new List<Vector2i> { Spawn });
+
+            // The client's door puts its lower half (here facing 1) through the server, its upper half on its own map.
+            alice.Actions.PutBlockAction(new Vector3i(3, 8, 3), Spawn, 64, 1);
+            bob.Pump(() => seen.Count == 2);
+            alice.Actions.PutBlockAction(new Vector3i(3, 9, 3), Spawn, 0, 0);
+            bob.Pump(() => seen.Count == 4);
+            Assert.Equal(new[] { ((short)8, (byte)64, (byte)1), ((short)9, (byte)64, (byte)0x11), ((short)9, (byte)0, (byte)0), ((short)8, (byte)0, (byte)0) }, seen);
+        }
+
+        [Fact]
+        public void AChunkRentedByAnotherPlayerReachesThemRentableWithItsRenter()
+        {
+            Client alice = Join(false);
+            Client bob = Join(false);
+            var east = new Vector2i(Spawn.X + 1, Spawn.Z);
+            pChunkDataEvent chunk = null;
+            bob.Events.ChunkDataEvent += (position, data) => chunk = data;
+            bob.Actions.SubscribeChunksAction(new List<Vector2i> { east });
+            bob.Pump(() => chunk != null);
+
+            alice.Actions.RentChunks(1, new List<Vector2i> { east });
+            bob.Pump(() => chunk.renter_id == alice.Id);
+            Assert.True(chunk.is_rentable);
+        }
+
+        [Fact]
+        public void APortalTeleportTakesATeleportScrollAndFailsWithoutOne()
+        {
+            Client player = Join(true);
+            IPlayerInventoryController inventory = player.Inventory();
+            pMapPosition arrived = null;
+            ActionError? failed = null;
+            player.Events.TeleportSucceeded += position => arrived = position;
+            player.Events.TeleportFailed += error => failed = error;
+            Assert.Equal(1, inventory.GetItemCount(World.TeleportScroll));
+
+            player.Actions.TeleportAction(pDirection.EAST);
+            player.Pump(() => arrived != null);
+            Assert.Equal(Spawn.X + 64, arrived.chunk_position.x);
+            Assert.Equal(0, inventory.GetItemCount(World.TeleportScroll));
+
+            player.Actions.TeleportAction(pDirection.EAST);
+            player.Pump(() => failed != null);
+            Assert.Equal(ActionError.NOT_ENOUGH_INVENTORY_ITEMS, failed);
+        }
+
         private Client Join(bool survival)
         {
             _server = _server ?? new StandInServer(survival);
