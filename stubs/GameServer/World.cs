@@ -133,8 +133,8 @@ namespace GameServer
             Exchanges.Add(new pExchange { id = 100, key = "Knights", price = 300, type = (ExchangeType)2 });
             Exchanges.Add(new pExchange { id = 101, key = "Knight", price = 150, type = (ExchangeType)3, parent_id = 100 });
             Exchanges.Add(new pExchange { id = 102, key = "Wizard", price = 150, type = (ExchangeType)3, parent_id = 100 });
-            // The store's one item: teleport scrolls, which a portal takes (the client counts them beside it).
-            Exchanges.Add(new pExchange { id = 4, key = "TeleportScroll", price = 50, type = (ExchangeType)4, inventory_item_type = TeleportScroll });
+            // The store's one item (an id apart from the skins too): teleport scrolls, which a portal takes (the client counts them beside it).
+            Exchanges.Add(new pExchange { id = 110, key = "TeleportScroll", price = 50, type = (ExchangeType)4, inventory_item_type = TeleportScroll });
         }
 
         /// <summary>Server ticks at 20 per second since start.</summary>

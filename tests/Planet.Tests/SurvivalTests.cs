@@ -121,6 +121,39 @@ namespace Planet.Tests
         }
 
         [Fact]
+        public void APortalTeleportsWithAScrollAndWithoutOneTheStoreSellsOneAndTheWalkGoesOn()
+        {
+            const string dialog = "UI Root/ModalWindowsPanel/DialogWindow/";
+            StartSurvival();
+            for (int trip = 0; trip < 2; trip++)
+            {
+                if (trip == 1)
+                {
+                    Do("click UI Root/Game/HUD/TopButtons/MenuButton", "click UI Root/Game/Windows/GameMenu/Content/7.RespawnButton", "click " + dialog + "PositiveButton");
+                    Assert.True(StartTests.RunUntil(() => Player.Position3I.X < 300 && HostSession.Find("UI Root/Game/HUD/LivesStats") != null), HostSession.Dump());
+                }
+
+                // Back, south, into the portal.
+                Do("press S");
+                Run(4f);
+                Do("release S");
+                if (trip == 1)
+                {
+                    // The kit's one scroll went on the first trip: the store sells another.
+                    Assert.True(StartTests.RunUntil(() => HostSession.Find(dialog + "WindowLabel") != null && Label(dialog + "WindowLabel") == "Not enough teleport scroll"), HostSession.Dump());
+                    Do("click " + dialog + "PositiveButton", "click UI Root/ModalWindowsPanel/BuyQuantitativeStoreItemWindow/PositiveButton");
+                }
+
+                Assert.True(StartTests.RunUntil(() => HostSession.Find(dialog + "WindowLabel") != null && Label(dialog + "WindowLabel") == "Portal activate confirmation"), HostSession.Dump());
+                Do("click " + dialog + "PositiveButton");
+                Assert.True(StartTests.RunUntil(() => Player.Position3I.X > 1000 && HostSession.Find("UI Root/Game/HUD/LivesStats") != null), HostSession.Dump());
+                int z = Player.Position3I.Z;
+                Walk(1f);
+                Assert.True(StartTests.RunUntil(() => Player.Position3I.Z != z), HostSession.Dump());
+            }
+        }
+
+        [Fact]
         public void MobsAppearAHeldHotbarSlotDropsItsItemsWhichArePickedUpAndASnowballIsThrown()
         {
             StartSurvival();

@@ -18,6 +18,8 @@ using Planet.Controller.Game.HUD.TopButtons;
 using Planet.Controller.Game.Toolbox;
 using Planet.Controller.Shared.ControlsHelp;
 using Planet.Controller.Shared.Windows.ChatInputWindow;
+using Planet.Controller.Store;
+using Planet.Enums.Store;
 using Planet.Enums.View;
 using Planet.Model.Entity.TileEntity;
 using Planet.Model.Map.Item;
@@ -48,6 +50,8 @@ namespace Planet.Controller.Game.HUD
         private bool _inBattle;
         private bool _isPoisoned;
         private bool _isOxygenShown;
+        private IStoreController _storeController;
+        private int _teleportScrollCount;
 
         public SurvivalHUDController(
             ISurvivalToolboxController toolboxController,
@@ -97,6 +101,20 @@ namespace Planet.Controller.Game.HUD
         protected override string GameType
         {
             get { return "survival"; }
+        }
+
+        private IStoreController StoreController
+        {
+            get
+            {
+                if (_storeController == null)
+                {
+                    _storeController = ViewControllerFactory.CreateStoreController(GameType);
+                    _storeController.Closed += StoreControllerOnClosed;
+                }
+
+                return _storeController;
+            }
         }
 
         public event Action<IToolButton> ArmorChanged;
@@ -211,19 +229,21 @@ namespace Planet.Controller.Game.HUD
         }
 
         /// <summary>
-        /// There is no store window here to buy scrolls in, so the answer is at once: not enough.
+        /// The store opens at the teleport scrolls; once it closes, the answer is whether the
+        /// inventory holds one now.
         /// </summary>
         public void ShowTeleportScrollBuyWindow()
         {
-            var handler = TeleportScrollEnoughForTeleportation;
-            if (handler != null)
-            {
-                handler(false);
-            }
+            StoreController.Show(ClientExchangeType.Item, _teleportScrollCount, true);
         }
 
         public void UpdateStoreWindow(int teleportScrollCount)
         {
+            _teleportScrollCount = teleportScrollCount;
+            if (_storeController != null)
+            {
+                _storeController.Update(teleportScrollCount);
+            }
         }
 
         public void ClearSystemMessages()
@@ -251,6 +271,12 @@ namespace Planet.Controller.Game.HUD
             releasables.Add(_armorStatsController);
             releasables.Add(_statusEffectsController);
             releasables.Add(MiscStatsController);
+            if (_storeController != null)
+            {
+                _storeController.Closed -= StoreControllerOnClosed;
+                releasables.Add(_storeController);
+            }
+
             return releasables;
         }
 
@@ -295,6 +321,15 @@ namespace Planet.Controller.Game.HUD
         private void ToolboxControllerOnToolboxWindowClosed()
         {
             Raise(ToolboxWindowClosed);
+        }
+
+        private void StoreControllerOnClosed(StoreControllerActionType actionType)
+        {
+            var handler = TeleportScrollEnoughForTeleportation;
+            if (handler != null)
+            {
+                handler(_teleportScrollCount > 0);
+            }
         }
 
         /// <summary>
