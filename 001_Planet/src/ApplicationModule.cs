@@ -299,10 +299,8 @@ namespace Planet
             BindPerGame<View.Entity.PlayerHand>(typeof(View.Entity.IPlayerHand));
             BindPerGame<View.Entity.PlayerMove>(typeof(View.Entity.IPlayerMove));
             BindPerGame<View.Entity.WeaponModelFactory>(typeof(View.Entity.IWeaponModelFactory));
-            BindPerGame<View.Environment.CloudGameObject>(typeof(View.Environment.ICloudGameObject));
             BindPerGame<View.Environment.GlowGameObject>(typeof(View.Environment.IGlowGameObject));
             BindPerGame<View.Environment.MoonGameObject>(typeof(View.Environment.IMoonGameObject));
-            BindPerGame<View.Environment.StarGameObject>(typeof(View.Environment.IStarGameObject));
             BindPerGame<View.Environment.SunGameObject>(typeof(View.Environment.ISunGameObject));
             BindPerGame<View.Environment.WeatherView>(typeof(View.Environment.IWeatherView));
             BindPerGame<View.Game.BlockInteractionView>(typeof(View.Game.IBlockInteractionView));
@@ -455,6 +453,8 @@ namespace Planet
             Bind<View.Entity.Mobs.IRabbitMobView>().To<View.Entity.Mobs.RabbitMobView>();
             Bind<View.Entity.Mobs.ISheepMobView>().To<View.Entity.Mobs.SheepMobView>();
             Bind<View.Entity.Mobs.ISlimeMobView>().To<View.Entity.Mobs.SlimeMobView>();
+            Bind<View.Environment.ICloudGameObject>().To<View.Environment.CloudGameObject>();
+            Bind<View.Environment.IStarGameObject>().To<View.Environment.StarGameObject>();
             Bind<View.Factory.FriendshipChatItemFactory.IFriendshipChatItemFactory>().To<View.Factory.FriendshipChatItemFactory.FriendshipChatItemFactory>();
             Bind<View.Factory.FriendshipListItemFactory.IFriendshipListItemFactory>().To<View.Factory.FriendshipListItemFactory.FriendshipListItemFactory>();
             Bind<View.Factory.IChunkListItemFactory>().To<View.Factory.ChunkListItemFactory>();

@@ -75,6 +75,20 @@ namespace Planet.Tests
         }
 
         [Fact]
+        public void TheSkyHasManyCloudsEachDriftingSlowly()
+        {
+            IKernel kernel = UnityInjector.CreateKernel(new ApplicationModule());
+            kernel.Get<Planet.Controller.Environment.ICloudsController>();
+            Transform clouds = GameObject.Find("Sky/Clouds").transform;
+            Assert.True(clouds.childCount > 10, clouds.childCount + " clouds");
+
+            // Half a unit a second: a second of frames moves each cloud that far along x.
+            float x = clouds.GetChild(0).localPosition.x;
+            EngineLoop.Frames(30, 1f / 30f);
+            Assert.InRange(clouds.GetChild(0).localPosition.x - x, 0.4f, 0.6f);
+        }
+
+        [Fact]
         public void LivesViewFollowsDamageThroughTheSurvivalHud()
         {
             // The lives bar prefab the client ships: ten heart icons named by their place.
