@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Planet.Service.Options;
 using PlanetHost;
 using UnityEngine;
@@ -42,6 +43,36 @@ namespace Planet.Tests
             session.Execute("click UI Root/Shared/SkinList/ListBackground/Items/0");
             session.Execute("click UI Root/Shared/SkinList/BackButton");
             Assert.True(StartTests.RunUntil(() => options.Skin == 0 && HostSession.Find("UI Root/Shared/SkinList") == null), HostSession.Dump());
+        }
+
+        [Fact]
+        public void OneBuyAfterTheSkinListWasOpenedTwiceSendsOneExchange()
+        {
+            var output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(output));
+            try
+            {
+                PlayerPrefs.DeleteAll();
+                HostSession.Start("127.0.0.1:" + _server.Port);
+                foreach (string path in new[] { "UI Root/MainMenu/MainMenu/Buttons/Store", "UI Root/Shared/Store/Items/Grid/100",
+                             "UI Root/Shared/SkinList/BackButton", "UI Root/Shared/Store/Items/Grid/100",
+                             "UI Root/Shared/SkinList/ListBackground/Items/101", "UI Root/ModalWindowsPanel/BuySkinItemWindow/PositiveButton" })
+                {
+                    Assert.True(StartTests.RunUntil(() => HostSession.Find(path) != null), path + "\n" + HostSession.Dump());
+                    UICamera.Click(HostSession.Find(path));
+                    EngineLoop.Frames(2);
+                }
+
+                Assert.True(StartTests.RunUntil(() => output.ToString().Contains("Knight purchased")), HostSession.Dump());
+                EngineLoop.Frames(30);
+                // Another exchange would be refused as a duplicate.
+                Assert.DoesNotContain("DUPLICATE_TRANSACTION", output.ToString());
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
         }
 
         [Fact]

@@ -63,6 +63,7 @@ namespace Planet.View.Shared.PlayerIcon
 
         public void OnPutToPool()
         {
+            Clicked = null;
             Enabled = false;
         }
 
