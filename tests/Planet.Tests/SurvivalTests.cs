@@ -135,6 +135,46 @@ namespace Planet.Tests
         }
 
         [Fact]
+        public void EachDrawOfTheBowShootsAnArrow()
+        {
+            StartSurvival();
+            Do("key E", "click " + Inventory + "Palette/ScrollView/ItemsGrid/0009", "key Escape");
+            for (int draw = 0; draw < 2; draw++)
+            {
+                Do("press Mouse0");
+                Run(1.5f);
+                Do("release Mouse0");
+            }
+            Assert.True(StartTests.RunUntil(() => Count(10) == 14), Count(10) + " arrows");
+        }
+
+        [Fact]
+        public void AnAppleHeldAtFullFoodIsNotEatenWhenTheServersHungerTakesAPointDuringTheHold()
+        {
+            StartSurvival();
+            var account = _server.World.Accounts.Values.Single(a => a.Player != null);
+            void Food(int points)
+            {
+                lock (_server.World.Lock)
+                {
+                    account.Player.Food = points;
+                    _server.World.SendStats(account);
+                }
+            }
+            Do("key Alpha8", "pointer 640 360");
+            Food(20);
+            Assert.True(StartTests.RunUntil(() => Player.FoodPoints == 20));
+            Do("press Mouse0");
+            Run(1f);
+            // The server's hunger takes a point while the refused apple is still held.
+            Food(19);
+            Assert.True(StartTests.RunUntil(() => Player.FoodPoints == 19), Player.FoodPoints + " food");
+            Run(2.5f);
+            Do("release Mouse0");
+            Assert.Equal(4, Count(7));
+        }
+
+        [Fact]
         public void UnderWaterTheOxygenBarShowsAndLosesABubbleASecond()
         {
             StartSurvival();

@@ -244,7 +244,9 @@ namespace Planet.Controller.Game
             if ((PlayerController.IsBowInHand && PlayerController.IsArrowInInventory) || PlayerController.IsThrowableItemInHand)
                 return ProcessBlockResult.Failed;
 
-            if (PlayerController.ItemCanBeEaten)
+            // Only a press that started eating eats: food that falls below full during a refused
+            // hold (the server's hunger) doesn't eat at once.
+            if (PlayerController.IsEating && PlayerController.ItemCanBeEaten)
             {
                 BlockInteractionController.TryToEatFood(digEventArgs);
             }
@@ -273,10 +275,11 @@ namespace Planet.Controller.Game
             else if (PlayerController.IsPlayingBowAnimation && PlayerController.IsBowReadyToFire)
             {
                 BlockInteractionController.TryToLaunchArrow();
-                // The crosshair stays visible only in split control mode outside third-person
-                // view.
+                // The shot, queued before, ends the draw, so the next press draws again. The
+                // crosshair stays visible only in split control mode outside third-person view.
                 ThreadController.AddTaskToMainThread(() =>
                 {
+                    PlayerController.CancelShooting();
                     _hudController.EnableCross(OptionsService.Options.IsSplitControlMode && PlayerController.PlayerCameraMode != PlayerViewMode.ThirdPersonMode);
                 }, false, TaskType.Default);
             }
