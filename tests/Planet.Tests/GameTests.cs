@@ -75,7 +75,7 @@ namespace Planet.Tests
         }
 
         [Fact]
-        public void F1TogglesTheHelpTurningChangesTheDirectionAndEscapeClosesThePlayersListAlone()
+        public void F1TogglesTheHelpTurningChangesTheDirectionADoubleClickHidesTheDebugPanelAndEscapeClosesThePlayersListAlone()
         {
             const string help = "UI Root/MainMenu/ControlsHelp";
             const string playersList = "UI Root/Game/Windows/PlayersListWindow";
@@ -92,6 +92,10 @@ namespace Planet.Tests
             }
             Input("release Mouse0", 0f, "pointer 640 360");
             Assert.True(StartTests.RunUntil(() => Label("UI Root/Game/HUD/PositionInfo/Direction/Label") != "North"), HostSession.Dump());
+
+            // A double click on the debug panel hides it.
+            Assert.Equal(string.Empty, _session.Execute("dclick UI Root/Game/Toolbox/DebugPanel/ColliderWidget"));
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/Toolbox/DebugPanel/Background").GetComponent<UIWidget>().color.a == 0f), HostSession.Dump());
 
             // Escape closes the list without opening the game menu, and the list stays closed
             // when the options opened after it close.

@@ -133,10 +133,15 @@ namespace Planet.Tests
                     Assert.True(StartTests.RunUntil(() => Player.Position3I.X < 300 && HostSession.Find("UI Root/Game/HUD/LivesStats") != null), HostSession.Dump());
                 }
 
-                // Back, south, into the portal.
-                Do("press S");
-                Run(4f);
-                Do("release S");
+                // Back, south, into the portal, at the engine's pace: the head's block is looked
+                // at on each move the player sends.
+                _session.Execute("press S");
+                for (int frame = 0; frame < 300 && HostSession.Find(dialog + "WindowLabel") == null; frame++)
+                {
+                    EngineLoop.Frame(1f / 30f);
+                    System.Threading.Thread.Sleep(33);
+                }
+                _session.Execute("release S");
                 if (trip == 1)
                 {
                     // The kit's one scroll went on the first trip: the store sells another.
@@ -144,7 +149,7 @@ namespace Planet.Tests
                     Do("click " + dialog + "PositiveButton", "click UI Root/ModalWindowsPanel/BuyQuantitativeStoreItemWindow/PositiveButton");
                 }
 
-                Assert.True(StartTests.RunUntil(() => HostSession.Find(dialog + "WindowLabel") != null && Label(dialog + "WindowLabel") == "Portal activate confirmation"), HostSession.Dump());
+                Assert.True(StartTests.RunUntil(() => HostSession.Find(dialog + "WindowLabel") != null && Label(dialog + "WindowLabel") == "Portal activate confirmation"), "trip " + trip + HostSession.Dump());
                 Do("click " + dialog + "PositiveButton");
                 Assert.True(StartTests.RunUntil(() => Player.Position3I.X > 1000 && HostSession.Find("UI Root/Game/HUD/LivesStats") != null), HostSession.Dump());
                 int z = Player.Position3I.Z;
@@ -191,7 +196,11 @@ namespace Planet.Tests
         public void AnAppleHeldAtFullFoodIsNotEatenWhenTheServersHungerTakesAPointDuringTheHold()
         {
             StartSurvival();
-            var account = _server.World.Accounts.Values.Single(a => a.Player != null);
+            GameServer.Account account;
+            lock (_server.World.Lock)
+            {
+                account = _server.World.Accounts.Values.Single(a => a.Player != null);
+            }
             void Food(int points)
             {
                 lock (_server.World.Lock)
