@@ -30,14 +30,7 @@ namespace Planet.Tests
             var chunkletObjects = new int[2];
             for (int join = 0; join < 2; join++)
             {
-                Click("UI Root/MainMenu/MainMenu/Buttons/Play");
-                Click("UI Root/MainMenu/GameMode/Creative");
-                Click("UI Root/MainMenu/MapSelect/List/Original");
-                Click("UI Root/Shared/MapWindow/BackgroundInner/TeleportButton");
-
-                // Ready: the progress bar is gone and the hotbar holds its buttons.
-                Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/Toolbox/Hotbar/InnerBackground/0008") != null
-                                                      && HostSession.Find("UI Root/Shared/ProgressBar") == null), HostSession.Dump());
+                Join();
                 StartTests.RunUntil(() => false, 1);
                 chunkletObjects[join] = HostSession.Find("Map").transform.childCount;
 
@@ -116,6 +109,15 @@ namespace Planet.Tests
         {
             PlayerPrefs.DeleteAll();
             _session = HostSession.Start("127.0.0.1:" + _server.Port);
+            Join();
+        }
+
+        /// <summary>
+        /// From the main menu into a creative game, until it is ready: the progress bar is gone and
+        /// the hotbar holds its buttons.
+        /// </summary>
+        private void Join()
+        {
             Click("UI Root/MainMenu/MainMenu/Buttons/Play");
             Click("UI Root/MainMenu/GameMode/Creative");
             Click("UI Root/MainMenu/MapSelect/List/Original");
@@ -127,14 +129,8 @@ namespace Planet.Tests
         [Fact]
         public void InACreativeGameTheWorldIsBuiltAHeldKeyWalksATapPutsABlockAndAHoldDigsItOut()
         {
-            PlayerPrefs.DeleteAll();
-            _session = HostSession.Start("127.0.0.1:" + _server.Port);
-            Click("UI Root/MainMenu/MainMenu/Buttons/Play");
-            Click("UI Root/MainMenu/GameMode/Creative");
-            Click("UI Root/MainMenu/MapSelect/List/Original");
-            Click("UI Root/Shared/MapWindow/BackgroundInner/TeleportButton");
-            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/Toolbox/Hotbar/InnerBackground/0008") != null
-                                                  && WorldVertices() > 0), HostSession.Dump());
+            JoinCreative();
+            Assert.True(StartTests.RunUntil(() => WorldVertices() > 0), HostSession.Dump());
 
             // Out of the spawn chunk, where nothing may be built.
             string position = Label("UI Root/Game/HUD/PositionInfo/PositionLabel");
