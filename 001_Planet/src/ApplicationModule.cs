@@ -91,13 +91,14 @@ namespace Planet
             BindSingle<Controller.BrewingRecipesService>(typeof(Controller.IBrewingRecipesService));
             BindSingle<Controller.CraftRecipesService>(typeof(Controller.ICraftRecipesService));
             BindSingle<Controller.DelayedStartLauncher>(typeof(Controller.IDelayedStartLauncher));
+            // The clouds sit on the one sky: each game shows the same twenty.
+            BindSingle<Controller.Environment.CloudsController>(typeof(Controller.Environment.ICloudsController));
             BindSingle<Controller.FurnaceRecipesService>(typeof(Controller.IFurnaceRecipesService));
             BindSingle<Controller.Network.ConnectionService>(typeof(Controller.Network.IConnectionService));
             BindSingle<Controller.Network.PingController>(typeof(Controller.Network.IPingController));
             BindSingle<Controller.ProgressBar.ProgressBarController>(typeof(Controller.ProgressBar.IProgressBarController));
             BindSingle<Controller.Shared.AdsTools.AdsToolsController>(typeof(Controller.Shared.AdsTools.IAdsToolsController));
             BindSingle<Controller.Shared.ControlsHelp.ControlsHelpController>(typeof(Controller.Shared.ControlsHelp.IControlsHelpController));
-            BindSingle<Controller.Shared.Options.OptionsController>(typeof(Controller.Shared.Options.IOptionsController));
             BindSingle<Controller.Shared.RandomButton.RandomButtonController>(typeof(Controller.Shared.RandomButton.IRandomButtonController));
             BindSingle<Controller.Shared.Spinner.SpinnerController>(typeof(Controller.Shared.Spinner.ISpinnerController));
             BindSingle<Controller.Shared.TopNotification.TopNotificationController>(typeof(Controller.Shared.TopNotification.ITopNotificationController));
@@ -162,7 +163,6 @@ namespace Planet
             // The parts of a game: one for each game.
             BindPerGame<Controller.Entity.EntityFactory>(typeof(Controller.Entity.IEntityFactory));
             BindPerGame<Controller.Entity.PlayerController>(typeof(Controller.Entity.IPlayerController));
-            BindPerGame<Controller.Environment.CloudsController>(typeof(Controller.Environment.ICloudsController));
             BindPerGame<Controller.Environment.CreativeEnvironmentController>();
             BindPerGame<Controller.Environment.EnvironmentController>();
             BindPerGame<Controller.Environment.TutorialEnvironmentController>();
@@ -389,6 +389,7 @@ namespace Planet
             Bind<Controller.MultipleInputWindow.IMultipleInputWindowController>().To<Controller.MultipleInputWindow.MultipleInputWindowController>();
             Bind<Controller.OnlineHelp.IOnlineHelpController>().To<Controller.OnlineHelp.OnlineHelpController>();
             Bind<Controller.SFX.IBlockSfxController>().To<Controller.SFX.BlockSfxController>();
+            Bind<Controller.Shared.Options.IOptionsController>().To<Controller.Shared.Options.OptionsController>();
             Bind<Controller.Store.BuyStoreItemWindow.BuyQuantitativeStoreItemWindow.IBuyQuantitativeStoreItemWindowController>().To<Controller.Store.BuyStoreItemWindow.BuyQuantitativeStoreItemWindow.BuyQuantitativeStoreItemWindowController>();
             Bind<Controller.Store.BuyStoreItemWindow.IBuySkinItemWindowController>().To<Controller.Store.BuyStoreItemWindow.BuySkinItemWindowController>();
             Bind<Controller.Store.IStoreController>().To<Controller.Store.StoreController>();

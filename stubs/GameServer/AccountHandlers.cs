@@ -231,6 +231,10 @@ namespace GameServer
             }
             Account.Coins -= exchange.price * amount;
             Account.Exchanged[exchange.id] = Account.Exchanged.TryGetValue(exchange.id, out int count) ? count + amount : amount;
+            // A pack whose skins are all bought counts as bought, as the client reckons it at its start.
+            var pack = _world.Exchanges.FirstOrDefault(x => x.id == exchange.parent_id && x.type == (ExchangeType)2);
+            if (pack != null && _world.Exchanges.Where(x => x.parent_id == pack.id).All(x => Account.Exchanged.ContainsKey(x.id)))
+                Account.Exchanged[pack.id] = 1;
             if (quantitative && _world.Survival && Account.Inventory != null)
                 AddToInventory(exchange.inventory_item_type, amount);
             Send(Frames.Event(T.EXCHANGE_SUCCEEDED_EVENT, m => m.exchange_succeeded_event = new pExchangeSucceededEvent { exchange_id = exchange.id }));

@@ -126,10 +126,10 @@ namespace GameServer
         {
             Survival = survival;
             StartSteps();
-            // A small store: ExchangeType 1 remove ads, 2 skin pack, 3 skin, 4 item (numbers as on the wire).
-            Exchanges.Add(new pExchange { id = 1, key = "RemoveAds", price = 500, type = (ExchangeType)1 });
-            // A pack of two skins of its own (ids apart from the client's standard skins 0..23); the
-            // pack, or each skin alone, is bought with coins.
+            // A small store: ExchangeType 1 remove ads, 2 skin pack, 3 skin, 4 item (numbers as on the wire); every id apart from
+            // the client's standard skins 0..23, which the client looks an exchange up among first.
+            Exchanges.Add(new pExchange { id = 111, key = "RemoveAds", price = 500, type = (ExchangeType)1 });
+            // A pack of two skins of its own; the pack, or each skin alone, is bought with coins.
             Exchanges.Add(new pExchange { id = 100, key = "Knights", price = 300, type = (ExchangeType)2 });
             Exchanges.Add(new pExchange { id = 101, key = "Knight", price = 150, type = (ExchangeType)3, parent_id = 100 });
             Exchanges.Add(new pExchange { id = 102, key = "Wizard", price = 150, type = (ExchangeType)3, parent_id = 100 });

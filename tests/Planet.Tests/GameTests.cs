@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Planet.Service.Options;
 using PlanetHost;
 using UnityEngine;
 using Xunit;
@@ -33,6 +34,8 @@ namespace Planet.Tests
                 Join();
                 StartTests.RunUntil(() => false, 1);
                 chunkletObjects[join] = HostSession.Find("Map").transform.childCount;
+                // Each game shows the one sky's twenty clouds.
+                Assert.Equal(20, HostSession.Find("Sky/Clouds").transform.childCount);
 
                 Click("UI Root/Game/HUD/TopButtons/MenuButton");
                 Click("UI Root/Game/Windows/GameMenu/Content/8.QuitButton");
@@ -50,7 +53,12 @@ namespace Planet.Tests
         public void TheGameMenusOptionsApplyAtOnceEscapeClosesThemAndTheMainMenusOptionsStayWhole()
         {
             const string options = "UI Root/Shared/Options/";
-            JoinCreative();
+            PlayerPrefs.DeleteAll();
+            _session = HostSession.Start("127.0.0.1:" + _server.Port);
+            // The main menu's options, opened once before the game, answer after it too.
+            Click("UI Root/MainMenu/MainMenu/Buttons/Options");
+            _session.Execute("key Escape");
+            Join();
             Click("UI Root/Game/HUD/TopButtons/MenuButton");
             Click("UI Root/Game/Windows/GameMenu/Content/6.OptionsButton");
             Click(options + "GroupButtons/GraphicsAndSound");
@@ -64,11 +72,18 @@ namespace Planet.Tests
             Click("UI Root/Game/Windows/GameMenu/Content/8.QuitButton");
             Click("UI Root/MainMenu/MainMenu/Buttons/Options");
             Click(options + "GroupButtons/GraphicsAndSound");
-            Assert.True(StartTests.RunUntil(() => HostSession.Find(options + "Groups/GraphicsAndSound/DisableNight") != null), HostSession.Dump());
+            Click(options + "Groups/GraphicsAndSound/DisableNight");
+            var settings = UnityInjector.Kernel.Get<IOptionsService>().Options;
+            Assert.False(settings.DisableNight);
+            // The creative screen's tutorial switch is off in the game alone.
+            bool tutorial = settings.TutorialEnabled;
+            Click(options + "GroupButtons/Controls");
+            Click(options + "Groups/Controls/EnableTutorial");
+            Assert.NotEqual(tutorial, settings.TutorialEnabled);
         }
 
         [Fact]
-        public void F1TogglesTheHelpTurningChangesTheDirectionADoubleClickHidesTheDebugPanelAndEscapeClosesThePlayersListAlone()
+        public void F1TogglesTheHelpF2TheStoreTurningChangesTheDirectionADoubleClickHidesTheDebugPanelAndEscapeClosesThePlayersListAlone()
         {
             const string help = "UI Root/MainMenu/ControlsHelp";
             const string playersList = "UI Root/Game/Windows/PlayersListWindow";
@@ -77,6 +92,11 @@ namespace Planet.Tests
             Assert.True(StartTests.RunUntil(() => HostSession.Find(help) != null), HostSession.Dump());
             _session.Execute("key F1");
             Assert.True(StartTests.RunUntil(() => HostSession.Find(help) == null), HostSession.Dump());
+            // F2 opens the store over the game and closes it again.
+            _session.Execute("key F2");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Shared/Store") != null && HostSession.Find("UI Root/Game/HUD/TopButtons") == null), HostSession.Dump());
+            _session.Execute("key F2");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Shared/Store") == null && HostSession.Find("UI Root/Game/HUD/TopButtons") != null), HostSession.Dump());
 
             Input("pointer 100 360", 0f, "press Mouse0");
             for (int x = 160; x < 700; x += 60)

@@ -74,7 +74,7 @@ namespace Planet.Tests
         }
 
         [Fact]
-        public void ABuyAfterTheBuyWindowWasClosedOnceSendsOneExchange()
+        public void ABuyAfterTheBuyWindowWasClosedOnceSendsOneExchangeAndTheLastSkinOfAPackBuysThePack()
         {
             const string knight = "UI Root/Shared/SkinList/ListBackground/Items/101";
             Start(true);
@@ -89,14 +89,26 @@ namespace Planet.Tests
             EngineLoop.Frames(30);
             // A second exchange would be refused as a duplicate.
             Assert.DoesNotContain("DUPLICATE_TRANSACTION", Output());
+
+            // The pack's other skin makes the pack bought: the account that follows offers no pack Buy.
+            Click("UI Root/Shared/SkinList/ListBackground/Items/102");
+            Click("UI Root/ModalWindowsPanel/BuySkinItemWindow/PositiveButton");
+            Assert.True(StartTests.RunUntil(() => Output().Contains("Bingo! Full skin pack!")), HostSession.Dump());
+            EngineLoop.Frames(30);
+            Assert.Null(HostSession.Find("UI Root/Shared/SkinList/BuyButton"));
         }
 
         [Fact]
-        public void TheAdsConfigurationNamesAppodealWhoseRewardedVideoFailsAndTheStoreSaysSo()
+        public void TheAdsConfigurationNamesAppodealRemoveAdsIsBoughtAndTheRewardedVideoFailsAndTheStoreSaysSo()
         {
             Start(true);
             Assert.True(StartTests.RunUntil(() => AdsManager.AdsAvailable && UnityInjector.Kernel.Get<IStoreService>().CoinsStoreReady), HostSession.Dump());
             Click(Menu + "/Buttons/Store");
+            // Remove ads is bought as itself, not as the skin of the same id.
+            Click("UI Root/Shared/Store/Items/Grid/111");
+            Click("UI Root/ModalWindowsPanel/BuyStoreItemWindow/PositiveButton");
+            Assert.True(StartTests.RunUntil(() => Output().Contains("Remove ads purchased")), HostSession.Dump());
+            Assert.DoesNotContain("Sensei", Output());
             Click("UI Root/Shared/Store/Header/Coins");
             Click("UI Root/Shared/Store/Items/Grid/-1");
             Click("UI Root/Shared/Store/Items/1");

@@ -84,7 +84,7 @@ namespace Planet.Tests
         }
 
         [Fact]
-        public void FallCostsHealthTheGoldenAppleGivesAbsorptionAndRespawnFromTheGameMenuGivesTheKeysBack()
+        public void FallCostsHealthTheGoldenAppleGivesAbsorptionAndRespawnFromTheGameMenuFacesTheServersWayWithTheKeysBack()
         {
             StartSurvival();
             Walk(2.5f);
@@ -102,6 +102,9 @@ namespace Planet.Tests
             Assert.True(StartTests.RunUntil(() => Player.Health == 17 && HostSession.Find("UI Root/Game/HUD/LivesStats/8").GetComponent<UISprite>().spriteName == "life-half"),
                 Player.Health + " " + Player.Position);
 
+            // A quarter turn west, where the player will die.
+            Do("pointer 640 360", "press Mouse0", "pointer 280 360", "release Mouse0", "pointer 640 360");
+            Walk(0.3f);
             Do("key E", "click " + Inventory + "Palette/ScrollView/ItemsGrid/0015", "key Escape");
             Run(0.5f);
             Do("press Mouse0");
@@ -116,6 +119,9 @@ namespace Planet.Tests
             Do("click UI Root/Game/HUD/TopButtons/MenuButton", "click UI Root/Game/Windows/GameMenu/Content/7.RespawnButton",
                "click UI Root/ModalWindowsPanel/DialogWindow/PositiveButton");
             Assert.True(StartTests.RunUntil(() => Player.Health == 20 && Player.Position3I.Z == 264 && HostSession.Find("UI Root/Game/HUD/LivesStats") != null), HostSession.Dump());
+            // Died facing west, the player comes back facing the server's north and walks that way.
+            Walk(1f);
+            Assert.True(StartTests.RunUntil(() => Player.Position3I.Z > 264), Player.Position.ToString());
             Do("key E");
             Assert.True(StartTests.RunUntil(() => HostSession.Find(Toolbox + "SurvivalInventoryWindow") != null), HostSession.Dump());
         }

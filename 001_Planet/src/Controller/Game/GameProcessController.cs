@@ -1322,7 +1322,7 @@ namespace Planet.Controller.Game
 
         private void ProcessEventServiceOnPlayerMoveFailedReceived(pMapPosition pMapPosition)
         {
-            InitializePlayerMapPosition(pMapPosition);
+            MovePlayerInGame(pMapPosition);
         }
 
         protected void InitializePlayerMapPosition(pMapPosition pMapPosition)
@@ -1332,11 +1332,21 @@ namespace Planet.Controller.Game
             UserInputService.InitializeRotationAngle(PlayerController.HeadRotation);
         }
 
+        /// <summary>
+        /// A move the server makes in a running game turns the camera to its heading too, as the
+        /// player view does once at the join.
+        /// </summary>
+        protected void MovePlayerInGame(pMapPosition pMapPosition)
+        {
+            InitializePlayerMapPosition(pMapPosition);
+            PlayerController.Look(Quaternion.Euler(PlayerController.HeadRotation.x, PlayerController.HeadRotation.y, 0f));
+        }
+
         private void ProcessEventServiceOnPositionChangedEventReceived(pMapPosition pMapPosition)
         {
             ThreadController.AddTaskToMainThread(delegate
                 {
-                    InitializePlayerMapPosition(pMapPosition);
+                    MovePlayerInGame(pMapPosition);
                     // Pending subscriptions are synced once after the forced move and then
                     // cleared, so they are not applied twice.
                     if (PlayerController.SubscribeChunks != null)
@@ -1774,7 +1784,7 @@ namespace Planet.Controller.Game
 
             Vector2i lastChunkPosition = PlayerController.ChunkPosition;
 
-            InitializePlayerMapPosition(mapPosition);
+            MovePlayerInGame(mapPosition);
             // The player stays frozen until FinishTeleport re-enables it, after the target chunks
             // load and any ad closes.
             PlayerController.Enabled = false;

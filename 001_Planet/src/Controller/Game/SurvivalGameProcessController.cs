@@ -1738,7 +1738,11 @@ namespace Planet.Controller.Game
 
             if (playerInfo.position != null)
             {
-                InitializePlayerMapPosition(playerInfo.position);
+                // A respawn turns the camera too; at the join the player view does it.
+                if (PlayerController.Respawning)
+                    MovePlayerInGame(playerInfo.position);
+                else
+                    InitializePlayerMapPosition(playerInfo.position);
             }
 
             if (playerInfo.in_battleSpecified)

@@ -17,8 +17,10 @@ using Planet.Controller.Game.Windows.UserInfoWindow;
 using Planet.Controller.Shared.ControlsHelp;
 using Planet.Controller.Shared.Options;
 using Planet.Controller.Shared.Windows.ChatInputWindow;
+using Planet.Controller.Store;
 using Planet.Enums;
 using Planet.Enums.View;
+using Planet.Enums.View.Store;
 using Planet.Model.Inventory;
 using Planet.Model.Network.Multiplayer;
 using Planet.Service.EntityPool;
@@ -69,6 +71,8 @@ namespace Planet.Controller.Game.HUD
         protected readonly IChatInputWindowController ChatInputWindowController;
         protected readonly IControlsHelpController ControlsHelpController;
         protected readonly IOptionsService OptionsService;
+
+        protected IStoreController StoreControllerBackingField;
 
         private bool _isShown;
         private bool _initialized;
@@ -225,6 +229,23 @@ namespace Planet.Controller.Game.HUD
                 }
 
                 return _optionsController;
+            }
+        }
+
+        /// <summary>
+        /// The game type's store, opened from the top buttons and F2.
+        /// </summary>
+        protected IStoreController StoreController
+        {
+            get
+            {
+                if (StoreControllerBackingField == null)
+                {
+                    StoreControllerBackingField = ViewControllerFactory.CreateStoreController(GameType);
+                    StoreControllerBackingField.Closed += StoreControllerOnClosed;
+                }
+
+                return StoreControllerBackingField;
             }
         }
 
@@ -433,11 +454,10 @@ namespace Planet.Controller.Game.HUD
             SystemMessagesWindowController.Add(message, SystemMessagesType.Message);
         }
 
-        /// <summary>
-        /// The store has no window of its own here; the game goes on.
-        /// </summary>
         public virtual void ShowStore()
         {
+            SetMainViewsShown(false);
+            StoreController.Show();
         }
 
         public void ToggleControlsHelp()
@@ -455,7 +475,14 @@ namespace Planet.Controller.Game.HUD
 
         public virtual void ToggleStore()
         {
-            ShowStore();
+            if (StoreControllerBackingField != null && StoreControllerBackingField.IsShown)
+            {
+                StoreControllerBackingField.Close();
+            }
+            else
+            {
+                ShowStore();
+            }
         }
 
         public void UpdateHotBar()
@@ -522,6 +549,12 @@ namespace Planet.Controller.Game.HUD
             {
                 _optionsController.Closed -= OptionsControllerOnClosed;
                 releasables.Add(_optionsController);
+            }
+
+            if (StoreControllerBackingField != null)
+            {
+                StoreControllerBackingField.Closed -= StoreControllerOnClosed;
+                releasables.Add(StoreControllerBackingField);
             }
 
             return releasables;
@@ -814,6 +847,14 @@ namespace Planet.Controller.Game.HUD
         }
 
         private void ControlsHelpControllerOnClosed()
+        {
+            SetMainViewsShown(true);
+        }
+
+        /// <summary>
+        /// The game comes back when the store closes.
+        /// </summary>
+        protected virtual void StoreControllerOnClosed(StoreControllerActionType actionType)
         {
             SetMainViewsShown(true);
         }

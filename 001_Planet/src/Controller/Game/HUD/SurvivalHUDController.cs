@@ -18,7 +18,6 @@ using Planet.Controller.Game.HUD.TopButtons;
 using Planet.Controller.Game.Toolbox;
 using Planet.Controller.Shared.ControlsHelp;
 using Planet.Controller.Shared.Windows.ChatInputWindow;
-using Planet.Controller.Store;
 using Planet.Enums.Store;
 using Planet.Enums.View;
 using Planet.Model.Entity.TileEntity;
@@ -50,7 +49,6 @@ namespace Planet.Controller.Game.HUD
         private bool _inBattle;
         private bool _isPoisoned;
         private bool _isOxygenShown;
-        private IStoreController _storeController;
         private int _teleportScrollCount;
 
         public SurvivalHUDController(
@@ -101,20 +99,6 @@ namespace Planet.Controller.Game.HUD
         protected override string GameType
         {
             get { return "survival"; }
-        }
-
-        private IStoreController StoreController
-        {
-            get
-            {
-                if (_storeController == null)
-                {
-                    _storeController = ViewControllerFactory.CreateStoreController(GameType);
-                    _storeController.Closed += StoreControllerOnClosed;
-                }
-
-                return _storeController;
-            }
         }
 
         public event Action<IToolButton> ArmorChanged;
@@ -240,9 +224,9 @@ namespace Planet.Controller.Game.HUD
         public void UpdateStoreWindow(int teleportScrollCount)
         {
             _teleportScrollCount = teleportScrollCount;
-            if (_storeController != null)
+            if (StoreControllerBackingField != null)
             {
-                _storeController.Update(teleportScrollCount);
+                StoreControllerBackingField.Update(teleportScrollCount);
             }
         }
 
@@ -271,12 +255,6 @@ namespace Planet.Controller.Game.HUD
             releasables.Add(_armorStatsController);
             releasables.Add(_statusEffectsController);
             releasables.Add(MiscStatsController);
-            if (_storeController != null)
-            {
-                _storeController.Closed -= StoreControllerOnClosed;
-                releasables.Add(_storeController);
-            }
-
             return releasables;
         }
 
@@ -323,13 +301,19 @@ namespace Planet.Controller.Game.HUD
             Raise(ToolboxWindowClosed);
         }
 
-        private void StoreControllerOnClosed(StoreControllerActionType actionType)
+        /// <summary>
+        /// A store opened for a teleport answers the portal, which takes the game on from there.
+        /// </summary>
+        protected override void StoreControllerOnClosed(StoreControllerActionType actionType)
         {
             var handler = TeleportScrollEnoughForTeleportation;
             if (handler != null)
             {
                 handler(_teleportScrollCount > 0);
+                return;
             }
+
+            base.StoreControllerOnClosed(actionType);
         }
 
         /// <summary>

@@ -64,6 +64,10 @@ namespace Planet.Controller.Shared.Options
             FriendshipService = friendshipService;
 
             OptionsView.Initialize(OptionsItemType.All);
+            // The view is the program's one: each screen starts from all of it, and a game type's
+            // screen then turns off its own parts.
+            OptionsView.SetEnableTutorialState(true);
+            OptionsView.SetChunkRentGroupState(true);
             OptionsView.ClickableOptionsItemClicked += ViewOnClickableOptionsItemClicked;
             OptionsView.SliderOptionsItemChanged += ViewOnSliderOptionsItemChanged;
             OptionsView.NamedValuesSliderOptionsItemChanged += ViewOnNamedValuesSliderOptionsItemChanged;
