@@ -89,11 +89,9 @@ namespace Planet
             // Services and the screens around the game: one for the program.
             BindSingle<Controller.Audio.AudioController>(typeof(Controller.Audio.IAudioController));
             BindSingle<Controller.BrewingRecipesService>(typeof(Controller.IBrewingRecipesService));
-            BindSingle<Controller.CraftRecipesService>(typeof(Controller.ICraftRecipesService));
             BindSingle<Controller.DelayedStartLauncher>(typeof(Controller.IDelayedStartLauncher));
             // The clouds sit on the one sky: each game shows the same twenty.
             BindSingle<Controller.Environment.CloudsController>(typeof(Controller.Environment.ICloudsController));
-            BindSingle<Controller.FurnaceRecipesService>(typeof(Controller.IFurnaceRecipesService));
             BindSingle<Controller.Network.ConnectionService>(typeof(Controller.Network.IConnectionService));
             BindSingle<Controller.Network.PingController>(typeof(Controller.Network.IPingController));
             BindSingle<Controller.ProgressBar.ProgressBarController>(typeof(Controller.ProgressBar.IProgressBarController));
@@ -118,8 +116,6 @@ namespace Planet
             BindSingle<Model.Atlas.AtlasFactory>(typeof(Model.Atlas.IAtlasFactory));
             BindSingle<Model.Atlas.AtlasResources>(typeof(Model.Atlas.IAtlasResources));
             BindSingle<Model.Audio.Audio>(typeof(Model.Audio.IAudio));
-            BindSingle<Model.Craft.RecipeFactory>(typeof(Model.Craft.IRecipeFactory));
-            BindSingle<Model.DamageSource.DamageSourceLibrary>(typeof(Model.DamageSource.IDamageSourceLibrary));
             // The chunklet objects' pool outlives a game, so the next game takes them up again.
             BindSingle<Model.Map.ChunkletGameObjectFactory>(typeof(Model.Map.IChunkletGameObjectFactory));
             BindSingle<Model.Network.Protobuf.Action.ActionFactory>(typeof(Model.Network.Protobuf.Action.IActionFactory));
@@ -150,7 +146,6 @@ namespace Planet
             BindSingle<Service.Skin.SkinService>(typeof(Service.Skin.ISkinService));
             BindSingle<Service.Store.StoreService>(typeof(Service.Store.IStoreService));
             BindSingle<View.Background.BackgroundView>(typeof(View.IBackgroundView));
-            BindSingle<View.Factory.CraftListItemFactory.CraftListItemFactory>(typeof(View.Factory.CraftListItemFactory.ICraftListItemFactory));
             BindSingle<View.Factory.ToolButtonFactory>(typeof(View.Factory.IToolButtonFactory));
             BindSingle<View.MainMenu.SelectServerView.SelectServerView>(typeof(View.MainMenu.SelectServerView.ISelectServerView));
             BindSingle<View.ModalViewStack>(typeof(View.IModalViewStack));
@@ -161,6 +156,7 @@ namespace Planet
             BindSingle<View.ViewFactory>(typeof(View.IViewFactory));
             BindSingle<View.ViewStack>(typeof(View.IViewStack));
             // The parts of a game: one for each game.
+            BindPerGame<Controller.CraftRecipesService>(typeof(Controller.ICraftRecipesService));
             BindPerGame<Controller.Entity.EntityFactory>(typeof(Controller.Entity.IEntityFactory));
             BindPerGame<Controller.Entity.PlayerController>(typeof(Controller.Entity.IPlayerController));
             BindPerGame<Controller.Environment.CreativeEnvironmentController>();
@@ -170,6 +166,7 @@ namespace Planet
             BindPerGame<Controller.Environment.StarsController>(typeof(Controller.Environment.IStarsController));
             BindPerGame<Controller.Environment.SunController>(typeof(Controller.Environment.ISunController));
             BindPerGame<Controller.Environment.WeatherController>(typeof(Controller.Environment.IWeatherController));
+            BindPerGame<Controller.FurnaceRecipesService>(typeof(Controller.IFurnaceRecipesService));
             BindPerGame<Controller.Game.BlockInteractionController>(typeof(Controller.Game.IBlockInteractionController));
             BindPerGame<Controller.Game.DebugPanel.DebugPanelController>(typeof(Controller.Game.DebugPanel.IDebugPanelController));
             BindPerGame<Controller.Game.GameMenu.CreativeGameMenuController>(typeof(Controller.Game.GameMenu.ICreativeGameMenuController));
@@ -226,6 +223,8 @@ namespace Planet
             BindPerGame<Controller.Map.ChunkletsController>(typeof(Controller.Map.IChunkletsController));
             BindPerGame<Controller.Map.MapController>(typeof(Controller.Map.IMapController));
             BindPerGame<Game.Toolbox.InventoryWindowView.InventoryWindowView>(typeof(Game.Toolbox.InventoryWindowView.IInventoryWindowView));
+            BindPerGame<Model.Craft.RecipeFactory>(typeof(Model.Craft.IRecipeFactory));
+            BindPerGame<Model.DamageSource.DamageSourceLibrary>(typeof(Model.DamageSource.IDamageSourceLibrary));
             BindPerGame<Model.Entity.Player>(typeof(Model.Entity.ILivingEntity), typeof(Model.Entity.IPlayer));
             BindPerGame<Model.Entity.TileEntity.TileEntityFactory>(typeof(Model.Entity.TileEntity.ITileEntityFactory));
             BindPerGame<Model.Environment.EnvironmentControllersFactory>(typeof(Model.Environment.IEnvironmentControllersFactory));
@@ -305,6 +304,7 @@ namespace Planet
             BindPerGame<View.Environment.MoonGameObject>(typeof(View.Environment.IMoonGameObject));
             BindPerGame<View.Environment.SunGameObject>(typeof(View.Environment.ISunGameObject));
             BindPerGame<View.Environment.WeatherView>(typeof(View.Environment.IWeatherView));
+            BindPerGame<View.Factory.CraftListItemFactory.CraftListItemFactory>(typeof(View.Factory.CraftListItemFactory.ICraftListItemFactory));
             BindPerGame<View.Game.BlockInteractionView>(typeof(View.Game.IBlockInteractionView));
             BindPerGame<View.Game.CubeCursor>(typeof(View.Game.ICubeCursor));
             BindPerGame<View.Game.DebugPanelView.DebugPanelView>(typeof(View.Game.DebugPanelView.IDebugPanelView));

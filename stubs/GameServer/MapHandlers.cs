@@ -350,7 +350,6 @@ namespace GameServer
                 return;
             }
             Player.Position = Account.LastPosition = target;
-            Player.Subscribed.Clear();      // the client loads the map around the new place afresh
             Send(Frames.Event(T.TELEPORT_SUCCEEDED_EVENT, m => m.teleport_succeeded_event = new pTeleportSucceededEvent { player_position = target }));
             Broadcast(Frames.Event(T.PLAYER_MOVE_EVENT, m => m.player_move_event =
                 new pPlayerMoveEvent { user_id = Account.Id, player_position = target, is_instant = true }));

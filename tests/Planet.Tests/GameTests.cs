@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Planet.Controller.Entity;
 using Planet.Service.Options;
 using PlanetHost;
 using UnityEngine;
@@ -147,7 +148,7 @@ namespace Planet.Tests
         }
 
         [Fact]
-        public void InACreativeGameTheWorldIsBuiltAHeldKeyWalksATapPutsABlockAndAHoldDigsItOut()
+        public void InACreativeGameTheWorldIsBuiltAHeldKeyWalksATeleportNearbyKeepsItsChunksATapPutsABlockAndAHoldDigsItOut()
         {
             JoinCreative();
             Assert.True(StartTests.RunUntil(() => WorldVertices() > 0), HostSession.Dump());
@@ -158,6 +159,15 @@ namespace Planet.Tests
             Assert.NotEqual(position, Label("UI Root/Game/HUD/PositionInfo/PositionLabel"));
             Assert.Equal("17", Label("UI Root/Game/HUD/PositionInfo/Position/LabelZ"));
 
+            // The map's teleport to the loaded chunk east: what is built there counts on the server.
+            Click("UI Root/Game/HUD/TopButtons/MenuButton");
+            Click("UI Root/Game/Windows/GameMenu/Content/4.Map");
+            _session.Execute("type UI Root/Shared/MapWindow/BackgroundInner/Coordinates/X 17");
+            Click("UI Root/Shared/MapWindow/BackgroundInner/TeleportButton");
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/HUD/TopButtons/MenuButton") != null
+                                                  && Label("UI Root/Game/HUD/PositionInfo/Position/LabelX") == "17"), HostSession.Dump());
+            int serverBlocks = ServerBlocks();
+
             // Looks down at the ground ahead, then taps it and holds on what was put:
             // each changes the world's meshes once the server confirms it.
             Input("pointer 640 360", 0f, "press Mouse0");
@@ -166,10 +176,24 @@ namespace Planet.Tests
             int ground = WorldVertices();
             Input("press Mouse0", 0f, "release Mouse0");
             Assert.True(StartTests.RunUntil(() => WorldVertices() != ground));
+            Assert.True(StartTests.RunUntil(() => ServerBlocks() == serverBlocks + 1), ServerBlocks() + " blocks");
             int built = WorldVertices();
             Click("UI Root/ModalWindowsPanel/DialogCheckboxWindow/NegativeButton");
             Input("press Mouse0", 3f, "release Mouse0");
             Assert.True(StartTests.RunUntil(() => WorldVertices() != built));
+            Assert.True(StartTests.RunUntil(() => ServerBlocks() == serverBlocks), ServerBlocks() + " blocks");
+        }
+
+        /// <summary>
+        /// The blocks of the player's chunk on the server stand-in.
+        /// </summary>
+        private int ServerBlocks()
+        {
+            var chunk = UnityInjector.Kernel.Get<IPlayerController>().ChunkPosition;
+            lock (_server.World.Lock)
+            {
+                return _server.World.Chunk((chunk.X, chunk.Z)).Take(GameServer.World.BlocksCount).Count(block => block != 0);
+            }
         }
 
         private static int WorldVertices()

@@ -20,16 +20,7 @@ namespace Planet.Tests
         public void Dispose()
         {
             // Leaving the game releases its windows, which the program's ads tools would call on.
-            const string quit = "UI Root/Game/Windows/GameMenu/Content/8.QuitButton";
-            _session.Execute("key Escape");
-            Run(0.5f);
-            if (HostSession.Find(quit) == null)
-            {
-                _session.Execute("click UI Root/Game/HUD/TopButtons/MenuButton");
-                Run(0.5f);
-            }
-            _session.Execute("click " + quit);
-            StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null);
+            Quit();
             EngineLoop.Quit();
             _server.Dispose();
             EngineLoop.Reset();
@@ -52,9 +43,11 @@ namespace Planet.Tests
         }
 
         [Fact]
-        public void CraftWindowCraftsPlanksArmorGoesOnAndAChestTakesAHeldStack()
+        public void InTheSecondGameOfAStartTheCraftWindowCraftsPlanksArmorGoesOnAChestTakesAHeldStackAndADeathShowsTheDeathWindow()
         {
             StartSurvival();
+            Quit();
+            Join();
             Do("key E", "click " + Inventory + "Buttons/CraftButton");
             const string list = Toolbox + "CraftWindow/BackgroundInner/CraftRecipesList/ScrollView/Items/";
             Do("click " + list + "0000:StubBlocks", "click " + list + "0002:StubBlocks:Wood oak planks");
@@ -81,6 +74,16 @@ namespace Planet.Tests
             Run(0.6f);
             Do("release " + palette);
             Assert.True(StartTests.RunUntil(() => Count(1) == 0 && Label(Toolbox + "ChestWindow/BackgroundInner/RightSection/ChestSlots/0000/Background/Count") == "36"));
+
+            // A fall the server counts fatal: the death window tells of it, and Respawn brings the player back whole.
+            Do("key Escape");
+            lock (_server.World.Lock)
+            {
+                _server.World.Damage(_server.World.Accounts.Values.Single(a => a.Player != null), 20, protocol.pDamageType.FALL, 0);
+            }
+            Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/Survival/DieWindow/PositiveButton") != null), HostSession.Dump());
+            Do("click UI Root/Game/Survival/DieWindow/PositiveButton");
+            Assert.True(StartTests.RunUntil(() => Player.Health == 20 && HostSession.Find("UI Root/Game/HUD/LivesStats") != null), HostSession.Dump());
         }
 
         [Fact]
@@ -247,10 +250,29 @@ namespace Planet.Tests
             Do("click UI Root/MainMenu/MainMenu/Buttons/Options", "click UI Root/Shared/Options/GroupButtons/Controls",
                "click UI Root/Shared/Options/Groups/Controls/EnableTutorial", "key Escape");
             Run(0.3f);
+            Join();
+        }
+
+        private void Join()
+        {
             Do("click UI Root/MainMenu/MainMenu/Buttons/Play", "click UI Root/MainMenu/GameMode/Survival");
             Assert.True(StartTests.RunUntil(() => HostSession.Find(Toolbox + "Hotbar/InnerBackground/0008") != null
                                                   && HostSession.Find("UI Root/Shared/ProgressBar") == null), HostSession.Dump());
             Run(1f);
+        }
+
+        private void Quit()
+        {
+            const string quit = "UI Root/Game/Windows/GameMenu/Content/8.QuitButton";
+            _session.Execute("key Escape");
+            Run(0.5f);
+            if (HostSession.Find(quit) == null)
+            {
+                _session.Execute("click UI Root/Game/HUD/TopButtons/MenuButton");
+                Run(0.5f);
+            }
+            _session.Execute("click " + quit);
+            StartTests.RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null);
         }
 
         /// <summary>

@@ -205,11 +205,19 @@ namespace Planet.Controller
         }
 
         /// <summary>
-        /// The store has one controller for every game type.
+        /// Creative and survival each have their own store; the main menu the plain one.
         /// </summary>
         public IStoreController CreateStoreController(string gameType = null)
         {
-            return Kernel.Get<IStoreController>();
+            switch (gameType)
+            {
+                case CreativeGameType:
+                    return Kernel.Get<CreativeStoreController>();
+                case SurvivalGameType:
+                    return Kernel.Get<SurvivalStoreController>();
+                default:
+                    return Kernel.Get<IStoreController>();
+            }
         }
 
         public IThreeButtonsDialogWindowController CreateThreeButtonsDialogWindowController()

@@ -1664,7 +1664,10 @@ namespace Planet.Controller.Game
             // Each field is applied only when the server marked it as specified, so a partial
             // update leaves the other values untouched.
             if (playerInfo.inventory != null)
+            {
                 InitInventory(playerInfo.hotbar, playerInfo.inventory.item_stacks);
+                _hudController.UpdateStoreWindow(PlayerController.InventoryController.GetItemCount(6000, 0, false));
+            }
 
             if (playerInfo.hand_slotSpecified)
             {

@@ -280,6 +280,26 @@ namespace Planet.Controller.Game.HUD
             }
         }
 
+        /// <summary>
+        /// The store's Rent chunk entry raises its close with the store still open: the store is
+        /// closed, and its close opens the rent chunk window, as the game menu's Rent chunk does.
+        /// </summary>
+        protected override void StoreControllerOnClosed(StoreControllerActionType actionType)
+        {
+            if (actionType != StoreControllerActionType.ShowRentChunk)
+            {
+                base.StoreControllerOnClosed(actionType);
+            }
+            else if (StoreController.IsShown)
+            {
+                StoreController.Close();
+            }
+            else
+            {
+                ShowRentChunkWindow();
+            }
+        }
+
         private void ShowRentedChunksList()
         {
             SetMainViewsShown(false);

@@ -460,6 +460,9 @@ namespace Planet.Controller.Game.HUD
             StoreController.Show();
         }
 
+        /// <summary>
+        /// Closes the help, or opens it over the bare game alone, as Escape opens the game menu.
+        /// </summary>
         public void ToggleControlsHelp()
         {
             if (ControlsHelpController.IsShown)
@@ -467,19 +470,22 @@ namespace Planet.Controller.Game.HUD
                 ControlsHelpController.Close();
                 SetMainViewsShown(true);
             }
-            else
+            else if (_mainViewsShown)
             {
                 ShowControlsHelp();
             }
         }
 
+        /// <summary>
+        /// Closes the store, or opens it over the bare game alone.
+        /// </summary>
         public virtual void ToggleStore()
         {
             if (StoreControllerBackingField != null && StoreControllerBackingField.IsShown)
             {
                 StoreControllerBackingField.Close();
             }
-            else
+            else if (_mainViewsShown)
             {
                 ShowStore();
             }

@@ -20,6 +20,7 @@ using Planet.Controller.Shared.ControlsHelp;
 using Planet.Controller.Shared.Windows.ChatInputWindow;
 using Planet.Enums.Store;
 using Planet.Enums.View;
+using Planet.Enums.View.Store;
 using Planet.Model.Entity.TileEntity;
 using Planet.Model.Map.Item;
 using Planet.Model.StatusEffects;
@@ -219,6 +220,15 @@ namespace Planet.Controller.Game.HUD
         public void ShowTeleportScrollBuyWindow()
         {
             StoreController.Show(ClientExchangeType.Item, _teleportScrollCount, true);
+        }
+
+        /// <summary>
+        /// The store opens with the count of teleport scrolls the player holds.
+        /// </summary>
+        public override void ShowStore()
+        {
+            SetMainViewsShown(false);
+            StoreController.Show(StoreType.Exchange, _teleportScrollCount);
         }
 
         public void UpdateStoreWindow(int teleportScrollCount)

@@ -1,0 +1,40 @@
+using Planet.Controller.Audio;
+using Planet.Controller.Network;
+using Planet.Controller.Shared.AdsTools;
+using Planet.Controller.Shared.Spinner;
+using Planet.Controller.Store.BuyStoreItemWindow;
+using Planet.Controller.Store.BuyStoreItemWindow.BuyQuantitativeStoreItemWindow;
+using Planet.Controller.Store.SkinList;
+using Planet.Model.Options;
+using Planet.Service.ModalWindowsService;
+using Planet.Service.Skin;
+using Planet.Service.Store;
+using Planet.View;
+using Planet.View.Factory;
+using Planet.View.Store;
+using Planet.View.Store.RewardItem;
+using Planet.View.Store.StoreItem;
+
+namespace Planet.Controller.Store
+{
+  /// <summary>
+  /// The creative store: it also lists the client's Rent chunk entry, which closes the store to open the
+  /// rent chunk window.
+  /// </summary>
+  internal class CreativeStoreController : StoreController
+  {
+    public CreativeStoreController(IStoreView view, IViewStack viewStack, IStoreService storeService, IAccount account,
+      IPoolableFactory<IStoreItemView> storeItemFactory, ISpinnerController spinnerController,
+      IBuyStoreItemWindowController buyStoreItemWindowController, IWindowsService windowsService,
+      ISkinListController skinListController, ISkinService skinService,
+      IBuyQuantitativeStoreItemWindowController buyQuantitativeStoreItemWindowController,
+      IConnectionService connectionService, IAudioController audioController, IAdsToolsController adsToolsController,
+      IPoolableFactory<IRewardStoreItemView> rewardStoreItemFactory)
+      : base(view, viewStack, storeService, account, storeItemFactory, spinnerController, buyStoreItemWindowController,
+        windowsService, skinListController, skinService, buyQuantitativeStoreItemWindowController, connectionService,
+        audioController, adsToolsController, rewardStoreItemFactory)
+    {
+      ShowRentChunkButton = true;
+    }
+  }
+}
