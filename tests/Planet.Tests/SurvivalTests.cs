@@ -219,6 +219,8 @@ namespace Planet.Tests
                 }
             }
             Do("key Alpha8", "pointer 640 360");
+            // The hold keeps clear of the stand-in's own hunger, a point each twentieth second of its clock.
+            Assert.True(StartTests.RunUntil(() => _server.World.Tick / 20 % 20 is > 0 and < 10, 20));
             Food(20);
             Assert.True(StartTests.RunUntil(() => Player.FoodPoints == 20));
             Do("press Mouse0");
