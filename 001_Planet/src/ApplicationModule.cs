@@ -125,7 +125,6 @@ namespace Planet
             BindSingle<Model.Options.Options>(typeof(Model.Options.IEditableOptions));
             BindSingle<Model.Options.RentedChunk>(typeof(Model.Options.IRentedChunk));
             BindSingle<Model.Options.SetupProtocolSettings>(typeof(Model.Options.ISetupProtocolSettings));
-            BindSingle<Model.View.ViewModelFactory>(typeof(Model.View.IViewModelFactory));
             BindSingle<Service.Audio.AudioListenerService>(typeof(Service.Audio.IAudioListenerService));
             BindSingle<Service.Audio.AudioService>(typeof(Service.Audio.IAudioService));
             BindSingle<Service.ChunkContent.ChunkContentFactory>(typeof(Service.ChunkContent.IChunkContentFactory));
@@ -272,6 +271,7 @@ namespace Planet
             BindPerGame<Model.Map.Map>(typeof(Model.Map.IMap));
             BindPerGame<Model.Map.MeshDataFactory>(typeof(Model.Map.IMeshDataFactory));
             BindPerGame<Model.Particles.ParticleFactory>(typeof(Model.Particles.IParticleFactory));
+            BindPerGame<Model.View.ViewModelFactory>(typeof(Model.View.IViewModelFactory));
             BindPerGame<Service.ChunkContent.ChunkContentProvider>(typeof(Service.ChunkContent.IChunkContentProvider));
             BindPerGame<Service.EntityPool.CreativeEntityPoolService>(typeof(Service.EntityPool.ICreativeEntityPoolService));
             BindPerGame<Service.EntityPool.DroppableItemPoolService>(typeof(Service.EntityPool.IDroppableItemPoolService));

@@ -131,30 +131,10 @@ namespace GameServer
             }
         }
 
-        private pChunkDataEvent ChunkData((int X, int Z) c, bool withBlocks)
-        {
-            var rent = _world.RentOf(c);
-            var data = new pChunkDataEvent
-            {
-                chunk_position = Pos(c), is_spawn = c == World.SpawnChunk,
-                is_rentable = !_world.Survival && c != World.SpawnChunk,
-                daily_rent_price = World.DailyRentPrice, permits_pvp = false,
-                permits_hostile_mobs = _world.Survival, permits_passive_mobs = true
-            };
-            if (rent != null)
-            {
-                data.renter_id = rent.RenterId;
-                data.rent_time_left = (long)(rent.Until - DateTime.UtcNow).TotalMilliseconds;
-            }
-            if (withBlocks)
-                data.packed_tdls = _world.Packed(c);
-            return data;
-        }
-
         /// <summary>Sends a chunk's state to everyone on the map who holds it.</summary>
         private void BroadcastChunk((int X, int Z) c, bool withBlocks)
         {
-            var message = Frames.Event(T.CHUNK_DATA_EVENT, m => m.chunk_data_event = ChunkData(c, withBlocks));
+            var message = Frames.Event(T.CHUNK_DATA_EVENT, m => m.chunk_data_event = _world.ChunkData(c, withBlocks));
             Broadcast(message, true, c);
         }
 
@@ -171,7 +151,7 @@ namespace GameServer
             foreach (var c in wanted)
             {
                 Player.Subscribed.Add(c);
-                Send(Frames.Event(T.CHUNK_DATA_EVENT, m => m.chunk_data_event = ChunkData(c, true)));
+                Send(Frames.Event(T.CHUNK_DATA_EVENT, m => m.chunk_data_event = _world.ChunkData(c, true)));
                 foreach (var e in _world.Entities.Values.Where(e => World.ChunkOf(e.Position) == c))
                     Send(_world.EntityUpdated(e));
             }
@@ -374,6 +354,7 @@ namespace GameServer
             {
                 var rent = _world.RentOf(c) ?? (_world.Rents[c] = new Rent { RenterId = Account.Id, Until = DateTime.UtcNow });
                 rent.Until = rent.Until.AddDays(action.days);
+                _world.Changed.Remove(c);
             }
             Send(Frames.Event(T.RENT_CHUNKS_SUCCEEDED_EVENT, m => m.rent_chunks_succeeded_event = new pRentChunksSucceededEvent()));
             SendAccountUpdated();

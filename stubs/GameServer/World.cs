@@ -103,6 +103,8 @@ namespace GameServer
         public const int MaxSubscribedChunks = 441;
         public const int MinNickname = 3, MaxNickname = 16, MaxChat = 100, MaxTitle = 32;
         public const long DailyRentPrice = 10, StartCoins = 1000;
+        /// <summary>How long a rentable chunk nobody rents keeps its changes, counted from its first change (ms, as changes_ttl).</summary>
+        public const long ChangesTtl = 12 * 60 * 60 * 1000;
         public const int InventorySize = 36, ArmorSlots = 4;
 
         // Block ids as the client's item/block set numbers them (0 air, 1 stone, 2 grass, 3 dirt, 7 bedrock).
@@ -115,6 +117,8 @@ namespace GameServer
         public readonly bool Survival;
         public readonly Dictionary<long, Account> Accounts = new Dictionary<long, Account>();
         public readonly Dictionary<(int X, int Z), Rent> Rents = new Dictionary<(int X, int Z), Rent>();
+        /// <summary>When each rentable chunk nobody rents was first changed; its changes roll back ChangesTtl later.</summary>
+        public readonly Dictionary<(int X, int Z), DateTime> Changed = new Dictionary<(int X, int Z), DateTime>();
         public readonly List<pExchange> Exchanges = new List<pExchange>();
         private readonly Dictionary<(int X, int Z), byte[]> _chunks = new Dictionary<(int X, int Z), byte[]>();
         private readonly Dictionary<(int X, int Z), byte[]> _packed = new Dictionary<(int X, int Z), byte[]>();
@@ -180,6 +184,21 @@ namespace GameServer
         {
             _chunks.Remove(pos);
             _packed.Remove(pos);
+            Changed.Remove(pos);
+        }
+
+        /// <summary>The time left until the chunk's changes roll back: the whole period while it has none.</summary>
+        public long ChangesTtlLeft((int X, int Z) pos) =>
+            Changed.TryGetValue(pos, out var at) ? Math.Max(0, ChangesTtl - (long)(DateTime.UtcNow - at).TotalMilliseconds) : ChangesTtl;
+
+        /// <summary>Puts back, as generated, each chunk whose changes are past their time, and sends it to those who hold it.</summary>
+        private void RollBackChanges()
+        {
+            foreach (var pos in Changed.Where(c => ChangesTtlLeft(c.Key) == 0).Select(c => c.Key).ToList())
+            {
+                ResetChunk(pos);
+                ToHolders(pos, Frames.Event(pMessage.Type.CHUNK_DATA_EVENT, m => m.chunk_data_event = ChunkData(pos, true)));
+            }
         }
 
         public void SetBlock((int X, int Z) pos, int index, byte type, byte metadata)
@@ -189,6 +208,8 @@ namespace GameServer
             data[BlocksCount + index] = metadata;
             data[2 * BlocksCount + index] = (byte)(type == Air ? 15 : 0);
             _packed.Remove(pos);
+            if (!Survival && pos != SpawnChunk && RentOf(pos) == null && !Changed.ContainsKey(pos))
+                Changed[pos] = DateTime.UtcNow;
             BlockChanged(pos, index);
         }
 
@@ -245,6 +266,28 @@ namespace GameServer
             Rents.TryGetValue(pos, out var rent) && rent.Until > DateTime.UtcNow ? rent : null;
 
         // ---- message parts built from state ----
+
+        public pChunkDataEvent ChunkData((int X, int Z) c, bool withBlocks)
+        {
+            var rent = RentOf(c);
+            var data = new pChunkDataEvent
+            {
+                chunk_position = new pChunkPosition { x = c.X, z = c.Z }, is_spawn = c == SpawnChunk,
+                is_rentable = !Survival && c != SpawnChunk,
+                daily_rent_price = DailyRentPrice, permits_pvp = false,
+                permits_hostile_mobs = Survival, permits_passive_mobs = true
+            };
+            if (rent != null)
+            {
+                data.renter_id = rent.RenterId;
+                data.rent_time_left = (long)(rent.Until - DateTime.UtcNow).TotalMilliseconds;
+            }
+            else if (data.is_rentable)
+                data.changes_ttl = ChangesTtlLeft(c);
+            if (withBlocks)
+                data.packed_tdls = Packed(c);
+            return data;
+        }
 
         public pMapPosition SpawnPosition() => SurfacePosition(SpawnChunk);
 

@@ -54,6 +54,8 @@ namespace Planet.Tests
             Assert.Equal("Planks from a log", Label(Toolbox + "CraftWindow/BackgroundInner/CraftDescriptionSection/Label"));
             Do("click " + Toolbox + "CraftWindow/BackgroundInner/CraftButton");
             Assert.True(StartTests.RunUntil(() => Count(1) == 36 && Count(16) == 7));
+            // The recipe's count is this game's inventory, after the craft too.
+            Assert.True(StartTests.RunUntil(() => Label(Toolbox + "CraftWindow/BackgroundInner/CraftButton/0/Background/Count") == "7/1"), HostSession.Dump());
 
             Do("key Escape", "key E", "click " + Inventory + "Buttons/ArmorButton",
                "click " + Toolbox + "ArmorWindow/BackgroundInner/Palette/ScrollView/ItemsGrid/0000");
@@ -75,11 +77,18 @@ namespace Planet.Tests
             Do("release " + palette);
             Assert.True(StartTests.RunUntil(() => Count(1) == 0 && Label(Toolbox + "ChestWindow/BackgroundInner/RightSection/ChestSlots/0000/Background/Count") == "36"));
 
+            // Escape closes the chest as its own close does, and the server hears of it.
             // A fall the server counts fatal: the death window tells of it, and Respawn brings the player back whole.
             Do("key Escape");
+            GameServer.Account account;
             lock (_server.World.Lock)
             {
-                _server.World.Damage(_server.World.Accounts.Values.Single(a => a.Player != null), 20, protocol.pDamageType.FALL, 0);
+                account = _server.World.Accounts.Values.Single(a => a.Player != null);
+            }
+            Assert.True(StartTests.RunUntil(() => { lock (_server.World.Lock) { return account.Player.Opened == null; } }));
+            lock (_server.World.Lock)
+            {
+                _server.World.Damage(account, 20, protocol.pDamageType.FALL, 0);
             }
             Assert.True(StartTests.RunUntil(() => HostSession.Find("UI Root/Game/Survival/DieWindow/PositiveButton") != null), HostSession.Dump());
             Do("click UI Root/Game/Survival/DieWindow/PositiveButton");

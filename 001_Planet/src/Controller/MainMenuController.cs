@@ -874,6 +874,7 @@ namespace Planet.Controller
         /// <summary>   Shows the map select. </summary>
         private void ShowMapSelect()
         {
+            MapSelectController.Selected -= MapSelectControllerOnSelected;
             MapSelectController.Selected += MapSelectControllerOnSelected;
             MapSelectController.ShowView();
         }

@@ -802,8 +802,9 @@ namespace Planet.Controller.Map
         {
             var oldChunk = _map.Chunks.Get(chunk.Position);
             // A ready chunk already at this position is disposed before being replaced. A chunk
-            // that is not ready yet is just overwritten.
-            if (oldChunk != null && oldChunk.IsReady)
+            // that is not ready yet is just overwritten, and the same chunk given new content
+            // keeps its chunklets, marked to be rebuilt.
+            if (oldChunk != null && oldChunk != chunk && oldChunk.IsReady)
                 DisposeChunk(oldChunk);
 
             _map.SetChunk(chunk);

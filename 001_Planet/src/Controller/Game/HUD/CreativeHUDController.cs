@@ -342,6 +342,7 @@ namespace Planet.Controller.Game.HUD
 
         private void RentChunkControllerOnChunkListButtonClicked()
         {
+            RentChunkController.Close();
             ShowRentedChunksList();
         }
 

@@ -353,9 +353,7 @@ namespace Planet.Controller.Game.HUD
 
             if (ToolboxController.WindowIsShowing)
             {
-                ToolboxController.Close();
-                ToolboxController.Show();
-                SetMainViewsShown(true);
+                CloseToolboxWindow();
                 return;
             }
 
@@ -364,6 +362,16 @@ namespace Planet.Controller.Game.HUD
             {
                 ShowGameMenu();
             }
+        }
+
+        /// <summary>
+        /// Escape on an open toolbox window: it closes and the hotbar stays.
+        /// </summary>
+        protected virtual void CloseToolboxWindow()
+        {
+            ToolboxController.Close();
+            ToolboxController.Show();
+            SetMainViewsShown(true);
         }
 
         public void ResetVideoRecording()

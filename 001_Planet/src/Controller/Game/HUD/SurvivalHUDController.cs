@@ -203,6 +203,14 @@ namespace Planet.Controller.Game.HUD
             _toolboxController.CloseInventory();
         }
 
+        /// <summary>
+        /// Escape closes the toolbox window as its own close does, so the game hears of it.
+        /// </summary>
+        protected override void CloseToolboxWindow()
+        {
+            CloseInventory();
+        }
+
         public void ShowTileEntityWindow(ITileEntity tileEntity)
         {
             _toolboxController.ShowTileEntityWindow(tileEntity);
