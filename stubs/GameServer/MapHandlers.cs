@@ -131,13 +131,6 @@ namespace GameServer
             }
         }
 
-        /// <summary>Sends a chunk's state to everyone on the map who holds it.</summary>
-        private void BroadcastChunk((int X, int Z) c, bool withBlocks)
-        {
-            var message = Frames.Event(T.CHUNK_DATA_EVENT, m => m.chunk_data_event = _world.ChunkData(c, withBlocks));
-            Broadcast(message, true, c);
-        }
-
         private void Subscribe(pSubscribeChunksAction action)
         {
             var wanted = action.chunk_positions.Select(Pos).Where(c => !Player.Subscribed.Contains(c)).Distinct().ToList();
@@ -359,7 +352,7 @@ namespace GameServer
             Send(Frames.Event(T.RENT_CHUNKS_SUCCEEDED_EVENT, m => m.rent_chunks_succeeded_event = new pRentChunksSucceededEvent()));
             SendAccountUpdated();
             foreach (var c in chunks)
-                BroadcastChunk(c, false);
+                _world.BroadcastChunk(c, false);
         }
 
         private void SetChunkTitle(pSetChunkTitleAction action)
@@ -395,7 +388,7 @@ namespace GameServer
             Send(Frames.Event(T.CLEANUP_RENTED_CHUNKS_SUCCEEDED_EVENT, m => m.cleanup_rented_chunks_succeeded_event = new pCleanupRentedChunksSucceededEvent()));
             SendAccountUpdated();
             foreach (var c in chunks)
-                BroadcastChunk(c, true);
+                _world.BroadcastChunk(c, true);
         }
 
         private void SendPlayerInfo() =>

@@ -197,9 +197,13 @@ namespace GameServer
             foreach (var pos in Changed.Where(c => ChangesTtlLeft(c.Key) == 0).Select(c => c.Key).ToList())
             {
                 ResetChunk(pos);
-                ToHolders(pos, Frames.Event(pMessage.Type.CHUNK_DATA_EVENT, m => m.chunk_data_event = ChunkData(pos, true)));
+                BroadcastChunk(pos, true);
             }
         }
+
+        /// <summary>Sends a chunk's state to everyone on the map who holds it.</summary>
+        public void BroadcastChunk((int X, int Z) c, bool withBlocks) =>
+            ToHolders(c, Frames.Event(pMessage.Type.CHUNK_DATA_EVENT, m => m.chunk_data_event = ChunkData(c, withBlocks)));
 
         public void SetBlock((int X, int Z) pos, int index, byte type, byte metadata)
         {

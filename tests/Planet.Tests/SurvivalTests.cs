@@ -78,7 +78,6 @@ namespace Planet.Tests
             Assert.True(StartTests.RunUntil(() => Count(1) == 0 && Label(Toolbox + "ChestWindow/BackgroundInner/RightSection/ChestSlots/0000/Background/Count") == "36"));
 
             // Escape closes the chest as its own close does, and the server hears of it.
-            // A fall the server counts fatal: the death window tells of it, and Respawn brings the player back whole.
             Do("key Escape");
             GameServer.Account account;
             lock (_server.World.Lock)
@@ -86,6 +85,7 @@ namespace Planet.Tests
                 account = _server.World.Accounts.Values.Single(a => a.Player != null);
             }
             Assert.True(StartTests.RunUntil(() => { lock (_server.World.Lock) { return account.Player.Opened == null; } }));
+            // A fall the server counts fatal: the death window tells of it, and Respawn brings the player back whole.
             lock (_server.World.Lock)
             {
                 _server.World.Damage(account, 20, protocol.pDamageType.FALL, 0);
