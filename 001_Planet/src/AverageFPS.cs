@@ -57,8 +57,11 @@ public class AverageFPS : IAverageFPS
         if (_needRecord)
         {
             // Frame rate scaled by timeScale, e.g. timeScale 1 and deltaTime 0.02 gives 50.
-            _accum += Time.timeScale/Time.deltaTime;
-            ++_frames;
+            if (Time.deltaTime > 0)
+            {
+                _accum += Time.timeScale/Time.deltaTime;
+                ++_frames;
+            }
 
             if (Time.time - _lastTime >= 1)
             {
