@@ -674,17 +674,17 @@ namespace Planet.Controller.Account
                     break;
                 case protocol.ActionError.BAD_CREDENTIALS:
                     // Invalid stored credentials fall back to a fresh guest registration with an
-                    // empty nickname. The dialog Closed handler below is still attached, even
-                    // though no dialog is shown in this case.
+                    // empty nickname. No dialog is shown, so the dialog Closed handler below is
+                    // not attached in this case.
                     _processActionService.GuestRegisterAction(_optionsService.Options.UniqueIdentifier, string.Empty);
-                    break;
+                    return;
                 default:
                     _windowsService.DialogWindowController.ShowInternalServerErrorDialog();
                     ProblemReportSender.SendReportAProblem(string.Format("LoginFailed: {0}", error));
                     break;
             }
-            // Attached for every error, so the Positive/Negative choice on whichever dialog shows
-            // next retries login or quits.
+            // Attached for every error that shows a dialog, so the Positive/Negative choice on
+            // that dialog retries login or quits.
             _windowsService.DialogWindowController.Closed += DialogWindowControllerOnClosed;
         }
 
@@ -895,6 +895,7 @@ namespace Planet.Controller.Account
                     var timeSpan = expirationTime.AddDays(days) - now;
                     timeSpans.Add(timeSpan);
                     var generatedId = GenerateNotificationId();
+                    while (notificationIds.Contains(generatedId)) generatedId++;
                     SLogger.Log(SLogger.LogComponents.Options, "Set 10am Notification to: " + timeSpan + " in " + (long)timeSpan.TotalMilliseconds + " with id: " + generatedId);
                     notificationIds.Add(generatedId);
                     NotificationService.SendNotification(generatedId, (long)timeSpan.TotalMilliseconds,
@@ -919,6 +920,7 @@ namespace Planet.Controller.Account
                     }
                     timeSpans.Add(rentedChunk.TimeLeft);
                     var generatedId = GenerateNotificationId();
+                    while (notificationIds.Contains(generatedId)) generatedId++;
                     SLogger.Log(SLogger.LogComponents.Options, "Set Exact Notification to: " + rentedChunk.TimeLeft + " in " +
                                 (long)rentedChunk.TimeLeft.TotalMilliseconds + " with id: " + generatedId);
                     notificationIds.Add(generatedId);
