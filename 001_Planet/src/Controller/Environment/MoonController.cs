@@ -79,6 +79,10 @@ namespace Planet.Controller.Environment
             if (NightTimePeriod.Contains(now))
             {
                 _moon.SetActive(true);
+                _moon.LocalScale = _defaultScale;
+                var color = _currentMoonMaterial.color;
+                color.a = 1f;
+                _currentMoonMaterial.color = color;
                 _currentMoonState = MoonStarsState.Show;
                 return;
             }
