@@ -73,6 +73,9 @@ namespace Planet.Controller.Environment
             }
             else if (NightTimePeriod.Contains(time))
             {
+                Color currentColor = _starsMaterial.color;
+                currentColor.a = 1;
+                _starsMaterial.color = currentColor;
                 _meshRenderer.enabled = true;
                 _currentStarsState = MoonStarsState.Show;
             }
