@@ -883,11 +883,10 @@ namespace Planet.Controller.Game
 
 		private void HUDControllerOnTeleportToChunk(Vector2i chunkPos)
 		{
-			// The action is kept so it can be repeated later. IgnoreTimeLimit is raised only for
-			// the length of this one call and then cleared.
+			// The action is kept so it can be repeated later. IgnoreTimeLimit is set only by the
+			// rewarded-ad retry and is cleared after the call.
 			LastTeleportAction = () =>
 			{
-				IgnoreTimeLimit = true;
 				TeleportService.TeleportToChunk(chunkPos, IgnoreTimeLimit);
 				ConnectionService.ProcessSpinnerInterrupt();
 				IgnoreTimeLimit = false;
@@ -899,7 +898,6 @@ namespace Planet.Controller.Game
 		{
 			LastTeleportAction = () =>
 			{
-				IgnoreTimeLimit = true;
 				TeleportService.TeleportToSpawn(IgnoreTimeLimit);
 				ConnectionService.ProcessSpinnerInterrupt();
 				IgnoreTimeLimit = false;

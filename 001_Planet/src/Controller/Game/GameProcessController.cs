@@ -347,7 +347,7 @@ namespace Planet.Controller.Game
                 DelayedStartLauncher.PerformAction(() =>
                 {
                     //на случай если пока задача в очереди чанки уже прогрузились
-                    if (_allChunksLoaded)
+                    if (_allInitialChunksLoaded)
                         return;
 
                     AdsManager.ShowFullscreenAd(LocationType.Loading);
@@ -400,6 +400,7 @@ namespace Planet.Controller.Game
             ProcessEventService.BonusGrantedEvent              -= ProcessEventServiceOnBonusGrantedEvent;
             ProcessEventService.MapRejoined                    -= ProcessEventServiceOnMapRejoined;
             ProcessEventService.LeaveMapFailed                 -= ProcessEventServiceOnLeaveMapFailed;
+            ProcessEventService.NotificationMessage            -= ProcessEventServiceOnNotificationMessage;
 
             PlayerController.TransformChanged -= PlayerControllerOnTransformChanged;
             PlayerController.CameraPositionChange -= PlayerControllerOnCameraPositionChanged;
@@ -720,10 +721,9 @@ namespace Planet.Controller.Game
         private void HUDControllerOnTeleportToPlayer(long playerId)
         {
             // Stored rather than called directly so a rewarded-ad retry can replay the same
-            // teleport. IgnoreTimeLimit is true only during the call.
+            // teleport. IgnoreTimeLimit is set only by that retry and is cleared after the call.
             LastTeleportAction = () =>
             {
-                IgnoreTimeLimit = true;
                 TeleportService.TeleportToPlayer(playerId, IgnoreTimeLimit);
                 ConnectionService.ProcessSpinnerInterrupt(true);
                 IgnoreTimeLimit = false;
