@@ -85,6 +85,7 @@ namespace Planet.Controller.Game.HUD
         {
             // Unhooks itself first, so one subscription fires at most once, even when the view
             // reports disabled.
+            if (_view == null) return;
             _view.StateChanged -= ViewOnStateChanged;
             if (enabled) OnReady();
         }
