@@ -160,7 +160,9 @@ namespace Planet.Controller.Game.Toolbox.CraftWindow {
                 // recipe transform before the outline is placed.
                 _delayedStartLauncher.PerformAction(
                     () => {
-                        _recipeOutline.SetAnchor(_view.CurrentRecipeTransform);
+                        if (_recipeOutline != null) {
+                            _recipeOutline.SetAnchor(_view.CurrentRecipeTransform);
+                        }
                     },
                     50, true, false);
             }
