@@ -47,11 +47,10 @@ namespace Planet.Controller.Game.Toolbox.Hotbar
             {
                 _ready += value;
                 // A handler added after the view is ready is called at once with the stored count.
-                // Note that this raises the whole _ready event, so earlier subscribers fire again
-                // too.
-                if (_buttonsCount != int.MinValue)
+                // Only the new handler is called; earlier subscribers are not raised again.
+                if (_buttonsCount != int.MinValue && value != null)
                 {
-                    OnReady(_buttonsCount);
+                    value(_buttonsCount);
                 }
             }
             remove { _ready -= value; }
