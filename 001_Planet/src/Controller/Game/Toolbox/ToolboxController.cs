@@ -111,8 +111,9 @@ namespace Planet.Controller.Game.Toolbox
     public void CalculateHotbarSize(AnchorAdvanced anchor, Transform blockNameLabelParent)
     {
       HotbarController.SetAnchor(anchor, blockNameLabelParent);
-      // Each call adds another subscription; after the first Ready, later callbacks only re-raise
-      // Ready, so the handler is never removed again.
+      // Each call keeps a single subscription; after the first Ready, a later callback only
+      // re-raises Ready and then removes the handler.
+      HotbarController.Ready -= HotbarControllerOnReady;
       HotbarController.Ready += HotbarControllerOnReady;
     }
 
@@ -156,8 +157,9 @@ namespace Planet.Controller.Game.Toolbox
     public void SetOffset(int offset)
     {
       HotbarController.SetOffset(offset);
-      // Like CalculateHotbarSize, this adds a subscription that survives after readiness and then
-      // only re-raises Ready.
+      // Like CalculateHotbarSize, this keeps a single subscription that, after readiness, only
+      // re-raises Ready once.
+      HotbarController.Ready -= HotbarControllerOnReady;
       HotbarController.Ready += HotbarControllerOnReady;
     }
 
@@ -207,6 +209,7 @@ namespace Planet.Controller.Game.Toolbox
       // After the first run the hotbar size is ignored and only Ready is re-raised.
       if (_isReady)
       {
+        HotbarController.Ready -= HotbarControllerOnReady;
         OnReady();
         return;
       }
