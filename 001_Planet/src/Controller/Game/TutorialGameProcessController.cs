@@ -401,6 +401,7 @@ namespace Planet.Controller.Game
             _tutorialService.TutorialReset -= TutorialServiceOnTutorialReset;
 
             _localServer.Respawn -= LocalServerOnRespawn;
+            _hudController.SkipTutorialClicked -= HUDControllerOnSkipTutorialClicked;
 
             IList<IReleasable> releasables = base.Release();
 
@@ -610,7 +611,7 @@ namespace Planet.Controller.Game
                     ItemStack[] mainInventory = PlayerController.InventoryController.Inventory.MainInventory;
                     int[] hotBar = PlayerController.InventoryController.Inventory.HotBar;
                     // The last hotbar slot holding the goal's block wins. If no slot holds it, the
-                    // index stays -1 and hotBar[-1] throws.
+                    // index stays -1 and the item selection is skipped.
                     int currentPosition = -1;
                     for (int i = 0; i < hotBar.Length; i++)
                     {
@@ -618,6 +619,11 @@ namespace Planet.Controller.Game
                         {
                             currentPosition = i;
                         }
+                    }
+
+                    if (currentPosition == -1)
+                    {
+                        break;
                     }
 
                     PlayerController.InitializeCurrentItem(hotBar[currentPosition], true);
