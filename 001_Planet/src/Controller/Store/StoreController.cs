@@ -259,7 +259,10 @@ namespace Planet.Controller.Store
 	    }
 
       Show(StoreType.Exchange, teleportScrollCount, quitFromStore);
-      Exchange(exchange);
+      if (exchange != null)
+      {
+        Exchange(exchange);
+      }
     }
 
     /// <summary>
