@@ -44,10 +44,10 @@ namespace Planet.Enums.View {
         /// </summary>
         EnableThirdPersonCamera         = 1L << 29, // 536870912,
         /// <summary>
-        /// This value is -2147483648, so every bit from 31 to 63 is set, including bit 32, which
+        /// This value is 2147483648, so only bit 31 is set and it does not overlap bit 32, which
         /// FancyGraphics uses.
         /// </summary>
-        AverageFPSInterval              = -(1L << 31),
+        AverageFPSInterval              = 1L << 31,
         FancyGraphics                   = 1L << 32,
         ViewDistance                    = 1L << 24,
 

@@ -431,12 +431,9 @@ namespace Planet.View.Shared.Options
             }
         }
 
-        /// <summary>
-        /// All names every item: its bits alone miss the sign bit of AverageFPSInterval.
-        /// </summary>
         private bool IsBuilt(OptionsItemType itemType)
         {
-            return _builtItems == OptionsItemType.All || (_builtItems & itemType) == itemType;
+            return (_builtItems & itemType) == itemType;
         }
 
         private void AddClickable(OptionsItemType itemType, OptionsGroupType groupType, ClickableOptionsItem item)
