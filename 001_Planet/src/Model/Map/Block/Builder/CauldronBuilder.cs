@@ -80,17 +80,17 @@ namespace Planet.Model.Map.Block.Builder
                 var vertices = (Vector3[]) _internalSidesVertices[i].Clone();
                 var face = Faces[i];
 
+                // Metadata 0 means an empty cauldron, so no fill surface is drawn and no light is
+                // added for it.
+                if (face == Planet.Enums.CubeFace.Top && metadata == 0)
+                {
+                    continue;
+                }
+
                 if (!onlyLight)
                 {
                     if (face == Planet.Enums.CubeFace.Top)
                     {
-                        // Metadata 0 means an empty cauldron, so no fill surface is drawn.
-                        if (metadata == 0)
-                        {
-                            // This skip happens only when onlyLight is false, so a light-only pass
-                            // on an empty cauldron still adds light for the missing fill quad.
-                            continue;
-                        }
                         // Each metadata step raises the fill by 3/16; metadata 2 gives 6/16 + 6/16
                         // = 12/16.
                         offset = new Vector3(0, metadata*3/16f, 0);
