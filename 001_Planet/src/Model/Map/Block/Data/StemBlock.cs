@@ -46,13 +46,13 @@ namespace Planet.Model.Map.Block.Data
 
         public override Vector3 GetSize(byte metaData)
         {
-            // Metadata 8 passes IsValidMetadata but is past the last index here.
+            // IsValidMetadata keeps metadata within the last index here.
             return Size[metaData];
         }
 
         public override bool IsValidMetadata(short metadata)
         {
-            return metadata <= 8;
+            return metadata <= 7;
         }
 
         /// <summary>
