@@ -57,10 +57,10 @@ namespace Planet.Model.Map.Item.Data
         return false;
       }
 
-      // The collision check always uses the placement position, even when merging at the hit
-      // position.
+      // The collision check uses the cell that will receive the block, which is the hit position
+      // when merging.
       if (playerController.BoundingBoxIntersectWith(blockSet[newBlockData.Id].GetCollisionBoundingBox(newBlockData,
-        position.X, position.Y, position.Z, map)))
+        blockPosition.X, blockPosition.Y, blockPosition.Z, map)))
       {
         return false;
       }
