@@ -105,16 +105,18 @@ namespace Planet.Model.Map.Item
 
 
 		/// <summary>
-		/// Despite the name, this subtracts from ItemDamage and clamps at 0. The event fires before
+		/// This adds to ItemDamage and clamps it between 0 and MaxDurability. The event fires before
 		/// the clamp, so listeners can see a negative value.
 		/// </summary>
 		void DecreaseItemDurability(short itemDamage)
 		{
-			ItemDamage -= itemDamage;
+			ItemDamage += itemDamage;
 			DoItemChanged();
 			
 			if(ItemDamage < 0)
 				ItemDamage = 0;
+			if(ItemDamage > MaxDurability)
+				ItemDamage = (short) MaxDurability;
 		}
 
 		/// <summary>
