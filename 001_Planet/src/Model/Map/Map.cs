@@ -368,24 +368,15 @@ namespace Planet.Model.Map
 
         public bool IsAnyLiquid(AABB entityAABB)
         {
-            int minX = MathU.RoundToInt(entityAABB.MinX);
+            // The minimum is floored so the lowest overlapped cell is included on both sides of zero.
+            int minX = MathU.FastFloor(entityAABB.MinX);
             int maxX = MathU.RoundToInt(entityAABB.MaxX);
 
-            int minY = MathU.RoundToInt(entityAABB.MinY);
+            int minY = MathU.FastFloor(entityAABB.MinY);
             int maxY = MathU.RoundToInt(entityAABB.MaxY);
 
-            int minZ = MathU.RoundToInt(entityAABB.MinZ);
+            int minZ = MathU.FastFloor(entityAABB.MinZ);
             int maxZ = MathU.RoundToInt(entityAABB.MaxZ);
-
-            // Extends the rounded range down by one on the negative side.
-            if (entityAABB.MinX < 0)
-                minX--;
-
-            if (entityAABB.MinY < 0)
-                minY--;
-
-            if (entityAABB.MinZ < 0)
-                minZ--;
 
             for (int x = minX; x <= maxX; x++)
             {
