@@ -97,6 +97,8 @@ namespace Planet.View.Entity
 
 		private bool _isPumpkinInitialized;
 
+		private Mesh _itemMesh;
+
 		private readonly Material _playerNameNotFriendMaterial;
 
 		private readonly Material _playerNameFriendMaterial;
@@ -365,12 +367,18 @@ namespace Planet.View.Entity
 			if (Enemy.Info.FriendshipStatus == FriendshipStatus.Approved)
 			{
 				_nickName.material = _playerNameFriendMaterial;
-				_nickName.color = Color.green;
+				if (_nickVisible)
+				{
+					_nickName.color = Color.green;
+				}
 			}
 			else
 			{
 				_nickName.material = _playerNameNotFriendMaterial;
-				_nickName.color = _lastColorModelRenderer;
+				if (_nickVisible)
+				{
+					_nickName.color = _lastColorModelRenderer;
+				}
 			}
 		}
 
@@ -794,7 +802,12 @@ namespace Planet.View.Entity
 			}
 			IMeshData meshData = item.BuildTool(_itemBuilder, _currentItemMetaData);
 			// A new Mesh is created on every call and assigned as the shared mesh.
+			if (_itemMesh != null)
+			{
+				Object.Destroy(_itemMesh);
+			}
 			Mesh mesh = new Mesh();
+			_itemMesh = mesh;
 			meshData.ToMesh(mesh, _playerBody.ItemRenderer);
 			_playerBody.WeaponFilter.sharedMesh = mesh;
 			_playerBody.WeaponGameObject.SetActive(true);
