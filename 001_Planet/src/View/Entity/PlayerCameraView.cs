@@ -116,10 +116,9 @@ namespace Planet.View.Entity
         {
             IsBowShooting = false;
             IsCameraTwitched = false;
-            // Clears roll only; note localRotation.x and .y are quaternion components, not Euler
-            // angles.
-            Camera.transform.localRotation = Quaternion.Euler(new Vector3(Camera.transform.localRotation.x,
-                Camera.transform.localRotation.y, 0));
+            // Clears roll only, keeping pitch and yaw.
+            Camera.transform.localRotation = Quaternion.Euler(new Vector3(Camera.transform.localEulerAngles.x,
+                Camera.transform.localEulerAngles.y, 0));
         }
 
         public virtual void Update()
