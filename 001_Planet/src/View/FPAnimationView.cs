@@ -59,6 +59,7 @@ namespace Planet.View
         private int _currentWeaponId;
         private WeaponType _currentWeaponType;
         private Mesh _emptyHandMesh;
+        private Mesh _itemMesh;
         private IPumpkinBlurController _pumpkinBlur;
         private IEnvironmentController _environmentController;
         private bool _isBowFullyCharged;
@@ -522,6 +523,9 @@ namespace Planet.View
                     var itemMesh = new Mesh();
                     meshData.ToMesh(itemMesh, _playerHand.ModelRenderer);
                     _playerHand.ModelFilter.sharedMesh = itemMesh;
+                    if (_itemMesh != null)
+                        UnityEngine.Object.Destroy(_itemMesh);
+                    _itemMesh = itemMesh;
                     _baseLighting = itemMesh.colors32;
                     if(!(item is ItemFood) && IsEating)
                         StopEatAnimation();

@@ -465,6 +465,9 @@ namespace Planet.View.Entity
 
 
             _playerBody.WeaponFilter.sharedMesh = mesh;
+            if(_itemMesh != null)
+                UnityEngine.Object.Destroy(_itemMesh);
+            _itemMesh = mesh;
 
             _playerBody.WeaponGameObject.SetActive(true);
             // Blocks and items come from separate hand atlases, so the renderer material is picked
@@ -634,5 +637,7 @@ namespace Planet.View.Entity
         private bool _isBowFullyCharged;
 
         private bool _isPumpkinInitialized;
+
+        private Mesh _itemMesh;
     }
 }
