@@ -96,8 +96,17 @@ namespace Planet.View.Friendship.FriendshipItemsList
         protected override IFriendshipListItem CreateItem(Couple<string, object> item, bool putToTop)
         {
             var listItem = base.CreateItem(item, putToTop);
-            // Add throws on a duplicate user id; the value must be a UserInfo.
-            _items.Add(((UserInfo)item.Second).Id, listItem);
+            // A duplicate user id throws; the value must be a UserInfo.
+            var userId = ((UserInfo)item.Second).Id;
+            if (putToTop)
+            {
+                _items = new[] { new KeyValuePair<long, IFriendshipListItem>(userId, listItem) }
+                    .Concat(_items).ToDictionary(t => t.Key, t => t.Value);
+            }
+            else
+            {
+                _items.Add(userId, listItem);
+            }
 
             return listItem;
         }
