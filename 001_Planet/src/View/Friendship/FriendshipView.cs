@@ -131,7 +131,8 @@ namespace Planet.View.Friendship
             _messageInput.Active = selectedUser.Status == FriendshipStatus.Approved && chatEnabled;
             // After an action on this user the chat instructions are hidden, matching the row's
             // locked buttons.
-            if (_usersList.GetItemByUserId(selectedUser.Id).ActionPerformed)
+            var userItem = _usersList.GetItemByUserId(selectedUser.Id);
+            if (userItem != null && userItem.ActionPerformed)
             {
                 _chatList.DisableInstructions();
             }
