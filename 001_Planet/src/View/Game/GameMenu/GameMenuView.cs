@@ -34,6 +34,7 @@ namespace Planet.View.Game.GameMenu
         [Specify("Content/2.RentedChunksButton")] private UIButtonAdv _rentedChunkListButton;
         [Specify("Content/7.RespawnButton")] private UIButtonAdv _respawnButton;
         private readonly Dictionary<GameMenuButtonType, UIButtonAdv> _buttons;
+        private readonly HashSet<GameMenuButtonType> _wiredButtons = new HashSet<GameMenuButtonType>();
         private int _height;
         private int _lastOffset;
         private Couple<int, AdsManager.OffsetDirection> _offset;
@@ -164,8 +165,8 @@ namespace Planet.View.Game.GameMenu
 
             foreach (var button in _buttons)
             {
-                // Each call adds a Clicked handler, so calling SetButtonsState again adds
-                // duplicate click reports.
+                // A Clicked handler is added only the first time a button is enabled, so calling
+                // SetButtonsState again does not add duplicate click reports.
                 SetButtonEnabled(button.Value, button.Key);
             }
 
@@ -213,7 +214,8 @@ namespace Planet.View.Game.GameMenu
             if (EnabledButtons.HasFlag(type))
             {
                 button.Enabled = true;
-                button.Clicked += () => OnButtonClicked(type);
+                if (_wiredButtons.Add(type))
+                    button.Clicked += () => OnButtonClicked(type);
             }
             else
             {
