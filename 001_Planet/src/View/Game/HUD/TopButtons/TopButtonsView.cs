@@ -280,14 +280,23 @@ namespace Planet.View.Game.HUD.TopButtons
                 ChatButtonBackgroundOnChange();
                 _toggleChatButton.Background.ResetAndUpdateAnchors();
                 _teleportButton.Background.ResetAndUpdateAnchors();
-                _toggleChatButton.Background.onChange += ToggleChatButtonBackgroundOnChange;
-                _teleportButton.Background.onChange += TeleportButtonBackgroundOnChange;
+                if (HasFlag(ReadyFlags.Toggle))
+                {
+                    _toggleChatButton.Background.onChange += ToggleChatButtonBackgroundOnChange;
+                }
+                if (HasFlag(ReadyFlags.Teleport))
+                {
+                    _teleportButton.Background.onChange += TeleportButtonBackgroundOnChange;
+                }
             };
             _menuButton.Background.onChange += () =>
             {
                 MenuButtonBackgroundOnChange();
                 _storeButton.Background.ResetAndUpdateAnchors();
-                _storeButton.Background.onChange += StoreButtonBackgroundOnChange;
+                if (HasFlag(ReadyFlags.Store))
+                {
+                    _storeButton.Background.onChange += StoreButtonBackgroundOnChange;
+                }
             };
         }
         
