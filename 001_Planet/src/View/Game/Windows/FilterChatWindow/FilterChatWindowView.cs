@@ -99,11 +99,14 @@ namespace Planet.View.Game.Windows.FilterChatWindow
 
         /// <summary>
         /// Whenever the panel clip moves, the column count is recomputed from the panel width, for
-        /// example 300 / 64 floors to 4, and the scroll view is reset.
+        /// example 300 / 64 floors to 4, and when it changes the scroll view is reset.
         /// </summary>
         private void OnClipMove(UIPanel panel)
         {
-            _itemsGrid.maxPerLine = MathU.FloorToInt(_panel.width/_itemsGrid.cellWidth);
+            int maxPerLine = MathU.FloorToInt(_panel.width/_itemsGrid.cellWidth);
+            if (_itemsGrid.maxPerLine == maxPerLine)
+                return;
+            _itemsGrid.maxPerLine = maxPerLine;
             _itemsGrid.Reposition();
             _scrollView.Reset();
         }
