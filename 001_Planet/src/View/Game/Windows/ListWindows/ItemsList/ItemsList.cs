@@ -263,6 +263,7 @@ namespace Planet.View.Game.Windows.ListWindows.ItemsList {
         /// </summary>
         protected void ScrollToBottom() {
             if(IsOnLastPage) {
+                PutLast(Model.Items.Count - MaxVisibleItems*(_skipCount - 1));
                 _skipCount--;
 
                 AddNextBottomItems();
