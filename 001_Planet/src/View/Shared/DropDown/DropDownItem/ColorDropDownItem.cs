@@ -10,13 +10,16 @@ namespace Planet.View.Shared.DropDown.DropDownItem
         /// </summary>
         private readonly Color _lightColor = new Color(0.4f, 0.4f, 0.4f);
 
+        private Color _darkColor;
+        private bool _isLight;
+
         protected ColorDropDownItem(TestableGameObject obj) : base(obj)
         {
         }
 
         public Color DarkColor
         {
-            get { return BackgroundColor; }
+            get { return _isLight ? _darkColor : BackgroundColor; }
         }
 
         public Color LightColor
@@ -30,7 +33,13 @@ namespace Planet.View.Shared.DropDown.DropDownItem
         /// </summary>
         public void SetLightBackgroundColor(bool isLight)
         {
-            BackgroundColor = isLight ? LightColor : DarkColor;
+            Color darkColor = DarkColor;
+            if (!_isLight)
+            {
+                _darkColor = darkColor;
+            }
+            BackgroundColor = isLight ? LightColor : darkColor;
+            _isLight = isLight;
         }
     }
 }
