@@ -171,7 +171,7 @@ namespace Planet.View.Shared.Windows.MultipleInputWindow
         /// Submit moves to the next empty visible field and only confirms when there is none.
         /// </summary>
         protected override void OnSubmit() {
-            if(FirstInput.isSelected && String.IsNullOrEmpty(_secondInput.value)) {
+            if(FirstInput.isSelected && String.IsNullOrEmpty(_secondInput.value) && _secondInput.Enabled) {
                 SecondInput.isSelected = true;
             } else if(_secondInput.isSelected && String.IsNullOrEmpty(_thirdInput.value) && _thirdInput.Enabled) {
                 _thirdInput.isSelected = true;
