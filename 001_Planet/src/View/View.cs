@@ -23,6 +23,8 @@ namespace Planet.View
             Obj.SetActive(false);
         }
 
+        private int _appliedDepth;
+
         [Inject]
         public ILocalizationService LocalizationService { get; set; }
 
@@ -72,7 +74,8 @@ namespace Planet.View
         public virtual void Show(int zIndex)
         {
             Show();
-            AdjustDepth(zIndex*100);
+            AdjustDepth(zIndex*100 - _appliedDepth);
+            _appliedDepth = zIndex*100;
         }
 
         private void LocalizationServiceOnLocalizationChanged()
