@@ -45,6 +45,33 @@ namespace Planet.Tests
                                        && Nickname() != firstGuest), HostSession.Dump());
         }
 
+        [Fact]
+        public void AStartWhoseSavedGuestTheServerDoesNotKnowSignsUpAnewAndALaterDialogsCancelOnlyClosesIt()
+        {
+            PlayerPrefs.DeleteAll();
+            HostSession.Start("127.0.0.1:" + _server.Port);
+            Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null), HostSession.Dump());
+            EngineLoop.Quit();
+            EngineLoop.Reset();
+
+            using (var otherServer = new StandInServer())
+            {
+                var session = HostSession.Start("127.0.0.1:" + otherServer.Port);
+                Assert.True(RunUntil(() => HostSession.Find("UI Root/MainMenu/MainMenu") != null && HostSession.Find("UI Root/Shared/Spinner") == null
+                                           && otherServer.World.Accounts.Count == 1), HostSession.Dump());
+                foreach (string path in new[] { "UI Root/MainMenu/MainMenu/Buttons/Options", "UI Root/Shared/Options/GroupButtons/Controls",
+                                                "UI Root/Shared/Options/Groups/Controls/RestoreDefaults", "UI Root/ModalWindowsPanel/DialogWindow/NegativeButton" })
+                {
+                    Assert.True(RunUntil(() => HostSession.Find(path) != null), path + "\n" + HostSession.Dump());
+                    Assert.Equal(string.Empty, session.Execute("click " + path));
+                }
+
+                // Cancel closes the dialog and nothing else: the failed login's retry-or-quit
+                // handler was never attached, as no dialog was shown for it.
+                Assert.False(RunUntil(() => EngineLoop.QuitRequested, 2), HostSession.Dump());
+            }
+        }
+
         private static string Nickname()
         {
             var label = HostSession.Find("UI Root/MainMenu/MainMenu/Info/Nickname");
