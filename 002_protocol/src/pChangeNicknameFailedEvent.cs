@@ -2,7 +2,7 @@ namespace protocol
 {
   /// <summary>
   /// The serializer pieces hold no Read or Write for this message, so its fields are laid out
-  /// from what the client reads and sets on it; LorleTix.37.cs encodes it the same way.
+  /// from what the client reads and sets on it; LorleTix.TypeModelCore.cs encodes it the same way.
   /// </summary>
   [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"pChangeNicknameFailedEvent")]
   public class pChangeNicknameFailedEvent : global::ProtoBuf.IExtensible
