@@ -813,7 +813,7 @@ namespace Planet.Controller.Game
             int distance,
             bool perpendicular = false)
         {
-            bool shouldRepeat;
+            bool isClear;
             Vector3i position;
             int deviation = 0;
             int counter = 0;
@@ -821,7 +821,7 @@ namespace Planet.Controller.Game
 
             do
             {
-                shouldRepeat = true;
+                isClear = true;
 
                 // 0.01745329 is degrees to radians. The 90 - yaw term changes the compass heading
                 // into an angle for cos and sin.
@@ -857,16 +857,15 @@ namespace Planet.Controller.Game
                             checkPosition.X == PlayerController.Position3I.X &&
                             checkPosition.Z == PlayerController.Position3I.Z)
                         {
-                            // Despite its name, shouldRepeat = false marks the candidate as
-                            // blocked. The do-while loop runs again while it is false.
-                            shouldRepeat = false;
+                            // A blocked candidate: the do-while loop tries the next one.
+                            isClear = false;
                             break;
                         }
 
                         Block block = Map.GetBlock(checkPosition.X, checkPosition.Y, checkPosition.Z);
                         if (block != null && block.IsStub)
                         {
-                            shouldRepeat = false;
+                            isClear = false;
                             break;
                         }
 
@@ -876,13 +875,13 @@ namespace Planet.Controller.Game
                                 : playerDirection == CardinalDirections.East ? Vector3i.Right : Vector3i.Left;
                     }
 
-                    if (!shouldRepeat)
+                    if (!isClear)
                     {
                         break;
                     }
                 }
 
-                if (!shouldRepeat)
+                if (!isClear)
                 {
                     deviation += 20;
                 }
@@ -902,7 +901,7 @@ namespace Planet.Controller.Game
                     counter++;
                 }
             }
-            while (!shouldRepeat);
+            while (!isClear);
 
             return position;
         }

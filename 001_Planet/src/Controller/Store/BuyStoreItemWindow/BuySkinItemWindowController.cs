@@ -24,10 +24,10 @@ namespace Planet.Controller.Store.BuyStoreItemWindow
 
         public IExchangeStoreItem Model { get; private set; }
 
-        public void Show(IExchangeStoreItem purchaseStoreItem, Texture2D skinPackName, Vector2 textureOffset)
+        public void Show(IExchangeStoreItem exchangeStoreItem, Texture2D skinPackTexture, Vector2 textureOffset)
         {
-            Model = purchaseStoreItem;
-            _view.Show(purchaseStoreItem, skinPackName, textureOffset);
+            Model = exchangeStoreItem;
+            _view.Show(exchangeStoreItem, skinPackTexture, textureOffset);
             ShowView();
         }
     }

@@ -7,9 +7,8 @@ namespace Planet.Controller.Store.BuyStoreItemWindow {
     public interface IBuySkinItemWindowController : IDialogWindowController {
         IExchangeStoreItem Model { get; }
         /// <summary>
-        /// Despite its name, the texture argument is a Texture2D. The offset places the skin inside
-        /// that texture.
+        /// The offset places the skin inside the skin pack's texture.
         /// </summary>
-        void Show(IExchangeStoreItem purchaseStoreItem, Texture2D skinPackName, Vector2 textureOffset);
+        void Show(IExchangeStoreItem exchangeStoreItem, Texture2D skinPackTexture, Vector2 textureOffset);
     }
 }

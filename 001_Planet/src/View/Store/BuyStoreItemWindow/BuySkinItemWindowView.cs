@@ -26,10 +26,10 @@ namespace Planet.View.Store.BuyStoreItemWindow
         [Specify] protected override UISprite Background { get; set; }
         private const float RotationSpeed = -1000;
 
-        public void Show(IExchangeStoreItem purchaseStoreItem, Texture2D skinPackTexture, Vector2 textureOffset)
+        public void Show(IExchangeStoreItem exchangeStoreItem, Texture2D skinPackTexture, Vector2 textureOffset)
         {
-            _priceLabel.text = purchaseStoreItem.PriceString;
-            SetParameters(purchaseStoreItem.Name, null, LangResources.Store.Buy, LangResources.Windows.Close);
+            _priceLabel.text = exchangeStoreItem.PriceString;
+            SetParameters(exchangeStoreItem.Name, null, LangResources.Store.Buy, LangResources.Windows.Close);
             _playerIcon.Initialize(skinPackTexture, textureOffset);
         }
 

@@ -9,6 +9,6 @@ namespace Planet.View.Store.BuyStoreItemWindow
 	/// </summary>
 	public interface IBuySkinItemWindowView : IDialogWindowView
 	{
-		void Show(IExchangeStoreItem purchaseStoreItem, Texture2D skinPackTexture, Vector2 textureOffset);
+		void Show(IExchangeStoreItem exchangeStoreItem, Texture2D skinPackTexture, Vector2 textureOffset);
 	}
 }

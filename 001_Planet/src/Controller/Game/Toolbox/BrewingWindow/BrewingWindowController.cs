@@ -22,7 +22,7 @@ namespace Planet.Controller.Game.Toolbox.BrewingWindow {
         public override void UpdateView() {
             List<InventorySlot> fuels = new List<InventorySlot>();
             List<InventorySlot> ingredient = new List<InventorySlot>();
-            List<InventorySlot> svitki = new List<InventorySlot>();
+            List<InventorySlot> potions = new List<InventorySlot>();
             for (int i = 0; i < PlayerInventoryController.Inventory.MainInventory.Length; i++) {
                 ItemStack itemStack = PlayerInventoryController.Inventory[i];
                 if (itemStack == null) {
@@ -41,11 +41,11 @@ namespace Planet.Controller.Game.Toolbox.BrewingWindow {
                 }
 
                 if (itemStack.Item.ItemCategory == Enums.ItemCategory.Potions) {
-                    svitki.Add(new InventorySlot(i, itemStack));
+                    potions.Add(new InventorySlot(i, itemStack));
                 }
             }
 
-            _view.Refresh(fuels, ingredient, svitki);
+            _view.Refresh(fuels, ingredient, potions);
         }
     }
 }
