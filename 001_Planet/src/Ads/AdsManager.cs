@@ -908,11 +908,11 @@ namespace Planet.Ads
                     // from the first call.
                     int.TryParse(xmlDocumentElement.GetAttribute("fullscreenCooldown"), out _fullscreenCooldown);
 
-                    int hlp;
-                    int.TryParse(xmlDocumentElement.GetAttribute("bannerStartFrom"), out hlp);
-                    AdStartFrom[AdsType.Banner] = hlp;
-                    int.TryParse(xmlDocumentElement.GetAttribute("fullscreenStartFrom"), out hlp);
-                    AdStartFrom[AdsType.Fullscreen] = hlp;
+                    int startFrom;
+                    int.TryParse(xmlDocumentElement.GetAttribute("bannerStartFrom"), out startFrom);
+                    AdStartFrom[AdsType.Banner] = startFrom;
+                    int.TryParse(xmlDocumentElement.GetAttribute("fullscreenStartFrom"), out startFrom);
+                    AdStartFrom[AdsType.Fullscreen] = startFrom;
                     int.TryParse(xmlDocumentElement.GetAttribute("minMemorySizeForAppodeal"), out _minMemorySizeForAppodeal);
                     SLogger.LogWarning(SLogger.LogComponents.Ads, "MinMemorySizeForAppodeal: " + _minMemorySizeForAppodeal); 
                 }
@@ -1007,15 +1007,15 @@ namespace Planet.Ads
                         string location = service.GetElementsByTagName("locations")[0].InnerText;
                         // The locations text is a comma-separated list of name:flag pairs. A
                         // location is kept when its flag contains '1', and an unknown name becomes
-                        // LocationType.None. A pair with no ':' part throws on hlp[1] and fails
+                        // LocationType.None. A pair with no ':' part throws on nameAndFlag[1] and fails
                         // the parse.
                         string[] locationStatus = location.Split(new[] {','}, StringSplitOptions.RemoveEmptyEntries);
                         foreach (string s in locationStatus)
                         {
-                            string[] hlp = s.Split(new[] {':'}, StringSplitOptions.RemoveEmptyEntries );
-                            if (hlp[1].Contains("1"))
+                            string[] nameAndFlag = s.Split(new[] {':'}, StringSplitOptions.RemoveEmptyEntries );
+                            if (nameAndFlag[1].Contains("1"))
                             {
-                                locations.Add(Tools.Tools.EnumTryParse(hlp[0], LocationType.None));
+                                locations.Add(Tools.Tools.EnumTryParse(nameAndFlag[0], LocationType.None));
                             }
                         }
                     }
@@ -1073,9 +1073,9 @@ namespace Planet.Ads
                 }
             }
 
-            foreach (var hlp in AdStartFrom)
+            foreach (var startFrom in AdStartFrom)
             {
-                SLogger.Log(SLogger.LogComponents.Ads, $"bannerStartFrom for {hlp.Key} is: {hlp.Value}");
+                SLogger.Log(SLogger.LogComponents.Ads, $"bannerStartFrom for {startFrom.Key} is: {startFrom.Value}");
             }
             _isConfigAvailable = true;
         }
@@ -1090,11 +1090,11 @@ namespace Planet.Ads
             {
                 return;
             }
-            foreach (var hlp in AdsProviders.Keys)
+            foreach (var provider in AdsProviders.Keys)
             {
-                if (AdsProviders[hlp] != null)
+                if (AdsProviders[provider] != null)
                 {
-                    AdsProviders[hlp].PreloadFullscreenAds();
+                    AdsProviders[provider].PreloadFullscreenAds();
                 }
             }
         }

@@ -86,11 +86,11 @@ namespace Planet.View
         protected void AdjustDepth(int adjustment)
         {
             // Passing true includes inactive children, so hidden widgets are shifted as well.
-            var gos = ((UnityGameObject) Obj).obj.gameObject.GetComponentsInChildren<UIWidget>(true);
-            for (var i = 0; i < gos.Length; i++)
+            var widgets = ((UnityGameObject) Obj).obj.gameObject.GetComponentsInChildren<UIWidget>(true);
+            for (var i = 0; i < widgets.Length; i++)
             {
-                var go = gos[i];
-                go.depth += adjustment;
+                var widget = widgets[i];
+                widget.depth += adjustment;
             }
         }
 

@@ -112,11 +112,11 @@ namespace Planet.Controller.Entity
             // The player starts disabled until set up.
             _player.Enabled = false;
 
-            var defPmode = _options.EnableThirdPersonCamera
+            var defaultViewMode = _options.EnableThirdPersonCamera
                 ? PlayerViewMode.ThirdPersonMode
                 : PlayerViewMode.FirstPersonMode;
 
-            SetCameraMode(defPmode, true);
+            SetCameraMode(defaultViewMode, true);
 
             if (_options.EnableThirdPersonCamera)
                 SetThirdCameraDistance(_options.ThirdPersonCameraDistance);
@@ -661,13 +661,13 @@ namespace Planet.Controller.Entity
             }
 
 
-            var defPmode = _options.EnableThirdPersonCamera
+            var defaultViewMode = _options.EnableThirdPersonCamera
                 ? PlayerViewMode.ThirdPersonMode
                 : PlayerViewMode.FirstPersonMode;
 
             // Switching camera mode may replace the view, and the new view copies the state set
             // above.
-            SetCameraMode(defPmode, setDefaultValue);
+            SetCameraMode(defaultViewMode, setDefaultValue);
 
             if (_options.EnableThirdPersonCamera)
                 SetThirdCameraDistance(_options.ThirdPersonCameraDistance);

@@ -731,7 +731,7 @@ namespace Planet.Controller.Store
           {
             _buyStoreItemWindowController.Show(storeItem);
             // The lambda drops the amount so the default of 1 is used for non-quantitative items.
-            _buyStoreItemWindowController.Closed += (wbt) => BuyStoreItemWindowControllerOnClosed(wbt);
+            _buyStoreItemWindowController.Closed += (windowButtonType) => BuyStoreItemWindowControllerOnClosed(windowButtonType);
           }
           break;
       }

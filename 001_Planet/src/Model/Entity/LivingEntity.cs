@@ -63,9 +63,9 @@ namespace Planet.Model.Entity
 
 		protected virtual void OnHealthsChanged(int value)
 		{
-			var evntHndlr = HealthsChanged;
-			if (evntHndlr != null)
-				evntHndlr(value);
+			var handler = HealthsChanged;
+			if (handler != null)
+				handler(value);
 		}
 	}
 }

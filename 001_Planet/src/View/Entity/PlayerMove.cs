@@ -416,11 +416,11 @@ namespace Planet.View.Entity
         }
 
         /// <summary>
-        /// Input is scaled so its length is at most coof; inputs below a length of 0.01 are
+        /// Input is scaled so its length is at most speed; inputs below a length of 0.01 are
         /// ignored. For example, strafe 1 and forward 1 give a length of 1.414, so each becomes
-        /// coof/1.414.
+        /// speed/1.414.
         /// </summary>
-        private void MoveFlying(float strafe, float forward, float coof)
+        private void MoveFlying(float strafe, float forward, float speed)
         {
             var dist = strafe * strafe + forward * forward;
 
@@ -433,7 +433,7 @@ namespace Planet.View.Entity
                     dist = 1.0F;
                 }
 
-                dist = coof / dist;
+                dist = speed / dist;
                 strafe = strafe * dist;
                 forward = forward * dist;
 

@@ -158,8 +158,7 @@ namespace Planet.View.Game.Windows.ListWindows.ItemsList {
             // Factory Count modulo the page size tells whether the bottom page in view is full,
             // which shifts the page to load above by one.
             var mod = _listItemFactory.Count%MaxVisibleItems;
-            const int mvi = MaxVisibleItems;
-            var skipCount = mvi*(_skipCount - (2 + (mod == 0 ? 1 : 2)));
+            var skipCount = MaxVisibleItems*(_skipCount - (2 + (mod == 0 ? 1 : 2)));
             var takeModel = Model.Items.Skip(skipCount).Take(MaxVisibleItems).Reverse();
 
             AddTopItems(takeModel);
