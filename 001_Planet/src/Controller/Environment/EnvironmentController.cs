@@ -322,7 +322,7 @@ namespace Planet.Controller.Environment
 
         private Color32 GetCloudsColor(EnvironmentType env)
         {
-            var result = (Color)CloudsColors[(int)env] * _light;
+            var result = CloudsColors[(int)env] * _light;
             result.a = 1;
             return result;
         }

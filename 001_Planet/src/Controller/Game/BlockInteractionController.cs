@@ -630,9 +630,7 @@ namespace Planet.Controller.Game
 
         protected virtual void OnDigFinished(float elapsedTime)
         {
-            var handler = DigFinished;
-
-            handler?.Invoke(elapsedTime);
+            DigFinished?.Invoke(elapsedTime);
         }
 
         private ProcessUseBlockResult PerformActionOnBlock(Ray worldRay, float interactionLength)

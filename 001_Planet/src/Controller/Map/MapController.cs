@@ -990,8 +990,7 @@ namespace Planet.Controller.Map
 
                     for (int indexPart = 0; indexPart < chunkSplitCount; indexPart++)
                     {
-                        var indexPart1 = indexPart;
-                        var firstIndexValue = MathU.Min((int) (chunkListSize*indexPart1), chunksPosList.Count);
+                        var firstIndexValue = MathU.Min((int) (chunkListSize*indexPart), chunksPosList.Count);
                         // The part boundaries start at index 0, so the loop queues the first four
                         // parts. The remaining positions are queued in the loop below.
                         for (; indexChunksPosList < firstIndexValue; indexChunksPosList++)

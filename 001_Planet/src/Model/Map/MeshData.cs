@@ -142,8 +142,7 @@ namespace Planet.Model.Map
                 // Combines the used atlas types as flags before ToMesh clears them.
                 atlasType |= _materialIndices.Keys[i];
             }
-            bool result = ToMesh(mesh, renderer);
-            return result;
+            return ToMesh(mesh, renderer);
         }
 
         public void Rotate(Quaternion rotation)

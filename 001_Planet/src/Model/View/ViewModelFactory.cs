@@ -111,9 +111,7 @@ namespace Planet.Model.View
 
 		public IRentedChunksListWindowViewModel CreateRentedChunksListWindowViewModel(List<IRentedChunk> rentedChunks)
 		{
-			RentedChunksListWindowViewModel model = new RentedChunksListWindowViewModel(rentedChunks);
-
-			return model;
+			return new RentedChunksListWindowViewModel(rentedChunks);
 		}
 	}
 }

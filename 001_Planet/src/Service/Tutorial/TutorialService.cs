@@ -132,8 +132,7 @@ namespace Planet.Service.Tutorial
                 }
                 // Once the index reaches Count the result is null, and CurrentGoal would throw
                 // from then on.
-                var next = ++CurrentTutorialGoalIndex < _tutorialGoals.Count ? _tutorialGoals[CurrentTutorialGoalIndex] : null;
-                return next;
+                return ++CurrentTutorialGoalIndex < _tutorialGoals.Count ? _tutorialGoals[CurrentTutorialGoalIndex] : null;
             }
         }
 

@@ -327,7 +327,7 @@ namespace Planet.View.Entity
 			int? skinId = info.SkinId;
 			if (skinId.HasValue)
 			{
-				SetSkin((int)skinId.Value);
+				SetSkin(skinId.Value);
 			}
 			pMapPosition position = info.MpPosition.Position;
 			_enemy.Rotation = info.MpPosition.Rotation;

@@ -355,8 +355,7 @@ namespace Planet.View.Entity
                         x *= 0.5f;
                         z *= 0.5f;
                     }
-                    var newMotion = new Vector3 (x, y, z);
-                    _player.Motion = newMotion;
+                    _player.Motion = new Vector3 (x, y, z);
                 }
 
                 OnMoveEntity(_player.Motion.x, _player.Motion.y, _player.Motion.z);

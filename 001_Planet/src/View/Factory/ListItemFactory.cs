@@ -74,9 +74,7 @@ namespace Planet.View.Factory
         public IList<IReleasable> Release()
         {
             // Only the pool itself is handed back for release, not the individual items.
-            var releasables = new List<IReleasable> {(IReleasable)_listItemPool};
-
-            return releasables;
+            return new List<IReleasable> {_listItemPool};
         }
     }
 }

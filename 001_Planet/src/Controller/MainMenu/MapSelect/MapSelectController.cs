@@ -78,7 +78,7 @@ namespace Planet.Controller.MainMenu.MapSelect
 
             // Steps to the neighbouring enum value; at either end the value falls outside the
             // dictionary and the else branch runs instead.
-            var newMapType = (MapType) (_lastMapType + (right ? 1 : -1));
+            var newMapType = _lastMapType + (right ? 1 : -1);
             if (_items.ContainsKey(newMapType))
             {
                 _lastMapType = newMapType;

@@ -35,9 +35,9 @@ namespace Planet.View.Friendship.FriendshipChatItem
         /// Bubble width is label width plus both horizontal background insets; the left inset is
         /// negative, hence Abs.
         /// </summary>
-        public int Width => UnityEngine.MathU.Abs((int)Background.leftAnchor.absolute) + (int)Background.rightAnchor.absolute + (int)Label.width;
+        public int Width => UnityEngine.MathU.Abs(Background.leftAnchor.absolute) + Background.rightAnchor.absolute + Label.width;
 
-        public override int Height => (int)(Label.printedSize.y + Background.topAnchor.absolute + UnityEngine.MathU.Abs((int)Background.bottomAnchor.absolute));
+        public override int Height => (int)(Label.printedSize.y + Background.topAnchor.absolute + UnityEngine.MathU.Abs(Background.bottomAnchor.absolute));
 
         public override void Initialize(ITransform parent, string name, string text, object value, FontType fontType, UIScrollView uiScrollView,
             int itemsWidth = int.MinValue)
@@ -56,7 +56,7 @@ namespace Planet.View.Friendship.FriendshipChatItem
         {
             // Insets are removed first and the label then gets 90 % of the rest; for 400 with
             // insets of 10 and 10, the label is 342 wide.
-            itemsWidth = (int)(itemsWidth - (UnityEngine.MathU.Abs((int)Background.leftAnchor.absolute) + (int)Background.rightAnchor.absolute));
+            itemsWidth = itemsWidth - (UnityEngine.MathU.Abs(Background.leftAnchor.absolute) + Background.rightAnchor.absolute);
 
             Label.width = (int)(itemsWidth * 0.9f);
         }

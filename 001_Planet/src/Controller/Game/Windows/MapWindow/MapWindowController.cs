@@ -65,7 +65,7 @@ namespace Planet.Controller.Game.Windows.MapWindow
       _dropDownItemFactory.PutAll();
       foreach (var zone in _setupProtocolSettings.SpawnZones)
       {
-        var spawnZone = (ISpawnZoneDropDownItem) _dropDownItemFactory.Create();
+        var spawnZone = _dropDownItemFactory.Create();
         // Only the zone's first language sets its prefix. A zone with an empty language list would
         // throw here.
         var countryPrefix = Tools.Tools.GetCountryPrefix(zone.language[0]);

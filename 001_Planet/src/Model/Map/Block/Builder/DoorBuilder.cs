@@ -48,7 +48,7 @@ namespace Planet.Model.Map.Block.Builder
             var open = (blockData.Data & 4) == 4;
             // Rotation and hinge read the same two bits; rotation is remapped below, hinge keeps
             // the raw value.
-            var rotation = (int)(blockData.Data & 0x3);
+            var rotation = blockData.Data & 0x3;
             var up = (blockData.Data & 0x10) == 0x10;
 
             var hinge = blockData.Data & 0x3;

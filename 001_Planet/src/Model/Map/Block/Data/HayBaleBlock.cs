@@ -55,8 +55,7 @@ public class HayBaleBlock : Block
     {
         // Maps the direction to axis 2, 1 or 0 by dropping its lowest bit, so opposite directions
         // give the same axis. For example, a direction value of 4 gives 2 - 2 = 0.
-        var blockMeta = new BlockMetadata {DataLo = (byte) (2 - ((byte) direction >> 1))};
-        return blockMeta;
+        return new BlockMetadata {DataLo = (byte) (2 - ((byte) direction >> 1))};
     }
 
     public override bool IsPlacedRelativePlayer()

@@ -22,7 +22,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
         public override pMessage.Type EventType
         {
-            get { return (pMessage.Type) pMessage.Type.USER_ACCOUNT_UPDATED_EVENT; }
+            get { return pMessage.Type.USER_ACCOUNT_UPDATED_EVENT; }
         }
 
         public override bool Logging

@@ -22,7 +22,7 @@ namespace Planet.Model.Network.Protobuf.Event
 
         public override pMessage.Type EventType
         {
-            get { return (pMessage.Type) pMessage.Type.WEATHER_UPDATED_EVENT; }
+            get { return pMessage.Type.WEATHER_UPDATED_EVENT; }
         }
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace Planet.View.Game.HUD.OnScreenMessagesWindow.ChatMessagesWindow
 			_collidersSize = collidersSize;
 
 			// Message width leaves out the horizontal offset of the items table.
-			Initialize((int)(width - _itemsPositionX), maxMessagesCount, maxLinesCount, UIWidget.Pivot.Left);
+			Initialize(width - _itemsPositionX, maxMessagesCount, maxLinesCount, UIWidget.Pivot.Left);
 
 			_background.height = 0;
 			_background.width = width;
@@ -489,7 +489,7 @@ namespace Planet.View.Game.HUD.OnScreenMessagesWindow.ChatMessagesWindow
 		private void SetWidthAndReposition()
 		{
 			foreach (var messageInUse in MessageInUse)
-				messageInUse.Value.SetWidth((int)(Widget.width - _itemsPositionX), (int)(Widget.width * 0.9f - _itemsPositionX));
+				messageInUse.Value.SetWidth(Widget.width - _itemsPositionX, (int)(Widget.width * 0.9f - _itemsPositionX));
 
 			// Delayed so the labels can re-wrap and report new heights before the items are
 			// stacked again.
