@@ -328,7 +328,7 @@ using ProtoBuf.Meta;
                         }
                         // exchange_id has no Specified flag, so an absent field leaves the
                         // property at its default (0 on a new instance).
-                        instance.exchange_id = (int)source.ReadInt32();
+                        instance.exchange_id = source.ReadInt32();
                         break;
                     case 3:
                         if (instance is null)
@@ -403,7 +403,7 @@ using ProtoBuf.Meta;
                             instance = new protocol.pExchangeSucceededEvent();
                             ProtoReader.NoteObject(instance, source);
                         }
-                        instance.exchange_id = (int)source.ReadInt32();
+                        instance.exchange_id = source.ReadInt32();
                         break;
                     default:
                         if (instance is null)
@@ -577,7 +577,7 @@ using ProtoBuf.Meta;
                             instance = new protocol.pFacebookLoginCredentials();
                             ProtoReader.NoteObject(instance, source);
                         }
-                        instance.id = (long)source.ReadInt64();
+                        instance.id = source.ReadInt64();
                         break;
                     case 2:
                         if (instance is null)
@@ -796,7 +796,7 @@ using ProtoBuf.Meta;
                             ProtoReader.NoteObject(instance, source);
                         }
                         // The last occurrence of this field wins.
-                        instance.fall_height = (float)source.ReadSingle();
+                        instance.fall_height = source.ReadSingle();
                         break;
                     case 2:
                         if (instance is null)

@@ -17,79 +17,79 @@ public sealed partial class LorleTix : TypeModel
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         switch(val){
             case global::protocol.pMapEntityType.ITEM_ENTITY:
-                ProtoWriter.WriteInt32((int)1, dest);
+                ProtoWriter.WriteInt32(1, dest);
                 break;
             case global::protocol.pMapEntityType.PIG:
-                ProtoWriter.WriteInt32((int)2, dest);
+                ProtoWriter.WriteInt32(2, dest);
                 break;
             case global::protocol.pMapEntityType.SHEEP:
-                ProtoWriter.WriteInt32((int)3, dest);
+                ProtoWriter.WriteInt32(3, dest);
                 break;
             case global::protocol.pMapEntityType.COW:
-                ProtoWriter.WriteInt32((int)4, dest);
+                ProtoWriter.WriteInt32(4, dest);
                 break;
             case global::protocol.pMapEntityType.ZOMBIE:
-                ProtoWriter.WriteInt32((int)5, dest);
+                ProtoWriter.WriteInt32(5, dest);
                 break;
             case global::protocol.pMapEntityType.SPIDER:
-                ProtoWriter.WriteInt32((int)6, dest);
+                ProtoWriter.WriteInt32(6, dest);
                 break;
             case global::protocol.pMapEntityType.ARROW:
-                ProtoWriter.WriteInt32((int)7, dest);
+                ProtoWriter.WriteInt32(7, dest);
                 break;
             case global::protocol.pMapEntityType.CREEPER:
-                ProtoWriter.WriteInt32((int)8, dest);
+                ProtoWriter.WriteInt32(8, dest);
                 break;
             case global::protocol.pMapEntityType.CHICKEN:
-                ProtoWriter.WriteInt32((int)9, dest);
+                ProtoWriter.WriteInt32(9, dest);
                 break;
             case global::protocol.pMapEntityType.SNOWBALL:
-                ProtoWriter.WriteInt32((int)10, dest);
+                ProtoWriter.WriteInt32(10, dest);
                 break;
             case global::protocol.pMapEntityType.RABBIT:
-                ProtoWriter.WriteInt32((int)11, dest);
+                ProtoWriter.WriteInt32(11, dest);
                 break;
             case global::protocol.pMapEntityType.SLIME:
-                ProtoWriter.WriteInt32((int)12, dest);
+                ProtoWriter.WriteInt32(12, dest);
                 break;
             case global::protocol.pMapEntityType.PRIMED_TNT:
-                ProtoWriter.WriteInt32((int)13, dest);
+                ProtoWriter.WriteInt32(13, dest);
                 break;
             case global::protocol.pMapEntityType.SKELETON:
-                ProtoWriter.WriteInt32((int)14, dest);
+                ProtoWriter.WriteInt32(14, dest);
                 break;
             case global::protocol.pMapEntityType.SPLASH_POTION:
-                ProtoWriter.WriteInt32((int)15, dest);
+                ProtoWriter.WriteInt32(15, dest);
                 break;
             case global::protocol.pMapEntityType.EGG:
-                ProtoWriter.WriteInt32((int)16, dest);
+                ProtoWriter.WriteInt32(16, dest);
                 break;
             case global::protocol.pMapEntityType.LIGHTNING:
-                ProtoWriter.WriteInt32((int)17, dest);
+                ProtoWriter.WriteInt32(17, dest);
                 break;
             case global::protocol.pMapEntityType.FALLING_BLOCK:
-                ProtoWriter.WriteInt32((int)18, dest);
+                ProtoWriter.WriteInt32(18, dest);
                 break;
             case global::protocol.pMapEntityType.WITCH:
-                ProtoWriter.WriteInt32((int)19, dest);
+                ProtoWriter.WriteInt32(19, dest);
                 break;
             case global::protocol.pMapEntityType.OCELOT:
-                ProtoWriter.WriteInt32((int)20, dest);
+                ProtoWriter.WriteInt32(20, dest);
                 break;
             case global::protocol.pMapEntityType.WOLF:
-                ProtoWriter.WriteInt32((int)21, dest);
+                ProtoWriter.WriteInt32(21, dest);
                 break;
             case global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY3:
-                ProtoWriter.WriteInt32((int)22, dest);
+                ProtoWriter.WriteInt32(22, dest);
                 break;
             case global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY4:
-                ProtoWriter.WriteInt32((int)23, dest);
+                ProtoWriter.WriteInt32(23, dest);
                 break;
             case global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY5:
-                ProtoWriter.WriteInt32((int)24, dest);
+                ProtoWriter.WriteInt32(24, dest);
                 break;
             case global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY6:
-                ProtoWriter.WriteInt32((int)25, dest);
+                ProtoWriter.WriteInt32(25, dest);
                 break;
             default:
                 ProtoWriter.ThrowEnumException(dest, val);
@@ -105,31 +105,31 @@ public sealed partial class LorleTix : TypeModel
     private static global::protocol.pMapEntityType Read(global::protocol.pMapEntityType val, global::ProtoBuf.ProtoReader source){
         int wireValue = source.ReadInt32();
         switch(wireValue){
-            case (int)1: return global::protocol.pMapEntityType.ITEM_ENTITY;
-            case (int)2: return global::protocol.pMapEntityType.PIG;
-            case (int)3: return global::protocol.pMapEntityType.SHEEP;
-            case (int)4: return global::protocol.pMapEntityType.COW;
-            case (int)5: return global::protocol.pMapEntityType.ZOMBIE;
-            case (int)6: return global::protocol.pMapEntityType.SPIDER;
-            case (int)7: return global::protocol.pMapEntityType.ARROW;
-            case (int)8: return global::protocol.pMapEntityType.CREEPER;
-            case (int)9: return global::protocol.pMapEntityType.CHICKEN;
-            case (int)10: return global::protocol.pMapEntityType.SNOWBALL;
-            case (int)11: return global::protocol.pMapEntityType.RABBIT;
-            case (int)12: return global::protocol.pMapEntityType.SLIME;
-            case (int)13: return global::protocol.pMapEntityType.PRIMED_TNT;
-            case (int)14: return global::protocol.pMapEntityType.SKELETON;
-            case (int)15: return global::protocol.pMapEntityType.SPLASH_POTION;
-            case (int)16: return global::protocol.pMapEntityType.EGG;
-            case (int)17: return global::protocol.pMapEntityType.LIGHTNING;
-            case (int)18: return global::protocol.pMapEntityType.FALLING_BLOCK;
-            case (int)19: return global::protocol.pMapEntityType.WITCH;
-            case (int)20: return global::protocol.pMapEntityType.OCELOT;
-            case (int)21: return global::protocol.pMapEntityType.WOLF;
-            case (int)22: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY3;
-            case (int)23: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY4;
-            case (int)24: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY5;
-            case (int)25: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY6;
+            case 1: return global::protocol.pMapEntityType.ITEM_ENTITY;
+            case 2: return global::protocol.pMapEntityType.PIG;
+            case 3: return global::protocol.pMapEntityType.SHEEP;
+            case 4: return global::protocol.pMapEntityType.COW;
+            case 5: return global::protocol.pMapEntityType.ZOMBIE;
+            case 6: return global::protocol.pMapEntityType.SPIDER;
+            case 7: return global::protocol.pMapEntityType.ARROW;
+            case 8: return global::protocol.pMapEntityType.CREEPER;
+            case 9: return global::protocol.pMapEntityType.CHICKEN;
+            case 10: return global::protocol.pMapEntityType.SNOWBALL;
+            case 11: return global::protocol.pMapEntityType.RABBIT;
+            case 12: return global::protocol.pMapEntityType.SLIME;
+            case 13: return global::protocol.pMapEntityType.PRIMED_TNT;
+            case 14: return global::protocol.pMapEntityType.SKELETON;
+            case 15: return global::protocol.pMapEntityType.SPLASH_POTION;
+            case 16: return global::protocol.pMapEntityType.EGG;
+            case 17: return global::protocol.pMapEntityType.LIGHTNING;
+            case 18: return global::protocol.pMapEntityType.FALLING_BLOCK;
+            case 19: return global::protocol.pMapEntityType.WITCH;
+            case 20: return global::protocol.pMapEntityType.OCELOT;
+            case 21: return global::protocol.pMapEntityType.WOLF;
+            case 22: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY3;
+            case 23: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY4;
+            case 24: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY5;
+            case 25: return global::protocol.pMapEntityType.UNKNOWN_MAP_ENTITY6;
             default: source.ThrowEnumException(typeof(global::protocol.pMapEntityType), wireValue);
                      // Only reached if the throw above returns. It keeps the compiler satisfied.
                      return default(global::protocol.pMapEntityType);

@@ -83,7 +83,7 @@ public sealed partial class LorleTix : TypeModel
 		// specified but null value produces no field, so the reader will see it as unspecified.
 		if (obj.new_valueSpecified)
 		{
-			string val = (string)obj.new_value;
+			string val = obj.new_value;
 			if (val != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -92,7 +92,7 @@ public sealed partial class LorleTix : TypeModel
 		}
 		if (obj.old_valueSpecified)
 		{
-			string val = (string)obj.old_value;
+			string val = obj.old_value;
 			if (val != null)
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -144,7 +144,7 @@ public sealed partial class LorleTix : TypeModel
 		if (obj.GetType() != typeof(global::protocol.pNotificationMessageEvent)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pNotificationMessageEvent), obj.GetType());
 		// The message field has no Specified flag, so presence depends only on null. An empty
 		// string is still written as a zero-length field.
-		string val = (string)obj.message;
+		string val = obj.message;
 		if (val != null)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -181,7 +181,7 @@ public sealed partial class LorleTix : TypeModel
 	private static void Write(global::protocol.pOpenBlockEntityAction obj, global::ProtoBuf.ProtoWriter dest)
 	{
 		if (obj.GetType() != typeof(global::protocol.pOpenBlockEntityAction)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pOpenBlockEntityAction), obj.GetType());
-		global::protocol.pChunkPosition val = (global::protocol.pChunkPosition)obj.chunk_position;
+		global::protocol.pChunkPosition val = obj.chunk_position;
 		// A null chunk_position omits field 1 entirely. On read, the property then keeps whatever
 		// the constructor assigned.
 		if (val != null)
@@ -196,7 +196,7 @@ public sealed partial class LorleTix : TypeModel
 		}
 		// block_index is always written, even when 0, unlike the optional fields elsewhere. A
 		// negative value encodes as a 10-byte varint because it goes through WriteInt32.
-		int val2 = (int)obj.block_index;
+		int val2 = obj.block_index;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
 		global::ProtoBuf.ProtoWriter.WriteInt32(val2, dest);
 		// Extension data is written after block_index. Because of the order-independent read loop,

@@ -25,8 +25,8 @@ public sealed partial class LorleTix : TypeModel
             // throws.
             switch(val)
             {
-                case global::protocol.pCredentialsType.GUEST: ProtoWriter.WriteInt32((int)1, b); break;
-                case global::protocol.pCredentialsType.FACEBOOK: ProtoWriter.WriteInt32((int)2, b); break;
+                case global::protocol.pCredentialsType.GUEST: ProtoWriter.WriteInt32(1, b); break;
+                case global::protocol.pCredentialsType.FACEBOOK: ProtoWriter.WriteInt32(2, b); break;
                 // A value with no mapped wire number throws instead of sending a number the other
                 // side cannot decode.
                 default: ProtoWriter.ThrowEnumException(b, val); break;
@@ -67,7 +67,7 @@ public sealed partial class LorleTix : TypeModel
         int _;
         // The field is only assigned when field 1 is present, so a message without it leaves
         // a.type as the object already holds it.
-        global::protocol.pCredentialsType type = (global::protocol.pCredentialsType)default(global::protocol.pCredentialsType);
+        global::protocol.pCredentialsType type = default(global::protocol.pCredentialsType);
         while((_ = b.ReadFieldHeader()) > 0)
         {
             switch(_)
@@ -134,96 +134,96 @@ public sealed partial class LorleTix : TypeModel
             // only breaks the round trip for that code.
             switch(val)
             {
-                case global::protocol.ActionError.USER_NOT_LOGGED_IN: ProtoWriter.WriteInt32((int)1, b); break;
-                case global::protocol.ActionError.ACTION_UNSUPPORTED: ProtoWriter.WriteInt32((int)2, b); break;
-                case global::protocol.ActionError.INVALID_NICKNAME: ProtoWriter.WriteInt32((int)3, b); break;
-                case global::protocol.ActionError.INVALID_DEVICE_ID: ProtoWriter.WriteInt32((int)4, b); break;
-                case global::protocol.ActionError.DOUBLE_LOGIN: ProtoWriter.WriteInt32((int)5, b); break;
-                case global::protocol.ActionError.BAD_CREDENTIALS: ProtoWriter.WriteInt32((int)7, b); break;
-                case global::protocol.ActionError.MAP_NOT_JOINED: ProtoWriter.WriteInt32((int)8, b); break;
-                case global::protocol.ActionError.DOUBLE_JOIN_MAP: ProtoWriter.WriteInt32((int)9, b); break;
-                case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED: ProtoWriter.WriteInt32((int)10, b); break;
-                case global::protocol.ActionError.PLAYER_MOVE_FAILED: ProtoWriter.WriteInt32((int)11, b); break;
-                case global::protocol.ActionError.NONSUBSCRIBED_CHUNK: ProtoWriter.WriteInt32((int)12, b); break;
-                case global::protocol.ActionError.PUT_BLOCK_FAILED: ProtoWriter.WriteInt32((int)13, b); break;
-                case global::protocol.ActionError.INTERNAL_SERVER: ProtoWriter.WriteInt32((int)14, b); break;
-                case global::protocol.ActionError.INVALID_CHAT_MESSAGE: ProtoWriter.WriteInt32((int)15, b); break;
-                case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED: ProtoWriter.WriteInt32((int)16, b); break;
-                case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE: ProtoWriter.WriteInt32((int)17, b); break;
-                case global::protocol.ActionError.CANT_LOGOUT_ON_MAP: ProtoWriter.WriteInt32((int)18, b); break;
-                case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK: ProtoWriter.WriteInt32((int)19, b); break;
-                case global::protocol.ActionError.MOVE_STEP_EXCEEDED: ProtoWriter.WriteInt32((int)20, b); break;
-                case global::protocol.ActionError.INVALID_MOVE_TIME: ProtoWriter.WriteInt32((int)21, b); break;
-                case global::protocol.ActionError.INVALID_PLAYER_POSITION: ProtoWriter.WriteInt32((int)22, b); break;
-                case global::protocol.ActionError.MOVE_SPEED_EXCEEDED: ProtoWriter.WriteInt32((int)23, b); break;
-                case global::protocol.ActionError.PURCHASE_LIMIT_REACHED: ProtoWriter.WriteInt32((int)24, b); break;
-                case global::protocol.ActionError.BANNED_USER: ProtoWriter.WriteInt32((int)25, b); break;
-                case global::protocol.ActionError.PERMANENTLY_BANNED_USER: ProtoWriter.WriteInt32((int)26, b); break;
-                case global::protocol.ActionError.BAD_WORD: ProtoWriter.WriteInt32((int)27, b); break;
-                case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION: ProtoWriter.WriteInt32((int)28, b); break;
-                case global::protocol.ActionError.INVALID_BLOCK_INDEX: ProtoWriter.WriteInt32((int)29, b); break;
-                case global::protocol.ActionError.INVALID_BLOCK_TYPE: ProtoWriter.WriteInt32((int)30, b); break;
-                case global::protocol.ActionError.INVALID_BLOCK_DATA: ProtoWriter.WriteInt32((int)31, b); break;
-                case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32((int)32, b); break;
-                case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED: ProtoWriter.WriteInt32((int)33, b); break;
-                case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION: ProtoWriter.WriteInt32((int)34, b); break;
-                case global::protocol.ActionError.INVALID_BASEMENT: ProtoWriter.WriteInt32((int)35, b); break;
-                case global::protocol.ActionError.INVALID_PLACEMENT: ProtoWriter.WriteInt32((int)36, b); break;
-                case global::protocol.ActionError.IMMUTABLE_BLOCK: ProtoWriter.WriteInt32((int)37, b); break;
-                case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION: ProtoWriter.WriteInt32((int)38, b); break;
-                case global::protocol.ActionError.INSUFFICIENT_FUNDS: ProtoWriter.WriteInt32((int)39, b); break;
-                case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION: ProtoWriter.WriteInt32((int)40, b); break;
-                case global::protocol.ActionError.DUPLICATE_TRANSACTION: ProtoWriter.WriteInt32((int)42, b); break;
-                case global::protocol.ActionError.USER_NOT_FOUND: ProtoWriter.WriteInt32((int)43, b); break;
-                case global::protocol.ActionError.DB_TRANSACTION_FAILED: ProtoWriter.WriteInt32((int)44, b); break;
-                case global::protocol.ActionError.ILLEGAL_COINS_VALUE: ProtoWriter.WriteInt32((int)45, b); break;
-                case global::protocol.ActionError.INVALID_TRANSACTION_ID: ProtoWriter.WriteInt32((int)46, b); break;
-                case global::protocol.ActionError.FORBIDDEN_RENT_ZONE: ProtoWriter.WriteInt32((int)47, b); break;
-                case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE: ProtoWriter.WriteInt32((int)48, b); break;
-                case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT: ProtoWriter.WriteInt32((int)49, b); break;
-                case global::protocol.ActionError.INVALID_REQUEST: ProtoWriter.WriteInt32((int)51, b); break;
-                case global::protocol.ActionError.CONNECTION_ERROR: ProtoWriter.WriteInt32((int)52, b); break;
-                case global::protocol.ActionError.UNKNOWN_USER: ProtoWriter.WriteInt32((int)53, b); break;
-                case global::protocol.ActionError.UNUSABLE_BLOCK_USED: ProtoWriter.WriteInt32((int)54, b); break;
-                case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED: ProtoWriter.WriteInt32((int)55, b); break;
-                case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED: ProtoWriter.WriteInt32((int)56, b); break;
-                case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP: ProtoWriter.WriteInt32((int)57, b); break;
-                case global::protocol.ActionError.UPDATE_REQUIRED: ProtoWriter.WriteInt32((int)58, b); break;
-                case global::protocol.ActionError.FACEBOOK_REMOTE: ProtoWriter.WriteInt32((int)59, b); break;
-                case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP: ProtoWriter.WriteInt32((int)60, b); break;
-                case global::protocol.ActionError.INVALID_TELEPORT_POSITION: ProtoWriter.WriteInt32((int)61, b); break;
-                case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE: ProtoWriter.WriteInt32((int)62, b); break;
-                case global::protocol.ActionError.TOO_MANY_REQUESTS: ProtoWriter.WriteInt32((int)63, b); break;
-                case global::protocol.ActionError.ENTITY_NOT_FOUND: ProtoWriter.WriteInt32((int)64, b); break;
-                case global::protocol.ActionError.CRAFTING_FAILED: ProtoWriter.WriteInt32((int)66, b); break;
-                case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS: ProtoWriter.WriteInt32((int)67, b); break;
-                case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE: ProtoWriter.WriteInt32((int)68, b); break;
-                case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION: ProtoWriter.WriteInt32((int)69, b); break;
-                case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32((int)70, b); break;
-                case global::protocol.ActionError.INVALID_VITAL_STATUS: ProtoWriter.WriteInt32((int)71, b); break;
-                case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE: ProtoWriter.WriteInt32((int)72, b); break;
-                case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE: ProtoWriter.WriteInt32((int)73, b); break;
-                case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED: ProtoWriter.WriteInt32((int)74, b); break;
-                case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND: ProtoWriter.WriteInt32((int)75, b); break;
-                case global::protocol.ActionError.DUPLICATE_NICKNAME: ProtoWriter.WriteInt32((int)76, b); break;
-                case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED: ProtoWriter.WriteInt32((int)77, b); break;
-                case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS: ProtoWriter.WriteInt32((int)78, b); break;
-                case global::protocol.ActionError.OUTDATED_USER_INFO: ProtoWriter.WriteInt32((int)79, b); break;
-                case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED: ProtoWriter.WriteInt32((int)80, b); break;
-                case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID: ProtoWriter.WriteInt32((int)81, b); break;
-                case global::protocol.ActionError.SKIN_NOT_PURCHASED: ProtoWriter.WriteInt32((int)82, b); break;
-                case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG: ProtoWriter.WriteInt32((int)83, b); break;
-                case global::protocol.ActionError.IS_NOT_CHUNK_RENTER: ProtoWriter.WriteInt32((int)84, b); break;
-                case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED: ProtoWriter.WriteInt32((int)85, b); break;
-                case global::protocol.ActionError.DUPLICATE_TASK_REWARDING: ProtoWriter.WriteInt32((int)86, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR1: ProtoWriter.WriteInt32((int)87, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR2: ProtoWriter.WriteInt32((int)88, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR3: ProtoWriter.WriteInt32((int)89, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR4: ProtoWriter.WriteInt32((int)90, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR5: ProtoWriter.WriteInt32((int)91, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR6: ProtoWriter.WriteInt32((int)92, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR7: ProtoWriter.WriteInt32((int)93, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR8: ProtoWriter.WriteInt32((int)94, b); break;
+                case global::protocol.ActionError.USER_NOT_LOGGED_IN: ProtoWriter.WriteInt32(1, b); break;
+                case global::protocol.ActionError.ACTION_UNSUPPORTED: ProtoWriter.WriteInt32(2, b); break;
+                case global::protocol.ActionError.INVALID_NICKNAME: ProtoWriter.WriteInt32(3, b); break;
+                case global::protocol.ActionError.INVALID_DEVICE_ID: ProtoWriter.WriteInt32(4, b); break;
+                case global::protocol.ActionError.DOUBLE_LOGIN: ProtoWriter.WriteInt32(5, b); break;
+                case global::protocol.ActionError.BAD_CREDENTIALS: ProtoWriter.WriteInt32(7, b); break;
+                case global::protocol.ActionError.MAP_NOT_JOINED: ProtoWriter.WriteInt32(8, b); break;
+                case global::protocol.ActionError.DOUBLE_JOIN_MAP: ProtoWriter.WriteInt32(9, b); break;
+                case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED: ProtoWriter.WriteInt32(10, b); break;
+                case global::protocol.ActionError.PLAYER_MOVE_FAILED: ProtoWriter.WriteInt32(11, b); break;
+                case global::protocol.ActionError.NONSUBSCRIBED_CHUNK: ProtoWriter.WriteInt32(12, b); break;
+                case global::protocol.ActionError.PUT_BLOCK_FAILED: ProtoWriter.WriteInt32(13, b); break;
+                case global::protocol.ActionError.INTERNAL_SERVER: ProtoWriter.WriteInt32(14, b); break;
+                case global::protocol.ActionError.INVALID_CHAT_MESSAGE: ProtoWriter.WriteInt32(15, b); break;
+                case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED: ProtoWriter.WriteInt32(16, b); break;
+                case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE: ProtoWriter.WriteInt32(17, b); break;
+                case global::protocol.ActionError.CANT_LOGOUT_ON_MAP: ProtoWriter.WriteInt32(18, b); break;
+                case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK: ProtoWriter.WriteInt32(19, b); break;
+                case global::protocol.ActionError.MOVE_STEP_EXCEEDED: ProtoWriter.WriteInt32(20, b); break;
+                case global::protocol.ActionError.INVALID_MOVE_TIME: ProtoWriter.WriteInt32(21, b); break;
+                case global::protocol.ActionError.INVALID_PLAYER_POSITION: ProtoWriter.WriteInt32(22, b); break;
+                case global::protocol.ActionError.MOVE_SPEED_EXCEEDED: ProtoWriter.WriteInt32(23, b); break;
+                case global::protocol.ActionError.PURCHASE_LIMIT_REACHED: ProtoWriter.WriteInt32(24, b); break;
+                case global::protocol.ActionError.BANNED_USER: ProtoWriter.WriteInt32(25, b); break;
+                case global::protocol.ActionError.PERMANENTLY_BANNED_USER: ProtoWriter.WriteInt32(26, b); break;
+                case global::protocol.ActionError.BAD_WORD: ProtoWriter.WriteInt32(27, b); break;
+                case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION: ProtoWriter.WriteInt32(28, b); break;
+                case global::protocol.ActionError.INVALID_BLOCK_INDEX: ProtoWriter.WriteInt32(29, b); break;
+                case global::protocol.ActionError.INVALID_BLOCK_TYPE: ProtoWriter.WriteInt32(30, b); break;
+                case global::protocol.ActionError.INVALID_BLOCK_DATA: ProtoWriter.WriteInt32(31, b); break;
+                case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32(32, b); break;
+                case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED: ProtoWriter.WriteInt32(33, b); break;
+                case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION: ProtoWriter.WriteInt32(34, b); break;
+                case global::protocol.ActionError.INVALID_BASEMENT: ProtoWriter.WriteInt32(35, b); break;
+                case global::protocol.ActionError.INVALID_PLACEMENT: ProtoWriter.WriteInt32(36, b); break;
+                case global::protocol.ActionError.IMMUTABLE_BLOCK: ProtoWriter.WriteInt32(37, b); break;
+                case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION: ProtoWriter.WriteInt32(38, b); break;
+                case global::protocol.ActionError.INSUFFICIENT_FUNDS: ProtoWriter.WriteInt32(39, b); break;
+                case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION: ProtoWriter.WriteInt32(40, b); break;
+                case global::protocol.ActionError.DUPLICATE_TRANSACTION: ProtoWriter.WriteInt32(42, b); break;
+                case global::protocol.ActionError.USER_NOT_FOUND: ProtoWriter.WriteInt32(43, b); break;
+                case global::protocol.ActionError.DB_TRANSACTION_FAILED: ProtoWriter.WriteInt32(44, b); break;
+                case global::protocol.ActionError.ILLEGAL_COINS_VALUE: ProtoWriter.WriteInt32(45, b); break;
+                case global::protocol.ActionError.INVALID_TRANSACTION_ID: ProtoWriter.WriteInt32(46, b); break;
+                case global::protocol.ActionError.FORBIDDEN_RENT_ZONE: ProtoWriter.WriteInt32(47, b); break;
+                case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE: ProtoWriter.WriteInt32(48, b); break;
+                case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT: ProtoWriter.WriteInt32(49, b); break;
+                case global::protocol.ActionError.INVALID_REQUEST: ProtoWriter.WriteInt32(51, b); break;
+                case global::protocol.ActionError.CONNECTION_ERROR: ProtoWriter.WriteInt32(52, b); break;
+                case global::protocol.ActionError.UNKNOWN_USER: ProtoWriter.WriteInt32(53, b); break;
+                case global::protocol.ActionError.UNUSABLE_BLOCK_USED: ProtoWriter.WriteInt32(54, b); break;
+                case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED: ProtoWriter.WriteInt32(55, b); break;
+                case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED: ProtoWriter.WriteInt32(56, b); break;
+                case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP: ProtoWriter.WriteInt32(57, b); break;
+                case global::protocol.ActionError.UPDATE_REQUIRED: ProtoWriter.WriteInt32(58, b); break;
+                case global::protocol.ActionError.FACEBOOK_REMOTE: ProtoWriter.WriteInt32(59, b); break;
+                case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP: ProtoWriter.WriteInt32(60, b); break;
+                case global::protocol.ActionError.INVALID_TELEPORT_POSITION: ProtoWriter.WriteInt32(61, b); break;
+                case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE: ProtoWriter.WriteInt32(62, b); break;
+                case global::protocol.ActionError.TOO_MANY_REQUESTS: ProtoWriter.WriteInt32(63, b); break;
+                case global::protocol.ActionError.ENTITY_NOT_FOUND: ProtoWriter.WriteInt32(64, b); break;
+                case global::protocol.ActionError.CRAFTING_FAILED: ProtoWriter.WriteInt32(66, b); break;
+                case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS: ProtoWriter.WriteInt32(67, b); break;
+                case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE: ProtoWriter.WriteInt32(68, b); break;
+                case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION: ProtoWriter.WriteInt32(69, b); break;
+                case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32(70, b); break;
+                case global::protocol.ActionError.INVALID_VITAL_STATUS: ProtoWriter.WriteInt32(71, b); break;
+                case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE: ProtoWriter.WriteInt32(72, b); break;
+                case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE: ProtoWriter.WriteInt32(73, b); break;
+                case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED: ProtoWriter.WriteInt32(74, b); break;
+                case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND: ProtoWriter.WriteInt32(75, b); break;
+                case global::protocol.ActionError.DUPLICATE_NICKNAME: ProtoWriter.WriteInt32(76, b); break;
+                case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED: ProtoWriter.WriteInt32(77, b); break;
+                case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS: ProtoWriter.WriteInt32(78, b); break;
+                case global::protocol.ActionError.OUTDATED_USER_INFO: ProtoWriter.WriteInt32(79, b); break;
+                case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED: ProtoWriter.WriteInt32(80, b); break;
+                case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID: ProtoWriter.WriteInt32(81, b); break;
+                case global::protocol.ActionError.SKIN_NOT_PURCHASED: ProtoWriter.WriteInt32(82, b); break;
+                case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG: ProtoWriter.WriteInt32(83, b); break;
+                case global::protocol.ActionError.IS_NOT_CHUNK_RENTER: ProtoWriter.WriteInt32(84, b); break;
+                case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED: ProtoWriter.WriteInt32(85, b); break;
+                case global::protocol.ActionError.DUPLICATE_TASK_REWARDING: ProtoWriter.WriteInt32(86, b); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR1: ProtoWriter.WriteInt32(87, b); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR2: ProtoWriter.WriteInt32(88, b); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR3: ProtoWriter.WriteInt32(89, b); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR4: ProtoWriter.WriteInt32(90, b); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR5: ProtoWriter.WriteInt32(91, b); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR6: ProtoWriter.WriteInt32(92, b); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR7: ProtoWriter.WriteInt32(93, b); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR8: ProtoWriter.WriteInt32(94, b); break;
                 // An ActionError value with no mapped number throws instead of writing an
                 // undecodable code.
                 default: ProtoWriter.ThrowEnumException(b, val); break;
@@ -253,7 +253,7 @@ public sealed partial class LorleTix : TypeModel
         int _;
         // error_code is only assigned when field 1 is present; otherwise the object keeps its
         // current value.
-        global::protocol.ActionError error_code = (global::protocol.ActionError)default(global::protocol.ActionError);
+        global::protocol.ActionError error_code = default(global::protocol.ActionError);
         while((_ = b.ReadFieldHeader()) > 0)
         {
             switch(_)

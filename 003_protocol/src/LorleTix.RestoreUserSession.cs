@@ -20,274 +20,274 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel
         switch (c193)
         {
             case global::protocol.ActionError.USER_NOT_LOGGED_IN:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)1, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 break;
             case global::protocol.ActionError.ACTION_UNSUPPORTED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)2, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 break;
             case global::protocol.ActionError.INVALID_NICKNAME:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)3, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                 break;
             case global::protocol.ActionError.INVALID_DEVICE_ID:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)4, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                 break;
             case global::protocol.ActionError.DOUBLE_LOGIN:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)5, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                 break;
             case global::protocol.ActionError.BAD_CREDENTIALS:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)7, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
                 break;
             case global::protocol.ActionError.MAP_NOT_JOINED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)8, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(8, b);
                 break;
             case global::protocol.ActionError.DOUBLE_JOIN_MAP:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)9, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(9, b);
                 break;
             case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)10, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(10, b);
                 break;
             case global::protocol.ActionError.PLAYER_MOVE_FAILED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)11, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(11, b);
                 break;
             case global::protocol.ActionError.NONSUBSCRIBED_CHUNK:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)12, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(12, b);
                 break;
             case global::protocol.ActionError.PUT_BLOCK_FAILED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)13, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(13, b);
                 break;
             case global::protocol.ActionError.INTERNAL_SERVER:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)14, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(14, b);
                 break;
             case global::protocol.ActionError.INVALID_CHAT_MESSAGE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)15, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(15, b);
                 break;
             case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)16, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(16, b);
                 break;
             case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)17, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(17, b);
                 break;
             case global::protocol.ActionError.CANT_LOGOUT_ON_MAP:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)18, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(18, b);
                 break;
             case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)19, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(19, b);
                 break;
             case global::protocol.ActionError.MOVE_STEP_EXCEEDED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)20, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(20, b);
                 break;
             case global::protocol.ActionError.INVALID_MOVE_TIME:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)21, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(21, b);
                 break;
             case global::protocol.ActionError.INVALID_PLAYER_POSITION:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)22, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(22, b);
                 break;
             case global::protocol.ActionError.MOVE_SPEED_EXCEEDED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)23, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(23, b);
                 break;
             case global::protocol.ActionError.PURCHASE_LIMIT_REACHED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)24, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(24, b);
                 break;
             case global::protocol.ActionError.BANNED_USER:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)25, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(25, b);
                 break;
             case global::protocol.ActionError.PERMANENTLY_BANNED_USER:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)26, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(26, b);
                 break;
             case global::protocol.ActionError.BAD_WORD:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)27, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(27, b);
                 break;
             case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)28, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(28, b);
                 break;
             case global::protocol.ActionError.INVALID_BLOCK_INDEX:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)29, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(29, b);
                 break;
             case global::protocol.ActionError.INVALID_BLOCK_TYPE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)30, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(30, b);
                 break;
             case global::protocol.ActionError.INVALID_BLOCK_DATA:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)31, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(31, b);
                 break;
             case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)32, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(32, b);
                 break;
             case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)33, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(33, b);
                 break;
             case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)34, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(34, b);
                 break;
             case global::protocol.ActionError.INVALID_BASEMENT:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)35, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(35, b);
                 break;
             case global::protocol.ActionError.INVALID_PLACEMENT:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)36, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(36, b);
                 break;
             case global::protocol.ActionError.IMMUTABLE_BLOCK:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)37, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(37, b);
                 break;
             case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)38, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(38, b);
                 break;
             case global::protocol.ActionError.INSUFFICIENT_FUNDS:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)39, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(39, b);
                 break;
             case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)40, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(40, b);
                 break;
             case global::protocol.ActionError.DUPLICATE_TRANSACTION:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)42, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(42, b);
                 break;
             case global::protocol.ActionError.USER_NOT_FOUND:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)43, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(43, b);
                 break;
             case global::protocol.ActionError.DB_TRANSACTION_FAILED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)44, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(44, b);
                 break;
             case global::protocol.ActionError.ILLEGAL_COINS_VALUE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)45, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(45, b);
                 break;
             case global::protocol.ActionError.INVALID_TRANSACTION_ID:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)46, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(46, b);
                 break;
             case global::protocol.ActionError.FORBIDDEN_RENT_ZONE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)47, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(47, b);
                 break;
             case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)48, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(48, b);
                 break;
             case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)49, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(49, b);
                 break;
             case global::protocol.ActionError.INVALID_REQUEST:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)51, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(51, b);
                 break;
             case global::protocol.ActionError.CONNECTION_ERROR:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)52, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(52, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_USER:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)53, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(53, b);
                 break;
             case global::protocol.ActionError.UNUSABLE_BLOCK_USED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)54, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(54, b);
                 break;
             case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)55, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(55, b);
                 break;
             case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)56, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(56, b);
                 break;
             case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)57, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(57, b);
                 break;
             case global::protocol.ActionError.UPDATE_REQUIRED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)58, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(58, b);
                 break;
             case global::protocol.ActionError.FACEBOOK_REMOTE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)59, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(59, b);
                 break;
             case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)60, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(60, b);
                 break;
             case global::protocol.ActionError.INVALID_TELEPORT_POSITION:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)61, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(61, b);
                 break;
             case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)62, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(62, b);
                 break;
             case global::protocol.ActionError.TOO_MANY_REQUESTS:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)63, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(63, b);
                 break;
             case global::protocol.ActionError.ENTITY_NOT_FOUND:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)64, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(64, b);
                 break;
             case global::protocol.ActionError.CRAFTING_FAILED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)66, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(66, b);
                 break;
             case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)67, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(67, b);
                 break;
             case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)68, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(68, b);
                 break;
             case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)69, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(69, b);
                 break;
             case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)70, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(70, b);
                 break;
             case global::protocol.ActionError.INVALID_VITAL_STATUS:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)71, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(71, b);
                 break;
             case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)72, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(72, b);
                 break;
             case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)73, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(73, b);
                 break;
             case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)74, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(74, b);
                 break;
             case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)75, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(75, b);
                 break;
             case global::protocol.ActionError.DUPLICATE_NICKNAME:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)76, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(76, b);
                 break;
             case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)77, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(77, b);
                 break;
             case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)78, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(78, b);
                 break;
             case global::protocol.ActionError.OUTDATED_USER_INFO:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)79, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(79, b);
                 break;
             case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)80, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(80, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)81, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(81, b);
                 break;
             case global::protocol.ActionError.SKIN_NOT_PURCHASED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)82, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(82, b);
                 break;
             case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)83, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(83, b);
                 break;
             case global::protocol.ActionError.IS_NOT_CHUNK_RENTER:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)84, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(84, b);
                 break;
             case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)85, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(85, b);
                 break;
             case global::protocol.ActionError.DUPLICATE_TASK_REWARDING:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)86, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(86, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR1:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)87, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(87, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR2:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)88, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(88, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR3:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)89, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(89, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR4:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)90, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(90, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR5:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)91, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(91, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR6:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)92, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(92, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR7:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)93, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(93, b);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR8:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)94, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(94, b);
                 break;
             // Any enum value without a case, such as a value cast from an unmapped integer, throws
             // here instead of emitting a number the reader would reject.
@@ -326,7 +326,7 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel
                         // This mirrors the writer's table exactly. Any number it does not list,
                         // including 0, 6, 41, 50, 65 and anything above 94, is rejected instead of
                         // being stored as a raw cast.
-                        switch ((int)c193)
+                        switch (c193)
                         {
                             case 1:
                                 pending = global::protocol.ActionError.USER_NOT_LOGGED_IN;
@@ -601,7 +601,7 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel
                             // An unmapped wire number throws, so the message fails to read instead
                             // of carrying an undefined enum value.
                             default:
-                                b.ThrowEnumException(typeof(global::protocol.ActionError), (int)c193);
+                                b.ThrowEnumException(typeof(global::protocol.ActionError), c193);
                                 break;
                         }
                         a.error_code = pending;
@@ -727,37 +727,37 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel
         switch (c195)
         {
             case global::protocol.pPayableTaskType.SPONSORED_VIDEO:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)1, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(1, b);
                 break;
             case global::protocol.pPayableTaskType.TWITTER_POST:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)2, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(2, b);
                 break;
             case global::protocol.pPayableTaskType.TWITTER_FOLLOW:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)3, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(3, b);
                 break;
             case global::protocol.pPayableTaskType.FACEBOOK_POST:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)4, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(4, b);
                 break;
             case global::protocol.pPayableTaskType.FACEBOOK_LIKE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)5, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(5, b);
                 break;
             case global::protocol.pPayableTaskType.YOUTUBE:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)6, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(6, b);
                 break;
             case global::protocol.pPayableTaskType.COMMUNITY:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)7, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(7, b);
                 break;
             case global::protocol.pPayableTaskType.GOOGLE_PLUS:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)8, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(8, b);
                 break;
             case global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK1:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)9, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(9, b);
                 break;
             case global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK2:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)10, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(10, b);
                 break;
             case global::protocol.pPayableTaskType.UNKNOWN_PAYABLE_TASK3:
-                global::ProtoBuf.ProtoWriter.WriteInt32((Int32)11, b);
+                global::ProtoBuf.ProtoWriter.WriteInt32(11, b);
                 break;
             // An enum value outside the eleven mapped members throws here instead of sending an
             // unmapped number.

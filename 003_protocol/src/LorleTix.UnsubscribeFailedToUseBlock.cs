@@ -16,274 +16,274 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
         // gaps such as 6, 41, 50 and 65 have no member and are never written.
         switch (val) {
             case global::protocol.ActionError.USER_NOT_LOGGED_IN:
-                ProtoWriter.WriteInt32((int)1, dest);
+                ProtoWriter.WriteInt32(1, dest);
                 break;
             case global::protocol.ActionError.ACTION_UNSUPPORTED:
-                ProtoWriter.WriteInt32((int)2, dest);
+                ProtoWriter.WriteInt32(2, dest);
                 break;
             case global::protocol.ActionError.INVALID_NICKNAME:
-                ProtoWriter.WriteInt32((int)3, dest);
+                ProtoWriter.WriteInt32(3, dest);
                 break;
             case global::protocol.ActionError.INVALID_DEVICE_ID:
-                ProtoWriter.WriteInt32((int)4, dest);
+                ProtoWriter.WriteInt32(4, dest);
                 break;
             case global::protocol.ActionError.DOUBLE_LOGIN:
-                ProtoWriter.WriteInt32((int)5, dest);
+                ProtoWriter.WriteInt32(5, dest);
                 break;
             case global::protocol.ActionError.BAD_CREDENTIALS:
-                ProtoWriter.WriteInt32((int)7, dest);
+                ProtoWriter.WriteInt32(7, dest);
                 break;
             case global::protocol.ActionError.MAP_NOT_JOINED:
-                ProtoWriter.WriteInt32((int)8, dest);
+                ProtoWriter.WriteInt32(8, dest);
                 break;
             case global::protocol.ActionError.DOUBLE_JOIN_MAP:
-                ProtoWriter.WriteInt32((int)9, dest);
+                ProtoWriter.WriteInt32(9, dest);
                 break;
             case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED:
-                ProtoWriter.WriteInt32((int)10, dest);
+                ProtoWriter.WriteInt32(10, dest);
                 break;
             case global::protocol.ActionError.PLAYER_MOVE_FAILED:
-                ProtoWriter.WriteInt32((int)11, dest);
+                ProtoWriter.WriteInt32(11, dest);
                 break;
             case global::protocol.ActionError.NONSUBSCRIBED_CHUNK:
-                ProtoWriter.WriteInt32((int)12, dest);
+                ProtoWriter.WriteInt32(12, dest);
                 break;
             case global::protocol.ActionError.PUT_BLOCK_FAILED:
-                ProtoWriter.WriteInt32((int)13, dest);
+                ProtoWriter.WriteInt32(13, dest);
                 break;
             case global::protocol.ActionError.INTERNAL_SERVER:
-                ProtoWriter.WriteInt32((int)14, dest);
+                ProtoWriter.WriteInt32(14, dest);
                 break;
             case global::protocol.ActionError.INVALID_CHAT_MESSAGE:
-                ProtoWriter.WriteInt32((int)15, dest);
+                ProtoWriter.WriteInt32(15, dest);
                 break;
             case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED:
-                ProtoWriter.WriteInt32((int)16, dest);
+                ProtoWriter.WriteInt32(16, dest);
                 break;
             case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE:
-                ProtoWriter.WriteInt32((int)17, dest);
+                ProtoWriter.WriteInt32(17, dest);
                 break;
             case global::protocol.ActionError.CANT_LOGOUT_ON_MAP:
-                ProtoWriter.WriteInt32((int)18, dest);
+                ProtoWriter.WriteInt32(18, dest);
                 break;
             case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK:
-                ProtoWriter.WriteInt32((int)19, dest);
+                ProtoWriter.WriteInt32(19, dest);
                 break;
             case global::protocol.ActionError.MOVE_STEP_EXCEEDED:
-                ProtoWriter.WriteInt32((int)20, dest);
+                ProtoWriter.WriteInt32(20, dest);
                 break;
             case global::protocol.ActionError.INVALID_MOVE_TIME:
-                ProtoWriter.WriteInt32((int)21, dest);
+                ProtoWriter.WriteInt32(21, dest);
                 break;
             case global::protocol.ActionError.INVALID_PLAYER_POSITION:
-                ProtoWriter.WriteInt32((int)22, dest);
+                ProtoWriter.WriteInt32(22, dest);
                 break;
             case global::protocol.ActionError.MOVE_SPEED_EXCEEDED:
-                ProtoWriter.WriteInt32((int)23, dest);
+                ProtoWriter.WriteInt32(23, dest);
                 break;
             case global::protocol.ActionError.PURCHASE_LIMIT_REACHED:
-                ProtoWriter.WriteInt32((int)24, dest);
+                ProtoWriter.WriteInt32(24, dest);
                 break;
             case global::protocol.ActionError.BANNED_USER:
-                ProtoWriter.WriteInt32((int)25, dest);
+                ProtoWriter.WriteInt32(25, dest);
                 break;
             case global::protocol.ActionError.PERMANENTLY_BANNED_USER:
-                ProtoWriter.WriteInt32((int)26, dest);
+                ProtoWriter.WriteInt32(26, dest);
                 break;
             case global::protocol.ActionError.BAD_WORD:
-                ProtoWriter.WriteInt32((int)27, dest);
+                ProtoWriter.WriteInt32(27, dest);
                 break;
             case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION:
-                ProtoWriter.WriteInt32((int)28, dest);
+                ProtoWriter.WriteInt32(28, dest);
                 break;
             case global::protocol.ActionError.INVALID_BLOCK_INDEX:
-                ProtoWriter.WriteInt32((int)29, dest);
+                ProtoWriter.WriteInt32(29, dest);
                 break;
             case global::protocol.ActionError.INVALID_BLOCK_TYPE:
-                ProtoWriter.WriteInt32((int)30, dest);
+                ProtoWriter.WriteInt32(30, dest);
                 break;
             case global::protocol.ActionError.INVALID_BLOCK_DATA:
-                ProtoWriter.WriteInt32((int)31, dest);
+                ProtoWriter.WriteInt32(31, dest);
                 break;
             case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED:
-                ProtoWriter.WriteInt32((int)32, dest);
+                ProtoWriter.WriteInt32(32, dest);
                 break;
             case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED:
-                ProtoWriter.WriteInt32((int)33, dest);
+                ProtoWriter.WriteInt32(33, dest);
                 break;
             case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION:
-                ProtoWriter.WriteInt32((int)34, dest);
+                ProtoWriter.WriteInt32(34, dest);
                 break;
             case global::protocol.ActionError.INVALID_BASEMENT:
-                ProtoWriter.WriteInt32((int)35, dest);
+                ProtoWriter.WriteInt32(35, dest);
                 break;
             case global::protocol.ActionError.INVALID_PLACEMENT:
-                ProtoWriter.WriteInt32((int)36, dest);
+                ProtoWriter.WriteInt32(36, dest);
                 break;
             case global::protocol.ActionError.IMMUTABLE_BLOCK:
-                ProtoWriter.WriteInt32((int)37, dest);
+                ProtoWriter.WriteInt32(37, dest);
                 break;
             case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION:
-                ProtoWriter.WriteInt32((int)38, dest);
+                ProtoWriter.WriteInt32(38, dest);
                 break;
             case global::protocol.ActionError.INSUFFICIENT_FUNDS:
-                ProtoWriter.WriteInt32((int)39, dest);
+                ProtoWriter.WriteInt32(39, dest);
                 break;
             case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION:
-                ProtoWriter.WriteInt32((int)40, dest);
+                ProtoWriter.WriteInt32(40, dest);
                 break;
             case global::protocol.ActionError.DUPLICATE_TRANSACTION:
-                ProtoWriter.WriteInt32((int)42, dest);
+                ProtoWriter.WriteInt32(42, dest);
                 break;
             case global::protocol.ActionError.USER_NOT_FOUND:
-                ProtoWriter.WriteInt32((int)43, dest);
+                ProtoWriter.WriteInt32(43, dest);
                 break;
             case global::protocol.ActionError.DB_TRANSACTION_FAILED:
-                ProtoWriter.WriteInt32((int)44, dest);
+                ProtoWriter.WriteInt32(44, dest);
                 break;
             case global::protocol.ActionError.ILLEGAL_COINS_VALUE:
-                ProtoWriter.WriteInt32((int)45, dest);
+                ProtoWriter.WriteInt32(45, dest);
                 break;
             case global::protocol.ActionError.INVALID_TRANSACTION_ID:
-                ProtoWriter.WriteInt32((int)46, dest);
+                ProtoWriter.WriteInt32(46, dest);
                 break;
             case global::protocol.ActionError.FORBIDDEN_RENT_ZONE:
-                ProtoWriter.WriteInt32((int)47, dest);
+                ProtoWriter.WriteInt32(47, dest);
                 break;
             case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE:
-                ProtoWriter.WriteInt32((int)48, dest);
+                ProtoWriter.WriteInt32(48, dest);
                 break;
             case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT:
-                ProtoWriter.WriteInt32((int)49, dest);
+                ProtoWriter.WriteInt32(49, dest);
                 break;
             case global::protocol.ActionError.INVALID_REQUEST:
-                ProtoWriter.WriteInt32((int)51, dest);
+                ProtoWriter.WriteInt32(51, dest);
                 break;
             case global::protocol.ActionError.CONNECTION_ERROR:
-                ProtoWriter.WriteInt32((int)52, dest);
+                ProtoWriter.WriteInt32(52, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_USER:
-                ProtoWriter.WriteInt32((int)53, dest);
+                ProtoWriter.WriteInt32(53, dest);
                 break;
             case global::protocol.ActionError.UNUSABLE_BLOCK_USED:
-                ProtoWriter.WriteInt32((int)54, dest);
+                ProtoWriter.WriteInt32(54, dest);
                 break;
             case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED:
-                ProtoWriter.WriteInt32((int)55, dest);
+                ProtoWriter.WriteInt32(55, dest);
                 break;
             case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED:
-                ProtoWriter.WriteInt32((int)56, dest);
+                ProtoWriter.WriteInt32(56, dest);
                 break;
             case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP:
-                ProtoWriter.WriteInt32((int)57, dest);
+                ProtoWriter.WriteInt32(57, dest);
                 break;
             case global::protocol.ActionError.UPDATE_REQUIRED:
-                ProtoWriter.WriteInt32((int)58, dest);
+                ProtoWriter.WriteInt32(58, dest);
                 break;
             case global::protocol.ActionError.FACEBOOK_REMOTE:
-                ProtoWriter.WriteInt32((int)59, dest);
+                ProtoWriter.WriteInt32(59, dest);
                 break;
             case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP:
-                ProtoWriter.WriteInt32((int)60, dest);
+                ProtoWriter.WriteInt32(60, dest);
                 break;
             case global::protocol.ActionError.INVALID_TELEPORT_POSITION:
-                ProtoWriter.WriteInt32((int)61, dest);
+                ProtoWriter.WriteInt32(61, dest);
                 break;
             case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE:
-                ProtoWriter.WriteInt32((int)62, dest);
+                ProtoWriter.WriteInt32(62, dest);
                 break;
             case global::protocol.ActionError.TOO_MANY_REQUESTS:
-                ProtoWriter.WriteInt32((int)63, dest);
+                ProtoWriter.WriteInt32(63, dest);
                 break;
             case global::protocol.ActionError.ENTITY_NOT_FOUND:
-                ProtoWriter.WriteInt32((int)64, dest);
+                ProtoWriter.WriteInt32(64, dest);
                 break;
             case global::protocol.ActionError.CRAFTING_FAILED:
-                ProtoWriter.WriteInt32((int)66, dest);
+                ProtoWriter.WriteInt32(66, dest);
                 break;
             case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS:
-                ProtoWriter.WriteInt32((int)67, dest);
+                ProtoWriter.WriteInt32(67, dest);
                 break;
             case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE:
-                ProtoWriter.WriteInt32((int)68, dest);
+                ProtoWriter.WriteInt32(68, dest);
                 break;
             case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION:
-                ProtoWriter.WriteInt32((int)69, dest);
+                ProtoWriter.WriteInt32(69, dest);
                 break;
             case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED:
-                ProtoWriter.WriteInt32((int)70, dest);
+                ProtoWriter.WriteInt32(70, dest);
                 break;
             case global::protocol.ActionError.INVALID_VITAL_STATUS:
-                ProtoWriter.WriteInt32((int)71, dest);
+                ProtoWriter.WriteInt32(71, dest);
                 break;
             case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE:
-                ProtoWriter.WriteInt32((int)72, dest);
+                ProtoWriter.WriteInt32(72, dest);
                 break;
             case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE:
-                ProtoWriter.WriteInt32((int)73, dest);
+                ProtoWriter.WriteInt32(73, dest);
                 break;
             case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED:
-                ProtoWriter.WriteInt32((int)74, dest);
+                ProtoWriter.WriteInt32(74, dest);
                 break;
             case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND:
-                ProtoWriter.WriteInt32((int)75, dest);
+                ProtoWriter.WriteInt32(75, dest);
                 break;
             case global::protocol.ActionError.DUPLICATE_NICKNAME:
-                ProtoWriter.WriteInt32((int)76, dest);
+                ProtoWriter.WriteInt32(76, dest);
                 break;
             case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED:
-                ProtoWriter.WriteInt32((int)77, dest);
+                ProtoWriter.WriteInt32(77, dest);
                 break;
             case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS:
-                ProtoWriter.WriteInt32((int)78, dest);
+                ProtoWriter.WriteInt32(78, dest);
                 break;
             case global::protocol.ActionError.OUTDATED_USER_INFO:
-                ProtoWriter.WriteInt32((int)79, dest);
+                ProtoWriter.WriteInt32(79, dest);
                 break;
             case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED:
-                ProtoWriter.WriteInt32((int)80, dest);
+                ProtoWriter.WriteInt32(80, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID:
-                ProtoWriter.WriteInt32((int)81, dest);
+                ProtoWriter.WriteInt32(81, dest);
                 break;
             case global::protocol.ActionError.SKIN_NOT_PURCHASED:
-                ProtoWriter.WriteInt32((int)82, dest);
+                ProtoWriter.WriteInt32(82, dest);
                 break;
             case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG:
-                ProtoWriter.WriteInt32((int)83, dest);
+                ProtoWriter.WriteInt32(83, dest);
                 break;
             case global::protocol.ActionError.IS_NOT_CHUNK_RENTER:
-                ProtoWriter.WriteInt32((int)84, dest);
+                ProtoWriter.WriteInt32(84, dest);
                 break;
             case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED:
-                ProtoWriter.WriteInt32((int)85, dest);
+                ProtoWriter.WriteInt32(85, dest);
                 break;
             case global::protocol.ActionError.DUPLICATE_TASK_REWARDING:
-                ProtoWriter.WriteInt32((int)86, dest);
+                ProtoWriter.WriteInt32(86, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR1:
-                ProtoWriter.WriteInt32((int)87, dest);
+                ProtoWriter.WriteInt32(87, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR2:
-                ProtoWriter.WriteInt32((int)88, dest);
+                ProtoWriter.WriteInt32(88, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR3:
-                ProtoWriter.WriteInt32((int)89, dest);
+                ProtoWriter.WriteInt32(89, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR4:
-                ProtoWriter.WriteInt32((int)90, dest);
+                ProtoWriter.WriteInt32(90, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR5:
-                ProtoWriter.WriteInt32((int)91, dest);
+                ProtoWriter.WriteInt32(91, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR6:
-                ProtoWriter.WriteInt32((int)92, dest);
+                ProtoWriter.WriteInt32(92, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR7:
-                ProtoWriter.WriteInt32((int)93, dest);
+                ProtoWriter.WriteInt32(93, dest);
                 break;
             case global::protocol.ActionError.UNKNOWN_ERROR8:
-                ProtoWriter.WriteInt32((int)94, dest);
+                ProtoWriter.WriteInt32(94, dest);
                 break;
             // A value outside the table throws instead of writing an arbitrary integer, so an
             // unmapped member can never reach the wire.
@@ -700,7 +700,7 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         // A plain signed varint is used, so a negative tick costs ten bytes, while for example a
         // tick of 300 takes two bytes.
-        ProtoWriter.WriteInt64((long)val, dest);
+        ProtoWriter.WriteInt64(val, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 
@@ -717,7 +717,7 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
                     ProtoReader.NoteObject(instance, source);
                 }
                 // When field 1 repeats, the last value read wins.
-                instance.tick = (long)source.ReadInt64();
+                instance.tick = source.ReadInt64();
                 break;
             default:
                 if (instance == default(global::protocol.pUpdateTickEvent)) {
@@ -757,7 +757,7 @@ public sealed partial class LorleTix : global::ProtoBuf.Meta.TypeModel {
         // Block index goes out as field 2 after the position, keeping ascending field order; a
         // reader does not depend on that order.
         ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-        ProtoWriter.WriteInt32((int)val2, dest);
+        ProtoWriter.WriteInt32(val2, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
 }
