@@ -344,20 +344,20 @@ public sealed partial class LorleTix : TypeModel
 	/// Writes a pChangeSkinSucceededEvent. Field 1 is always written, even when skin is 0, so a
 	/// reader always sees the field. Unknown fields kept from an earlier read are appended last.
 	/// </summary>
-	private static void Write(pChangeSkinSucceededEvent pk, ProtoWriter writer)
+	private static void Write(pChangeSkinSucceededEvent obj, ProtoWriter writer)
 	{
 		// Only the exact type is accepted. A subclass throws, because its extra members would have
 		// no field numbers here.
-		if (pk.GetType() != typeof(pChangeSkinSucceededEvent))
+		if (obj.GetType() != typeof(pChangeSkinSucceededEvent))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(pChangeSkinSucceededEvent), pk.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(pChangeSkinSucceededEvent), obj.GetType());
 		}
-		int num = pk.skin;
+		int num = obj.skin;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// As a protobuf int32, a negative skin is sign-extended and takes ten bytes on the wire,
 		// for example -1 takes ten bytes while 1 takes one.
 		ProtoWriter.WriteInt32(num, writer);
-		ProtoWriter.AppendExtensionData(pk, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -407,19 +407,19 @@ public sealed partial class LorleTix : TypeModel
 	/// Writes a pChatAction. A null message omits field 1 entirely, while an empty string still
 	/// writes the field with zero length.
 	/// </summary>
-	private static void Write(pChatAction pk, ProtoWriter writer)
+	private static void Write(pChatAction obj, ProtoWriter writer)
 	{
-		if (pk.GetType() != typeof(pChatAction))
+		if (obj.GetType() != typeof(pChatAction))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(pChatAction), pk.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(pChatAction), obj.GetType());
 		}
-		string text = pk.message;
+		string text = obj.message;
 		if (text != null)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
 			ProtoWriter.WriteString(text, writer);
 		}
-		ProtoWriter.AppendExtensionData(pk, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -473,17 +473,17 @@ public sealed partial class LorleTix : TypeModel
 	/// null. Field 3, language, is written only when languageSpecified is true and language is
 	/// non-null.
 	/// </summary>
-	private static void Write(pChatEvent pk, ProtoWriter writer)
+	private static void Write(pChatEvent obj, ProtoWriter writer)
 	{
-		if (pk.GetType() != typeof(pChatEvent))
+		if (obj.GetType() != typeof(pChatEvent))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(pChatEvent), pk.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(pChatEvent), obj.GetType());
 		}
-		long user_id = pk.user_id;
+		long user_id = obj.user_id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// As a protobuf int64, a negative user_id takes ten bytes on the wire.
 		ProtoWriter.WriteInt64(user_id, writer);
-		string text = pk.message;
+		string text = obj.message;
 		if (text != null)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
@@ -491,16 +491,16 @@ public sealed partial class LorleTix : TypeModel
 		}
 		// languageSpecified controls presence on the wire apart from the value, so a language that
 		// was never received is not sent back.
-		if (pk.languageSpecified)
+		if (obj.languageSpecified)
 		{
-			string text2 = pk.language;
+			string text2 = obj.language;
 			if (text2 != null)
 			{
 				ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
 				ProtoWriter.WriteString(text2, writer);
 			}
 		}
-		ProtoWriter.AppendExtensionData(pk, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 
 	/// <summary>
@@ -589,13 +589,13 @@ public sealed partial class LorleTix : TypeModel
 	/// switch, so an unmapped enum value throws after the header has already reached the writer's
 	/// output.
 	/// </summary>
-	private static void Write(pChatFailedEvent pk, ProtoWriter writer)
+	private static void Write(pChatFailedEvent obj, ProtoWriter writer)
 	{
-		if (pk.GetType() != typeof(pChatFailedEvent))
+		if (obj.GetType() != typeof(pChatFailedEvent))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(pChatFailedEvent), pk.GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(pChatFailedEvent), obj.GetType());
 		}
-		ActionError error_code = pk.error_code;
+		ActionError error_code = obj.error_code;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		// Each ActionError maps to a fixed protocol number, with gaps at 6, 41, 50 and 65.
 		// Changing any pair breaks compatibility with the other side and with the matching read
@@ -879,6 +879,6 @@ public sealed partial class LorleTix : TypeModel
 			break;
 		}
 		// Unknown fields kept from an earlier read are written after the known ones.
-		ProtoWriter.AppendExtensionData(pk, writer);
+		ProtoWriter.AppendExtensionData(obj, writer);
 	}
 }

@@ -488,7 +488,7 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					// instead of running on into the fields that follow. The token keeps the outer
 					// bounds. A payload field sent with a wire type other than length-delimited or
 					// group makes StartSubItem throw.
-					global::ProtoBuf.SubItemToken token_but_t2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					// The current value.player_move_action is handed in, so a second field 2
 					// merges into the existing object instead of replacing it. That is how
 					// protocol buffers treat a repeated embedded message. The Read called here is
@@ -498,7 +498,7 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					// ReadFieldHeader, because it restores the outer limit. If it moved or were
 					// dropped, the next header read would still hit the sub-message's end and stop
 					// this loop early, leaving the remaining fields unread.
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t2, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token2, source);
 					// Only a non-null result is stored, so a sub-object already on value is never
 					// replaced by null.
 					if (((object)player_move_action) != null)
@@ -512,12 +512,12 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
 					// Each case declares its token and payload local under a distinct name because
-					// all switch sections share one declaration space in C#. Reusing token_but_t2
+					// all switch sections share one declaration space in C#. Reusing token2
 					// here would not compile. For the same reason wireValue, declared in the type
 					// case, is in scope but unassigned in every other section.
-					global::ProtoBuf.SubItemToken token_but_t3 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPutBlockAction put_block_action = Read(value.put_block_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t3, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token3, source);
 					if (((object)put_block_action) != null)
 					{
 						value.put_block_action = put_block_action;
@@ -528,9 +528,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t4 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token4 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSubscribeChunksAction subscribe_chunks_action = Read(value.subscribe_chunks_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t4, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token4, source);
 					if (((object)subscribe_chunks_action) != null)
 					{
 						value.subscribe_chunks_action = subscribe_chunks_action;
@@ -541,9 +541,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t5 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token5 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pLoginAction login_action = Read(value.login_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t5, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token5, source);
 					if (((object)login_action) != null)
 					{
 						value.login_action = login_action;
@@ -554,9 +554,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t6 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token6 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSetupProtocolAction setup_protocol_action = Read(value.setup_protocol_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t6, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token6, source);
 					if (((object)setup_protocol_action) != null)
 					{
 						value.setup_protocol_action = setup_protocol_action;
@@ -567,9 +567,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t7 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token7 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pJoinMapAction join_map_action = Read(value.join_map_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t7, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token7, source);
 					if (((object)join_map_action) != null)
 					{
 						value.join_map_action = join_map_action;
@@ -580,9 +580,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t8 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token8 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pUnsubscribeChunksAction unsubscribe_chunks_action = Read(value.unsubscribe_chunks_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t8, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token8, source);
 					if (((object)unsubscribe_chunks_action) != null)
 					{
 						value.unsubscribe_chunks_action = unsubscribe_chunks_action;
@@ -593,9 +593,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t9 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token9 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pLeaveMapAction leave_map_action = Read(value.leave_map_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t9, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token9, source);
 					if (((object)leave_map_action) != null)
 					{
 						value.leave_map_action = leave_map_action;
@@ -606,9 +606,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t10 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token10 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pHandAction hand_action = Read(value.hand_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t10, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token10, source);
 					if (((object)hand_action) != null)
 					{
 						value.hand_action = hand_action;
@@ -619,9 +619,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t11 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token11 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPingAction ping_action = Read(value.ping_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t11, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token11, source);
 					if (((object)ping_action) != null)
 					{
 						value.ping_action = ping_action;
@@ -632,9 +632,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t12 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token12 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRegisterAction register_action = Read(value.register_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t12, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token12, source);
 					if (((object)register_action) != null)
 					{
 						value.register_action = register_action;
@@ -645,9 +645,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t13 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token13 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChatAction chat_action = Read(value.chat_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t13, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token13, source);
 					if (((object)chat_action) != null)
 					{
 						value.chat_action = chat_action;
@@ -658,9 +658,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t14 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token14 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pLogoutAction logout_action = Read(value.logout_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t14, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token14, source);
 					if (((object)logout_action) != null)
 					{
 						value.logout_action = logout_action;
@@ -671,9 +671,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t15 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token15 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRestoreUserSessionAction restore_user_session_action = Read(value.restore_user_session_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t15, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token15, source);
 					if (((object)restore_user_session_action) != null)
 					{
 						value.restore_user_session_action = restore_user_session_action;
@@ -684,9 +684,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t16 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token16 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRentChunksAction rent_chunks_action = Read(value.rent_chunks_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t16, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token16, source);
 					if (((object)rent_chunks_action) != null)
 					{
 						value.rent_chunks_action = rent_chunks_action;
@@ -697,9 +697,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t17 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token17 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pUpdateHotbarAction update_hotbar_action = Read(value.update_hotbar_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t17, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token17, source);
 					if (((object)update_hotbar_action) != null)
 					{
 						value.update_hotbar_action = update_hotbar_action;
@@ -710,9 +710,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t18 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token18 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChangeSkinAction change_skin_action = Read(value.change_skin_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t18, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token18, source);
 					if (((object)change_skin_action) != null)
 					{
 						value.change_skin_action = change_skin_action;
@@ -723,9 +723,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t19 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token19 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChangeNicknameAction change_nickname_action = Read(value.change_nickname_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t19, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token19, source);
 					if (((object)change_nickname_action) != null)
 					{
 						value.change_nickname_action = change_nickname_action;
@@ -736,9 +736,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t20 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token20 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pUseBlockAction use_block_action = Read(value.use_block_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t20, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token20, source);
 					if (((object)use_block_action) != null)
 					{
 						value.use_block_action = use_block_action;
@@ -749,9 +749,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t21 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token21 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pTeleportAction teleport_action = Read(value.teleport_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t21, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token21, source);
 					if (((object)teleport_action) != null)
 					{
 						value.teleport_action = teleport_action;
@@ -762,9 +762,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t22 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token22 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pCleanupRentedChunksAction cleanup_rented_chunks_action = Read(value.cleanup_rented_chunks_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t22, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token22, source);
 					if (((object)cleanup_rented_chunks_action) != null)
 					{
 						value.cleanup_rented_chunks_action = cleanup_rented_chunks_action;
@@ -775,9 +775,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t23 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token23 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pDisconnectAction disconnect_action = Read(value.disconnect_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t23, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token23, source);
 					if (((object)disconnect_action) != null)
 					{
 						value.disconnect_action = disconnect_action;
@@ -788,9 +788,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t24 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token24 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pOpenBlockEntityAction open_block_entity_action = Read(value.open_block_entity_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t24, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token24, source);
 					if (((object)open_block_entity_action) != null)
 					{
 						value.open_block_entity_action = open_block_entity_action;
@@ -801,9 +801,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t25 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token25 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pCloseBlockEntityAction close_block_entity_action = Read(value.close_block_entity_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t25, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token25, source);
 					if (((object)close_block_entity_action) != null)
 					{
 						value.close_block_entity_action = close_block_entity_action;
@@ -814,9 +814,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t26 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token26 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pMoveInventoryItemAction move_inventory_item_action = Read(value.move_inventory_item_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t26, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token26, source);
 					if (((object)move_inventory_item_action) != null)
 					{
 						value.move_inventory_item_action = move_inventory_item_action;
@@ -827,9 +827,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t27 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token27 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPickItemAction pick_item_action = Read(value.pick_item_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t27, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token27, source);
 					if (((object)pick_item_action) != null)
 					{
 						value.pick_item_action = pick_item_action;
@@ -840,9 +840,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t28 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token28 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pDropItemAction drop_item_action = Read(value.drop_item_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t28, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token28, source);
 					if (((object)drop_item_action) != null)
 					{
 						value.drop_item_action = drop_item_action;
@@ -853,9 +853,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t29 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token29 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pCraftItemAction craft_item_action = Read(value.craft_item_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t29, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token29, source);
 					if (((object)craft_item_action) != null)
 					{
 						value.craft_item_action = craft_item_action;
@@ -866,9 +866,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t30 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token30 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChangeArmorAction change_armor_action = Read(value.change_armor_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t30, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token30, source);
 					if (((object)change_armor_action) != null)
 					{
 						value.change_armor_action = change_armor_action;
@@ -879,9 +879,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t31 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token31 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRewardTaskAction reward_task_action = Read(value.reward_task_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t31, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token31, source);
 					if (((object)reward_task_action) != null)
 					{
 						value.reward_task_action = reward_task_action;
@@ -892,9 +892,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t32 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token32 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pHitEntityAction hit_entity_action = Read(value.hit_entity_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t32, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token32, source);
 					if (((object)hit_entity_action) != null)
 					{
 						value.hit_entity_action = hit_entity_action;
@@ -905,9 +905,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t33 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token33 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRespawnAction respawn_action = Read(value.respawn_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t33, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token33, source);
 					if (((object)respawn_action) != null)
 					{
 						value.respawn_action = respawn_action;
@@ -918,9 +918,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t34 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token34 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFallDownAction fall_down_action = Read(value.fall_down_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t34, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token34, source);
 					if (((object)fall_down_action) != null)
 					{
 						value.fall_down_action = fall_down_action;
@@ -931,9 +931,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t35 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token35 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPlayerActivatedAction playerActivatedAction = Read(value.playerActivatedAction, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t35, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token35, source);
 					if (((object)playerActivatedAction) != null)
 					{
 						value.playerActivatedAction = playerActivatedAction;
@@ -944,9 +944,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t36 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token36 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pGetPortalStatusAction get_portal_status_action = Read(value.get_portal_status_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t36, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token36, source);
 					if (((object)get_portal_status_action) != null)
 					{
 						value.get_portal_status_action = get_portal_status_action;
@@ -957,9 +957,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t37 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token37 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPlayerTestAction player_test_action = Read(value.player_test_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t37, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token37, source);
 					if (((object)player_test_action) != null)
 					{
 						value.player_test_action = player_test_action;
@@ -970,9 +970,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t38 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token38 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pGooglePlayPurchaseAction google_play_purchase_action = Read(value.google_play_purchase_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t38, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token38, source);
 					if (((object)google_play_purchase_action) != null)
 					{
 						value.google_play_purchase_action = google_play_purchase_action;
@@ -983,9 +983,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t39 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token39 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pAppStorePurchaseAction app_store_purchase_action = Read(value.app_store_purchase_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t39, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token39, source);
 					if (((object)app_store_purchase_action) != null)
 					{
 						value.app_store_purchase_action = app_store_purchase_action;
@@ -996,9 +996,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t40 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token40 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pAmazonPurchaseAction amazon_purchase_action = Read(value.amazon_purchase_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t40, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token40, source);
 					if (((object)amazon_purchase_action) != null)
 					{
 						value.amazon_purchase_action = amazon_purchase_action;
@@ -1009,9 +1009,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t41 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token41 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pExchangeAction exchange_action = Read(value.exchange_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t41, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token41, source);
 					if (((object)exchange_action) != null)
 					{
 						value.exchange_action = exchange_action;
@@ -1022,9 +1022,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t42 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token42 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSuicideAction suicide_action = Read(value.suicide_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t42, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token42, source);
 					if (((object)suicide_action) != null)
 					{
 						value.suicide_action = suicide_action;
@@ -1035,9 +1035,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t43 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token43 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSetChunkTitleAction set_chunk_title_action = Read(value.set_chunk_title_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t43, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token43, source);
 					if (((object)set_chunk_title_action) != null)
 					{
 						value.set_chunk_title_action = set_chunk_title_action;
@@ -1048,9 +1048,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t44 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token44 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pApplyItemToBlockAction apply_item_to_block_action = Read(value.apply_item_to_block_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t44, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token44, source);
 					if (((object)apply_item_to_block_action) != null)
 					{
 						value.apply_item_to_block_action = apply_item_to_block_action;
@@ -1061,9 +1061,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t45 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token45 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pApplyItemToEntityAction apply_item_to_entity_action = Read(value.apply_item_to_entity_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t45, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token45, source);
 					if (((object)apply_item_to_entity_action) != null)
 					{
 						value.apply_item_to_entity_action = apply_item_to_entity_action;
@@ -1074,9 +1074,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t46 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token46 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pConsumeHandItemAction consume_hand_item_action = Read(value.consume_hand_item_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t46, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token46, source);
 					if (((object)consume_hand_item_action) != null)
 					{
 						value.consume_hand_item_action = consume_hand_item_action;
@@ -1087,9 +1087,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t47 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token47 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pShootAction shoot_action = Read(value.shoot_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t47, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token47, source);
 					if (((object)shoot_action) != null)
 					{
 						value.shoot_action = shoot_action;
@@ -1100,9 +1100,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t48 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token48 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFindUserAction find_user_action = Read(value.find_user_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t48, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token48, source);
 					if (((object)find_user_action) != null)
 					{
 						value.find_user_action = find_user_action;
@@ -1113,9 +1113,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t49 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token49 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFriendshipRequestAction friendship_request_action = Read(value.friendship_request_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t49, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token49, source);
 					if (((object)friendship_request_action) != null)
 					{
 						value.friendship_request_action = friendship_request_action;
@@ -1126,9 +1126,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t50 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token50 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFriendshipReplyAction friendship_reply_action = Read(value.friendship_reply_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t50, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token50, source);
 					if (((object)friendship_reply_action) != null)
 					{
 						value.friendship_reply_action = friendship_reply_action;
@@ -1139,9 +1139,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t51 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token51 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pCancelFriendshipAction cancel_friendship_action = Read(value.cancel_friendship_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t51, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token51, source);
 					if (((object)cancel_friendship_action) != null)
 					{
 						value.cancel_friendship_action = cancel_friendship_action;
@@ -1152,9 +1152,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t52 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token52 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFriendChatAction friend_chat_action = Read(value.friend_chat_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t52, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token52, source);
 					if (((object)friend_chat_action) != null)
 					{
 						value.friend_chat_action = friend_chat_action;
@@ -1167,9 +1167,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t53 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token53 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pMovePrivateChestItemAction move_private_chest_item_action = Read(value.move_private_chest_item_action, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t53, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token53, source);
 					if (((object)move_private_chest_item_action) != null)
 					{
 						value.move_private_chest_item_action = move_private_chest_item_action;
@@ -1182,9 +1182,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t129 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token129 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPlayerMoveEvent player_move_event = Read(value.player_move_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t129, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token129, source);
 					if (((object)player_move_event) != null)
 					{
 						value.player_move_event = player_move_event;
@@ -1195,9 +1195,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t130 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token130 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPutBlockEvent put_block_event = Read(value.put_block_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t130, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token130, source);
 					if (((object)put_block_event) != null)
 					{
 						value.put_block_event = put_block_event;
@@ -1208,9 +1208,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t131 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token131 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChunkDataEvent chunk_data_event = Read(value.chunk_data_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t131, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token131, source);
 					if (((object)chunk_data_event) != null)
 					{
 						value.chunk_data_event = chunk_data_event;
@@ -1221,9 +1221,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t132 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token132 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSetupProtocolSucceededEvent setup_protocol_succeeded_event = Read(value.setup_protocol_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t132, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token132, source);
 					if (((object)setup_protocol_succeeded_event) != null)
 					{
 						value.setup_protocol_succeeded_event = setup_protocol_succeeded_event;
@@ -1234,9 +1234,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t133 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token133 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSetupProtocolFailedEvent setup_protocol_failed_event = Read(value.setup_protocol_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t133, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token133, source);
 					if (((object)setup_protocol_failed_event) != null)
 					{
 						value.setup_protocol_failed_event = setup_protocol_failed_event;
@@ -1247,9 +1247,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t134 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token134 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pLoginSucceededEvent login_succeeded_event = Read(value.login_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t134, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token134, source);
 					if (((object)login_succeeded_event) != null)
 					{
 						value.login_succeeded_event = login_succeeded_event;
@@ -1260,9 +1260,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t135 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token135 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pLoginFailedEvent login_failed_event = Read(value.login_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t135, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token135, source);
 					if (((object)login_failed_event) != null)
 					{
 						value.login_failed_event = login_failed_event;
@@ -1273,9 +1273,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t136 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token136 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pJoinMapSucceededEvent join_map_succeeded_event = Read(value.join_map_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t136, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token136, source);
 					if (((object)join_map_succeeded_event) != null)
 					{
 						value.join_map_succeeded_event = join_map_succeeded_event;
@@ -1286,9 +1286,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t137 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token137 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pJoinMapFailedEvent join_map_failed_event = Read(value.join_map_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t137, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token137, source);
 					if (((object)join_map_failed_event) != null)
 					{
 						value.join_map_failed_event = join_map_failed_event;
@@ -1299,9 +1299,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t138 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token138 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pActionFailedEvent action_failed_event = Read(value.action_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t138, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token138, source);
 					if (((object)action_failed_event) != null)
 					{
 						value.action_failed_event = action_failed_event;
@@ -1312,9 +1312,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t139 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token139 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pHandEvent hand_event = Read(value.hand_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t139, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token139, source);
 					if (((object)hand_event) != null)
 					{
 						value.hand_event = hand_event;
@@ -1325,9 +1325,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t140 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token140 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPlayerUpdatedEvent player_updated_event = Read(value.player_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t140, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token140, source);
 					if (((object)player_updated_event) != null)
 					{
 						value.player_updated_event = player_updated_event;
@@ -1338,9 +1338,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t141 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token141 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPlayerRemovedEvent player_removed_event = Read(value.player_removed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t141, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token141, source);
 					if (((object)player_removed_event) != null)
 					{
 						value.player_removed_event = player_removed_event;
@@ -1351,9 +1351,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t142 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token142 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPingEvent ping_event = Read(value.ping_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t142, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token142, source);
 					if (((object)ping_event) != null)
 					{
 						value.ping_event = ping_event;
@@ -1364,9 +1364,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t143 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token143 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRegisterSucceededEvent register_succeeded_event = Read(value.register_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t143, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token143, source);
 					if (((object)register_succeeded_event) != null)
 					{
 						value.register_succeeded_event = register_succeeded_event;
@@ -1377,9 +1377,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t144 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token144 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRegisterFailedEvent register_failed_event = Read(value.register_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t144, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token144, source);
 					if (((object)register_failed_event) != null)
 					{
 						value.register_failed_event = register_failed_event;
@@ -1390,9 +1390,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t145 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token145 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChatEvent chat_event = Read(value.chat_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t145, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token145, source);
 					if (((object)chat_event) != null)
 					{
 						value.chat_event = chat_event;
@@ -1403,9 +1403,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t146 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token146 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChatFailedEvent chat_failed_event = Read(value.chat_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t146, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token146, source);
 					if (((object)chat_failed_event) != null)
 					{
 						value.chat_failed_event = chat_failed_event;
@@ -1416,9 +1416,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t147 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token147 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSubscribeChunksFailedEvent subscribe_chunks_failed_event = Read(value.subscribe_chunks_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t147, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token147, source);
 					if (((object)subscribe_chunks_failed_event) != null)
 					{
 						value.subscribe_chunks_failed_event = subscribe_chunks_failed_event;
@@ -1429,9 +1429,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t148 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token148 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pHandActionFailedEvent hand_action_failed_event = Read(value.hand_action_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t148, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token148, source);
 					if (((object)hand_action_failed_event) != null)
 					{
 						value.hand_action_failed_event = hand_action_failed_event;
@@ -1442,9 +1442,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t149 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token149 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPositionChangedEvent position_changed_event = Read(value.position_changed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t149, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token149, source);
 					if (((object)position_changed_event) != null)
 					{
 						value.position_changed_event = position_changed_event;
@@ -1455,9 +1455,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t150 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token150 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPutBlockFailedEvent put_block_failed_event = Read(value.put_block_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t150, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token150, source);
 					if (((object)put_block_failed_event) != null)
 					{
 						value.put_block_failed_event = put_block_failed_event;
@@ -1468,9 +1468,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t151 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token151 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPlayerMoveFailedEvent player_move_failed_event = Read(value.player_move_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t151, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token151, source);
 					if (((object)player_move_failed_event) != null)
 					{
 						value.player_move_failed_event = player_move_failed_event;
@@ -1481,9 +1481,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t152 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token152 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pLogoutSucceededEvent logout_succeeded_event = Read(value.logout_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t152, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token152, source);
 					if (((object)logout_succeeded_event) != null)
 					{
 						value.logout_succeeded_event = logout_succeeded_event;
@@ -1494,9 +1494,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t153 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token153 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRemoteLogoutEvent remote_logout_event = Read(value.remote_logout_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t153, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token153, source);
 					if (((object)remote_logout_event) != null)
 					{
 						value.remote_logout_event = remote_logout_event;
@@ -1507,9 +1507,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t154 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token154 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRestoreUserSessionSucceededEvent restore_user_session_succeeded_event = Read(value.restore_user_session_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t154, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token154, source);
 					if (((object)restore_user_session_succeeded_event) != null)
 					{
 						value.restore_user_session_succeeded_event = restore_user_session_succeeded_event;
@@ -1520,9 +1520,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t155 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token155 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRestoreUserSessionFailedEvent restore_user_session_failed_event = Read(value.restore_user_session_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t155, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token155, source);
 					if (((object)restore_user_session_failed_event) != null)
 					{
 						value.restore_user_session_failed_event = restore_user_session_failed_event;
@@ -1533,9 +1533,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t156 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token156 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pUserAccountUpdatedEvent user_account_updated_event = Read(value.user_account_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t156, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token156, source);
 					if (((object)user_account_updated_event) != null)
 					{
 						value.user_account_updated_event = user_account_updated_event;
@@ -1546,9 +1546,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t157 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token157 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pMapLeftEvent map_left_event = Read(value.map_left_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t157, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token157, source);
 					if (((object)map_left_event) != null)
 					{
 						value.map_left_event = map_left_event;
@@ -1559,9 +1559,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t158 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token158 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRentChunksSucceededEvent rent_chunks_succeeded_event = Read(value.rent_chunks_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t158, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token158, source);
 					if (((object)rent_chunks_succeeded_event) != null)
 					{
 						value.rent_chunks_succeeded_event = rent_chunks_succeeded_event;
@@ -1572,9 +1572,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t159 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token159 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRentChunksFailedEvent rent_chunks_failed_event = Read(value.rent_chunks_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t159, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token159, source);
 					if (((object)rent_chunks_failed_event) != null)
 					{
 						value.rent_chunks_failed_event = rent_chunks_failed_event;
@@ -1585,9 +1585,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t160 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token160 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pNotificationMessageEvent notification_message_event = Read(value.notification_message_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t160, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token160, source);
 					if (((object)notification_message_event) != null)
 					{
 						value.notification_message_event = notification_message_event;
@@ -1598,9 +1598,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t161 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token161 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPurchaseSucceededEvent purchase_succeeded_event = Read(value.purchase_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t161, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token161, source);
 					if (((object)purchase_succeeded_event) != null)
 					{
 						value.purchase_succeeded_event = purchase_succeeded_event;
@@ -1611,9 +1611,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t162 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token162 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPurchaseFailedEvent purchase_failed_event = Read(value.purchase_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t162, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token162, source);
 					if (((object)purchase_failed_event) != null)
 					{
 						value.purchase_failed_event = purchase_failed_event;
@@ -1624,9 +1624,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t163 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token163 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChangeSkinSucceededEvent change_skin_succeeded_event = Read(value.change_skin_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t163, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token163, source);
 					if (((object)change_skin_succeeded_event) != null)
 					{
 						value.change_skin_succeeded_event = change_skin_succeeded_event;
@@ -1637,9 +1637,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t164 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token164 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChangeSkinFailedEvent change_skin_failed_event = Read(value.change_skin_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t164, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token164, source);
 					if (((object)change_skin_failed_event) != null)
 					{
 						value.change_skin_failed_event = change_skin_failed_event;
@@ -1650,9 +1650,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t165 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token165 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChangeNicknameSucceededEvent change_nickname_succeeded_event = Read(value.change_nickname_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t165, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token165, source);
 					if (((object)change_nickname_succeeded_event) != null)
 					{
 						value.change_nickname_succeeded_event = change_nickname_succeeded_event;
@@ -1663,9 +1663,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t166 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token166 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pChangeNicknameFailedEvent change_nickname_failed_event = Read(value.change_nickname_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t166, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token166, source);
 					if (((object)change_nickname_failed_event) != null)
 					{
 						value.change_nickname_failed_event = change_nickname_failed_event;
@@ -1676,9 +1676,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t167 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token167 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pUseBlockFailedEvent use_block_failed_event = Read(value.use_block_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t167, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token167, source);
 					if (((object)use_block_failed_event) != null)
 					{
 						value.use_block_failed_event = use_block_failed_event;
@@ -1689,9 +1689,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t168 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token168 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pTeleportSucceededEvent teleport_succeeded_event = Read(value.teleport_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t168, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token168, source);
 					if (((object)teleport_succeeded_event) != null)
 					{
 						value.teleport_succeeded_event = teleport_succeeded_event;
@@ -1702,9 +1702,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t169 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token169 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pTeleportFailedEvent teleport_failed_event = Read(value.teleport_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t169, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token169, source);
 					if (((object)teleport_failed_event) != null)
 					{
 						value.teleport_failed_event = teleport_failed_event;
@@ -1715,9 +1715,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t170 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token170 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pUpdateTickEvent update_tick_event = Read(value.update_tick_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t170, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token170, source);
 					if (((object)update_tick_event) != null)
 					{
 						value.update_tick_event = update_tick_event;
@@ -1728,9 +1728,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t171 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token171 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pProductsUpdatedEvent products_updated_event = Read(value.products_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t171, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token171, source);
 					if (((object)products_updated_event) != null)
 					{
 						value.products_updated_event = products_updated_event;
@@ -1741,9 +1741,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t172 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token172 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pCleanupRentedChunksSucceededEvent cleanup_rented_chunks_succeeded_event = Read(value.cleanup_rented_chunks_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t172, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token172, source);
 					if (((object)cleanup_rented_chunks_succeeded_event) != null)
 					{
 						value.cleanup_rented_chunks_succeeded_event = cleanup_rented_chunks_succeeded_event;
@@ -1754,9 +1754,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t173 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token173 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pCleanupRentedChunksFailedEvent cleanup_rented_chunks_failed_event = Read(value.cleanup_rented_chunks_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t173, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token173, source);
 					if (((object)cleanup_rented_chunks_failed_event) != null)
 					{
 						value.cleanup_rented_chunks_failed_event = cleanup_rented_chunks_failed_event;
@@ -1767,9 +1767,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t174 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token174 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pExplosionEvent explosion_event = Read(value.explosion_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t174, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token174, source);
 					if (((object)explosion_event) != null)
 					{
 						value.explosion_event = explosion_event;
@@ -1780,9 +1780,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t175 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token175 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pUnsubscribeChunksFailedEvent unsubscribe_chunks_failed_event = Read(value.unsubscribe_chunks_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t175, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token175, source);
 					if (((object)unsubscribe_chunks_failed_event) != null)
 					{
 						value.unsubscribe_chunks_failed_event = unsubscribe_chunks_failed_event;
@@ -1793,9 +1793,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t176 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token176 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pRewardTaskSucceededEvent reward_task_succeeded_event = Read(value.reward_task_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t176, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token176, source);
 					if (((object)reward_task_succeeded_event) != null)
 					{
 						value.reward_task_succeeded_event = reward_task_succeeded_event;
@@ -1806,9 +1806,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t177 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token177 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pNicknameCorrectedEvent nickname_corrected_event = Read(value.nickname_corrected_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t177, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token177, source);
 					if (((object)nickname_corrected_event) != null)
 					{
 						value.nickname_corrected_event = nickname_corrected_event;
@@ -1819,9 +1819,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t178 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token178 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFindUserSucceededEvent find_user_succeeded_event = Read(value.find_user_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t178, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token178, source);
 					if (((object)find_user_succeeded_event) != null)
 					{
 						value.find_user_succeeded_event = find_user_succeeded_event;
@@ -1832,9 +1832,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t179 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token179 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFriendshipRequestEvent friendship_request_event = Read(value.friendship_request_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t179, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token179, source);
 					if (((object)friendship_request_event) != null)
 					{
 						value.friendship_request_event = friendship_request_event;
@@ -1845,9 +1845,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t180 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token180 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFriendshipReplyEvent friendship_reply_event = Read(value.friendship_reply_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t180, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token180, source);
 					if (((object)friendship_reply_event) != null)
 					{
 						value.friendship_reply_event = friendship_reply_event;
@@ -1858,9 +1858,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t181 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token181 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFriendshipCancelledEvent friendship_cancelled_event = Read(value.friendship_cancelled_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t181, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token181, source);
 					if (((object)friendship_cancelled_event) != null)
 					{
 						value.friendship_cancelled_event = friendship_cancelled_event;
@@ -1871,9 +1871,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t182 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token182 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFriendUpdatedEvent friend_updated_event = Read(value.friend_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t182, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token182, source);
 					if (((object)friend_updated_event) != null)
 					{
 						value.friend_updated_event = friend_updated_event;
@@ -1884,9 +1884,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t183 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token183 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFriendListEvent friend_list_event = Read(value.friend_list_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t183, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token183, source);
 					if (((object)friend_list_event) != null)
 					{
 						value.friend_list_event = friend_list_event;
@@ -1897,9 +1897,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t184 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token184 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pFriendChatEvent friend_chat_event = Read(value.friend_chat_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t184, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token184, source);
 					if (((object)friend_chat_event) != null)
 					{
 						value.friend_chat_event = friend_chat_event;
@@ -1910,9 +1910,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t185 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token185 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPrivateChestUpdatedEvent private_chest_updated_event = Read(value.private_chest_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t185, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token185, source);
 					if (((object)private_chest_updated_event) != null)
 					{
 						value.private_chest_updated_event = private_chest_updated_event;
@@ -1923,9 +1923,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t186 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token186 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pMapRejoinedEvent map_rejoined_event = Read(value.map_rejoined_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t186, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token186, source);
 					if (((object)map_rejoined_event) != null)
 					{
 						value.map_rejoined_event = map_rejoined_event;
@@ -1936,9 +1936,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t187 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token187 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pBlockEntityOpenedEvent block_entity_opened_event = Read(value.block_entity_opened_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t187, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token187, source);
 					if (((object)block_entity_opened_event) != null)
 					{
 						value.block_entity_opened_event = block_entity_opened_event;
@@ -1949,9 +1949,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t188 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token188 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pInventoryUpdatedEvent inventory_updated_event = Read(value.inventory_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t188, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token188, source);
 					if (((object)inventory_updated_event) != null)
 					{
 						value.inventory_updated_event = inventory_updated_event;
@@ -1962,9 +1962,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t189 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token189 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pOpenBlockEntityFailedEvent open_block_entity_failed_event = Read(value.open_block_entity_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t189, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token189, source);
 					if (((object)open_block_entity_failed_event) != null)
 					{
 						value.open_block_entity_failed_event = open_block_entity_failed_event;
@@ -1975,9 +1975,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t190 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token190 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pBlockEntityClosedEvent block_entity_closed_event = Read(value.block_entity_closed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t190, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token190, source);
 					if (((object)block_entity_closed_event) != null)
 					{
 						value.block_entity_closed_event = block_entity_closed_event;
@@ -1990,9 +1990,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t192 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token192 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pMapEntityRemovedEvent map_entity_removed_event = Read(value.map_entity_removed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t192, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token192, source);
 					if (((object)map_entity_removed_event) != null)
 					{
 						value.map_entity_removed_event = map_entity_removed_event;
@@ -2003,9 +2003,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t193 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token193 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pMapEntityUpdatedEvent map_entity_updated_event = Read(value.map_entity_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t193, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token193, source);
 					if (((object)map_entity_updated_event) != null)
 					{
 						value.map_entity_updated_event = map_entity_updated_event;
@@ -2016,9 +2016,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t194 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token194 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPlayerInfoUpdatedEvent player_info_updated_event = Read(value.player_info_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t194, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token194, source);
 					if (((object)player_info_updated_event) != null)
 					{
 						value.player_info_updated_event = player_info_updated_event;
@@ -2029,9 +2029,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t195 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token195 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pEntityDamagedEvent entity_damaged_event = Read(value.entity_damaged_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t195, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token195, source);
 					if (((object)entity_damaged_event) != null)
 					{
 						value.entity_damaged_event = entity_damaged_event;
@@ -2042,9 +2042,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t196 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token196 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pWeatherUpdatedEvent weather_updated_event = Read(value.weather_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t196, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token196, source);
 					if (((object)weather_updated_event) != null)
 					{
 						value.weather_updated_event = weather_updated_event;
@@ -2055,9 +2055,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t197 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token197 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pBlockEntityUpdatedEvent block_entity_updated_event = Read(value.block_entity_updated_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t197, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token197, source);
 					if (((object)block_entity_updated_event) != null)
 					{
 						value.block_entity_updated_event = block_entity_updated_event;
@@ -2068,9 +2068,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t198 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token198 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPickItemFailedEvent pick_item_failed_event = Read(value.pick_item_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t198, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token198, source);
 					if (((object)pick_item_failed_event) != null)
 					{
 						value.pick_item_failed_event = pick_item_failed_event;
@@ -2081,9 +2081,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t199 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token199 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPortalStatusEvent portal_status_event = Read(value.portal_status_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t199, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token199, source);
 					if (((object)portal_status_event) != null)
 					{
 						value.portal_status_event = portal_status_event;
@@ -2094,9 +2094,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t200 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token200 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pPlayerTestEvent player_test_event = Read(value.player_test_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t200, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token200, source);
 					if (((object)player_test_event) != null)
 					{
 						value.player_test_event = player_test_event;
@@ -2107,9 +2107,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t201 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token201 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pCraftingSucceededEvent crafting_succeeded_event = Read(value.crafting_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t201, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token201, source);
 					if (((object)crafting_succeeded_event) != null)
 					{
 						value.crafting_succeeded_event = crafting_succeeded_event;
@@ -2121,9 +2121,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t203 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token203 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pExchangeSucceededEvent exchange_succeeded_event = Read(value.exchange_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t203, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token203, source);
 					if (((object)exchange_succeeded_event) != null)
 					{
 						value.exchange_succeeded_event = exchange_succeeded_event;
@@ -2134,9 +2134,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t204 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token204 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pExchangeFailedEvent exchange_failed_event = Read(value.exchange_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t204, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token204, source);
 					if (((object)exchange_failed_event) != null)
 					{
 						value.exchange_failed_event = exchange_failed_event;
@@ -2147,9 +2147,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t205 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token205 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pCraftingFailedEvent crafting_failed_event = Read(value.crafting_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t205, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token205, source);
 					if (((object)crafting_failed_event) != null)
 					{
 						value.crafting_failed_event = crafting_failed_event;
@@ -2160,9 +2160,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t206 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token206 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSetChunkTitleSucceededEvent set_chunk_title_succeeded_event = Read(value.set_chunk_title_succeeded_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t206, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token206, source);
 					if (((object)set_chunk_title_succeeded_event) != null)
 					{
 						value.set_chunk_title_succeeded_event = set_chunk_title_succeeded_event;
@@ -2173,9 +2173,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t207 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token207 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSetChunkTitleFailedEvent set_chunk_title_failed_event = Read(value.set_chunk_title_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t207, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token207, source);
 					if (((object)set_chunk_title_failed_event) != null)
 					{
 						value.set_chunk_title_failed_event = set_chunk_title_failed_event;
@@ -2186,9 +2186,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t208 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token208 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pBonusGrantedEvent bonus_granted_event = Read(value.bonus_granted_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t208, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token208, source);
 					if (((object)bonus_granted_event) != null)
 					{
 						value.bonus_granted_event = bonus_granted_event;
@@ -2199,9 +2199,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t209 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token209 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pLeaveMapFailedEvent leave_map_failed_event = Read(value.leave_map_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t209, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token209, source);
 					if (((object)leave_map_failed_event) != null)
 					{
 						value.leave_map_failed_event = leave_map_failed_event;
@@ -2212,9 +2212,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t210 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token210 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pMoveInventoryItemFailedEvent move_inventory_item_failed_event = Read(value.move_inventory_item_failed_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t210, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token210, source);
 					if (((object)move_inventory_item_failed_event) != null)
 					{
 						value.move_inventory_item_failed_event = move_inventory_item_failed_event;
@@ -2227,9 +2227,9 @@ public sealed partial class LorleTix : ProtoBuf.Meta.TypeModel
 					{
 						global::ProtoBuf.ProtoReader.NoteObject((object)(value = new protocol.pMessage()), source );
 					}
-					global::ProtoBuf.SubItemToken token_but_t211 = global::ProtoBuf.ProtoReader.StartSubItem(source);
+					global::ProtoBuf.SubItemToken token211 = global::ProtoBuf.ProtoReader.StartSubItem(source);
 					protocol.pSplashEvent splash_event = Read(value.splash_event, source);
-					global::ProtoBuf.ProtoReader.EndSubItem(token_but_t211, source);
+					global::ProtoBuf.ProtoReader.EndSubItem(token211, source);
 					if (((object)splash_event) != null)
 					{
 						value.splash_event = splash_event;

@@ -15,7 +15,7 @@ private static global::protocol.pPutBlockAction Read(global::protocol.pPutBlockA
     while ((num = source.ReadFieldHeader()) > 0)
     {
         ProtoBuf.SubItemToken token79;
-        global::protocol.pChunkPosition chunk_position__8296;
+        global::protocol.pChunkPosition chunkPosition;
         switch (num)
         {
             // Unknown field numbers are kept as extension data rather than dropped. Writing the
@@ -50,11 +50,11 @@ private static global::protocol.pPutBlockAction Read(global::protocol.pPutBlockA
                 token79 = ProtoBuf.ProtoReader.StartSubItem(source);
                 global::protocol.pChunkPosition obj8177 = Read(_chunk_position78, source);
                 ProtoBuf.ProtoReader.EndSubItem(token79, source);
-                chunk_position__8296 = obj8177;
+                chunkPosition = obj8177;
                 // The property is only assigned when the nested read returned an object. A null
                 // result therefore never clears a position that was already set.
-                if ((object)chunk_position__8296 != null)
-                    instance.chunk_position = chunk_position__8296;
+                if ((object)chunkPosition != null)
+                    instance.chunk_position = chunkPosition;
                 break;
             case 2:
                 if (instance == null)
@@ -142,7 +142,7 @@ private static global::protocol.pPutBlockEvent Read(global::protocol.pPutBlockEv
     while ((num = source.ReadFieldHeader()) > 0)
     {
         ProtoBuf.SubItemToken token64;
-        global::protocol.pChunkPosition chunk_position__5221;
+        global::protocol.pChunkPosition chunkPosition;
         switch (num)
         {
             // Field numbers other than 1 to 4 are preserved as extension data so they survive
@@ -169,11 +169,11 @@ private static global::protocol.pPutBlockEvent Read(global::protocol.pPutBlockEv
                 token64 = ProtoBuf.ProtoReader.StartSubItem(source);
                 global::protocol.pChunkPosition obj6562 = Read(_chunk_position63, source);
                 ProtoBuf.ProtoReader.EndSubItem(token64, source);
-                chunk_position__5221 = obj6562;
+                chunkPosition = obj6562;
                 // Only a non-null result overwrites the property, so a present position is never
                 // nulled out by this branch.
-                if ((object)chunk_position__5221 != null)
-                    instance.chunk_position = chunk_position__5221;
+                if ((object)chunkPosition != null)
+                    instance.chunk_position = chunkPosition;
                 break;
             case 2:
                 if (instance == null)

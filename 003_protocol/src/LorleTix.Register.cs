@@ -9,258 +9,258 @@ using global::ProtoBuf.Meta;
 /// </summary>
 public sealed partial class LorleTix : TypeModel
 {
-    private static void Write(global::protocol.pRegisterAction a, global::ProtoBuf.ProtoWriter b)
+    private static void Write(global::protocol.pRegisterAction obj, global::ProtoBuf.ProtoWriter dest)
     {
         // The exact runtime type is required, because this writer only knows the fields of this
         // class; a subclass would lose its own fields, so it is rejected instead.
-        if((object)a.GetType() != typeof(global::protocol.pRegisterAction)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pRegisterAction), a.GetType());
+        if((object)obj.GetType() != typeof(global::protocol.pRegisterAction)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pRegisterAction), obj.GetType());
         // serialize type:
         {
-            global::protocol.pCredentialsType val = a.type;
+            global::protocol.pCredentialsType val = obj.type;
             // Field 1 is always written, even when it holds the enum's default value, so the
             // receiver always sees an explicit credentials type.
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // Each enum member maps to a fixed wire number (GUEST is 1, FACEBOOK is 2) rather than
             // its underlying value. Adding a member needs a matching case here and in Read, or it
             // throws.
             switch(val)
             {
-                case global::protocol.pCredentialsType.GUEST: ProtoWriter.WriteInt32(1, b); break;
-                case global::protocol.pCredentialsType.FACEBOOK: ProtoWriter.WriteInt32(2, b); break;
+                case global::protocol.pCredentialsType.GUEST: ProtoWriter.WriteInt32(1, dest); break;
+                case global::protocol.pCredentialsType.FACEBOOK: ProtoWriter.WriteInt32(2, dest); break;
                 // A value with no mapped wire number throws instead of sending a number the other
                 // side cannot decode.
-                default: ProtoWriter.ThrowEnumException(b, val); break;
+                default: ProtoWriter.ThrowEnumException(dest, val); break;
             }
         }
         // serialize guest_register_credentials:
-        if(a.guest_register_credentials != null)
+        if(obj.guest_register_credentials != null)
         {
-            var tmp = a.guest_register_credentials;
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
+            var tmp = obj.guest_register_credentials;
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
             // StartSubItem and EndSubItem must be paired around the nested write so the length
             // prefix of field 2 covers exactly the credentials bytes.
-            var token = ProtoWriter.StartSubItem(tmp, b);
-            Write(tmp, b);
-            ProtoWriter.EndSubItem(token, b);
+            var token = ProtoWriter.StartSubItem(tmp, dest);
+            Write(tmp, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
         // serialize facebook_register_credentials:
-        if(a.facebook_register_credentials != null)
+        if(obj.facebook_register_credentials != null)
         {
-            var tmp = a.facebook_register_credentials;
-            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
+            var tmp = obj.facebook_register_credentials;
+            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
             // The same length-prefixed framing as field 2; both credential fields are written if
             // both are set, and nothing here enforces that only one matches the type.
-            var token = ProtoWriter.StartSubItem(tmp, b);
-            Write(tmp, b);
-            ProtoWriter.EndSubItem(token, b);
+            var token = ProtoWriter.StartSubItem(tmp, dest);
+            Write(tmp, dest);
+            ProtoWriter.EndSubItem(token, dest);
         }
         // Unknown fields kept from an earlier read are written back after the known fields, so a
         // round trip does not drop data from a newer peer.
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Reads into a when it is given, or into a new instance otherwise. Fields seen later overwrite
     /// or merge into earlier ones.
     /// </summary>
-    private static global::protocol.pRegisterAction Read(global::protocol.pRegisterAction a, global::ProtoBuf.ProtoReader b)
+    private static global::protocol.pRegisterAction Read(global::protocol.pRegisterAction obj, global::ProtoBuf.ProtoReader source)
     {
         int _;
         // The field is only assigned when field 1 is present, so a message without it leaves
-        // a.type as the object already holds it.
+        // obj.type as the object already holds it.
         global::protocol.pCredentialsType type = default(global::protocol.pCredentialsType);
-        while((_ = b.ReadFieldHeader()) > 0)
+        while((_ = source.ReadFieldHeader()) > 0)
         {
             switch(_)
             {
                 case 1:
                     // The instance is created lazily on the first field. NoteObject registers it
                     // with the reader before any nested reads.
-                    if(a == null) ProtoReader.NoteObject(a=new global::protocol.pRegisterAction(), b);
-                    var tmp_type = b.ReadInt32();
+                    if(obj == null) ProtoReader.NoteObject(obj=new global::protocol.pRegisterAction(), source);
+                    var tmp_type = source.ReadInt32();
                     switch(tmp_type)
                     {
                         case 1: type = global::protocol.pCredentialsType.GUEST; break;
                         case 2: type = global::protocol.pCredentialsType.FACEBOOK; break;
                         // An unknown wire number throws instead of being kept as an extension, so
                         // a peer sending a newer credentials type fails here.
-                        default: b.ThrowEnumException(typeof(global::protocol.pCredentialsType), tmp_type); break;
+                        default: source.ThrowEnumException(typeof(global::protocol.pCredentialsType), tmp_type); break;
                     }
-                    a.type = type;
+                    obj.type = type;
                     break;
                 case 2:
-                    if(a == null) ProtoReader.NoteObject(a=new global::protocol.pRegisterAction(), b);
-                    var tmp_guest_register_credentials = a.guest_register_credentials;
-                    var token_guest_register_credentials = ProtoReader.StartSubItem(b);
+                    if(obj == null) ProtoReader.NoteObject(obj=new global::protocol.pRegisterAction(), source);
+                    var tmp_guest_register_credentials = obj.guest_register_credentials;
+                    var token_guest_register_credentials = ProtoReader.StartSubItem(source);
                     // The existing credentials object is passed in, so a repeated field 2 merges
                     // into it rather than replacing it.
-                    var read_guest_register_credentials = global::LorleTix.Read(tmp_guest_register_credentials, b);
-                    ProtoReader.EndSubItem(token_guest_register_credentials, b);
+                    var read_guest_register_credentials = global::LorleTix.Read(tmp_guest_register_credentials, source);
+                    ProtoReader.EndSubItem(token_guest_register_credentials, source);
                     // A null result keeps the previous value instead of clearing it.
-                    if(read_guest_register_credentials != null) a.guest_register_credentials = read_guest_register_credentials;
+                    if(read_guest_register_credentials != null) obj.guest_register_credentials = read_guest_register_credentials;
                     break;
                 case 3:
-                    if(a == null) ProtoReader.NoteObject(a=new global::protocol.pRegisterAction(), b);
-                    var tmp_facebook_register_credentials = a.facebook_register_credentials;
-                    var token_facebook_register_credentials = ProtoReader.StartSubItem(b);
-                    var read_facebook_register_credentials = global::LorleTix.Read(tmp_facebook_register_credentials, b);
-                    ProtoReader.EndSubItem(token_facebook_register_credentials, b);
-                    if(read_facebook_register_credentials != null) a.facebook_register_credentials = read_facebook_register_credentials;
+                    if(obj == null) ProtoReader.NoteObject(obj=new global::protocol.pRegisterAction(), source);
+                    var tmp_facebook_register_credentials = obj.facebook_register_credentials;
+                    var token_facebook_register_credentials = ProtoReader.StartSubItem(source);
+                    var read_facebook_register_credentials = global::LorleTix.Read(tmp_facebook_register_credentials, source);
+                    ProtoReader.EndSubItem(token_facebook_register_credentials, source);
+                    if(read_facebook_register_credentials != null) obj.facebook_register_credentials = read_facebook_register_credentials;
                     break;
                 default:
-                    if(a == null) ProtoReader.NoteObject(a=new global::protocol.pRegisterAction(), b);
+                    if(obj == null) ProtoReader.NoteObject(obj=new global::protocol.pRegisterAction(), source);
                     // Unrecognised fields are stored on the object so that Write can re-emit them.
-                    b.AppendExtensionData(a);
+                    source.AppendExtensionData(obj);
                     break;
             }
         }
         // An empty message still yields a fresh instance; this method never returns null.
-        if(a == null) ProtoReader.NoteObject(a=new global::protocol.pRegisterAction(), b);
-        return a;
+        if(obj == null) ProtoReader.NoteObject(obj=new global::protocol.pRegisterAction(), source);
+        return obj;
     }
     /// <summary>
     /// Writes the failure reply: a required error code in field 1, then zero or more nickname
     /// strings in field 2.
     /// </summary>
-    private static void Write(global::protocol.pRegisterFailedEvent a, global::ProtoBuf.ProtoWriter b)
+    private static void Write(global::protocol.pRegisterFailedEvent obj, global::ProtoBuf.ProtoWriter dest)
     {
-        if((object)a.GetType() != typeof(global::protocol.pRegisterFailedEvent)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pRegisterFailedEvent), a.GetType());
+        if((object)obj.GetType() != typeof(global::protocol.pRegisterFailedEvent)) TypeModel.ThrowUnexpectedSubtype(typeof(global::protocol.pRegisterFailedEvent), obj.GetType());
         // serialize error_code:
         {
-            global::protocol.ActionError val = a.error_code;
+            global::protocol.ActionError val = obj.error_code;
             // Field 1 is always written. Wire numbers 6, 41, 50 and 65 are mapped to no member, so
             // they are never sent and Read rejects them.
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             // The cases here must stay in step with the cases in Read. A member added on one side
             // only breaks the round trip for that code.
             switch(val)
             {
-                case global::protocol.ActionError.USER_NOT_LOGGED_IN: ProtoWriter.WriteInt32(1, b); break;
-                case global::protocol.ActionError.ACTION_UNSUPPORTED: ProtoWriter.WriteInt32(2, b); break;
-                case global::protocol.ActionError.INVALID_NICKNAME: ProtoWriter.WriteInt32(3, b); break;
-                case global::protocol.ActionError.INVALID_DEVICE_ID: ProtoWriter.WriteInt32(4, b); break;
-                case global::protocol.ActionError.DOUBLE_LOGIN: ProtoWriter.WriteInt32(5, b); break;
-                case global::protocol.ActionError.BAD_CREDENTIALS: ProtoWriter.WriteInt32(7, b); break;
-                case global::protocol.ActionError.MAP_NOT_JOINED: ProtoWriter.WriteInt32(8, b); break;
-                case global::protocol.ActionError.DOUBLE_JOIN_MAP: ProtoWriter.WriteInt32(9, b); break;
-                case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED: ProtoWriter.WriteInt32(10, b); break;
-                case global::protocol.ActionError.PLAYER_MOVE_FAILED: ProtoWriter.WriteInt32(11, b); break;
-                case global::protocol.ActionError.NONSUBSCRIBED_CHUNK: ProtoWriter.WriteInt32(12, b); break;
-                case global::protocol.ActionError.PUT_BLOCK_FAILED: ProtoWriter.WriteInt32(13, b); break;
-                case global::protocol.ActionError.INTERNAL_SERVER: ProtoWriter.WriteInt32(14, b); break;
-                case global::protocol.ActionError.INVALID_CHAT_MESSAGE: ProtoWriter.WriteInt32(15, b); break;
-                case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED: ProtoWriter.WriteInt32(16, b); break;
-                case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE: ProtoWriter.WriteInt32(17, b); break;
-                case global::protocol.ActionError.CANT_LOGOUT_ON_MAP: ProtoWriter.WriteInt32(18, b); break;
-                case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK: ProtoWriter.WriteInt32(19, b); break;
-                case global::protocol.ActionError.MOVE_STEP_EXCEEDED: ProtoWriter.WriteInt32(20, b); break;
-                case global::protocol.ActionError.INVALID_MOVE_TIME: ProtoWriter.WriteInt32(21, b); break;
-                case global::protocol.ActionError.INVALID_PLAYER_POSITION: ProtoWriter.WriteInt32(22, b); break;
-                case global::protocol.ActionError.MOVE_SPEED_EXCEEDED: ProtoWriter.WriteInt32(23, b); break;
-                case global::protocol.ActionError.PURCHASE_LIMIT_REACHED: ProtoWriter.WriteInt32(24, b); break;
-                case global::protocol.ActionError.BANNED_USER: ProtoWriter.WriteInt32(25, b); break;
-                case global::protocol.ActionError.PERMANENTLY_BANNED_USER: ProtoWriter.WriteInt32(26, b); break;
-                case global::protocol.ActionError.BAD_WORD: ProtoWriter.WriteInt32(27, b); break;
-                case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION: ProtoWriter.WriteInt32(28, b); break;
-                case global::protocol.ActionError.INVALID_BLOCK_INDEX: ProtoWriter.WriteInt32(29, b); break;
-                case global::protocol.ActionError.INVALID_BLOCK_TYPE: ProtoWriter.WriteInt32(30, b); break;
-                case global::protocol.ActionError.INVALID_BLOCK_DATA: ProtoWriter.WriteInt32(31, b); break;
-                case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32(32, b); break;
-                case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED: ProtoWriter.WriteInt32(33, b); break;
-                case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION: ProtoWriter.WriteInt32(34, b); break;
-                case global::protocol.ActionError.INVALID_BASEMENT: ProtoWriter.WriteInt32(35, b); break;
-                case global::protocol.ActionError.INVALID_PLACEMENT: ProtoWriter.WriteInt32(36, b); break;
-                case global::protocol.ActionError.IMMUTABLE_BLOCK: ProtoWriter.WriteInt32(37, b); break;
-                case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION: ProtoWriter.WriteInt32(38, b); break;
-                case global::protocol.ActionError.INSUFFICIENT_FUNDS: ProtoWriter.WriteInt32(39, b); break;
-                case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION: ProtoWriter.WriteInt32(40, b); break;
-                case global::protocol.ActionError.DUPLICATE_TRANSACTION: ProtoWriter.WriteInt32(42, b); break;
-                case global::protocol.ActionError.USER_NOT_FOUND: ProtoWriter.WriteInt32(43, b); break;
-                case global::protocol.ActionError.DB_TRANSACTION_FAILED: ProtoWriter.WriteInt32(44, b); break;
-                case global::protocol.ActionError.ILLEGAL_COINS_VALUE: ProtoWriter.WriteInt32(45, b); break;
-                case global::protocol.ActionError.INVALID_TRANSACTION_ID: ProtoWriter.WriteInt32(46, b); break;
-                case global::protocol.ActionError.FORBIDDEN_RENT_ZONE: ProtoWriter.WriteInt32(47, b); break;
-                case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE: ProtoWriter.WriteInt32(48, b); break;
-                case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT: ProtoWriter.WriteInt32(49, b); break;
-                case global::protocol.ActionError.INVALID_REQUEST: ProtoWriter.WriteInt32(51, b); break;
-                case global::protocol.ActionError.CONNECTION_ERROR: ProtoWriter.WriteInt32(52, b); break;
-                case global::protocol.ActionError.UNKNOWN_USER: ProtoWriter.WriteInt32(53, b); break;
-                case global::protocol.ActionError.UNUSABLE_BLOCK_USED: ProtoWriter.WriteInt32(54, b); break;
-                case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED: ProtoWriter.WriteInt32(55, b); break;
-                case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED: ProtoWriter.WriteInt32(56, b); break;
-                case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP: ProtoWriter.WriteInt32(57, b); break;
-                case global::protocol.ActionError.UPDATE_REQUIRED: ProtoWriter.WriteInt32(58, b); break;
-                case global::protocol.ActionError.FACEBOOK_REMOTE: ProtoWriter.WriteInt32(59, b); break;
-                case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP: ProtoWriter.WriteInt32(60, b); break;
-                case global::protocol.ActionError.INVALID_TELEPORT_POSITION: ProtoWriter.WriteInt32(61, b); break;
-                case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE: ProtoWriter.WriteInt32(62, b); break;
-                case global::protocol.ActionError.TOO_MANY_REQUESTS: ProtoWriter.WriteInt32(63, b); break;
-                case global::protocol.ActionError.ENTITY_NOT_FOUND: ProtoWriter.WriteInt32(64, b); break;
-                case global::protocol.ActionError.CRAFTING_FAILED: ProtoWriter.WriteInt32(66, b); break;
-                case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS: ProtoWriter.WriteInt32(67, b); break;
-                case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE: ProtoWriter.WriteInt32(68, b); break;
-                case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION: ProtoWriter.WriteInt32(69, b); break;
-                case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32(70, b); break;
-                case global::protocol.ActionError.INVALID_VITAL_STATUS: ProtoWriter.WriteInt32(71, b); break;
-                case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE: ProtoWriter.WriteInt32(72, b); break;
-                case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE: ProtoWriter.WriteInt32(73, b); break;
-                case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED: ProtoWriter.WriteInt32(74, b); break;
-                case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND: ProtoWriter.WriteInt32(75, b); break;
-                case global::protocol.ActionError.DUPLICATE_NICKNAME: ProtoWriter.WriteInt32(76, b); break;
-                case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED: ProtoWriter.WriteInt32(77, b); break;
-                case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS: ProtoWriter.WriteInt32(78, b); break;
-                case global::protocol.ActionError.OUTDATED_USER_INFO: ProtoWriter.WriteInt32(79, b); break;
-                case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED: ProtoWriter.WriteInt32(80, b); break;
-                case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID: ProtoWriter.WriteInt32(81, b); break;
-                case global::protocol.ActionError.SKIN_NOT_PURCHASED: ProtoWriter.WriteInt32(82, b); break;
-                case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG: ProtoWriter.WriteInt32(83, b); break;
-                case global::protocol.ActionError.IS_NOT_CHUNK_RENTER: ProtoWriter.WriteInt32(84, b); break;
-                case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED: ProtoWriter.WriteInt32(85, b); break;
-                case global::protocol.ActionError.DUPLICATE_TASK_REWARDING: ProtoWriter.WriteInt32(86, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR1: ProtoWriter.WriteInt32(87, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR2: ProtoWriter.WriteInt32(88, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR3: ProtoWriter.WriteInt32(89, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR4: ProtoWriter.WriteInt32(90, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR5: ProtoWriter.WriteInt32(91, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR6: ProtoWriter.WriteInt32(92, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR7: ProtoWriter.WriteInt32(93, b); break;
-                case global::protocol.ActionError.UNKNOWN_ERROR8: ProtoWriter.WriteInt32(94, b); break;
+                case global::protocol.ActionError.USER_NOT_LOGGED_IN: ProtoWriter.WriteInt32(1, dest); break;
+                case global::protocol.ActionError.ACTION_UNSUPPORTED: ProtoWriter.WriteInt32(2, dest); break;
+                case global::protocol.ActionError.INVALID_NICKNAME: ProtoWriter.WriteInt32(3, dest); break;
+                case global::protocol.ActionError.INVALID_DEVICE_ID: ProtoWriter.WriteInt32(4, dest); break;
+                case global::protocol.ActionError.DOUBLE_LOGIN: ProtoWriter.WriteInt32(5, dest); break;
+                case global::protocol.ActionError.BAD_CREDENTIALS: ProtoWriter.WriteInt32(7, dest); break;
+                case global::protocol.ActionError.MAP_NOT_JOINED: ProtoWriter.WriteInt32(8, dest); break;
+                case global::protocol.ActionError.DOUBLE_JOIN_MAP: ProtoWriter.WriteInt32(9, dest); break;
+                case global::protocol.ActionError.PLAYER_LIMIT_EXCEEDED: ProtoWriter.WriteInt32(10, dest); break;
+                case global::protocol.ActionError.PLAYER_MOVE_FAILED: ProtoWriter.WriteInt32(11, dest); break;
+                case global::protocol.ActionError.NONSUBSCRIBED_CHUNK: ProtoWriter.WriteInt32(12, dest); break;
+                case global::protocol.ActionError.PUT_BLOCK_FAILED: ProtoWriter.WriteInt32(13, dest); break;
+                case global::protocol.ActionError.INTERNAL_SERVER: ProtoWriter.WriteInt32(14, dest); break;
+                case global::protocol.ActionError.INVALID_CHAT_MESSAGE: ProtoWriter.WriteInt32(15, dest); break;
+                case global::protocol.ActionError.SUBSCRIBED_CHUNKS_LIMIT_REACHED: ProtoWriter.WriteInt32(16, dest); break;
+                case global::protocol.ActionError.INVALID_HAND_ITEM_CHANGE: ProtoWriter.WriteInt32(17, dest); break;
+                case global::protocol.ActionError.CANT_LOGOUT_ON_MAP: ProtoWriter.WriteInt32(18, dest); break;
+                case global::protocol.ActionError.UNSUBSCRIBE_FROM_CURRENT_CHUNK: ProtoWriter.WriteInt32(19, dest); break;
+                case global::protocol.ActionError.MOVE_STEP_EXCEEDED: ProtoWriter.WriteInt32(20, dest); break;
+                case global::protocol.ActionError.INVALID_MOVE_TIME: ProtoWriter.WriteInt32(21, dest); break;
+                case global::protocol.ActionError.INVALID_PLAYER_POSITION: ProtoWriter.WriteInt32(22, dest); break;
+                case global::protocol.ActionError.MOVE_SPEED_EXCEEDED: ProtoWriter.WriteInt32(23, dest); break;
+                case global::protocol.ActionError.PURCHASE_LIMIT_REACHED: ProtoWriter.WriteInt32(24, dest); break;
+                case global::protocol.ActionError.BANNED_USER: ProtoWriter.WriteInt32(25, dest); break;
+                case global::protocol.ActionError.PERMANENTLY_BANNED_USER: ProtoWriter.WriteInt32(26, dest); break;
+                case global::protocol.ActionError.BAD_WORD: ProtoWriter.WriteInt32(27, dest); break;
+                case global::protocol.ActionError.SPAWN_ZONE_RESTRICTION: ProtoWriter.WriteInt32(28, dest); break;
+                case global::protocol.ActionError.INVALID_BLOCK_INDEX: ProtoWriter.WriteInt32(29, dest); break;
+                case global::protocol.ActionError.INVALID_BLOCK_TYPE: ProtoWriter.WriteInt32(30, dest); break;
+                case global::protocol.ActionError.INVALID_BLOCK_DATA: ProtoWriter.WriteInt32(31, dest); break;
+                case global::protocol.ActionError.PUT_BLOCK_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32(32, dest); break;
+                case global::protocol.ActionError.BASEMENT_NOT_SPECIFIED: ProtoWriter.WriteInt32(33, dest); break;
+                case global::protocol.ActionError.ILLEGAL_BLOCK_POSITION: ProtoWriter.WriteInt32(34, dest); break;
+                case global::protocol.ActionError.INVALID_BASEMENT: ProtoWriter.WriteInt32(35, dest); break;
+                case global::protocol.ActionError.INVALID_PLACEMENT: ProtoWriter.WriteInt32(36, dest); break;
+                case global::protocol.ActionError.IMMUTABLE_BLOCK: ProtoWriter.WriteInt32(37, dest); break;
+                case global::protocol.ActionError.IMMUTABLE_BLOCK_POSITION: ProtoWriter.WriteInt32(38, dest); break;
+                case global::protocol.ActionError.INSUFFICIENT_FUNDS: ProtoWriter.WriteInt32(39, dest); break;
+                case global::protocol.ActionError.PRIVATE_CHUNK_RESTRICTION: ProtoWriter.WriteInt32(40, dest); break;
+                case global::protocol.ActionError.DUPLICATE_TRANSACTION: ProtoWriter.WriteInt32(42, dest); break;
+                case global::protocol.ActionError.USER_NOT_FOUND: ProtoWriter.WriteInt32(43, dest); break;
+                case global::protocol.ActionError.DB_TRANSACTION_FAILED: ProtoWriter.WriteInt32(44, dest); break;
+                case global::protocol.ActionError.ILLEGAL_COINS_VALUE: ProtoWriter.WriteInt32(45, dest); break;
+                case global::protocol.ActionError.INVALID_TRANSACTION_ID: ProtoWriter.WriteInt32(46, dest); break;
+                case global::protocol.ActionError.FORBIDDEN_RENT_ZONE: ProtoWriter.WriteInt32(47, dest); break;
+                case global::protocol.ActionError.INVALID_REMOTE_SERVICE_RESPONSE: ProtoWriter.WriteInt32(48, dest); break;
+                case global::protocol.ActionError.INVALID_PURCHASE_RECEIPT: ProtoWriter.WriteInt32(49, dest); break;
+                case global::protocol.ActionError.INVALID_REQUEST: ProtoWriter.WriteInt32(51, dest); break;
+                case global::protocol.ActionError.CONNECTION_ERROR: ProtoWriter.WriteInt32(52, dest); break;
+                case global::protocol.ActionError.UNKNOWN_USER: ProtoWriter.WriteInt32(53, dest); break;
+                case global::protocol.ActionError.UNUSABLE_BLOCK_USED: ProtoWriter.WriteInt32(54, dest); break;
+                case global::protocol.ActionError.NEIGHBOUR_CHUNK_NOT_LOADED: ProtoWriter.WriteInt32(55, dest); break;
+                case global::protocol.ActionError.PROTOCOL_SETUP_REQUIRED: ProtoWriter.WriteInt32(56, dest); break;
+                case global::protocol.ActionError.DOUBLE_PROTOCOL_SETUP: ProtoWriter.WriteInt32(57, dest); break;
+                case global::protocol.ActionError.UPDATE_REQUIRED: ProtoWriter.WriteInt32(58, dest); break;
+                case global::protocol.ActionError.FACEBOOK_REMOTE: ProtoWriter.WriteInt32(59, dest); break;
+                case global::protocol.ActionError.NEIGHBOUR_NOT_ON_MAP: ProtoWriter.WriteInt32(60, dest); break;
+                case global::protocol.ActionError.INVALID_TELEPORT_POSITION: ProtoWriter.WriteInt32(61, dest); break;
+                case global::protocol.ActionError.REMOTE_SERVICE_UNAVAILABLE: ProtoWriter.WriteInt32(62, dest); break;
+                case global::protocol.ActionError.TOO_MANY_REQUESTS: ProtoWriter.WriteInt32(63, dest); break;
+                case global::protocol.ActionError.ENTITY_NOT_FOUND: ProtoWriter.WriteInt32(64, dest); break;
+                case global::protocol.ActionError.CRAFTING_FAILED: ProtoWriter.WriteInt32(66, dest); break;
+                case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_ITEMS: ProtoWriter.WriteInt32(67, dest); break;
+                case global::protocol.ActionError.NOT_ENOUGH_INVENTORY_SPACE: ProtoWriter.WriteInt32(68, dest); break;
+                case global::protocol.ActionError.INVENTORY_CONSTRAINT_VIOLATION: ProtoWriter.WriteInt32(69, dest); break;
+                case global::protocol.ActionError.HIT_DISTANCE_EXCEEDED: ProtoWriter.WriteInt32(70, dest); break;
+                case global::protocol.ActionError.INVALID_VITAL_STATUS: ProtoWriter.WriteInt32(71, dest); break;
+                case global::protocol.ActionError.CANT_LEAVE_MAP_IN_BATTLE: ProtoWriter.WriteInt32(72, dest); break;
+                case global::protocol.ActionError.PORTAL_IS_UNAVAILABLE: ProtoWriter.WriteInt32(73, dest); break;
+                case global::protocol.ActionError.FIGHTING_IS_NOT_ALLOWED: ProtoWriter.WriteInt32(74, dest); break;
+                case global::protocol.ActionError.PURCHASE_RECIPT_CANCELLED_OR_REFUND: ProtoWriter.WriteInt32(75, dest); break;
+                case global::protocol.ActionError.DUPLICATE_NICKNAME: ProtoWriter.WriteInt32(76, dest); break;
+                case global::protocol.ActionError.ITEM_STACK_VALIDATION_FAILED: ProtoWriter.WriteInt32(77, dest); break;
+                case global::protocol.ActionError.NOT_READY_FOR_CHUNK_ACTIONS: ProtoWriter.WriteInt32(78, dest); break;
+                case global::protocol.ActionError.OUTDATED_USER_INFO: ProtoWriter.WriteInt32(79, dest); break;
+                case global::protocol.ActionError.ACCOUNT_LIMIT_REACHED: ProtoWriter.WriteInt32(80, dest); break;
+                case global::protocol.ActionError.UNKNOWN_STANDARD_SKIN_ID: ProtoWriter.WriteInt32(81, dest); break;
+                case global::protocol.ActionError.SKIN_NOT_PURCHASED: ProtoWriter.WriteInt32(82, dest); break;
+                case global::protocol.ActionError.CHUNK_TITLE_TOO_LONG: ProtoWriter.WriteInt32(83, dest); break;
+                case global::protocol.ActionError.IS_NOT_CHUNK_RENTER: ProtoWriter.WriteInt32(84, dest); break;
+                case global::protocol.ActionError.APPLY_ITEM_TO_BLOCK_FAILED: ProtoWriter.WriteInt32(85, dest); break;
+                case global::protocol.ActionError.DUPLICATE_TASK_REWARDING: ProtoWriter.WriteInt32(86, dest); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR1: ProtoWriter.WriteInt32(87, dest); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR2: ProtoWriter.WriteInt32(88, dest); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR3: ProtoWriter.WriteInt32(89, dest); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR4: ProtoWriter.WriteInt32(90, dest); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR5: ProtoWriter.WriteInt32(91, dest); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR6: ProtoWriter.WriteInt32(92, dest); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR7: ProtoWriter.WriteInt32(93, dest); break;
+                case global::protocol.ActionError.UNKNOWN_ERROR8: ProtoWriter.WriteInt32(94, dest); break;
                 // An ActionError value with no mapped number throws instead of writing an
                 // undecodable code.
-                default: ProtoWriter.ThrowEnumException(b, val); break;
+                default: ProtoWriter.ThrowEnumException(dest, val); break;
             }
         }
         // serialize suggested_nicknames:
-        if(a.suggested_nicknames != null)
+        if(obj.suggested_nicknames != null)
         {
-            var tmp = a.suggested_nicknames;
+            var tmp = obj.suggested_nicknames;
             foreach(var val in tmp)
             {
                 // Each nickname is its own field-2 entry with its own header, not a packed block.
                 // Order is kept.
-                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
-                ProtoWriter.WriteString(val, b);
+                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+                ProtoWriter.WriteString(val, dest);
             }
         }
         // Re-emits unknown fields captured on read, after the known ones.
-        ProtoWriter.AppendExtensionData(a, b);
+        ProtoWriter.AppendExtensionData(obj, dest);
     }
     /// <summary>
     /// Reads into a when it is given, or into a new instance otherwise. Unknown field numbers are
     /// kept as extension data.
     /// </summary>
-    private static global::protocol.pRegisterFailedEvent Read(global::protocol.pRegisterFailedEvent a, global::ProtoBuf.ProtoReader b)
+    private static global::protocol.pRegisterFailedEvent Read(global::protocol.pRegisterFailedEvent obj, global::ProtoBuf.ProtoReader source)
     {
         int _;
         // error_code is only assigned when field 1 is present; otherwise the object keeps its
         // current value.
         global::protocol.ActionError error_code = default(global::protocol.ActionError);
-        while((_ = b.ReadFieldHeader()) > 0)
+        while((_ = source.ReadFieldHeader()) > 0)
         {
             switch(_)
             {
                 case 1:
-                    if(a == null) ProtoReader.NoteObject(a=new global::protocol.pRegisterFailedEvent(), b);
-                    var tmp_error_code = b.ReadInt32();
+                    if(obj == null) ProtoReader.NoteObject(obj=new global::protocol.pRegisterFailedEvent(), source);
+                    var tmp_error_code = source.ReadInt32();
                     // These numbers are the inverse of the mapping in Write, with the same gaps at
                     // 6, 41, 50 and 65.
                     switch(tmp_error_code)
@@ -357,15 +357,15 @@ public sealed partial class LorleTix : TypeModel
                         case 94: error_code = global::protocol.ActionError.UNKNOWN_ERROR8; break;
                         // An unknown code throws, so a server sending a newer error code makes the
                         // whole reply fail to read.
-                        default: b.ThrowEnumException(typeof(global::protocol.ActionError), tmp_error_code); break;
+                        default: source.ThrowEnumException(typeof(global::protocol.ActionError), tmp_error_code); break;
                     }
-                    a.error_code = error_code;
+                    obj.error_code = error_code;
                     break;
                 case 2:
-                    if(a == null) ProtoReader.NoteObject(a=new global::protocol.pRegisterFailedEvent(), b);
+                    if(obj == null) ProtoReader.NoteObject(obj=new global::protocol.pRegisterFailedEvent(), source);
                     // Strings are appended to the list already on the object when there is one, so
                     // reading into an existing instance accumulates nicknames.
-                    var suggested_nicknames = a.suggested_nicknames;
+                    var suggested_nicknames = obj.suggested_nicknames;
                     if(suggested_nicknames == null) suggested_nicknames = new List<string>();
                     {
                         // This loop keeps the current field number and reads consecutive field-2
@@ -376,19 +376,19 @@ public sealed partial class LorleTix : TypeModel
                         {
                             // Each entry is read as one string; empty strings are added like any
                             // other.
-                            suggested_nicknames.Add(b.ReadString());
-                        } while (b.TryReadFieldHeader(_ref));
+                            suggested_nicknames.Add(source.ReadString());
+                        } while (source.TryReadFieldHeader(_ref));
                     }
                     break;
                 default:
                     // Unrecognised fields are stored on the object so that Write can re-emit them.
-                    if(a == null) ProtoReader.NoteObject(a=new global::protocol.pRegisterFailedEvent(), b);
-                    b.AppendExtensionData(a);
+                    if(obj == null) ProtoReader.NoteObject(obj=new global::protocol.pRegisterFailedEvent(), source);
+                    source.AppendExtensionData(obj);
                     break;
             }
         }
         // An empty message still yields a fresh instance; this method never returns null.
-        if(a == null) ProtoReader.NoteObject(a=new global::protocol.pRegisterFailedEvent(), b);
-        return a;
+        if(obj == null) ProtoReader.NoteObject(obj=new global::protocol.pRegisterFailedEvent(), source);
+        return obj;
     }
 }

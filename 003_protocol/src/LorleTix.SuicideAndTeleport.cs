@@ -6,24 +6,24 @@
   
   public sealed partial class LorleTix : TypeModel
   {
-      private static pSubscribeChunksFailedEvent Read(pSubscribeChunksFailedEvent a, ProtoReader b)
+      private static pSubscribeChunksFailedEvent Read(pSubscribeChunksFailedEvent obj, ProtoReader source)
       {
           ActionError errorCode = default(ActionError);
           int num;
-          while ((num = b.ReadFieldHeader()) > 0)
+          while ((num = source.ReadFieldHeader()) > 0)
           {
               int num2;
               if (num == 1)
               {
-                  if (a == null)
+                  if (obj == null)
                   {
                       pSubscribeChunksFailedEvent created = new pSubscribeChunksFailedEvent();
                       // The instance is created only when the first field arrives and is
                       // registered with the reader before any nested content is read.
-                      ProtoReader.NoteObject(created, b);
-                      a = created;
+                      ProtoReader.NoteObject(created, source);
+                      obj = created;
                   }
-                  num2 = b.ReadInt32();
+                  num2 = source.ReadInt32();
                   // Only 1 to 94 are accepted, except 6, 41, 50 and 65. Any other number throws,
                   // so line 37 only ever assigns a checked value.
                   if (num2 >= 1 && num2 <= 94 && num2 != 6 && num2 != 41 && num2 != 50 && num2 != 65)
@@ -32,152 +32,152 @@
                   }
                   else
                   {
-                      b.ThrowEnumException(typeof(ActionError), num2);
+                      source.ThrowEnumException(typeof(ActionError), num2);
                   }
-                  a.error_code = errorCode;
+                  obj.error_code = errorCode;
                   continue;
               }
               if (num == 2)
               {
-                  if (a == null)
+                  if (obj == null)
                   {
                       pSubscribeChunksFailedEvent created = new pSubscribeChunksFailedEvent();
-                      ProtoReader.NoteObject(created, b);
-                      a = created;
+                      ProtoReader.NoteObject(created, source);
+                      obj = created;
                   }
-                  List<pChunkPosition> subscribed_chunks = a.subscribed_chunks;
+                  List<pChunkPosition> subscribed_chunks = obj.subscribed_chunks;
                   if (subscribed_chunks == null)
                   {
                       subscribed_chunks = new List<pChunkPosition>();
                   }
-                  num2 = b.FieldNumber;
+                  num2 = source.FieldNumber;
                   // TryReadFieldHeader consumes the next header only when it is field 2 again, so
                   // a run of consecutive chunk entries is read in this one pass.
                   do
                   {
                       List<pChunkPosition> chunks = subscribed_chunks;
-                      SubItemToken token = ProtoReader.StartSubItem(b);
-                      pChunkPosition value = LorleTix.Read((pChunkPosition)null, b);
-                      ProtoReader.EndSubItem(token, b);
+                      SubItemToken token = ProtoReader.StartSubItem(source);
+                      pChunkPosition value = LorleTix.Read((pChunkPosition)null, source);
+                      ProtoReader.EndSubItem(token, source);
                       chunks.Add(value);
                   }
-                  while (b.TryReadFieldHeader(num2));
+                  while (source.TryReadFieldHeader(num2));
                   continue;
               }
-              if (a == null)
+              if (obj == null)
               {
                   pSubscribeChunksFailedEvent created = new pSubscribeChunksFailedEvent();
-                  ProtoReader.NoteObject(created, b);
-                  a = created;
+                  ProtoReader.NoteObject(created, source);
+                  obj = created;
               }
               // Unknown field numbers are kept as extension data, so they survive a read/write
               // round trip.
-              b.AppendExtensionData(a);
+              source.AppendExtensionData(obj);
           }
           // A message with no fields still yields a fresh instance, so callers never receive null.
-          if (a == null)
+          if (obj == null)
           {
               pSubscribeChunksFailedEvent result = new pSubscribeChunksFailedEvent();
-              ProtoReader.NoteObject(result, b);
-              a = result;
+              ProtoReader.NoteObject(result, source);
+              obj = result;
           }
-          return a;
+          return obj;
       }
       
-      private static void Write(pSuicideAction a, ProtoWriter b)
+      private static void Write(pSuicideAction obj, ProtoWriter dest)
       {
           // Only the exact type is accepted. A subclass instance throws rather than being written
           // as its base.
-          if (a.GetType() != typeof(pSuicideAction))
+          if (obj.GetType() != typeof(pSuicideAction))
           {
-              TypeModel.ThrowUnexpectedSubtype(typeof(pSuicideAction), a.GetType());
+              TypeModel.ThrowUnexpectedSubtype(typeof(pSuicideAction), obj.GetType());
           }
           // This message has no known fields, so only preserved unknown fields are written back.
-          ProtoWriter.AppendExtensionData(a, b);
+          ProtoWriter.AppendExtensionData(obj, dest);
       }
       
-      private static pSuicideAction Read(pSuicideAction a, ProtoReader b)
+      private static pSuicideAction Read(pSuicideAction obj, ProtoReader source)
       {
-          for (int num = b.ReadFieldHeader(); num > 0; num = b.ReadFieldHeader())
+          for (int num = source.ReadFieldHeader(); num > 0; num = source.ReadFieldHeader())
           {
-              if (a == null)
+              if (obj == null)
               {
                   pSuicideAction created = new pSuicideAction();
-                  ProtoReader.NoteObject(created, b);
-                  a = created;
+                  ProtoReader.NoteObject(created, source);
+                  obj = created;
               }
-              b.AppendExtensionData(a);
+              source.AppendExtensionData(obj);
           }
-          if (a == null)
+          if (obj == null)
           {
               pSuicideAction result = new pSuicideAction();
-              ProtoReader.NoteObject(result, b);
-              a = result;
+              ProtoReader.NoteObject(result, source);
+              obj = result;
           }
-          return a;
+          return obj;
       }
       
-      private static void Write(pTeleportAction a, ProtoWriter b)
+      private static void Write(pTeleportAction obj, ProtoWriter dest)
       {
-          if (a.GetType() != typeof(pTeleportAction))
+          if (obj.GetType() != typeof(pTeleportAction))
           {
-              TypeModel.ThrowUnexpectedSubtype(typeof(pTeleportAction), a.GetType());
+              TypeModel.ThrowUnexpectedSubtype(typeof(pTeleportAction), obj.GetType());
           }
-          pChunkPosition target_chunk_position = a.target_chunk_position;
+          pChunkPosition target_chunk_position = obj.target_chunk_position;
           // A null position is left out entirely instead of being written as an empty sub-message.
           if (target_chunk_position != null)
           {
-              ProtoWriter.WriteFieldHeader(1, WireType.String, b);
-              SubItemToken token = ProtoWriter.StartSubItem(target_chunk_position, b);
-              LorleTix.Write(target_chunk_position, b);
-              ProtoWriter.EndSubItem(token, b);
+              ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+              SubItemToken token = ProtoWriter.StartSubItem(target_chunk_position, dest);
+              LorleTix.Write(target_chunk_position, dest);
+              ProtoWriter.EndSubItem(token, dest);
           }
           // Each optional field is written only when its Specified flag is set, so a zero id or
           // false flag still goes out when it was set explicitly.
-          if (a.target_user_idSpecified)
+          if (obj.target_user_idSpecified)
           {
-              long target_user_id = a.target_user_id;
-              ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
-              ProtoWriter.WriteInt64(target_user_id, b);
+              long target_user_id = obj.target_user_id;
+              ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+              ProtoWriter.WriteInt64(target_user_id, dest);
           }
-          if (a.portal_directionSpecified)
+          if (obj.portal_directionSpecified)
           {
-              pDirection portal_direction = a.portal_direction;
-              ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
+              pDirection portal_direction = obj.portal_direction;
+              ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
               int direction = (int)portal_direction;
               // Directions outside 1 to 4 throw, matching the range Read accepts.
               if (direction >= 1 && direction <= 4)
               {
-                  ProtoWriter.WriteInt32(direction, b);
+                  ProtoWriter.WriteInt32(direction, dest);
               }
               else
               {
-                  ProtoWriter.ThrowEnumException(b, portal_direction);
+                  ProtoWriter.ThrowEnumException(dest, portal_direction);
               }
           }
-          if (a.needs_writable_chunkSpecified)
+          if (obj.needs_writable_chunkSpecified)
           {
-              bool needs_writable_chunk = a.needs_writable_chunk;
-              ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
-              ProtoWriter.WriteBoolean(needs_writable_chunk, b);
+              bool needs_writable_chunk = obj.needs_writable_chunk;
+              ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+              ProtoWriter.WriteBoolean(needs_writable_chunk, dest);
           }
-          if (a.ignores_time_limitSpecified)
+          if (obj.ignores_time_limitSpecified)
           {
-              bool ignores_time_limit = a.ignores_time_limit;
-              ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
-              ProtoWriter.WriteBoolean(ignores_time_limit, b);
+              bool ignores_time_limit = obj.ignores_time_limit;
+              ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+              ProtoWriter.WriteBoolean(ignores_time_limit, dest);
           }
           // Extension data goes after the known fields, so unknown fields captured by Read are
           // passed through.
-          ProtoWriter.AppendExtensionData(a, b);
+          ProtoWriter.AppendExtensionData(obj, dest);
       }
       
-      private static pTeleportAction Read(pTeleportAction a, ProtoReader b)
+      private static pTeleportAction Read(pTeleportAction obj, ProtoReader source)
       {
           // The local keeps its default only until a valid value is read. An invalid value throws
           // before the assignment on line 225.
           pDirection portal_direction = default(pDirection);
-          for (int num = b.ReadFieldHeader(); num > 0; num = b.ReadFieldHeader())
+          for (int num = source.ReadFieldHeader(); num > 0; num = source.ReadFieldHeader())
           {
               if (num != 1)
               {
@@ -189,49 +189,49 @@
                           {
                               if (num != 5)
                               {
-                                  if (a == null)
+                                  if (obj == null)
                                   {
                                       pTeleportAction created = new pTeleportAction();
-                                      ProtoReader.NoteObject(created, b);
-                                      a = created;
+                                      ProtoReader.NoteObject(created, source);
+                                      obj = created;
                                   }
-                                  b.AppendExtensionData(a);
+                                  source.AppendExtensionData(obj);
                                   continue;
                               }
-                              if (a == null)
+                              if (obj == null)
                               {
                                   pTeleportAction created = new pTeleportAction();
-                                  ProtoReader.NoteObject(created, b);
-                                  a = created;
+                                  ProtoReader.NoteObject(created, source);
+                                  obj = created;
                               }
                               // A repeated field 5 overwrites the earlier value; the last one read
                               // wins.
-                              a.ignores_time_limit = b.ReadBoolean();
-                              a.ignores_time_limitSpecified = true;
+                              obj.ignores_time_limit = source.ReadBoolean();
+                              obj.ignores_time_limitSpecified = true;
                               continue;
                           }
                           else
                           {
-                              if (a == null)
+                              if (obj == null)
                               {
                                   pTeleportAction created = new pTeleportAction();
-                                  ProtoReader.NoteObject(created, b);
-                                  a = created;
+                                  ProtoReader.NoteObject(created, source);
+                                  obj = created;
                               }
-                              a.needs_writable_chunk = b.ReadBoolean();
-                              a.needs_writable_chunkSpecified = true;
+                              obj.needs_writable_chunk = source.ReadBoolean();
+                              obj.needs_writable_chunkSpecified = true;
                               continue;
                           }
                       }
                       else
                       {
-                          if (a == null)
+                          if (obj == null)
                           {
                               pTeleportAction created = new pTeleportAction();
-                              ProtoReader.NoteObject(created, b);
-                              a = created;
+                              ProtoReader.NoteObject(created, source);
+                              obj = created;
                           }
-                          int enumValue = b.ReadInt32();
+                          int enumValue = source.ReadInt32();
                           // The accepted range 1 to 4 matches the check in Write, so any direction
                           // that reads back can be written again.
                           if (enumValue >= 1 && enumValue <= 4)
@@ -240,56 +240,56 @@
                           }
                           else
                           {
-                              b.ThrowEnumException(typeof(pDirection), enumValue);
+                              source.ThrowEnumException(typeof(pDirection), enumValue);
                           }
-                          a.portal_direction = portal_direction;
+                          obj.portal_direction = portal_direction;
                           // Setting the flag makes Write emit this field again, even when the
                           // value equals the enum default.
-                          a.portal_directionSpecified = true;
+                          obj.portal_directionSpecified = true;
                           continue;
                       }
                   }
                   else
                   {
-                      if (a == null)
+                      if (obj == null)
                       {
                           pTeleportAction created = new pTeleportAction();
-                          ProtoReader.NoteObject(created, b);
-                          a = created;
+                          ProtoReader.NoteObject(created, source);
+                          obj = created;
                       }
-                      a.target_user_id = b.ReadInt64();
-                      a.target_user_idSpecified = true;
+                      obj.target_user_id = source.ReadInt64();
+                      obj.target_user_idSpecified = true;
                       continue;
                   }
               }
               else
               {
-                  if (a == null)
+                  if (obj == null)
                   {
                       pTeleportAction created = new pTeleportAction();
-                      ProtoReader.NoteObject(created, b);
-                      a = created;
+                      ProtoReader.NoteObject(created, source);
+                      obj = created;
                   }
-                  pChunkPosition target_chunk_position = a.target_chunk_position;
-                  SubItemToken token = ProtoReader.StartSubItem(b);
+                  pChunkPosition target_chunk_position = obj.target_chunk_position;
+                  SubItemToken token = ProtoReader.StartSubItem(source);
                   // The current position is passed in, so a repeated field 1 merges into the same
                   // object. A null result leaves the earlier position untouched.
-                  pChunkPosition target_chunk_position2 = LorleTix.Read(target_chunk_position, b);
-                  ProtoReader.EndSubItem(token, b);
+                  pChunkPosition target_chunk_position2 = LorleTix.Read(target_chunk_position, source);
+                  ProtoReader.EndSubItem(token, source);
                   target_chunk_position = target_chunk_position2;
                   if (target_chunk_position != null)
                   {
-                      a.target_chunk_position = target_chunk_position;
+                      obj.target_chunk_position = target_chunk_position;
                   }
                   continue;
               }
           }
-          if (a == null)
+          if (obj == null)
           {
               pTeleportAction result = new pTeleportAction();
-              ProtoReader.NoteObject(result, b);
-              a = result;
+              ProtoReader.NoteObject(result, source);
+              obj = result;
           }
-          return a;
+          return obj;
       }
   }
