@@ -430,8 +430,8 @@ namespace Planet.Controller.Environment
         public void SetFogDistancesAccordingToLookRadius(int lookRadius)
         {
             // A chunklet is 16 blocks, so radius 4 gives fog from 68 to 76.
-            _render.FogEndDistance = lookRadius * 16 + 12;
-            _render.FogStartDistance = lookRadius * 16 + 4;
+            _render.FogEndDistance = lookRadius * Chunklet.SIZE + 12;
+            _render.FogStartDistance = lookRadius * Chunklet.SIZE + 4;
         }
 
         protected void SunLightServiceLightLevelChanged()

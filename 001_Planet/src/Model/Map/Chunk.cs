@@ -450,7 +450,7 @@ namespace Planet.Model.Map
                 int empty = 0;
                 int solid = 0;
                 int minY = i << 4;
-                int maxY = Math.Min(minY + 16, SIZE_Y);
+                int maxY = Math.Min(minY + Chunklet.SIZE, SIZE_Y);
                 for (int x = 0; x < CHUNK_SIZE; x++)
                 {
                     for (int y = minY; y < maxY; y++)

@@ -256,7 +256,7 @@ namespace Planet.Service.ChunkContent
             }
 
             ChunkletXValueShift = 4 + Chunk.SIZE_Y_BITS;
-            ChunkletZYSize = 16 * Chunk.SIZE_Y;
+            ChunkletZYSize = Chunk.CHUNK_SIZE * Chunk.SIZE_Y;
 
             DataArrayShift = Chunk.BLOCKS_COUNT;
             LightArrayShift = Chunk.BLOCKS_COUNT * 2;

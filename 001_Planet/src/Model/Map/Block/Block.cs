@@ -481,7 +481,7 @@ namespace Planet.Model.Map.Block
                 var neighbourLocalPos = localPosition + Vector3i.Directions[i];
                 // Neighbours inside the same 16 x SIZE_Y x 16 chunk are read from that chunk
                 // directly; only those over the edge go through the map.
-                if (neighbourLocalPos.X >= 0 && neighbourLocalPos.X < 16 && neighbourLocalPos.Y >= 0 && neighbourLocalPos.Y < Chunk.SIZE_Y && neighbourLocalPos.Z >= 0 && neighbourLocalPos.Z < 16)
+                if (neighbourLocalPos.X >= 0 && neighbourLocalPos.X < Chunk.CHUNK_SIZE && neighbourLocalPos.Y >= 0 && neighbourLocalPos.Y < Chunk.SIZE_Y && neighbourLocalPos.Z >= 0 && neighbourLocalPos.Z < Chunk.CHUNK_SIZE)
                 {
                     neighbourBlockData = chunk.GetBlockData(neighbourLocalPos.X, neighbourLocalPos.Y, neighbourLocalPos.Z);
                 }

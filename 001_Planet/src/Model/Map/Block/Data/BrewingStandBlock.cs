@@ -173,9 +173,9 @@ namespace Planet.Model.Map.Block.Data
 				Vector3i localNeighbourPos = localPos + Vector3i.Directions[i];
 				// Neighbours inside this 16-wide chunk are read straight from it. Others go
 				// through the map, which can cross into another chunk.
-				if (localNeighbourPos.X >= 0 && localNeighbourPos.X < 16
+				if (localNeighbourPos.X >= 0 && localNeighbourPos.X < Chunk.CHUNK_SIZE
 					&& localNeighbourPos.Y >= 0 && localNeighbourPos.Y < Chunk.SIZE_Y
-					&& localNeighbourPos.Z >= 0 && localNeighbourPos.Z < 16)
+					&& localNeighbourPos.Z >= 0 && localNeighbourPos.Z < Chunk.CHUNK_SIZE)
 				{
 					neighbour = chunk.GetBlockData(localNeighbourPos.X, localNeighbourPos.Y, localNeighbourPos.Z);
 				}

@@ -115,9 +115,9 @@ namespace Planet.Model.Map.Block.Data
 
                     // Neighbours inside the same 16-wide chunk are read from the chunk directly;
                     // anything outside it goes through the map.
-                    if (neighborPos.X >= 0 && neighborPos.X < 16 &&
+                    if (neighborPos.X >= 0 && neighborPos.X < Chunk.CHUNK_SIZE &&
                         neighborPos.Y >= 0 && neighborPos.Y < Chunk.SIZE_Y &&
-                        neighborPos.Z >= 0 && neighborPos.Z < 16)
+                        neighborPos.Z >= 0 && neighborPos.Z < Chunk.CHUNK_SIZE)
                         neighborData = chunk.GetBlockData(neighborPos.X, neighborPos.Y, neighborPos.Z);
                     else
                     {

@@ -110,8 +110,8 @@ namespace Planet.Model.Map.Block.Data
                 var temp = localPos + Tools.Map.Vector3i.Directions[i];
                 // Neighbours inside the 16-wide chunk are read directly from it. Ones across a
                 // chunk edge go through the map.
-                if (temp.X >= 0 && temp.X < 16 && temp.Y >= 0 && temp.Y < Chunk.SIZE_Y &&
-                    temp.Z >= 0 && temp.Z < 16)
+                if (temp.X >= 0 && temp.X < Chunk.CHUNK_SIZE && temp.Y >= 0 && temp.Y < Chunk.SIZE_Y &&
+                    temp.Z >= 0 && temp.Z < Chunk.CHUNK_SIZE)
                 {
                     neighborBlockData = chunk.GetBlockData(temp.X, temp.Y, temp.Z);
                 }

@@ -283,8 +283,8 @@ namespace Planet.Model.Map.Block.Data
                 if ((result & bit) == bit) continue;
                 BlockData data2;
                 var temp = localPos + Vector3i.Directions[i];
-                if (temp.X >= 0 && temp.X < 16 && temp.Y >= 0 && temp.Y < Chunk.SIZE_Y &&
-                    temp.Z >= 0 && temp.Z < 16)
+                if (temp.X >= 0 && temp.X < Chunk.CHUNK_SIZE && temp.Y >= 0 && temp.Y < Chunk.SIZE_Y &&
+                    temp.Z >= 0 && temp.Z < Chunk.CHUNK_SIZE)
                 {
                     data2 = chunk.GetBlockData(temp.X, temp.Y, temp.Z);
                 }
