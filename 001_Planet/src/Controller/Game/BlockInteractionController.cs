@@ -575,7 +575,7 @@ namespace Planet.Controller.Game
             // placement cell, its lower neighbour becomes the support block, and the side is
             // forced to Top.
             if ( (hitBlock.Material.Replaceable &&
-              (!((hitBlock.Id == 31) && (_playerController.CurrentItem.Item.Id == 351))) &&
+              (!((hitBlock.Id == (byte)BlockIdEnum.Grass) && (_playerController.CurrentItem.Item.Id == 351))) &&
               ((hitBlockData.Id != 78) ||
                ((hitBlockData.Metadata != 7) && (buildingBlock != null) && (buildingBlock.Id == 78)) ||
                (hitBlockData.Metadata == 0))) ||

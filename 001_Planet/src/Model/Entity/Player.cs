@@ -93,7 +93,7 @@ namespace Planet.Model.Entity
 				var blockId = Map.GetBlockData(x, y, z).Id;
 				// These two block ids count as ladder or vines, checked at the block under the
 				// box's bottom face.
-				return blockId == 65 || blockId == 106;
+				return blockId == (byte)BlockIdEnum.Ladder || blockId == 106;
 			}
 		}
 

@@ -409,7 +409,7 @@ namespace Planet.Service.EntityPool
                     // The block just below the feet is sampled, 0.1 units down, so standing on a
                     // block's top face picks that block; block id 0 plays no step sound.
                     BlockData block = Map.GetBlockData(Vector3i.Unity2MapPosition(position - new Vector3(0, 0.1f, 0)));
-                    if (block.Id != 0)
+                    if (block.Id != (byte)BlockIdEnum.Air)
                         AudioController.PlayStep(block.Id, position);
                 }
             },

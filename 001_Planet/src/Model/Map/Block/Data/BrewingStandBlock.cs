@@ -186,11 +186,11 @@ namespace Planet.Model.Map.Block.Data
 				}
 
 				// A neighbour with id 255 sets bit 128 and adds no vertices.
-				if (neighbour.Id == 255)
+				if (neighbour.Id == (byte)BlockIdEnum.Stub)
 				{
 					result |= 128;
 				}
-				else if (neighbour.Id == 0
+				else if (neighbour.Id == (byte)BlockIdEnum.Air
 						 || neighbour.IsTransparentTexture)
 				{
 					result |= face;

@@ -126,9 +126,9 @@ namespace Planet.Model.Map.Block.Data
                     }
 
                     // Id 255 only sets flag 128 and does not make the face visible.
-                    if (neighborData.Id == 255)
+                    if (neighborData.Id == (byte)BlockIdEnum.Stub)
                         retval |= 128;
-                    else if (neighborData.Id == 0 || (neighborData.IsTransparentTexture && (neighborData.Id != blockData.Id || neighborData.Metadata != blockData.Metadata)))
+                    else if (neighborData.Id == (byte)BlockIdEnum.Air || (neighborData.IsTransparentTexture && (neighborData.Id != blockData.Id || neighborData.Metadata != blockData.Metadata)))
                     {
                         retval |= biteIndex;
                         vertexCount += 4;

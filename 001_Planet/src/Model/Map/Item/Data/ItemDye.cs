@@ -124,7 +124,7 @@ namespace Planet.Model.Map.Item.Data
 			if (itemStack.ItemDamage == 15 && FertilizableBlocks.Contains(blockData.Id) && !chunk.IsSpawnChunk)
 			{
 				// Block 31 whose low four data bits are zero counts as used but is left unchanged.
-				if (blockData.Id == 31 && (blockData.Data & 0x0F) == 0)
+				if (blockData.Id == (byte)BlockIdEnum.Grass && (blockData.Data & 0x0F) == 0)
 				{
 					return true;
 				}

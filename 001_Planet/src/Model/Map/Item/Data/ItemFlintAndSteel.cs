@@ -25,7 +25,7 @@ namespace Planet.Model.Map.Item.Data
     {
       // Only block id 46 at the hit position is handed to the block process service; any other
       // target is ignored.
-      if (map.GetBlockData(hitPosition).Id == 46)
+      if (map.GetBlockData(hitPosition).Id == (byte)BlockIdEnum.TNT)
       {
        blocksProcessService.ApplyItemToBlock(hitPosition);
       }

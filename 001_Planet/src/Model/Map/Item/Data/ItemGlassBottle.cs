@@ -32,7 +32,7 @@ namespace Planet.Model.Map.Item.Data
       {
         blocksProcessService.ApplyItemToBlock(hitPosition);
       }
-      else if (blockWater.Id == 9 || blockWater.Id == 8)
+      else if (blockWater.Id == (byte)BlockIdEnum.Water || blockWater.Id == (byte)BlockIdEnum.DynamicWater)
       {
         // Only metadata 0 is accepted for the liquid ids 8 and 9; other metadata values leave the
         // map unchanged.
