@@ -388,8 +388,8 @@ namespace Planet.View
 
             IsPlayingBowAnimation = false;
             _player.IsBowPulling = false;
-            // Only item 261 gets its idle bow mesh back.
-            if (_currentWeaponId == 261)
+            // Only the bow gets its idle bow mesh back.
+            if (_currentWeaponId == ItemId.Bow)
             {
                 _playerHand.ModelFilter.sharedMesh = _weaponModelFactory[WeaponType.Bow];
             }

@@ -276,7 +276,7 @@ namespace Planet.Controller.Entity
 
         public bool IsBowInHand
         {
-            get { return CurrentItem != null && CurrentItem.Item != null && CurrentItem.Item.Id == 261; }
+            get { return CurrentItem != null && CurrentItem.Item != null && CurrentItem.Item.Id == ItemId.Bow; }
         }
 
         public bool IsThrowableItemInHand

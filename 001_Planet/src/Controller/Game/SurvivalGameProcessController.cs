@@ -1873,8 +1873,8 @@ namespace Planet.Controller.Game
                 return;
 
             var itemId = PlayerController.CurrentItem.Item.Id;
-            // Use mode is on for items 261, 332 and 344, and for anything edible.
-            this.UserInputService.SetUseMode(itemId == 261 ||
+            // Use mode is on for the bow, items 332 and 344, and anything edible.
+            this.UserInputService.SetUseMode(itemId == ItemId.Bow ||
                                        itemId == 332 ||
                                        itemId == 344 ||
                                        this.PlayerController.ItemCanBeEaten);

@@ -687,7 +687,7 @@ namespace Planet.Controller.Game
             {
                 if (inventory.MainInventory[hotBar[i]] != null &&
                     inventory.MainInventory[hotBar[i]].Item != null &&
-                    inventory.MainInventory[hotBar[i]].Item.Id == 58)
+                    inventory.MainInventory[hotBar[i]].Item.Id == ItemId.Workbench)
                 {
                     currentPosition = i;
                     break;
@@ -705,7 +705,7 @@ namespace Planet.Controller.Game
 
                     if ((slot != null) &&
                         (slot.Item != null) &&
-                        (slot.Item.Id == 58))
+                        (slot.Item.Id == ItemId.Workbench))
                     {
                         currentPosition = i;
                         break;
@@ -722,7 +722,7 @@ namespace Planet.Controller.Game
                 {
                     if (inventory.MainInventory[hotBar[i]] != null &&
                         inventory.MainInventory[hotBar[i]].Item != null &&
-                        inventory.MainInventory[hotBar[i]].Item.Id == 58)
+                        inventory.MainInventory[hotBar[i]].Item.Id == ItemId.Workbench)
                     {
                         currentPosition = i;
                         break;

@@ -140,7 +140,7 @@ namespace Planet.View.Entity
 		{
 			get
 			{
-				return _currentItemId == 261;
+				return _currentItemId == ItemId.Bow;
 			}
 		}
 

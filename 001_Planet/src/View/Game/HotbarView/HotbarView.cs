@@ -317,8 +317,8 @@ namespace Planet.View.Game.HotbarView
 				// One slot is kept for the inventory button and there are at most 9 buttons. For
 				// example, a width of 700 gives 10 - 1 = 9.
 				_buttonsCount = Mathf.FloorToInt(_innerBackground.width/FullButtonSize) - 1;
-				if (_buttonsCount > 9)
-					_buttonsCount = 9;
+				if (_buttonsCount > InventoryPlayer.MaxHotBarSize)
+					_buttonsCount = InventoryPlayer.MaxHotBarSize;
 				// Detaches the anchors so that setting the width below does not re-stretch the bar
 				// or fire this handler again.
 				_background.onChange = null;

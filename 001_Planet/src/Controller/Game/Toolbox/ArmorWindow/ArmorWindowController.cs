@@ -115,11 +115,11 @@ namespace Planet.Controller.Game.Toolbox.ArmorWindow {
         /// instead.
         /// </summary>
         private void InventoryOnInventorySlotChanged(ItemStack itemStack, int slot) {
-            if (slot >= 36) {
+            if (slot >= InventorySurvival.MaxSurvivalInventorySize) {
                 if (itemStack != null) {
                     SetArmor(itemStack, slot);
                 } else {
-                    ClearArmorIcon((ArmorType)(slot - 36));
+                    ClearArmorIcon((ArmorType)(slot - InventorySurvival.MaxSurvivalInventorySize));
                 }
             } else {
                 _view.Refresh(_playerInventoryController.CurrentItem,

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Planet.Enums;
 using Planet.Enums.View;
 using Planet.Game.Toolbox.InventoryWindowView;
+using Planet.Model.Inventory;
 using Planet.Model.Map.Item;
 using Planet.Tools.NGUIExtensions;
 using Planet.View.Factory;
@@ -98,7 +99,7 @@ namespace Planet.View.Game.Toolbox.SurvivalInventoryWindowView
         {
             // Only slots 0 to 35 are shown in this palette; updates for higher slot numbers are
             // ignored.
-            if (slot < 36)
+            if (slot < InventorySurvival.MaxSurvivalInventorySize)
             {
                 Palette.UpdateSlot(itemStack, slot);
             }
