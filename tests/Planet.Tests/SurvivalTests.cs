@@ -1,5 +1,5 @@
-// A survival game from the main menu, as the host plays it against the server stand-in (jobs 10 to
-// 13): the toolbox windows, the vital stats and the entities.
+// A survival game from the main menu, as the host plays it against the server stand-in: the
+// toolbox windows, the vital stats and the entities.
 using System;
 using System.Linq;
 using Planet.Controller.Entity;
