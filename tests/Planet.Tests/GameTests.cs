@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
 using Planet.Controller.Entity;
+using Planet.Model.Map;
+using Planet.Model.Map.Block;
 using Planet.Service.Options;
+using Planet.Tools.Map;
 using PlanetHost;
 using UnityEngine;
 using Xunit;
@@ -182,6 +185,19 @@ namespace Planet.Tests
             Input("press Mouse0", 3f, "release Mouse0");
             Assert.True(StartTests.RunUntil(() => WorldVertices() != built));
             Assert.True(StartTests.RunUntil(() => ServerBlocks() == serverBlocks), ServerBlocks() + " blocks");
+        }
+
+        [Fact]
+        public void AStemStillGrowingIsBuiltInsideItsCell()
+        {
+            JoinCreative();
+            var stem = UnityInjector.Kernel.Get<IBlockSet>()[104];
+            // The player's head is in air, so a stem there has no fruit beside it and no bend.
+            var worldPos = (Vector3i)UnityInjector.Kernel.Get<IPlayerController>().EyePosition;
+            var mesh = UnityInjector.Kernel.Get<IMeshDataFactory>().Create();
+            stem.Build(Vector3i.Zero, worldPos, UnityInjector.Kernel.Get<IMap>(), mesh, false, new BlockData(stem), stem);
+            Assert.Equal(0f, mesh.Vertices.Min(v => v.y));
+            Assert.Equal(1f, mesh.Vertices.Max(v => v.y));
         }
 
         /// <summary>

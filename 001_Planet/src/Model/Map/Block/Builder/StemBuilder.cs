@@ -36,7 +36,7 @@ namespace Planet.Model.Map.Block.Builder
         {
             // This temporarily lifts the shared cross vertices from the -0.5..0.5 range to 0..1,
             // so they sit on the same base as _correction, which has y = 0. They are lowered again
-            // only when state is not -1. If state is -1 they stay raised for later calls.
+            // before the cross is built.
             for (int i = 0; i < Vertices.Length; i++)
             {
                 if (Vertices[i].y.Approximately(0.5f, 1e-06f))
@@ -75,14 +75,14 @@ namespace Planet.Model.Map.Block.Builder
                 // Light is added even when onlyLight is set, so the light data still lines up with
                 // the four quad vertices.
                 BuildFaceLight(map, CubeFace.Front, lightPos, mesh, _sideVertices.Length);
+            }
 
-                for (int i = 0; i < Vertices.Length; i++)
-                {
-                    if (Vertices[i].y.Approximately(1f, 1e-06f))
-                        Vertices[i] = new Vector3(Vertices[i].x, 0.5f, Vertices[i].z);
-                    else if (Vertices[i].y.Approximately(0, 1e-06f))
-                        Vertices[i] = new Vector3(Vertices[i].x, -0.5f, Vertices[i].z);
-                }
+            for (int i = 0; i < Vertices.Length; i++)
+            {
+                if (Vertices[i].y.Approximately(1f, 1e-06f))
+                    Vertices[i] = new Vector3(Vertices[i].x, 0.5f, Vertices[i].z);
+                else if (Vertices[i].y.Approximately(0, 1e-06f))
+                    Vertices[i] = new Vector3(Vertices[i].x, -0.5f, Vertices[i].z);
             }
             return base.Build(localPos, worldPos, map, mesh, onlyLight, blockData, block);
         }
