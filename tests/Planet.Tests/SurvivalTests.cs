@@ -327,7 +327,7 @@ namespace Planet.Tests
         private void Tap()
         {
             _session.Execute("press Mouse0");
-            Run(0.05f);
+            Run(0.1f);
             _session.Execute("release Mouse0");
             Run(0.8f);
         }
